@@ -1,4 +1,3 @@
-using gnCommonClasses;
 using System;
 using System.ComponentModel;
 using System.Drawing;
