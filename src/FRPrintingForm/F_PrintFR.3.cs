@@ -16,7 +16,6 @@ using FastReport.Export.Html;
 using lanroVio;
 using System.Security.Policy;
 using System.Linq;
-using FastReport.Printer;
 using EASendMail;
 using FastReport.Design;
 

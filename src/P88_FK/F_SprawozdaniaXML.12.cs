@@ -6,7 +6,6 @@ using GR_Tools;
 using lanroVio;
 using FastReport;
 using welvaNia;
-using FastReport.Bars;
 using System.Collections.Generic;
 using welvaNia.P88_FK;
 using welvaNia.P88_Tools;

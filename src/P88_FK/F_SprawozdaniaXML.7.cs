@@ -6,8 +6,6 @@ using FastReport.Export.Email;
 using FastReport.Export.Pdf;
 using FastReport.Export.RichText;
 using FastReport.Export.Xml;
-using FastReport.Format;
-using FastReport.Math;
 using FastReport.Preview;
 using FastReport.Utils;
 using System;

@@ -9,7 +9,6 @@ using lanroVio;
 using FastReport;
 using FastReport.Data;
 using FastReport.Preview;
-using FastReport.Design.PageDesigners.Page;
 using System.Data.SqlTypes;
 using FastReport.Barcode;
 using System.Linq;

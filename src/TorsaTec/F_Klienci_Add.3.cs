@@ -15,7 +15,6 @@ using System.Security.Policy;
 using ADTracker;
 using FastReport.Preview;
 using FastReport.Table;
-using FastReport.Bars;
 
 namespace TorsaTec
 {
