@@ -715,7 +715,7 @@ namespace SYRORIX
 		    // btnPrint
 		    // 
 		    this.btnPrint.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-		    this.btnPrint.Image = global::SYRORIX.Properties.Resources.Print;
+		    this.btnPrint.Image = global::P88_FK.Properties.Resources.Print;
 		    this.btnPrint.ImageTransparentColor = System.Drawing.Color.Magenta;
 		    this.btnPrint.Name = "btnPrint";
 		    this.btnPrint.Size = new System.Drawing.Size(23, 22);
@@ -1332,7 +1332,7 @@ namespace SYRORIX
 		    // 
 		    this.btnKP.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
 		    this.btnKP.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {this.btnKPp, this.btnKPd, this.btnKPk});
-		    this.btnKP.Image = global::SYRORIX.Properties.Resources.application_double;
+		    this.btnKP.Image = global::P88_FK.Properties.Resources.application_double;
 		    this.btnKP.ImageTransparentColor = System.Drawing.Color.Magenta;
 		    this.btnKP.Name = "btnKP";
 		    this.btnKP.Size = new System.Drawing.Size(29, 25);

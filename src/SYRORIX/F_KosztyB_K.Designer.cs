@@ -435,7 +435,7 @@ namespace SYRORIX {
             // btnPrint
             // 
             this.btnPrint.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.btnPrint.Image = global::SYRORIX.Properties.Resources.Print;
+            this.btnPrint.Image = global::P88_FK.Properties.Resources.Print;
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.RightToLeftAutoMirrorImage = true;
             this.btnPrint.Size = new System.Drawing.Size(23, 22);

@@ -268,7 +268,7 @@ namespace SYRORIX
             // btnPrint
             // 
             this.btnPrint.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.btnPrint.Image = global::SYRORIX.Properties.Resources.Print;
+            this.btnPrint.Image = global::P88_FK.Properties.Resources.Print;
             this.btnPrint.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.btnPrint.Name = "btnPrint";
             this.btnPrint.Size = new System.Drawing.Size(23, 22);
