@@ -8,6 +8,7 @@ here=$(cd "$(dirname "$0")" && pwd)
 db=$(echo "${1:-${SQLSTANDIN_DB:-P88FK}}" | tr '[:upper:]' '[:lower:]')
 export PGOPTIONS="-c client_min_messages=warning"
 psql=("$(command -v psql || ls /usr/lib/postgresql/*/bin/psql | sort -V | tail -1)" -X -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -p "${SQLSTANDIN_PGPORT:-15432}" -U "${SQLSTANDIN_PGUSER:-postgres}")
-"${psql[@]}" -d postgres -c "DROP DATABASE IF EXISTS \"$db\"" -c "CREATE DATABASE \"$db\" ENCODING 'UTF8' TEMPLATE template0"
+"${psql[@]}" -d postgres -c "DROP DATABASE IF EXISTS \"$db\"" \
+  -c "CREATE DATABASE \"$db\" ENCODING 'UTF8' LOCALE_PROVIDER icu ICU_LOCALE 'pl-PL' LOCALE 'C.UTF-8' TEMPLATE template0"
 for f in "$here"/*.sql; do "${psql[@]}" -d "$db" -1 -f "$f"; done
 echo "database $db created"

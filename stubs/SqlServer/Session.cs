@@ -62,7 +62,7 @@ sealed class Session
                 }
             }
         }
-        catch (Exception e) when (e is IOException or SocketException or ObjectDisposedException) { }
+        catch (Exception e) { if (Program.Trace) Console.Error.WriteLine(e); }
         finally { pg?.Dispose(); }
     }
 
@@ -72,6 +72,7 @@ sealed class Session
         {
             while (io.ReadMessage() is { } m)
             {
+                if (Program.Trace) Console.Error.WriteLine($"{DateTime.Now:HH:mm:ss.fff} TDS message {m.Type}");
                 if (m.Type == TdsStream.Attention) { attention = true; try { running?.Cancel(); } catch { } }
                 inbox.Add(m);
             }
@@ -142,10 +143,9 @@ sealed class Session
             int headers = BitConverter.ToInt32(payload, 0);
             if (headers >= 4 && headers <= payload.Length) r.P = headers;
         }
-        if ((status & 0x08) != 0) Reset();
-        nocount = false;
         try
         {
+            if ((status & 0x08) != 0) Reset();
             switch (type)
             {
                 case TdsStream.SqlBatch:
@@ -158,7 +158,7 @@ sealed class Session
                 default: throw new TsqlError(50000, $"TDS message type {type} is not supported by the stand-in");
             }
         }
-        catch (Exception e) when (e is TsqlError or PostgresException or NotSupportedException or NpgsqlException or InvalidCastException or FormatException or OverflowException)
+        catch (Exception e) when (e is not IOException and not SocketException)
         {
             if (!attention) Error(e);
             w.Done(type == TdsStream.Rpc ? Wr.TokDoneProc : Wr.TokDone, Wr.DoneError, 0, 0);
@@ -169,6 +169,7 @@ sealed class Session
     {
         if (trancount > 0) { Exec("ROLLBACK"); trancount = 0; }
         Exec("DISCARD TEMP");
+        nocount = false;
     }
 
     void Error(Exception e)

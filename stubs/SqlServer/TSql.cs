@@ -62,6 +62,8 @@ static class TSql
     };
     static readonly HashSet<string> Clause = new(StringComparer.OrdinalIgnoreCase)
     { "FROM", "INTO", "WHERE", "GROUP", "ORDER", "HAVING", "UNION", "EXCEPT", "INTERSECT", "FOR", "OPTION" };
+    static readonly HashSet<string> JoinWords = new(StringComparer.OrdinalIgnoreCase)
+    { "INNER", "LEFT", "RIGHT", "FULL", "CROSS", "OUTER", "JOIN", "ON", "WITH" };
     static readonly HashSet<string> Hints = new(StringComparer.OrdinalIgnoreCase)
     { "NOLOCK", "READUNCOMMITTED", "UPDLOCK", "ROWLOCK", "HOLDLOCK", "TABLOCK", "TABLOCKX", "READPAST", "XLOCK", "PAGLOCK", "NOWAIT" };
 
@@ -189,7 +191,7 @@ static class TSql
 
         public Stmt Statement()
         {
-            More();
+            if (!More()) return new Block();
             var h = t[i].U;
             if (h == "BEGIN" && !At(1, "TRAN") && !At(1, "TRANSACTION"))
             {
@@ -531,17 +533,20 @@ static class TSql
         if (update && setAt > 0)
         {
             // SET a.x = ... -> SET x = ...
-            for (int j = setAt + 1; j + 2 < (from > 0 ? from : t.Count); j++)
-                if ((t[j - 1].Is("SET") || t[j - 1].IsOp(",")) && t[j].IsName && t[j + 1].IsOp(".") && t[j + 2].IsName) { t.RemoveRange(j, 2); if (from > 0) from -= 2; if (where > 0) where -= 2; }
+            for (int d = 0, j = setAt + 1; j + 2 < (from > 0 ? from : t.Count); j++)
+            {
+                if (t[j].IsOp("(")) d++; else if (t[j].IsOp(")")) d--;
+                if (d == 0 && (t[j - 1].Is("SET") || t[j - 1].IsOp(",")) && t[j].IsName && t[j + 1].IsOp(".") && t[j + 2].IsName) { t.RemoveRange(j, 2); if (from > 0) from -= 2; if (where > 0) where -= 2; }
+            }
         }
         if (from < 0) return;
         int fromEnd = where < 0 ? t.Count : where;
         string table = null, alias = null;
         for (int j = from + 1; j < fromEnd; j++)
         {
-            if (!t[j].IsName || (j > 0 && t[j - 1].IsOp("."))) continue;
+            if (!t[j].IsName || !(t[j - 1].Is("FROM") || t[j - 1].Is("JOIN") || t[j - 1].IsOp(","))) continue;
             int a = j + 1; if (a < fromEnd && t[a].Is("AS")) a++;
-            string al = a < fromEnd && t[a].IsName && !Clause.Contains(t[a].T) && !t[a].Is("INNER") && !t[a].Is("LEFT") && !t[a].Is("JOIN") && !t[a].Is("ON") && !t[a].Is("RIGHT") && !t[a].Is("CROSS") && !t[a].Is("FULL") ? t[a].T : null;
+            string al = a < fromEnd && t[a].IsName && !Clause.Contains(t[a].T) && !JoinWords.Contains(t[a].T) ? t[a].T : null;
             if (Same(t[j], target) || (al != null && al.Equals(target, StringComparison.OrdinalIgnoreCase) && (t[p].K != K.Temp || t[j].K == K.Temp)))
             {
                 table = Render(new[] { t[j] }); alias = al ?? table; break;

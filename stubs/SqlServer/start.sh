@@ -2,7 +2,8 @@
 # Starts the SQL Server stand-in (stubs/SqlServer): its own PostgreSQL cluster on 127.0.0.1 and the
 # TDS listener that the program connects to with
 #   Data Source=127.0.0.1,11433;Initial Catalog=P88FK;User ID=sa;Password=any;Encrypt=false
-# Does nothing when the stand-in already answers. Creates the database (db/create.sh) when missing.
+# Does nothing when the stand-in already answers. Creates the database (db/create.sh) when it is
+# missing or db/*.sql changed.
 # Settings: SQLSTANDIN_PORT (11433), SQLSTANDIN_PGPORT (15432), SQLSTANDIN_DB (P88FK),
 # SQLSTANDIN_DATA (folder for the cluster and logs, /tmp/p88-sqlstandin). Stop: start.sh stop
 set -euo pipefail
@@ -34,11 +35,15 @@ if [ ! -f "$data/pg/PG_VERSION" ]; then
 fi
 pg status >/dev/null 2>&1 || pg -w -l "$data/pg.log" -o "-p $SQLSTANDIN_PGPORT -k $data -c listen_addresses=127.0.0.1" start >/dev/null
 db=$(echo "$SQLSTANDIN_DB" | tr '[:upper:]' '[:lower:]')
-psql=("$(dirname "$bin")/bin/psql" -X -h 127.0.0.1 -p "$SQLSTANDIN_PGPORT" -U postgres)
-[ -x "${psql[0]}" ] || psql[0]=psql
-[ "$("${psql[@]}" -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = '$db'")" = 1 ] || "$root/db/create.sh" "$db"
+psql=("$bin/psql" -X -h 127.0.0.1 -p "$SQLSTANDIN_PGPORT" -U postgres)
+[ -x "$bin/psql" ] || psql[0]=psql
+# (re)create the database when it is missing or db/*.sql changed since it was made (its data is lost then)
+sum=$(cat "$root"/db/*.sql | sha1sum | cut -c1-40)
+if [ "$("${psql[@]}" -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = '$db'")" != 1 ] || [ "$(cat "$data/$db.sha1" 2>/dev/null)" != "$sum" ]; then
+  "$root/db/create.sh" "$db" && echo "$sum" >"$data/$db.sha1"
+fi
 
-dotnet build "$here/SqlServer.csproj" -c Release -nologo -v q -o "$here/bin/out" >"$data/build.log" 2>&1 || { cat "$data/build.log"; exit 1; }
+dotnet build "$here/SqlServer.csproj" -c Release -nologo -v q --disable-build-servers -o "$here/bin/out" >"$data/build.log" 2>&1 || { cat "$data/build.log"; exit 1; }
 nohup dotnet "$here/bin/out/SqlServer.dll" >"$data/standin.log" 2>&1 &
 echo $! >"$data/standin.pid"
 for _ in $(seq 100); do answers "$SQLSTANDIN_PORT" && { echo "SQL Server stand-in on 127.0.0.1:$SQLSTANDIN_PORT (database $SQLSTANDIN_DB)"; exit 0; }; sleep 0.2; done
