@@ -26,7 +26,7 @@ static class Program
     static void Main()
     {
         Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
-        var dir = Env("SQLSTANDIN_DBDIR", Path.Combine(AppContext.BaseDirectory, "../../../../../db"));
+        var dir = Env("SQLSTANDIN_DBDIR", Path.Combine(AppContext.BaseDirectory, "../../../../db"));
         if (Directory.Exists(dir))
             foreach (var f in Directory.GetFiles(dir, "*.sql").Order())
             {

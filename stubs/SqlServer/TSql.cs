@@ -128,6 +128,7 @@ static class TSql
             if (b.Length > 0 && (t.Sp || t.K == K.Raw || (IsWordChar(b[^1]) && t.K is not K.Op))) b.Append(' ');
             b.Append(t.K switch
             {
+                K.Quoted when t.T.StartsWith('#') => "tmp_" + t.T.TrimStart('#'),
                 K.Quoted => Regex.IsMatch(t.T, "^[A-Za-z_][A-Za-z0-9_]*$") && !PgReserved.Contains(t.T) ? t.T : "\"" + t.T.ToLowerInvariant().Replace("\"", "\"\"") + "\"",
                 K.Word when PgReserved.Contains(t.T) => "\"" + t.T.ToLowerInvariant() + "\"",
                 K.Temp => "tmp_" + t.T.TrimStart('#'),
