@@ -20,7 +20,8 @@ UPDATE pg_cast SET castcontext = 'a'
 CREATE DOMAIN tinyint AS smallint CHECK (VALUE BETWEEN 0 AND 255);
 
 CREATE FUNCTION isnull(anycompatible, anycompatible) RETURNS anycompatible LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2)';
-CREATE FUNCTION isnull(boolean, integer) RETURNS boolean LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2 <> 0)';
+CREATE FUNCTION isnull(boolean, anycompatiblenonarray) RETURNS boolean LANGUAGE sql IMMUTABLE -- ISNULL(bitcolumn, 0)
+  AS $$SELECT coalesce($1, $2::text NOT IN ('0', 'false'))$$;
 CREATE FUNCTION isnull(text, text) RETURNS text LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2)'; -- for string parameters
 CREATE FUNCTION getdate() RETURNS timestamp LANGUAGE sql STABLE AS 'SELECT statement_timestamp()::timestamp(3)';
 CREATE FUNCTION len(text) RETURNS integer LANGUAGE sql IMMUTABLE AS 'SELECT length(rtrim($1))';
