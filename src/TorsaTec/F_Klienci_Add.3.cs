@@ -12,7 +12,6 @@ using FastReport;
 using EASendMail;
 using System.Net.Cache;
 using System.Security.Policy;
-using ADTracker;
 using FastReport.Preview;
 using FastReport.Table;
 

@@ -9,8 +9,6 @@ using FastReport;
 using PdfiumViewer;
 using ScintillaNET;
 using norneVia;
-using cBaza;
-using cDokument;
 
 namespace TorsaTec
 {

@@ -1,7 +1,5 @@
 using FastReport;
-using gn;
 using norneVia;
-using gnCommonCore;
 using lanroVio;
 using System;
 using System.Collections.Generic;

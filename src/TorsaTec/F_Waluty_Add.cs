@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using lanroVio;
-using gnSQLTools;
 using norneVia;
 
 namespace TorsaTec
