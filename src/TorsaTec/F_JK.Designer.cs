@@ -1,0 +1,191 @@
+namespace TorsaTec
+{
+    partial class F_JK
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.bindingNavi = new System.Windows.Forms.BindingNavigator(this.components);
+            this.btnAdd = new System.Windows.Forms.ToolStripButton();
+            this.btnEdit = new System.Windows.Forms.ToolStripButton();
+            this.btnDelete = new System.Windows.Forms.ToolStripButton();
+            this.btnFilter = new System.Windows.Forms.ToolStripButton();
+            this.btnRefresh = new System.Windows.Forms.ToolStripButton();
+            this.btnExportToCSV = new System.Windows.Forms.ToolStripButton();
+            this.btnChoose = new System.Windows.Forms.ToolStripButton();
+            this.btnExit = new System.Windows.Forms.ToolStripButton();
+            this.dgMain = new System.Windows.Forms.DataGridView();
+            this.dgcJK = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcNazwa = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcNazwaSkr = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcNIP = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcKodPocztowy = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcMiasto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgcDataBlokady = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.btnCopy = new System.Windows.Forms.ToolStripButton();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingNavi)).BeginInit();
+            this.bindingNavi.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgMain)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // bindingNavi
+            // 
+            this.bindingNavi.AddStandardItems();
+            this.bindingNavi.Items.Remove(this.bindingNavi.AddNewItem);
+            this.bindingNavi.Items.Remove(this.bindingNavi.DeleteItem);
+            this.bindingNavi.AddNewItem = null;
+            this.bindingNavi.DeleteItem = null;
+            this.bindingNavi.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.btnAdd,
+            this.btnEdit,
+            this.btnCopy,
+            this.btnDelete,
+            this.btnFilter,
+            this.btnRefresh,
+            this.btnExportToCSV,
+            this.btnChoose,
+            this.btnExit});
+            this.bindingNavi.Name = "bindingNavi";
+            this.bindingNavi.TabIndex = 1;
+            // 
+            // toolbar buttons
+            // 
+            this.btnAdd.Text = "Dodaj";
+            this.btnAdd.ToolTipText = "F2 - Dodaj nowy";
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            this.btnEdit.Text = "Popraw";
+            this.btnEdit.ToolTipText = "F3 - Edycja pozycji";
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
+            this.btnCopy.Text = "Kopiuj";
+            this.btnCopy.ToolTipText = "Nowa jednostka z danymi bieżącej";
+            this.btnCopy.Click += new System.EventHandler(this.btnCopy_Click);
+            this.btnDelete.Text = "Usuń";
+            this.btnDelete.ToolTipText = "F8 - Usuń";
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            this.btnFilter.Text = "Filtruj";
+            this.btnFilter.ToolTipText = "Alt+F - Filtruj dane";
+            this.btnFilter.Click += new System.EventHandler(this.btnFilter_Click);
+            this.btnRefresh.Text = "Odśwież";
+            this.btnRefresh.ToolTipText = "F6 - Odśwież";
+            this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            this.btnExportToCSV.Text = "CSV";
+            this.btnExportToCSV.ToolTipText = "Eksportuj dane do CSV";
+            this.btnExportToCSV.Click += new System.EventHandler(this.btnExportToCSV_Click);
+            this.btnChoose.Text = "&Wybierz";
+            this.btnChoose.Click += new System.EventHandler(this.btnChoose_Click);
+            this.btnExit.Text = "Zamknij";
+            this.btnExit.ToolTipText = "Esc - Zamknij okno";
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            // 
+            // dgMain
+            // 
+            this.dgMain.AllowUserToAddRows = false;
+            this.dgMain.AllowUserToDeleteRows = false;
+            this.dgMain.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.dgMain.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgMain.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dgcJK,
+            this.dgcNazwa,
+            this.dgcNazwaSkr,
+            this.dgcNIP,
+            this.dgcKodPocztowy,
+            this.dgcMiasto,
+            this.dgcDataBlokady});
+            this.dgMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgMain.Name = "dgMain";
+            this.dgMain.ReadOnly = true;
+            this.dgMain.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgMain.TabIndex = 0;
+            this.dgMain.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgMain_CellDoubleClick);
+            // 
+            // columns
+            // 
+            this.dgcJK.DataPropertyName = "JK";
+            this.dgcJK.HeaderText = "JK";
+            this.dgcJK.Name = "dgcJK";
+            this.dgcJK.Width = 50;
+            this.dgcJK.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
+            this.dgcNazwa.DataPropertyName = "Nazwa";
+            this.dgcNazwa.HeaderText = "Nazwa";
+            this.dgcNazwa.Name = "dgcNazwa";
+            this.dgcNazwa.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dgcNazwa.MinimumWidth = 150;
+            this.dgcNazwaSkr.DataPropertyName = "NazwaSkr";
+            this.dgcNazwaSkr.HeaderText = "Nazwa skrócona";
+            this.dgcNazwaSkr.Name = "dgcNazwaSkr";
+            this.dgcNazwaSkr.Width = 140;
+            this.dgcNIP.DataPropertyName = "NIP";
+            this.dgcNIP.HeaderText = "NIP";
+            this.dgcNIP.Name = "dgcNIP";
+            this.dgcNIP.Width = 100;
+            this.dgcKodPocztowy.DataPropertyName = "KodPocztowy";
+            this.dgcKodPocztowy.HeaderText = "Kod";
+            this.dgcKodPocztowy.Name = "dgcKodPocztowy";
+            this.dgcKodPocztowy.Width = 60;
+            this.dgcMiasto.DataPropertyName = "Miasto";
+            this.dgcMiasto.HeaderText = "Miasto";
+            this.dgcMiasto.Name = "dgcMiasto";
+            this.dgcMiasto.Width = 120;
+            this.dgcDataBlokady.DataPropertyName = "DataBlokady";
+            this.dgcDataBlokady.HeaderText = "Blokada do";
+            this.dgcDataBlokady.Name = "dgcDataBlokady";
+            this.dgcDataBlokady.Width = 90;
+            this.dgcDataBlokady.DefaultCellStyle.Format = "d";
+            // 
+            // F_JK
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(820, 420);
+            this.Controls.Add(this.dgMain);
+            this.Controls.Add(this.bindingNavi);
+            this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.KeyPreview = true;
+            this.Name = "F_JK";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Jednostki";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.F_JK_FormClosed);
+            this.Load += new System.EventHandler(this.F_JK_Load);
+            this.Shown += new System.EventHandler(this.F_JK_Shown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.F_JK_KeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.bindingNavi)).EndInit();
+            this.bindingNavi.ResumeLayout(false);
+            this.bindingNavi.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgMain)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.BindingNavigator bindingNavi;
+        private System.Windows.Forms.ToolStripButton btnAdd;
+        private System.Windows.Forms.ToolStripButton btnEdit;
+        private System.Windows.Forms.ToolStripButton btnDelete;
+        private System.Windows.Forms.ToolStripButton btnFilter;
+        private System.Windows.Forms.ToolStripButton btnRefresh;
+        private System.Windows.Forms.ToolStripButton btnExportToCSV;
+        private System.Windows.Forms.ToolStripButton btnChoose;
+        private System.Windows.Forms.ToolStripButton btnExit;
+        private System.Windows.Forms.DataGridView dgMain;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcJK;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcNazwa;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcNazwaSkr;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcNIP;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcKodPocztowy;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcMiasto;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgcDataBlokady;
+        private System.Windows.Forms.ToolStripButton btnCopy;
+    }
+}
