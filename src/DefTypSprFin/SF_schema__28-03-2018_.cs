@@ -736,4 +736,182 @@ namespace DefTypSprFin {
             }
         }
     }
+
+    /// <summary>
+    /// A user-named item whose current-year amount carries a legal basis.
+    /// </summary>
+    public class PozycjaUzytkownikaInformacjiDodatkowej {
+        
+        private string nazwaPozycjiField;
+        
+        private KwotaOkresInformacjiDodatkowejZPodstawaPrawna kwotyField;
+        
+        public string NazwaPozycji {
+            get {
+                return this.nazwaPozycjiField;
+            }
+            set {
+                this.nazwaPozycjiField = value;
+            }
+        }
+        
+        public KwotaOkresInformacjiDodatkowejZPodstawaPrawna Kwoty {
+            get {
+                return this.kwotyField;
+            }
+            set {
+                this.kwotyField = value;
+            }
+        }
+    }
+
+
+    public class KwotaOkresUzytkownikaInformacjiDodatkowej {
+        
+        private string nazwaPozycjiField;
+        
+        private KwotaOkresInformacjiDodatkowej kwotyField;
+        
+        public string NazwaPozycji {
+            get {
+                return this.nazwaPozycjiField;
+            }
+            set {
+                this.nazwaPozycjiField = value;
+            }
+        }
+        
+        public KwotaOkresInformacjiDodatkowej Kwoty {
+            get {
+                return this.kwotyField;
+            }
+            set {
+                this.kwotyField = value;
+            }
+        }
+    }
+
+
+    /// <summary>
+    /// Only the current-year side (RB) carries a legal basis; the previous-year side (RP) is a
+    /// plain amount. A null side produces no element.
+    /// </summary>
+    public class KwotaOkresInformacjiDodatkowejZPodstawaPrawna {
+        
+        private KwotaInformacjiDodatkowejZPodstawaPrawna rbField;
+        
+        private KwotaInformacjiDodatkowej rpField;
+        
+        public KwotaInformacjiDodatkowejZPodstawaPrawna RB {
+            get {
+                return this.rbField;
+            }
+            set {
+                this.rbField = value;
+            }
+        }
+        
+        public KwotaInformacjiDodatkowej RP {
+            get {
+                return this.rpField;
+            }
+            set {
+                this.rpField = value;
+            }
+        }
+    }
+
+
+    /// <summary>
+    /// The amount together with the legal provision it relies on. Either part is left out when
+    /// null.
+    /// </summary>
+    public class KwotaInformacjiDodatkowejZPodstawaPrawna {
+        
+        private KwotaInformacjiDodatkowej kwotaField;
+        
+        private PodstawaPrawna podstawaPrawnaField;
+        
+        public KwotaInformacjiDodatkowej Kwota {
+            get {
+                return this.kwotaField;
+            }
+            set {
+                this.kwotaField = value;
+            }
+        }
+        
+        public PodstawaPrawna PodstawaPrawna {
+            get {
+                return this.podstawaPrawnaField;
+            }
+            set {
+                this.podstawaPrawnaField = value;
+            }
+        }
+    }
+
+
+    /// <summary>
+    /// Provision reference parts. Art is written whenever it is not null. Ust, Pkt and Lit are left
+    /// out when null, empty or only whitespace.
+    /// </summary>
+    public class PodstawaPrawna {
+        
+        private string artField;
+        
+        private string ustField;
+        
+        private string pktField;
+        
+        private string litField;
+        
+        public string Art {
+            get {
+                return this.artField;
+            }
+            set {
+                this.artField = value;
+            }
+        }
+        
+        public string Ust {
+            get {
+                return this.ustField;
+            }
+            set {
+                this.ustField = value;
+            }
+        }
+        
+        public bool ShouldSerializeUst() {
+            return (this.ustField ?? string.Empty).Trim() != string.Empty;
+        }
+        
+        public string Pkt {
+            get {
+                return this.pktField;
+            }
+            set {
+                this.pktField = value;
+            }
+        }
+        
+        public bool ShouldSerializePkt() {
+            return (this.pktField ?? string.Empty).Trim() != string.Empty;
+        }
+        
+        public string Lit {
+            get {
+                return this.litField;
+            }
+            set {
+                this.litField = value;
+            }
+        }
+        
+        public bool ShouldSerializeLit() {
+            return (this.litField ?? string.Empty).Trim() != string.Empty;
+        }
+    }
 }

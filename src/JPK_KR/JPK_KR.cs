@@ -535,4 +535,56 @@ namespace JPK_KR
         }
     }
 
+    /// <summary>
+    /// The entity's identification. Its elements belong to the definitions namespace, so each is
+    /// written with that namespace; a null REGON is left out.
+    /// </summary>
+    public class TIdentyfikatorOsobyNiefizycznej
+    {
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/")]
+        public string NIP { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/")]
+        public string PelnaNazwa { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/")]
+        public string REGON { get; set; }
+    }
+
+    /// <summary>
+    /// The entity's Polish address, in the definitions namespace. A null Ulica or NrLokalu is left
+    /// out.
+    /// </summary>
+    public class TAdresPolski
+    {
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/")]
+        public string KodKraju { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/")]
+        public string Wojewodztwo { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/")]
+        public string Powiat { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/")]
+        public string Gmina { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/")]
+        public string Ulica { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/")]
+        public string NrDomu { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/")]
+        public string NrLokalu { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/")]
+        public string Miejscowosc { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/")]
+        public string KodPocztowy { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute(Namespace = "http://crd.gov.pl/xml/schematy/dziedzinowe/mf/2016/01/25/eD/DefinicjeTypy/")]
+        public string Poczta { get; set; }
+    }
 }

@@ -49,6 +49,13 @@ namespace XMLSprFinEmitent {
   }
 
   /// <summary>
+  /// The Polish and the foreign address are the shared definitions' address types.
+  /// </summary>
+  public class TAdresPolski : DefTypSprFin.AdresPolski { }
+
+  public class TAdresZagraniczny : DefTypSprFin.AdresZagraniczny { }
+
+  /// <summary>
   /// Header of the issuer report; the dates and code use different namespaces, so the attributes
   /// must stay as they are.
   /// </summary>

@@ -1,4 +1,3 @@
-using GenerujGFK;
 using System.Globalization;
 using System.Windows.Forms;
 using System.Xml.Serialization;
