@@ -39,7 +39,7 @@ namespace XMLSprFinSk
         /// space.
         /// </summary>
         [XmlAttribute(AttributeName = "schemaLocation", Namespace = "http://www.w3.org/2001/XMLSchema-instance")]
-        public string xsiSchemaLocation = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/SkonsolidowanaJednostkaInnaWZLotych https://www.gov.pl/attachment/76f8a038-bcc3-42e7-9466-c6de2af10a0c";
+        public string xsiSchemaLocation = "http://www.mf.gov.pl/schematy/SF/DefinicjeTypySprawozdaniaFinansowe/2018/07/09/SkonsolidowanaJednostkaInnaWZlotych https://www.gov.pl/attachment/76f8a038-bcc3-42e7-9466-c6de2af10a0c";
         /// <summary>
         /// Null members of this class are left out of the output by XmlSerializer, so leaving a
         /// section unset drops the whole section.
