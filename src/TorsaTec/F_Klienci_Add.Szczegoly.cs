@@ -33,7 +33,7 @@ namespace TorsaTec
             CommonInfo.OpenSQLDataTable("SELECT IDKraju, Nazwa FROM tslKrajeJezyk ORDER BY IDKraju", out tslKrajeJezyk);
             CommonInfo.OpenSQLDataTable("SELECT Nazwa FROM tslSposobyZaplat ORDER BY Nazwa", out tslSposobyZaplat);
             CommonInfo.OpenSQLDataTable("SELECT IDWaluty, Nazwa FROM tslWaluta ORDER BY IDWaluty", out tslWaluta);
-            CommonInfo.OpenSQLDataTable("SELECT ID, Napis=Nazwa+' '+ISNULL(Konto,'') FROM tslBankiWlasne ORDER BY Nazwa", out tslBankiWlasne);
+            CommonInfo.OpenSQLDataTable("SELECT ID, Napis=ISNULL(Nazwa,'')+' '+ISNULL(Konto,'') FROM fksBankiWlasne WHERE RK='R' ORDER BY Nazwa", out tslBankiWlasne);
             CommonInfo.OpenSQLDataTable("SELECT SymbolRynku, Nazwa FROM tslSegmenty ORDER BY SymbolRynku", out tslSegmenty);
             CommonInfo.OpenSQLDataTable("SELECT Nazwa FROM tslRegiony ORDER BY Nazwa", out tslRegiony);
             CommonInfo.OpenSQLDataTable("SELECT ID, Nazwa FROM tslTrasy ORDER BY Nazwa", out tslTrasy);
