@@ -55,34 +55,42 @@ namespace TorsaTec
             // 
             // toolbar buttons
             // 
+            this.btnAdd.Name = "btnAdd";
             this.btnAdd.Text = "Dodaj";
             this.btnAdd.ToolTipText = "F2 - Dodaj nowy";
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            this.btnEdit.Name = "btnEdit";
             this.btnEdit.Text = "Popraw";
             this.btnEdit.ToolTipText = "F3 - Edycja pozycji";
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
+            this.btnDelete.Name = "btnDelete";
             this.btnDelete.Text = "Usuń";
             this.btnDelete.ToolTipText = "F8 - Usuń";
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            this.btnFilter.Name = "btnFilter";
             this.btnFilter.Text = "Filtruj";
             this.btnFilter.ToolTipText = "Alt+F - Filtruj dane";
             this.btnFilter.Click += new System.EventHandler(this.btnFilter_Click);
+            this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Text = "Odśwież";
             this.btnRefresh.ToolTipText = "F6 - Odśwież";
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            this.btnExportToCSV.Name = "btnExportToCSV";
             this.btnExportToCSV.Text = "CSV";
             this.btnExportToCSV.ToolTipText = "Eksportuj dane do CSV";
             this.btnExportToCSV.Click += new System.EventHandler(this.btnExportToCSV_Click);
+            this.btnSave.Name = "btnSave";
             this.btnSave.Text = "Zapisz";
             this.btnSave.ToolTipText = "Alt+Z - Zapisz zmiany";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            this.btnExit.Name = "btnExit";
             this.btnExit.Text = "Zamknij";
             this.btnExit.ToolTipText = "Esc - Zamknij okno";
             this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
             // 
             // dgMain
             // 
-            this.dgMain.AllowUserToAddRows = true;
+            this.dgMain.AllowUserToAddRows = false;
             this.dgMain.AllowUserToDeleteRows = false;
             this.dgMain.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.WhiteSmoke;
             this.dgMain.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;

@@ -72,8 +72,10 @@ namespace TorsaTec
         {
             if (addNew)
             {
-                bs.AddNew();
-                dgMain.CurrentCell = dgMain.Rows[bs.Position].Cells[dgcGVat.Index];
+                // The new row is looked up, as the list may keep it away from the current position.
+                int pos = bs.IndexOf(bs.AddNew());
+                bs.Position = pos;
+                dgMain.CurrentCell = dgMain.Rows[pos].Cells[dgcGVat.Index];
             }
             dgMain.BeginEdit(true);
         }

@@ -119,7 +119,7 @@ namespace TorsaTec
                 drv["Precyzja"] = 0;
                 drv["Uzytkownik"] = CommonInfo.LoginName;
                 drv["Aktualizacja"] = DateTime.Now;
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
             }
             else
             {

@@ -162,7 +162,7 @@ namespace TorsaTec
             if (_ID < 1 && bankAccount.Length > 0)
             {
                 drv["Konto"] = bankAccount;
-                tblKlienciBS.ResetCurrentItem();
+                tblKlienciBS.ResetBindings(false);
             }
             Powiazania();
         }
@@ -274,7 +274,7 @@ namespace TorsaTec
                     CommonInfo.OpenSQLDataTable("SELECT Typ_Klienta, Nazwa FROM tslTypyKlientow ORDER BY Typ_Klienta", out tslTypyKlientow);
                     cbTypKlienta.DataSource = tslTypyKlientow;
                     drv["Typ_Klienta"] = frm.CurrTypKlienta;
-                    tblKlienciBS.ResetCurrentItem();
+                    tblKlienciBS.ResetBindings(false);
                 }
             }
         }
@@ -288,7 +288,7 @@ namespace TorsaTec
                     CommonInfo.OpenSQLDataTable("SELECT Symbol, Opis FROM tslStatusKlienta ORDER BY Symbol", out tslStatusKlienta);
                     cbStatusKlienta.DataSource = tslStatusKlienta;
                     drv["StatusKlienta"] = frm.CurrSymbol;
-                    tblKlienciBS.ResetCurrentItem();
+                    tblKlienciBS.ResetBindings(false);
                 }
             }
         }
@@ -300,7 +300,7 @@ namespace TorsaTec
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     drv["FormaPrawna"] = frm.CurrKod;
-                    tblKlienciBS.ResetCurrentItem();
+                    tblKlienciBS.ResetBindings(false);
                     SprawdzFormePrawna(frm.CurrKod);
                 }
             }

@@ -65,21 +65,27 @@ namespace TorsaTec
             this.btnExportToCSV,
             this.btnExit});
             this.bindingNavi.Name = "bindingNavi";
+            this.btnAddAuto.Name = "btnAddAuto";
             this.btnAddAuto.Text = "Generuj monity";
             this.btnAddAuto.ToolTipText = "F2 - Monity dla przeterminowanych faktur";
             this.btnAddAuto.Click += new System.EventHandler(this.btnAddAuto_Click);
+            this.btnDelete.Name = "btnDelete";
             this.btnDelete.Text = "Usuń";
             this.btnDelete.ToolTipText = "F8 - Usuń";
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            this.btnFilter.Name = "btnFilter";
             this.btnFilter.Text = "Filtruj";
             this.btnFilter.ToolTipText = "Alt+F - Filtruj dane";
             this.btnFilter.Click += new System.EventHandler(this.btnFilter_Click);
+            this.btnRefresh.Name = "btnRefresh";
             this.btnRefresh.Text = "Odśwież";
             this.btnRefresh.ToolTipText = "F6 - Odśwież";
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            this.btnExportToCSV.Name = "btnExportToCSV";
             this.btnExportToCSV.Text = "CSV";
             this.btnExportToCSV.ToolTipText = "Eksportuj dane do CSV";
             this.btnExportToCSV.Click += new System.EventHandler(this.btnExportToCSV_Click);
+            this.btnExit.Name = "btnExit";
             this.btnExit.Text = "Zamknij";
             this.btnExit.ToolTipText = "Esc - Zamknij okno";
             this.btnExit.Click += new System.EventHandler(this.btnExit_Click);

@@ -187,10 +187,8 @@ namespace TorsaTec
                 if (_symbol == String.Empty)
                 {
                     bs.AddNew();
-                    // The proposed range follows on from the latest stored end. If the last end is
-                    // 31 January, the range is 1 to 28 February in a non-leap year, because
-                    // AddMonths clamps to the month's last day. If it is 30 April, the range is 1
-                    // to 30 May.
+                    // The proposed range is the month after the latest stored end: after 28
+                    // February it is 1 to 31 March.
                     object val = CommonInfo.ReturnSingleValueFromSQL("SELECT MAX(DataDo) FROM fksOkresySpraw");
                     drv = (DataRowView)bs.Current;
                     // With no earlier period, the range defaults to January of the current year.
@@ -202,13 +200,13 @@ namespace TorsaTec
                     else
                     {
                         drv["DataOd"] = ((System.DateTime)(val)).AddDays(1);
-                        drv["DataDo"] = ((System.DateTime)(val)).AddMonths(1);
+                        drv["DataDo"] = ((System.DateTime)(val)).AddDays(1).AddMonths(1).AddDays(-1);
                     }
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = System.DateTime.Now;
-                    // Values set through drv do not reach the bound controls until the current
-                    // item is reset.
-                    bs.ResetCurrentItem();
+                    // Values set through drv do not reach the bound controls until the bindings
+                    // are reset (under Mono ResetCurrentItem does not refresh them).
+                    bs.ResetBindings(false);
                 }
                 else
                 {

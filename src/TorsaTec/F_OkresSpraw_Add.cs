@@ -392,8 +392,8 @@ namespace TorsaTec
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
                     // The defaults were written straight into drv, so the bound controls must be
-                    // told to reread the current item.
-                    bs.ResetCurrentItem();
+                    // told to reread them (under Mono only ResetBindings does that).
+                    bs.ResetBindings(false);
                 }
                 else
                 {

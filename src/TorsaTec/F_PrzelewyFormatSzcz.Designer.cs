@@ -164,12 +164,15 @@ namespace TorsaTec
             this.bindingNavi.DeleteItem = null;
             this.bindingNavi.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { this.btnAdd, this.btnEdit, this.btnDelete });
             this.bindingNavi.Name = "bindingNavi";
+            this.btnAdd.Name = "btnAdd";
             this.btnAdd.Text = "Dodaj pozycję";
             this.btnAdd.ToolTipText = "F2 - Dodaj pozycję";
             this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            this.btnEdit.Name = "btnEdit";
             this.btnEdit.Text = "Popraw";
             this.btnEdit.ToolTipText = "F3 - Edycja pozycji";
             this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
+            this.btnDelete.Name = "btnDelete";
             this.btnDelete.Text = "Usuń";
             this.btnDelete.ToolTipText = "F8 - Usuń pozycję";
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);

@@ -147,7 +147,7 @@ namespace TorsaTec
                 drv["Typ"] = "U";
                 drv["Aktywny"] = true;
                 drv["pwd"] = string.Empty;
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
             }
             else
             {

@@ -1,0 +1,331 @@
+// Issue 4: the dictionaries, customers, employees, transfers and reminders of src/TorsaTec, each
+// job through its screens as the menu opens them, against the SQL Server stand-in, logged in the
+// way StartApplication leaves CommonInfo.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using lanroVio;
+using TorsaTec;
+using Xunit;
+
+namespace P88_FK.Tests
+{
+    [Collection("SqlServer stand-in")]
+    public class SlownikiTests : IDisposable
+    {
+        readonly List<string> popups = new List<string>();
+        readonly System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 200 };
+
+        public SlownikiTests()
+        {
+            CommonInfo.ConnectionString = SqlServerStandIn.ConnectionString;
+            CommonInfo.LoginName = "admin";
+            CommonInfo.LoginType = TypesOfLogin.Admin;
+            CommonInfo.ModuleName = "P88FK";
+            CommonInfo.CurrentIDContext = 1;
+            CommonInfo.CurrentStringContext2 = "2024";
+            Sql("IF NOT EXISTS (SELECT * FROM fksJednKalk WHERE JK=1) INSERT INTO fksJednKalk (JK, Nazwa, NazwaSkr) VALUES (1, 'Jednostka 1', 'J1')");
+            // A message box would wait for a click: it is noted and closed, and the test fails on it.
+            watch.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    popups.Add(string.Join(" ", f.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
+                    f.Close();
+                }
+            };
+            watch.Start();
+        }
+
+        public void Dispose()
+        {
+            watch.Stop();
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Dispose();
+            Assert.Empty(popups);
+        }
+
+        static object Sql(string sql, params object[] values)
+        {
+            using (SqlConnection c = new SqlConnection(SqlServerStandIn.ConnectionString))
+            using (SqlCommand cmd = new SqlCommand(sql, c))
+            {
+                c.Open();
+                for (int i = 0; i < values.Length; i++)
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                object v = cmd.ExecuteScalar();
+                return v == DBNull.Value ? null : v;
+            }
+        }
+
+        static string Key(int length)
+        {
+            return Guid.NewGuid().ToString("N").Substring(0, length).ToUpper();
+        }
+
+        static T Open<T>(T form) where T : Form
+        {
+            form.Show();
+            Pump();
+            return form;
+        }
+
+        static void Pump()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        static T Ctl<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Shows the dialog modally as the lists do, types the texts (control name, text, ...) and
+        /// clicks Zapisz; a dialog that does not close then is cancelled.
+        /// </summary>
+        static DialogResult Dialog(Form dialog, params string[] texts)
+        {
+            dialog.Shown += (s, e) => dialog.BeginInvoke((Action)(() =>
+            {
+                for (int i = 0; i < texts.Length; i += 2)
+                {
+                    Control c = Ctl<Control>(dialog, texts[i]);
+                    c.Focus();
+                    c.Text = texts[i + 1];
+                }
+                Ctl<Button>(dialog, "btnSave").PerformClick();
+                if (dialog.Visible)
+                    dialog.DialogResult = DialogResult.Cancel;
+            }));
+            return dialog.ShowDialog();
+        }
+
+        void Saved(Form dialog, params string[] texts)
+        {
+            Assert.True(Dialog(dialog, texts) == DialogResult.OK, string.Join(" / ", popups));
+        }
+
+        void Refused(Form dialog, params string[] texts)
+        {
+            Assert.Equal(DialogResult.Cancel, Dialog(dialog, texts));
+            Assert.NotEmpty(popups);
+            popups.Clear();
+        }
+
+        static DataGridView Grid(Form form)
+        {
+            return Ctl<DataGridView>(form, "dgMain");
+        }
+
+        static object Current(DataGridView grid, string column)
+        {
+            return ((DataRowView)((BindingSource)grid.DataSource).Current)[column];
+        }
+
+        [Fact]
+        public void Kraje_a_country_typed_in_the_dialog_is_listed()
+        {
+            string kod = "Q" + Key(1);
+            Sql("DELETE FROM tslKraje WHERE IDKraju=@p0", kod);
+            Saved(new F_Kraje_Add(string.Empty), "tbIDKraju", kod, "tbNazwa", "Kraj testowy");
+
+            var list = Open(new F_Kraje());
+            list.LoadData(kod);
+            Assert.Equal(kod, list.CurSymbol);
+            Assert.Equal("Kraj testowy", Sql("SELECT Nazwa FROM tslKraje WHERE IDKraju=@p0", kod));
+        }
+
+        [Fact]
+        public void TypyKlientow_a_type_typed_in_the_dialog_is_listed()
+        {
+            string typ = Key(6);
+            Saved(new F_TypyKlientow_Add(string.Empty), "tbTypKlienta", typ, "tbNazwa", "hurtownia");
+            var list = Open(new F_TypyKlientow());
+            list.LoadData(typ);
+            Assert.Equal(typ, list.CurrTypKlienta);
+        }
+
+        [Fact]
+        public void StatusyKlientow_a_status_typed_in_the_dialog_is_listed()
+        {
+            string symbol = Key(6);
+            Saved(new F_StatusKlienta_Add(string.Empty), "tbSymbol", symbol, "tbOpis", "stały klient");
+            var list = Open(new F_StatusKlienta());
+            list.LoadData(symbol);
+            Assert.Equal(symbol, list.CurrSymbol);
+        }
+
+        [Fact]
+        public void SegmentyRynku_a_segment_typed_in_the_dialog_is_listed()
+        {
+            string symbol = Key(6);
+            Saved(new F_SegmentRynku_Add(string.Empty), "tbSymbol", symbol, "tbOpis", "detal");
+            var list = Open(new F_SegmentRynku());
+            list.LoadData(symbol);
+            Assert.Equal(symbol, list.CurrSymbol);
+        }
+
+        [Fact]
+        public void FormyPrawne_a_short_code_is_padded_to_three_digits_and_a_repeated_one_refused()
+        {
+            Sql("DELETE FROM tslFormyPrawne WHERE Kod='007'");
+            Saved(new F_FormaPrawna_Add(string.Empty), "tbKod", "7", "tbNazwa", "spółka testowa");
+            Assert.Equal("spółka testowa", Sql("SELECT Nazwa FROM tslFormyPrawne WHERE Kod='007'"));
+
+            Refused(new F_FormaPrawna_Add(string.Empty), "tbKod", "007", "tbNazwa", "inna");
+            var list = Open(new F_FormaPrawna());
+            list.LoadData("007");
+            Assert.Equal("007", list.CurrKod);
+        }
+
+        [Fact]
+        public void Regiony_a_repeated_name_is_refused_and_the_list_finds_a_region_by_name()
+        {
+            string nazwa = "Region " + Key(6);
+            Sql("INSERT INTO tslRegiony (Nazwa) VALUES (@p0)", nazwa);
+            Refused(new F_Regiony_Add(-1), "tbNazwa", nazwa);
+            var list = Open(new F_Regiony());
+            list.LoadData(nazwa);
+            Assert.Equal(nazwa, list.CurrName);
+        }
+
+        [Fact]
+        public void Wojew_a_voivodeship_typed_in_the_dialog_is_listed()
+        {
+            string id = Key(2);
+            Sql("DELETE FROM fksWojewodztwa WHERE IDWojewodztwa=@p0", id);
+            Saved(new F_Wojewodztwa_Add(string.Empty), "tbIDWojewodztwa", id, "tbNazwa", "testowe");
+            var list = Open(new F_Wojewodztwa());
+            list.LoadData(id);
+            Assert.Equal(id, list.CurSymbol);
+        }
+
+        [Fact]
+        public void SposobyZaplat_a_way_of_payment_typed_in_the_dialog_is_listed()
+        {
+            string nazwa = "przelew " + Key(6);
+            Saved(new F_SposobyZaplat_Add(string.Empty), "tbNazwa", nazwa);
+            var list = Open(new F_SposobyZaplat());
+            list.LoadData(nazwa);
+            Assert.Equal(nazwa, Current(Grid(list), "Nazwa"));
+        }
+
+        [Fact]
+        public void Waluty_Definicje_a_currency_typed_in_the_dialog_is_listed()
+        {
+            string id = "Z" + Key(2);
+            Sql("DELETE FROM tslWaluta WHERE IDWaluty=@p0", id);
+            Saved(new F_Waluty_Add(string.Empty), "tbSymbol", id, "tbNazwa", "waluta testowa");
+            var list = Open(new F_Waluty());
+            list.LoadData(id);
+            Assert.Equal(id, Current(Grid(list), "IDWaluty"));
+        }
+
+        [Fact]
+        public void Waluty_Kursy_a_rate_of_a_day_is_listed_for_that_day()
+        {
+            string id = "Y" + Key(2);
+            Sql("INSERT INTO tslWaluta (IDWaluty, Nazwa) VALUES (@p0, 'kursowa')", id);
+            int rate = Convert.ToInt32(Sql("INSERT INTO tslKursyWalut (IDWaluty, Kurs, Przelicznik, NrTabeli, Dzien, Rok, Wsk) VALUES (@p0, 4.1234, 1, '001/A/NBP', @p1, 2024, false); SELECT ID=SCOPE_IDENTITY()", id, DateTime.Today));
+            var list = Open(new F_Waluty_Kursy());
+            list.LoadData(rate);
+            Assert.Equal(rate, list.CurrID);
+            Assert.Equal(id, list.CurrSymbWal);
+        }
+
+        [Fact]
+        public void StawkiVAT_a_rate_typed_in_the_dialog_is_listed()
+        {
+            string vat = Key(4);
+            Saved(new F_VAT_Add(string.Empty), "tbStawka", vat);
+            var list = Open(new F_VAT());
+            list.LoadData(vat);
+            Assert.Equal(vat, Current(Grid(list), "VAT"));
+        }
+
+        [Fact]
+        public void Jm_a_repeated_code_is_refused_and_a_new_one_listed()
+        {
+            string jm = Key(5).ToLower();
+            Saved(new F_JM_Add(string.Empty), "tbJM", jm, "tbNazwa", "sztuka testowa", "tbPrecyzja", "2");
+            Assert.Equal((short)2, Sql("SELECT Precyzja FROM tslJednostkaMiary WHERE JM=@p0", jm));
+
+            Refused(new F_JM_Add(string.Empty), "tbJM", jm, "tbNazwa", "druga");
+            var list = Open(new F_JM());
+            list.LoadData(jm);
+            Assert.Equal(jm, list.CurrJM);
+        }
+
+        [Fact]
+        public void GrupyVAT_a_group_typed_in_the_grid_is_saved_and_a_repeated_symbol_refused()
+        {
+            string gvat = Key(6);
+            var list = Open(new F_GrupyVAT());
+            var grid = Grid(list);
+            var tools = Ctl<BindingNavigator>(list, "bindingNavi").Items;
+            tools["btnAdd"].PerformClick();
+            grid.EditingControl.Text = gvat;
+            grid.EndEdit();
+            ((DataRowView)((BindingSource)grid.DataSource).Current)["Nazwa"] = "grupa testowa";
+            tools["btnSave"].PerformClick();
+            Pump();
+            Assert.Equal("grupa testowa", Sql("SELECT Nazwa FROM fksGrupyVat WHERE GVat=@p0", gvat));
+
+            tools["btnAdd"].PerformClick();
+            grid.EditingControl.Text = gvat.ToLower();
+            grid.EndEdit();
+            Pump();
+            Assert.Contains(popups, p => p.Contains("Taka grupa VAT już istnieje"));
+            popups.Clear();
+        }
+
+        [Fact]
+        public void Jednostki_a_new_unit_gets_the_next_number_and_the_list_finds_a_unit()
+        {
+            short next = (short)(Convert.ToInt16(Sql("SELECT MAX(JK) FROM fksJednKalk")) + 1);
+            var dialog = Open(new F_JK_Add(-1, -1));
+            Assert.Equal(next.ToString(), Ctl<Control>(dialog, "tbJK").Text);
+            dialog.Close();
+            var list = Open(new F_JK());
+            list.LoadData(1);
+            Assert.Equal((short)1, list.CurrJK);
+        }
+
+        [Fact]
+        public void LataObrotowe_a_new_year_follows_the_last_one()
+        {
+            Sql("IF NOT EXISTS (SELECT * FROM tblOkresySpraw) INSERT INTO tblOkresySpraw (Symbol, DataOd, DataDo) VALUES ('2090', '20900101', '20901231')");
+            DateTime last = Convert.ToDateTime(Sql("SELECT MAX(DataDo) FROM tblOkresySpraw"));
+            string symbol = Key(8);
+            Saved(new F_OkresSpraw_Add(string.Empty), "tbSymbol", symbol);
+            Assert.Equal(last.AddDays(1), Convert.ToDateTime(Sql("SELECT DataOd FROM tblOkresySpraw WHERE Symbol=@p0", symbol)));
+            Assert.Equal(last.AddYears(1), Convert.ToDateTime(Sql("SELECT DataDo FROM tblOkresySpraw WHERE Symbol=@p0", symbol)));
+            var list = Open(new F_OkresSpraw());
+            list.LoadData(symbol);
+            Assert.Equal(symbol, list.CurrSymbol);
+        }
+
+        [Fact]
+        public void OkresySpraw_the_next_period_is_the_whole_following_month()
+        {
+            Sql("DELETE FROM fksOkresySpraw WHERE DataOd >= '20990201'");
+            Sql("INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('2099-02', '20990201', '20990228')");
+            Saved(new F_OkrSpraw_Add(string.Empty), "tbSymbol", "2099-03");
+            Assert.Equal(new DateTime(2099, 3, 1), Convert.ToDateTime(Sql("SELECT DataOd FROM fksOkresySpraw WHERE Symbol='2099-03'")));
+            Assert.Equal(new DateTime(2099, 3, 31), Convert.ToDateTime(Sql("SELECT DataDo FROM fksOkresySpraw WHERE Symbol='2099-03'")));
+            var list = Open(new F_OkrSpraw());
+            list.LoadData("2099-03");
+            Assert.Equal("2099-03", list.CurrSymbol);
+        }
+    }
+}
