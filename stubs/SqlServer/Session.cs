@@ -449,7 +449,15 @@ sealed class Session
                     "@@ERROR" or "@@FETCH_STATUS" => "0", "@@SPID" => "pg_backend_pid()", "@@VERSION" => "version()",
                     _ => throw new TsqlError(50000, $"{t.T} is not supported by the SQL Server stand-in"),
                 };
-            if (index.TryGetValue(t.T, out var n)) return n;
+            if (index.TryGetValue(t.T, out var n))
+            {
+                // Each use of an untyped string or NULL is its own parameter, so PostgreSQL deduces
+                // its type there (a varchar column and REPLACE(@NIP, ...) in one INSERT).
+                var q = ps[int.Parse(n.Substring(1)) - 1];
+                if (q.NpgsqlDbType != NpgsqlDbType.Unknown) return n;
+                ps.Add(new NpgsqlParameter { Value = q.Value, NpgsqlDbType = NpgsqlDbType.Unknown });
+                return "$" + ps.Count;
+            }
             if (!vars.TryGetValue(t.T, out var v)) throw Undeclared(t.T);
             var p = new NpgsqlParameter { Value = v.Value ?? DBNull.Value };
             if (v.Value is string || (v.Value is DBNull && v.Type == null)) p.NpgsqlDbType = NpgsqlDbType.Unknown;

@@ -95,6 +95,11 @@ namespace P88_FK.Tests
         /// </summary>
         static DialogResult Dialog(Form dialog, params string[] texts)
         {
+            return Dialog(dialog, null, texts);
+        }
+
+        static DialogResult Dialog(Form dialog, Action more, params string[] texts)
+        {
             dialog.Shown += (s, e) => dialog.BeginInvoke((Action)(() =>
             {
                 for (int i = 0; i < texts.Length; i += 2)
@@ -103,6 +108,7 @@ namespace P88_FK.Tests
                     c.Focus();
                     c.Text = texts[i + 1];
                 }
+                more?.Invoke();
                 Ctl<Button>(dialog, "btnSave").PerformClick();
                 if (dialog.Visible)
                     dialog.DialogResult = DialogResult.Cancel;
@@ -326,6 +332,116 @@ namespace P88_FK.Tests
             var list = Open(new F_OkrSpraw());
             list.LoadData("2099-03");
             Assert.Equal("2099-03", list.CurrSymbol);
+        }
+
+        [Fact]
+        public void ZarzadzanieDostepem_a_new_login_gets_its_password_units_and_rights()
+        {
+            string login = "t" + Key(8).ToLower();
+            Sql("IF NOT EXISTS (SELECT * FROM toolSysLicencja WHERE NazwaMod='P88FK') INSERT INTO toolSysLicencja (NazwaMod) VALUES ('P88FK')");
+            Refused(new F_Uzytkownicy_Add(-1, true), "tbLogin", login, "tbHaslo", "tajne", "tbHasloPowt", "inne");
+
+            var dialog = new F_Uzytkownicy_Add(-1, true);
+            Assert.Equal(DialogResult.OK, Dialog(dialog, () =>
+            {
+                var units = Ctl<CheckedListBox>(dialog, "clbJednostki");
+                units.SetItemChecked(units.Items.Cast<object>().ToList().FindIndex(u => u.ToString().StartsWith("1 - ")), true);
+            }, "tbLogin", login, "tbNazwa", "Jan Test", "tbHaslo", "tajne", "tbHasloPowt", "tajne", "tbTylkoOdczyt", "dz"));
+            Assert.Equal(1, Sql("SELECT COUNT(*) FROM toolSysAppsAccess A INNER JOIN toolSysLicencja L ON L.IDMod=A.IDMod WHERE A.IDLog=@p0 AND A.SubModID=1 AND A.Dostep=1 AND L.NazwaMod='P88FK'", dialog.CurrID));
+
+            // The login's rights are read as the screens read them, and its password as
+            // F_ChangePassword checks it.
+            CommonInfo.LoginName = login;
+            CommonInfo.LoginType = TypesOfLogin.User;
+            Assert.True(CommonInfo.LoginHasAppsRights("D", true, false));
+            Assert.False(CommonInfo.LoginHasAppsRights("S", true, false));
+            CommonInfo.LoginName = "admin";
+            CommonInfo.LoginType = TypesOfLogin.Admin;
+            using (var change = Open(new F_ChangePassword(login, SqlServerStandIn.ConnectionString)))
+            {
+                Ctl<Control>(change, "tbOldPwd").Text = "tajne";
+                Assert.True(change.ValidateChildren());
+            }
+
+            var list = Open(new F_Uzytkownicy(true));
+            list.LoadData(dialog.CurrID);
+            Assert.Equal(login, Current(Grid(list), "Login"));
+        }
+
+        [Fact]
+        public void Kontrahenci_a_new_customer_with_number_0_gets_the_next_free_number_and_is_listed()
+        {
+            Sql("IF NOT EXISTS (SELECT * FROM tslKraje WHERE IDKraju='PL') INSERT INTO tslKraje (IDKraju, Nazwa, UE) VALUES ('PL', 'Polska', true)");
+            int next = Convert.ToInt32(Sql("SELECT ISNULL(MAX(IDOdbiorcy), 0) + 1 FROM tblKlienci"));
+            var card = new F_Klienci_Add(-1);
+            Assert.Equal(DialogResult.OK, Dialog(card, () => Ctl<ComboBox>(card, "cbIDKraju").SelectedValue = "PL",
+                "tbAkronim", "FIRMA" + next, "tbNazwaFirmy", "Firma testowa sp. z o.o.", "tbMiasto", "Łódź", "tbKodPocztowy", "90001", "tbUlica", "Piotrkowska 1"));
+            Assert.Equal(next, card.CurrIDOdbiorcy);
+            Assert.Equal("90-001", Sql("SELECT Kod_Pocztowy FROM tblKlienci WHERE IDOdbiorcy=@p0", next));
+
+            var list = Open(new F_Klienci());
+            list.LoadData(next);
+            Assert.Equal(next, list.CurrIDOdbiorcy);
+        }
+
+        [Fact]
+        public void Pracownicy_an_employee_of_the_unit_is_saved_and_listed()
+        {
+            int nr = new Random().Next(10000, 99999);
+            var dialog = new F_Pracownicy_Add(1, Guid.Empty);
+            Assert.Equal(DialogResult.OK, Dialog(dialog, "tbNrETO", nr.ToString(), "tbNazwisko", "Nowak", "tbImie", "Anna"));
+            Assert.Equal("Nowak", Sql("SELECT Nazwisko FROM tblPracownicy WHERE UID=@p0", dialog.UIDins));
+
+            var list = Open(new F_Pracownicy(string.Empty, 1));
+            Assert.Contains(Grid(list).Rows.Cast<DataGridViewRow>(), r => Equals(((DataRowView)r.DataBoundItem)["NrEto"], nr));
+        }
+
+        [Fact]
+        public void Przelewy_unsent_transfers_of_the_unit_are_listed()
+        {
+            int id = Convert.ToInt32(Sql("INSERT INTO tblPrzelewy (JK, Modul, A, Typ, DataPrzelewu, Tresc1, Kwota, Konto) VALUES (1, 'P88FK', false, 0, @p0, 'FV 1/2024', 123.45, 'PL61109010140000071219812874'); SELECT ID=SCOPE_IDENTITY()", DateTime.Today));
+            int sent = Convert.ToInt32(Sql("INSERT INTO tblPrzelewy (JK, Modul, A, Typ, DataPrzelewu, Kwota) VALUES (1, 'P88FK', true, 0, @p0, 1); SELECT ID=SCOPE_IDENTITY()", DateTime.Today));
+            var list = Open(new F_Przelewy(id));
+            var ids = Grid(list).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(((DataRowView)r.DataBoundItem)["ID"])).ToList();
+            Assert.Contains(id, ids);
+            Assert.DoesNotContain(sent, ids);
+            Assert.Equal(id, Current(Grid(list), "ID"));
+        }
+
+        [Fact]
+        public void Przelewy_a_transfer_line_is_built_from_the_positions_of_its_format()
+        {
+            DataTable format = new DataTable();
+            foreach (string c in new[] { "Typ", "TypP", "Lp", "Lp1", "IloscZn", "OdZn" })
+                format.Columns.Add(c, typeof(byte)).AllowDBNull = true;
+            foreach (string c in new[] { "Przed", "Po", "Pole", "Znak", "Jak" })
+                format.Columns.Add(c, typeof(string));
+            void Add(byte typ, byte typP, byte lp, byte lp1, string przed, string pole, string po, object ilosc, object od, string znak, string jak)
+                => format.Rows.Add(typ, typP, lp, lp1, ilosc, od, przed, po, pole, znak, jak);
+            Add(1, 0, 1, 2, null, "KwotaBezZnaku", ",", 10, null, "0", "L");
+            Add(1, 0, 1, 1, "110,", "DataPrzelewu", ",", null, null, null, null);
+            Add(1, 0, 1, 3, "\"", "Rachunek", "\"", null, 3, null, null);
+            Add(1, 1, 1, 4, "|", "KwotaVATKropka", null, null, null, null, null);
+            Add(1, 2, 1, 4, "|", "Tresc1", null, 6, null, null, null);
+            Add(0, 0, 1, 1, "H", "IloscOperacji", null, 3, null, " ", "P");
+            var pola = new Dictionary<string, string> { ["KwotaBezZnaku"] = "12345", ["DataPrzelewu"] = "20240131", ["Rachunek"] = "PL 61-1090", ["KwotaVATKropka"] = "23.00", ["Tresc1"] = "Faktura 1/2024", ["IloscOperacji"] = "2" };
+
+            Assert.Equal(new[] { "110,20240131,0000012345,\"611090\"|Faktur" }, F_Przelewy.Wiersze(format, 1, false, pola, " -").ToArray());
+            Assert.Equal(new[] { "110,20240131,0000012345,\"611090\"|23.00" }, F_Przelewy.Wiersze(format, 1, true, pola, " -").ToArray());
+            Assert.Equal(new[] { "H2  " }, F_Przelewy.Wiersze(format, 0, false, pola, null).ToArray());
+        }
+
+        [Fact]
+        public void Monity_the_reminders_of_the_year_are_listed_with_their_invoices()
+        {
+            Guid uid = Guid.NewGuid();
+            Sql("INSERT INTO fktMonity (UID, JK, RokObr, IDKontrahenta, Typ, DataMonitu, NrMonitu, Kwota) VALUES (@p0, 1, '2024', 5, 'M', '20240301', 1, 150)", uid);
+            Sql("INSERT INTO fktMonitySzcz (UID_fktMonity, Faktura, DataWystawienia, TerminZaplaty, KwotaFaktury, DoZaplaty) VALUES (@p0, 'FV 7/2024', '20240101', '20240115', 200, 150)", uid);
+            var list = Open(new F_Monity(string.Empty, -1, -1));
+            list.LoadData(uid);
+            Assert.Equal(uid, Current(Grid(list), "UID"));
+            var invoices = Ctl<DataGridView>(list, "dgDetail");
+            Assert.Equal("FV 7/2024", ((DataRowView)invoices.Rows[0].DataBoundItem)["Faktura"]);
         }
     }
 }
