@@ -447,6 +447,7 @@ ORDER BY DataOd";
         // data.
         if (!_Start && cbJedn.Focused)
         {
+            _JK = Convert.ToInt16(cbJedn.SelectedValue);
             LoadData(Guid.Empty);
         }
     }

@@ -346,7 +346,7 @@ namespace P88_FK
             {
                 // This drops any earlier #ObrotyOE so the CREATE below cannot fail when the form
                 // is opened again in the same session.
-                lanroVio.CommonInfo.ExecuteNonQuerySQL("IF ((SELECT OBJECT_ID(''tempdb..#ObrotyOE'')) IS NOT NULL) DROP TABLE #ObrotyOE");
+                lanroVio.CommonInfo.ExecuteNonQuerySQL("IF ((SELECT OBJECT_ID('tempdb..#ObrotyOE')) IS NOT NULL) DROP TABLE #ObrotyOE");
                 // The layout of #ObrotyOE must match what fk_ObrotyOE_Nal writes and what both
                 // grids bind to. A SQL Server temp table lives only as long as its session, so
                 // LoadData can read it only through the session that created it.

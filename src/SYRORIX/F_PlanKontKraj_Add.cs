@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using lanroVio;
 
-namespace SYRORIX
+namespace P88_FK
 {
     /// <summary>
     /// Dialog that creates or edits one row of fktPlanKontObceNazwy, the name of the account _UID
