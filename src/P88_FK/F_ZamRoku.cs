@@ -172,9 +172,13 @@ namespace P88_FK
             int n = 0;
             foreach (DataRow r in plan.Rows)
             {
+                cmd = new SqlCommand("SELECT COUNT(*) FROM fktPlanKont WHERE JK=@JK AND RokObr=@RokObr AND Konto=@Konto", cel);
+                cmd.Parameters.AddWithValue("@JK", celJK);
+                cmd.Parameters.AddWithValue("@RokObr", rokBO);
+                cmd.Parameters.AddWithValue("@Konto", r["Konto"]);
+                if (Convert.ToInt32(cmd.ExecuteScalar()) > 0) continue;
                 cmd = new SqlCommand(@"INSERT INTO fktPlanKont (UID,JK,RokObr,Konto,Nazwa,Syntetyka,Sprawozd,Waluta,TypJN,Zlecenia,ObiektEwid,Rozrachunki,FifoK,Aktualizacja,Uzytkownik)
-                    SELECT @UID,@JK,@RokObr,@Konto,@Nazwa,@Syntetyka,@Sprawozd,@Waluta,@TypJN,@Zlecenia,@ObiektEwid,@Rozrachunki,@FifoK,@Aktualizacja,@Uzytkownik
-                    WHERE NOT EXISTS (SELECT 1 FROM fktPlanKont WHERE JK=@JK AND RokObr=@RokObr AND Konto=@Konto)", cel);
+                    VALUES (@UID,@JK,@RokObr,@Konto,@Nazwa,@Syntetyka,@Sprawozd,@Waluta,@TypJN,@Zlecenia,@ObiektEwid,@Rozrachunki,@FifoK,@Aktualizacja,@Uzytkownik)", cel);
                 cmd.Parameters.AddWithValue("@UID", Guid.NewGuid());
                 cmd.Parameters.AddWithValue("@JK", celJK);
                 cmd.Parameters.AddWithValue("@RokObr", rokBO);
@@ -187,7 +191,7 @@ namespace P88_FK
                 }
                 cmd.Parameters.AddWithValue("@Aktualizacja", DateTime.Now);
                 cmd.Parameters.AddWithValue("@Uzytkownik", CommonInfo.LoginName ?? string.Empty);
-                n += Math.Max(0, cmd.ExecuteNonQuery());
+                n += cmd.ExecuteNonQuery();
             }
             return n;
         }

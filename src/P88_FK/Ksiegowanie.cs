@@ -5,6 +5,9 @@ using System.Data.SqlClient;
 using System.Linq;
 using lanroVio;
 
+// The tests reach the rules of the closing jobs (the split, the choice of accounts) directly.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("P88_FK.Tests")]
+
 namespace P88_FK
 {
     /// <summary>One posting line: the account, its side, the amount, the text and the OE.</summary>

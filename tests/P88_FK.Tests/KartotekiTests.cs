@@ -1,0 +1,285 @@
+// Kartoteki and the closing jobs of the Program menu (issue 7): the rules of the month settlement,
+// the closing of accounts and the closing of the year, then each job against the SQL Server
+// stand-in with the logged-in state StartApplication leaves. Each job works in its own unit (JK 71..)
+// of the years 2071/2072, which the tests make.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using lanroVio;
+using P88_FK;
+using Xunit;
+
+namespace P88_FK.Tests
+{
+    [Collection("SqlServer stand-in")]
+    public class KartotekiRulesTests
+    {
+        static DataTable Salda(params object[][] rows)
+        {
+            DataTable t = new DataTable();
+            foreach (string c in new[] { "Konto", "Syntetyka", "Sprawozd", "WnO", "MaO", "WnN", "MaN" })
+                t.Columns.Add(c, c == "Konto" ? typeof(string) : c == "Syntetyka" ? typeof(bool) : typeof(decimal));
+            foreach (object[] r in rows) t.Rows.Add(r);
+            return t;
+        }
+
+        static DataRow Regula(int wsk)
+        {
+            DataTable t = new DataTable();
+            foreach (string c in new[] { "TypK", "Co", "KontoA", "Konto1", "Strona1", "Tresc1", "Wsk", "Konto2", "Tresc2" }) t.Columns.Add(c);
+            t.Columns["Strona1"].DataType = typeof(bool);
+            return t.Rows.Add(0, 6, "400-01", "490", false, "przeks.", wsk, DBNull.Value, DBNull.Value);
+        }
+
+        static DataTable Przeciwne(params object[][] rows)
+        {
+            DataTable t = new DataTable();
+            t.Columns.Add("Konto2"); t.Columns.Add("Strona2", typeof(bool)); t.Columns.Add("Tresc2"); t.Columns.Add("Wsk", typeof(decimal)); t.Columns.Add("KontoB");
+            foreach (object[] r in rows) t.Rows.Add(r);
+            return t;
+        }
+
+        [Fact]
+        public void Month_settlement_splits_the_amount_over_the_counter_accounts()
+        {
+            DataTable salda = Salda(new object[] { "400-01", false, 0, 0m, 0m, 100m, 0m }, new object[] { "B1", false, 0, 0m, 0m, 5m, 0m },
+                new object[] { "B2", false, 0, 0m, 0m, 5m, 0m }, new object[] { "B3", false, 0, 0m, 0m, 5m, 0m });
+            // In proportion to the KontoB balances (Wsk 1): thirds of 100, the last taking the rest.
+            List<Dekret> d = F_RozlMies.Przeksieguj(Regula(1), Przeciwne(new object[] { "501", DBNull.Value, "a", DBNull.Value, "B1" },
+                new object[] { "502", DBNull.Value, "b", DBNull.Value, "B2" }, new object[] { "503", DBNull.Value, "c", DBNull.Value, "B3" }), salda);
+            Assert.Equal(new[] { 100m, 33.33m, 33.33m, 33.34m }, d.Select(x => x.Kwota));
+            Assert.Equal(new[] { false, true, true, true }, d.Select(x => x.Wn));
+            // Given percentages that do not make 100 post only their part, on the algorithm account too.
+            d = F_RozlMies.Przeksieguj(Regula(0), Przeciwne(new object[] { "501", true, "a", 60m, null }, new object[] { "502", DBNull.Value, "b", 15m, null }), salda);
+            Assert.Equal(new[] { 75m, 60m, 15m }, d.Select(x => x.Kwota));
+            Assert.Equal(new[] { false, true, true }, d.Select(x => x.Wn));
+        }
+
+        [Fact]
+        public void Closing_algorithm_chooses_the_analytic_accounts_under_its_mask()
+        {
+            DataTable salda = Salda(new object[] { "400", true, 0, 0m, 0m, 300m, 0m }, new object[] { "400-01", false, 0, 0m, 0m, 300m, 0m },
+                new object[] { "400-02", false, 0, 0m, 0m, 50m, 50m }, new object[] { "401", false, 0, 0m, 0m, 0m, 20m },
+                new object[] { "4000", false, 0, 0m, 0m, 7m, 0m });
+            List<Dekret> d = F_ZamKont.Dekrety(salda, "400", "490", "do 490", "860", "do 860");
+            Assert.Equal(new[] { "400-01 Ma 300 do 490", "490 Wn 300 do 490", "490 Ma 300 do 860", "860 Wn 300 do 860" },
+                d.Select(x => $"{x.Konto} {(x.Wn ? "Wn" : "Ma")} {x.Kwota:0} {x.Tresc}"));
+            // A wildcard takes the accounts it matches; without an intermediate account the balance goes straight over.
+            d = F_ZamKont.Dekrety(salda, "40?", "", "", "860", "zamkn.");
+            Assert.Equal(new[] { "400-01 Ma 300", "860 Wn 300", "401 Ma -20", "860 Wn -20" }, d.Select(x => $"{x.Konto} {(x.Wn ? "Wn" : "Ma")} {x.Kwota:0}"));
+        }
+
+        [Fact]
+        public void Year_closing_mode_switch_picks_where_the_opening_balance_goes()
+        {
+            CommonInfo.ConnectionString = SqlServerStandIn.ConnectionString;
+            string baza = new SqlConnectionStringBuilder(SqlServerStandIn.ConnectionString).InitialCatalog;
+            foreach (int tryb in new[] { 0, 1 })
+            {
+                using (F_ZamRoku f = new F_ZamRoku(tryb))
+                {
+                    ((TextBox)typeof(F_ZamRoku).GetField("tbBaza", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Text = "Inna";
+                    ((TextBox)typeof(F_ZamRoku).GetField("tbJK", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Text = "9";
+                    KeyValuePair<string, short> cel = f.Cel(5);
+                    Assert.Equal(tryb == 1 ? "Inna" : baza, new SqlConnectionStringBuilder(cel.Key).InitialCatalog);
+                    Assert.Equal(tryb == 1 ? 9 : 5, cel.Value);
+                }
+            }
+            // Only analytic balance-sheet accounts with a balance open the next year.
+            List<Dekret> bo = F_ZamRoku.BilansOtwarcia(Salda(new object[] { "100", false, 0, 0m, 0m, 80m, 30m }, new object[] { "200", true, 0, 0m, 0m, 9m, 0m },
+                new object[] { "090", false, 1, 0m, 0m, 9m, 0m }, new object[] { "300", false, 0, 0m, 0m, 4m, 4m }), "2071");
+            Assert.Equal("100:50", string.Join(",", bo.Select(x => x.Konto + ":" + x.Kwota.ToString("0"))));
+        }
+    }
+
+    [Collection("SqlServer stand-in")]
+    public class KartotekiJobsTests
+    {
+        const string Rok = "2071", Okres = "01/2071";
+
+        static void Sql(string sql, params object[] p)
+        {
+            SqlCommand c = new SqlCommand(sql, CommonInfo.Conn);
+            for (int i = 0; i < p.Length; i++) c.Parameters.AddWithValue("@p" + i, p[i]);
+            c.ExecuteNonQuery();
+        }
+
+        static object Jeden(string sql, params object[] p)
+        {
+            SqlCommand c = new SqlCommand(sql, CommonInfo.Conn);
+            for (int i = 0; i < p.Length; i++) c.Parameters.AddWithValue("@p" + i, p[i]);
+            return c.ExecuteScalar();
+        }
+
+        /// <summary>The logged-in state for the unit jk, its chart of the year and nothing posted.</summary>
+        static void Jednostka(short jk, params string[] konta)
+        {
+            CommonInfo.ConnectionString = SqlServerStandIn.ConnectionString;
+            CommonInfo.LoginName = "test";
+            CommonInfo.LoginType = TypesOfLogin.Admin;
+            CommonInfo.CurrentIDContext = jk;
+            CommonInfo.CurrentStringContext = Okres;
+            CommonInfo.CurrentStringContext2 = Rok;
+            Sql(@"INSERT INTO tblOkresySpraw (Symbol, DataOd, DataDo) SELECT '2071', '20710101', '20711231' WHERE NOT EXISTS (SELECT 1 FROM tblOkresySpraw WHERE Symbol='2071');
+                INSERT INTO tblOkresySpraw (Symbol, DataOd, DataDo) SELECT '2072', '20720101', '20721231' WHERE NOT EXISTS (SELECT 1 FROM tblOkresySpraw WHERE Symbol='2072');
+                INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) SELECT '01/2071', '20710101', '20710131' WHERE NOT EXISTS (SELECT 1 FROM fksOkresySpraw WHERE Symbol='01/2071');
+                INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) SELECT '01/2072', '20720101', '20720131' WHERE NOT EXISTS (SELECT 1 FROM fksOkresySpraw WHERE Symbol='01/2072');
+                DELETE FROM fktDowodyKsSzcz WHERE UID_fktPlanKont IN (SELECT UID FROM fktPlanKont WHERE JK=@p0);
+                DELETE FROM fktDowodyKs WHERE UID_fktPaczki IN (SELECT UID FROM fktPaczki WHERE JK=@p0);
+                DELETE FROM fktPaczki WHERE JK=@p0; DELETE FROM fktPlanKont WHERE JK=@p0; DELETE FROM fktRozlOdchylen WHERE JK=@p0;
+                DELETE FROM fktRozlPrzeks WHERE JK=@p0; DELETE FROM fksJednKalk WHERE JK=@p0;
+                INSERT INTO fksJednKalk (JK, Nazwa) VALUES (@p0, 'Jednostka testowa')", jk);
+            foreach (string k in konta)
+                Sql("INSERT INTO fktPlanKont (JK, RokObr, Konto, Nazwa, Syntetyka, Sprawozd) VALUES (@p0, @p1, @p2, @p2, @p3, @p4)",
+                    jk, Rok, k.TrimEnd('S', 'P'), k.EndsWith("S"), k.EndsWith("P") ? 1 : 0);
+        }
+
+        static decimal Saldo(short jk, string rok, string konto)
+        {
+            return Ksiegowanie.Salda(CommonInfo.Conn, jk, rok, "", false).Rows.Cast<DataRow>()
+                .Where(r => (string)r["Konto"] == konto).Select(r => (decimal)r["WnN"] - (decimal)r["MaN"]).Single();
+        }
+
+        static T Pole<T>(object o, string nazwa)
+        {
+            return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Pokaz(Form f)
+        {
+            f.Show();
+            Application.DoEvents();
+        }
+
+        public KartotekiJobsTests(SqlServerStandIn standIn) { }
+
+        [Fact]
+        public void StanyKont_lists_the_balances_and_ZapisyKonta_the_postings_of_a_synthetic_account()
+        {
+            Jednostka(71, "100", "400S", "400-01", "400-02");
+            Ksiegowanie.Zaksieguj(CommonInfo.Conn, 71, Rok, Okres, "test", "PK", new DateTime(2071, 1, 15), false,
+                new[] { new Dekret("400-01", true, 70m, "a"), new Dekret("400-02", true, 30m, "b"), new Dekret("100", false, 100m, "c") });
+            using (F_StanyKont f = new F_StanyKont())
+            {
+                Pokaz(f);
+                DataRow syn = Pole<DataTable>(f, "dt").Select("Konto='400'").Single();
+                Assert.Equal(100m, (decimal)syn["WnO"]);
+                Assert.Equal(100m, (decimal)syn["WnS"]);
+            }
+            using (F_ZapisyKonta f = new F_ZapisyKonta("400", Rok, Okres, 71))
+            {
+                Pokaz(f);
+                Assert.Equal(new[] { "400-01", "400-02" }, Pole<DataTable>(f, "dt").Rows.Cast<DataRow>().Select(r => (string)r["Konto"]).OrderBy(x => x));
+            }
+        }
+
+        [Fact]
+        public void PlanKont_loads_the_chart_of_the_unit_and_year()
+        {
+            Jednostka(72, "100", "201", "400S");
+            using (F_JK_PlanKont f = new F_JK_PlanKont(72, Rok, "201"))
+            {
+                Pokaz(f);
+                BindingSource bs = Pole<BindingSource>(f, "bs");
+                Assert.Equal(3, bs.Count);
+                Assert.Equal("201", ((DataRowView)bs.Current)["Konto"]);
+            }
+        }
+
+        [Fact]
+        public void ZamKont_closes_the_accounts_of_its_algorithms_to_the_counter_account()
+        {
+            Jednostka(73, "100", "400S", "400-01", "490", "860");
+            Ksiegowanie.Zaksieguj(CommonInfo.Conn, 73, Rok, Okres, "test", "PK", new DateTime(2071, 1, 15), false,
+                new[] { new Dekret("400-01", true, 250m, "koszt"), new Dekret("100", false, 250m, "kasa") });
+            Sql("INSERT INTO fktRozlOdchylen (UID, JK, Typ, Lp, KontoZ, KontoO, TrescO, KontoP, TrescP) VALUES (@p0, 73, 4, 1, '400', '490', 'o', '860', 'p')", Guid.NewGuid());
+            using (F_ZamKont f = new F_ZamKont())
+            {
+                Pokaz(f);
+                Assert.StartsWith("Zaksięgowano paczki", f.Zamknij(Okres, new DateTime(2071, 1, 31), "PK"));
+            }
+            Assert.Equal(0m, Saldo(73, Rok, "400-01"));
+            Assert.Equal(0m, Saldo(73, Rok, "490"));
+            Assert.Equal(250m, Saldo(73, Rok, "860"));
+        }
+
+        [Fact]
+        public void ZamRoku_opens_the_next_year_with_the_balances_once()
+        {
+            Jednostka(74, "100", "200", "090P", "400");
+            Sql("DELETE FROM fktPlanKont WHERE JK=74 AND RokObr='2072'");
+            Ksiegowanie.Zaksieguj(CommonInfo.Conn, 74, Rok, Okres, "test", "PK", new DateTime(2071, 1, 15), false,
+                new[] { new Dekret("100", true, 40m, "a"), new Dekret("200", false, 40m, "b"), new Dekret("090", true, 5m, "c"), new Dekret("400", false, 5m, "d") });
+            using (F_ZamRoku f = new F_ZamRoku(0))
+            {
+                Assert.Contains("paczka", f.Zamknij(74, Rok, true, false));
+                Assert.Contains("już jest", f.Zamknij(74, Rok, true, false));
+            }
+            Assert.Equal(4, Convert.ToInt32(Jeden("SELECT COUNT(*) FROM fktPlanKont WHERE JK=74 AND RokObr='2072'")));
+            Assert.Equal(40m, Saldo(74, "2072", "100"));
+            Assert.Equal(-40m, Saldo(74, "2072", "200"));
+            Assert.Equal(0m, Saldo(74, "2072", "090"));
+        }
+
+        [Fact]
+        public void RozlMies_reposts_by_its_rules_in_their_order()
+        {
+            Jednostka(75, "100", "400-01", "490", "501", "502");
+            Ksiegowanie.Zaksieguj(CommonInfo.Conn, 75, Rok, Okres, "test", "PK", new DateTime(2071, 1, 15), false,
+                new[] { new Dekret("400-01", true, 200m, "koszt"), new Dekret("100", false, 200m, "kasa") });
+            Guid r1 = Guid.NewGuid(), r2 = Guid.NewGuid();
+            // First (Typ 0) 400-01 goes to 490, last (Typ 3) 490 is split 75/25 to 501 and 502.
+            Sql(@"INSERT INTO fktRozlPrzeks (UID, JK, TypK, Typ, Lp, Co, KontoA, Konto1, Strona1, Wsk) VALUES (@p0, 75, 0, 0, 1, 6, '400-01', '400-01', false, 0);
+                INSERT INTO fktRozlPrzeks1 (UID, UID_fktRozlPrzeks, Lp, Wsk, Konto2) VALUES (@p2, @p0, 1, 100, '490');
+                INSERT INTO fktRozlPrzeks (UID, JK, TypK, Typ, Lp, Co, KontoA, Konto1, Strona1, Wsk) VALUES (@p1, 75, 0, 3, 1, 6, '490', '490', false, 0);
+                INSERT INTO fktRozlPrzeks1 (UID, UID_fktRozlPrzeks, Lp, Wsk, Konto2) VALUES (@p3, @p1, 1, 75, '501');
+                INSERT INTO fktRozlPrzeks1 (UID, UID_fktRozlPrzeks, Lp, Wsk, Konto2) VALUES (@p4, @p1, 2, 25, '502')", r1, r2, Guid.NewGuid(), Guid.NewGuid(), Guid.NewGuid());
+            using (F_RozlMies f = new F_RozlMies())
+            {
+                Pokaz(f);
+                Assert.StartsWith("Zaksięgowano paczki", f.Rozlicz(Okres, new DateTime(2071, 1, 31), "PK"));
+            }
+            Assert.Equal(new[] { 0m, 0m, 150m, 50m }, new[] { "400-01", "490", "501", "502" }.Select(k => Saldo(75, Rok, k)));
+        }
+
+        [Fact]
+        public void PaczkiZatw_approves_the_balanced_packages_of_the_period_only()
+        {
+            Jednostka(76, "100", "200");
+            Ksiegowanie.Zaksieguj(CommonInfo.Conn, 76, Rok, Okres, "zbilansowana", "PK", new DateTime(2071, 1, 15), false,
+                new[] { new Dekret("100", true, 10m, "a"), new Dekret("200", false, 10m, "b") });
+            Ksiegowanie.Zaksieguj(CommonInfo.Conn, 76, Rok, Okres, "niezbilansowana", "PK", new DateTime(2071, 1, 15), false,
+                new[] { new Dekret("100", true, 10m, "a"), new Dekret("200", false, 9m, "b") });
+            using (F_PaczkiZatw f = new F_PaczkiZatw())
+            {
+                Pokaz(f);
+                Pole<ComboBox>(f, "cbJedn").SelectedValue = (short)76;
+                Pole<ComboBox>(f, "cbOkr").SelectedValue = Okres;
+                typeof(F_PaczkiZatw).GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            }
+            Assert.Equal("zbilansowana", Jeden("SELECT Opis FROM fktPaczki WHERE JK=76 AND DataZatw IS NOT NULL"));
+        }
+
+        [Fact]
+        public void SchematyKs_lists_the_schemes_and_PlanKontKraj_the_accounts_with_their_foreign_names()
+        {
+            Jednostka(77, "100");
+            Sql(@"DELETE FROM fksAutomatySzcz WHERE SK='T77'; DELETE FROM fksAutomaty WHERE SK='T77';
+                INSERT INTO fksAutomaty (SK, Nazwa) VALUES ('T77', 'Schemat testowy')");
+            using (F_SchematyKs f = new F_SchematyKs())
+            {
+                Pokaz(f);
+                Assert.Contains("T77", Pole<DataTable>(f, "dt").Rows.Cast<DataRow>().Select(r => (string)r["SK"]));
+            }
+            using (F_PlanKontKraj f = new F_PlanKontKraj(Rok, 77))
+            {
+                Pokaz(f);
+                Assert.Equal("100", Pole<DataTable>(f, "dt").Rows[0]["Konto"]);
+            }
+        }
+    }
+}
