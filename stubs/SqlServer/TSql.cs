@@ -303,7 +303,9 @@ static class TSql
         if (i + 1 < t.Count && t[i].K == K.Var && t[i + 1].IsOp("=")) i += 2;
         var r = t.Take(at).ToList();
         r.Add(Raw("SELECT * FROM"));
-        while (i < t.Count && (t[i].IsName || t[i].IsOp("."))) r.Add(new Tok(t[i].K, t[i++].T, false));
+        // The name, dotted parts included; a word after it (EXEC p Null, 1) is the first argument.
+        if (i < t.Count && t[i].IsName) r.Add(new Tok(t[i].K, t[i++].T, false));
+        while (i + 1 < t.Count && t[i].IsOp(".") && t[i + 1].IsName) { r.Add(new Tok(K.Op, ".", false)); r.Add(new Tok(t[i + 1].K, t[i + 1].T, false)); i += 2; }
         r.Add(new Tok(K.Op, "(", false));
         bool first = true;
         foreach (var a in i < t.Count ? Args(t, i, t.Count) : new List<List<Tok>>())
