@@ -111,17 +111,9 @@ namespace P88_FK.Tests
         {
             string suffix = Guid.NewGuid().ToString("N").Substring(0, 8);
             string login = "u" + suffix, module = "M" + suffix;
-            using (SqlConnection c = new SqlConnection(SqlServerStandIn.ConnectionString))
-            {
-                c.Open();
-                SqlCommand cmd = new SqlCommand(
-                    "INSERT INTO toolSysUzytkownicy (Login, Typ) VALUES (@Login, 'U'); INSERT INTO toolSysLicencja (NazwaMod) VALUES (@Mod); " +
-                    "INSERT INTO toolSysAppsRights (IDLog, IDMod, Typ, Prawo) SELECT U.ID, L.IDMod, 1, 'DZ' FROM toolSysUzytkownicy U, toolSysLicencja L WHERE U.Login = @Login AND L.NazwaMod = @Mod; " +
-                    "INSERT INTO toolSysAppsRights (IDLog, IDMod, Typ, Prawo) SELECT U.ID, L.IDMod, 2, 'B' FROM toolSysUzytkownicy U, toolSysLicencja L WHERE U.Login = @Login AND L.NazwaMod = @Mod", c);
-                cmd.Parameters.AddWithValue("@Login", login);
-                cmd.Parameters.AddWithValue("@Mod", module);
-                cmd.ExecuteNonQuery();
-            }
+            Exec("INSERT INTO toolSysUzytkownicy (Login, Typ) VALUES (@Login, 'U'); INSERT INTO toolSysLicencja (NazwaMod) VALUES (@Mod); " +
+                "INSERT INTO toolSysAppsRights (IDLog, IDMod, Typ, Prawo) SELECT U.ID, L.IDMod, 1, 'DZ' FROM toolSysUzytkownicy U, toolSysLicencja L WHERE U.Login = @Login AND L.NazwaMod = @Mod; " +
+                "INSERT INTO toolSysAppsRights (IDLog, IDMod, Typ, Prawo) SELECT U.ID, L.IDMod, 2, 'B' FROM toolSysUzytkownicy U, toolSysLicencja L WHERE U.Login = @Login AND L.NazwaMod = @Mod", login, module);
             try
             {
                 CommonInfo.ConnectionString = SqlServerStandIn.ConnectionString;
@@ -140,6 +132,7 @@ namespace P88_FK.Tests
             finally
             {
                 CommonInfo.LoginName = null;
+                Exec("DELETE FROM toolSysUzytkownicy WHERE Login = @Login; DELETE FROM toolSysLicencja WHERE NazwaMod = @Mod", login, module);
             }
         }
 
@@ -164,6 +157,19 @@ namespace P88_FK.Tests
             Assert.Equal("1", store.GetSysVarsText(module, "Mailing", "UseDefClient", SqlServerStandIn.ConnectionString, "0"));
             store.SetSysVarsText(module, "Mailing", "UseDefClient", "Czy używać domyślnego klienta e-mail", SqlServerStandIn.ConnectionString, "0");
             Assert.Equal("0", store.GetSysVarsText(module, "Mailing", "UseDefClient", SqlServerStandIn.ConnectionString, "1"));
+            Exec("DELETE FROM toolSysVars WHERE NazwaMod = @Mod", null, module);
+        }
+
+        static void Exec(string sql, string login, string module)
+        {
+            using (SqlConnection c = new SqlConnection(SqlServerStandIn.ConnectionString))
+            using (SqlCommand cmd = new SqlCommand(sql, c))
+            {
+                cmd.Parameters.AddWithValue("@Login", (object)login ?? DBNull.Value);
+                cmd.Parameters.AddWithValue("@Mod", module);
+                c.Open();
+                cmd.ExecuteNonQuery();
+            }
         }
     }
 }
