@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace sellaVex
+namespace lanroVio
 {
     /// <summary>
     /// The program's message box: the MessageBox overloads its callers use, shown over the active
