@@ -112,7 +112,7 @@ namespace lanroVio
                 {
                     string prefix = dgv.Name + "." + col.Name + ".";
                     int value;
-                    if (TryInt(values, prefix + "Width", out value) && value > 0 && col.AutoSizeMode != DataGridViewAutoSizeColumnMode.Fill)
+                    if (TryInt(values, prefix + "Width", out value) && value >= col.MinimumWidth && col.AutoSizeMode != DataGridViewAutoSizeColumnMode.Fill)
                     {
                         col.Width = value;
                     }
@@ -121,9 +121,16 @@ namespace lanroVio
                         order.Add(new KeyValuePair<DataGridViewColumn, int>(col, value));
                     }
                 }
-                foreach (KeyValuePair<DataGridViewColumn, int> item in order.OrderBy(o => o.Value))
+                try
                 {
-                    item.Key.DisplayIndex = item.Value;
+                    foreach (KeyValuePair<DataGridViewColumn, int> item in order.OrderBy(o => o.Value))
+                    {
+                        item.Key.DisplayIndex = item.Value;
+                    }
+                }
+                catch (InvalidOperationException)
+                {
+                    // An order that would split the frozen columns is left as the designer set it.
                 }
             }
         }

@@ -28,6 +28,20 @@ namespace P88_FK.Tests
         }
     }
 
+    public class NumberingTests
+    {
+        [Fact]
+        public void A_note_number_follows_the_last_one_of_its_month()
+        {
+            // F_Noty_Add: the LIKE pattern finds the month's numbers, the template makes the next.
+            DateTime date = new DateTime(2024, 3, 5);
+            Assert.Equal("___/03/2024", CommonInfo.BuildSQLMask("<N3>/<MC>/<R4>", date, true));
+            string template = CommonInfo.BuildSQLMask("<N3>/<MC>/<R4>", date, false);
+            Assert.Equal("008/03/2024", CommonInfo.GenerateNewNumber("007/03/2024", template));
+            Assert.Equal("001/03/2024", CommonInfo.GenerateNewNumber(string.Empty, template));
+        }
+    }
+
     public class FormSettingStoreTests
     {
         static FormSettingStoreTests()
