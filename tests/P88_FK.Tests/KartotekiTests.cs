@@ -158,11 +158,11 @@ namespace P88_FK.Tests
         public KartotekiJobsTests(SqlServerStandIn standIn) { }
 
         [Fact]
-        public void StanyKont_lists_the_balances_and_ZapisyKonta_the_postings_of_a_synthetic_account()
+        public void StanyKont_lists_the_balances_ZapisyKonta_the_postings_and_StanyOE_the_evidence_objects()
         {
             Jednostka(71, "100", "400S", "400-01", "400-02");
             Ksiegowanie.Zaksieguj(CommonInfo.Conn, 71, Rok, Okres, "test", "PK", new DateTime(2071, 1, 15), false,
-                new[] { new Dekret("400-01", true, 70m, "a"), new Dekret("400-02", true, 30m, "b"), new Dekret("100", false, 100m, "c") });
+                new[] { new Dekret("400-01", true, 70m, "a", "OE71"), new Dekret("400-02", true, 30m, "b", "OE71"), new Dekret("100", false, 100m, "c") });
             using (F_StanyKont f = new F_StanyKont())
             {
                 Pokaz(f);
@@ -174,6 +174,17 @@ namespace P88_FK.Tests
             {
                 Pokaz(f);
                 Assert.Equal(new[] { "400-01", "400-02" }, Pole<DataTable>(f, "dt").Rows.Cast<DataRow>().Select(r => (string)r["Konto"]).OrderBy(x => x));
+            }
+            using (F_StanyOE f = new F_StanyOE("4", Rok, Okres, 71))
+            {
+                Pokaz(f);
+                Assert.Equal(1, Pole<BindingSource>(f, "bs").Count);
+                // Expanding all shows the OE's accounts; marking it fills the marked total (Lp 3).
+                MethodInfo zmiana = typeof(F_StanyOE).GetMethod("Zmiana", BindingFlags.NonPublic | BindingFlags.Instance);
+                zmiana.Invoke(f, new object[] { (byte)5 });
+                Assert.Equal(3, Pole<BindingSource>(f, "bs").Count);
+                zmiana.Invoke(f, new object[] { (byte)3 });
+                Assert.Equal(100m, Pole<DataTable>(f, "dt1").Select("Lp=3").Single()["WnS"]);
             }
         }
 
