@@ -40,6 +40,7 @@ ALTER TABLE fktPlanKont ADD COLUMN IF NOT EXISTS Syntetyka boolean NOT NULL DEFA
   ADD COLUMN IF NOT EXISTS ObiektEwid boolean DEFAULT false,
   ADD COLUMN IF NOT EXISTS Rozrachunki smallint DEFAULT 0,
   ADD COLUMN IF NOT EXISTS FifoK boolean DEFAULT false,
+  ADD COLUMN IF NOT EXISTS KPiR tinyint,                          -- the tax book column (7-15) it feeds
   ADD COLUMN IF NOT EXISTS Aktualizacja timestamp,
   ADD COLUMN IF NOT EXISTS Uzytkownik varchar(50);
 

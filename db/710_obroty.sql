@@ -154,3 +154,33 @@ BEGIN
     t.WnS, t.MaS, t.Rozw::varchar, t.R, t.Rozrachunki::varchar, t.Poziom, t.G, t.Z, t.W
     FROM tmp_ObrotyOE t WHERE t.Lp <= 1 AND t.W ORDER BY t.OE, t.Lp, t.Nazwa;
 END $$;
+
+-- The tax book (KPiR) of a unit: one row per document of the year, or of the period OkrSpr when
+-- CzyOkres is 1, numbered in date order (LPk). The KPiR column of an account (fktPlanKont.KPiR,
+-- 7 to 15) says where its postings go: the income columns 7 and 8 take Ma-Wn, the cost columns
+-- 10 to 13 and 15 take Wn-Ma; 9 and 14 are the sums 7+8 and 12+13. Documents touching no such
+-- account are left out.
+CREATE FUNCTION fk_Ksiega(p_RokObr varchar, p_JK integer, p_TylkoZatw integer, p_CzyOkres integer, p_OkrSpr varchar)
+RETURNS TABLE (UID uuid, LPk integer, OkrSpr varchar, DataKs timestamp, DataOperacji timestamp, Dowod varchar, Firma varchar,
+               Tresc varchar, K7 numeric(19,4), K8 numeric(19,4), K9 numeric(19,4), K10 numeric(19,4), K11 numeric(19,4),
+               K12 numeric(19,4), K13 numeric(19,4), K14 numeric(19,4), K15 numeric(19,4), NrDow varchar, NrPaczki integer)
+LANGUAGE sql STABLE AS $$
+  WITH z AS (
+    SELECT d.UID, p.OkrSpr, d.DataKs, d.DataOperacji, d.NrDow, p.NrPaczki, min(ds.Tresc) AS Tresc,
+           -sum(CASE WHEN k.KPiR = 7 THEN s.WnMa ELSE 0 END) AS K7, -sum(CASE WHEN k.KPiR = 8 THEN s.WnMa ELSE 0 END) AS K8,
+           sum(CASE WHEN k.KPiR = 10 THEN s.WnMa ELSE 0 END) AS K10, sum(CASE WHEN k.KPiR = 11 THEN s.WnMa ELSE 0 END) AS K11,
+           sum(CASE WHEN k.KPiR = 12 THEN s.WnMa ELSE 0 END) AS K12, sum(CASE WHEN k.KPiR = 13 THEN s.WnMa ELSE 0 END) AS K13,
+           sum(CASE WHEN k.KPiR = 15 THEN s.WnMa ELSE 0 END) AS K15
+    FROM fktDowodyKs d
+    JOIN fktPaczki p ON p.UID = d.UID_fktPaczki
+    JOIN fktDowodyKsSzcz ds ON ds.UID_fktDowodyKs = d.UID
+    JOIN fktPlanKont k ON k.UID = ds.UID_fktPlanKont
+    CROSS JOIN LATERAL (SELECT CASE WHEN ds.Strona THEN ds.Kwota ELSE -ds.Kwota END AS WnMa) s
+    WHERE k.JK = p_JK AND k.RokObr = p_RokObr AND k.KPiR IS NOT NULL AND NOT p.BO
+      AND (coalesce(p_TylkoZatw, 0) = 0 OR p.DataZatw IS NOT NULL)
+      AND (coalesce(p_CzyOkres, 0) = 0 OR p.OkrSpr = p_OkrSpr)
+    GROUP BY d.UID, p.OkrSpr, d.DataKs, d.DataOperacji, d.NrDow, p.NrPaczki)
+  SELECT z.UID, (row_number() OVER (ORDER BY z.DataKs, z.NrPaczki, z.NrDow))::integer, z.OkrSpr, z.DataKs, z.DataOperacji,
+         z.NrDow, NULL::varchar, z.Tresc, z.K7, z.K8, z.K7 + z.K8, z.K10, z.K11, z.K12, z.K13, z.K12 + z.K13, z.K15, z.NrDow, z.NrPaczki
+  FROM z ORDER BY 2
+$$;
