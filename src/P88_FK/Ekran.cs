@@ -55,17 +55,12 @@ namespace P88_FK
         internal static BindingNavigator Nawigator(Control parent)
         {
             BindingNavigator bn = new BindingNavigator(true);
+            // The standard add and delete items go: the screens add and delete through their own
+            // buttons.
+            bn.Items.Remove(bn.AddNewItem);
+            bn.Items.Remove(bn.DeleteItem);
             bn.AddNewItem = null;
             bn.DeleteItem = null;
-            // The designer's add and delete items are removed: the screens add and delete through
-            // their own buttons.
-            for (int i = bn.Items.Count - 1; i >= 0; i--)
-            {
-                if (bn.Items[i].Name.StartsWith("bindingNavigatorAddNew") || bn.Items[i].Name.StartsWith("bindingNavigatorDelete"))
-                {
-                    bn.Items.RemoveAt(i);
-                }
-            }
             bn.Dock = DockStyle.Top;
             bn.Text = "Nawigacja";
             parent.Controls.Add(bn);

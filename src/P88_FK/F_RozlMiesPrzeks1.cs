@@ -475,6 +475,7 @@ namespace P88_FK
             this.dgMain.Size = new Size(0x4a0, 0x279);
             this.dgMain.TabIndex = 10;
             this.dgMain.CellMouseDown += new DataGridViewCellMouseEventHandler(this.dgMain_CellMouseDown);
+            this.dgMain.CellDoubleClick += new DataGridViewCellEventHandler(this.dgMain_CellDoubleClick);
             this.dgcTypN.DataPropertyName = "TypN";
             style.Alignment = DataGridViewContentAlignment.MiddleLeft;
             this.dgcTypN.DefaultCellStyle = style;
