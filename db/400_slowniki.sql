@@ -24,7 +24,7 @@ ALTER TABLE fksJednKalk ADD COLUMN IF NOT EXISTS Nazwa varchar(100), ADD COLUMN 
 CREATE TABLE IF NOT EXISTS tblOkresySpraw (          -- financial years (RokObr)
   Symbol varchar(10) PRIMARY KEY
 );
-ALTER TABLE tblOkresySpraw ADD COLUMN IF NOT EXISTS DataOd timestamp, ADD COLUMN IF NOT EXISTS DataDo timestamp,
+ALTER TABLE tblOkresySpraw ADD COLUMN IF NOT EXISTS Nazwa varchar(100), ADD COLUMN IF NOT EXISTS DataOd timestamp, ADD COLUMN IF NOT EXISTS DataDo timestamp,
   ADD COLUMN IF NOT EXISTS Domyslny boolean DEFAULT false, ADD COLUMN IF NOT EXISTS DataBlokady timestamp,
   ADD COLUMN IF NOT EXISTS DataBlokadyFK timestamp, ADD COLUMN IF NOT EXISTS DataBlokadyCz timestamp,
   ADD COLUMN IF NOT EXISTS SposobLiczeniaFa integer, ADD COLUMN IF NOT EXISTS SposobLiczeniaPar integer,
@@ -35,7 +35,7 @@ ALTER TABLE tblOkresySpraw ADD COLUMN IF NOT EXISTS DataOd timestamp, ADD COLUMN
 CREATE TABLE IF NOT EXISTS fksOkresySpraw (          -- reporting periods (OkrSpr)
   Symbol varchar(10) PRIMARY KEY
 );
-ALTER TABLE fksOkresySpraw ADD COLUMN IF NOT EXISTS DataOd timestamp, ADD COLUMN IF NOT EXISTS DataDo timestamp,
+ALTER TABLE fksOkresySpraw ADD COLUMN IF NOT EXISTS Nazwa varchar(100), ADD COLUMN IF NOT EXISTS DataOd timestamp, ADD COLUMN IF NOT EXISTS DataDo timestamp,
   ADD COLUMN IF NOT EXISTS DataBlokady timestamp, ADD COLUMN IF NOT EXISTS Aktualizacja timestamp, ADD COLUMN IF NOT EXISTS Uzytkownik varchar(50);
 
 CREATE TABLE IF NOT EXISTS tslKraje (
