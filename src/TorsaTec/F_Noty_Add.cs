@@ -294,9 +294,9 @@ namespace TorsaTec
 
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
-                    // The values above were written straight into the row view. ResetCurrentItem
-                    // makes the bound controls show them.
-                    bs.ResetCurrentItem();
+                    // The values above were written straight into the row view. ResetBindings
+                    // makes the bound controls show them (under Mono ResetCurrentItem does not).
+                    bs.ResetBindings(false);
                 }
                 else
                 {

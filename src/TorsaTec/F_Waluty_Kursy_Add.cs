@@ -268,7 +268,9 @@ namespace TorsaTec
 					drv["Uzytkownik"] = CommonInfo.LoginName;
 					drv["Aktualizacja"] = DateTime.Now;
                     drv["Wsk"] = 0;
-					bs.ResetCurrentItem();
+					// Shown in the controls by ResetBindings (under Mono ResetCurrentItem does
+					// not refresh them).
+					bs.ResetBindings(false);
 				}
 				else
 				{
