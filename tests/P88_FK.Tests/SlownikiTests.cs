@@ -385,6 +385,28 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Kontrahenci_the_card_shows_the_banks_limits_and_notes_of_the_customer()
+        {
+            int id = Convert.ToInt32(Sql("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Miasto, IDKraju, Rodzaj, Aktualny, LiczTermOd, UID) VALUES (0, 'Karta', 'KARTA', 'Kraków', 'PL', 'F', true, 0, @p0); SELECT MAX(IDOdbiorcy) FROM tblKlienci", "{" + Guid.NewGuid() + "}"));
+            string uid = (string)Sql("SELECT UID FROM tblKlienci WHERE IDOdbiorcy=@p0", id);
+            Sql("INSERT INTO tslBanki (Nazwa, Konto, Domyslny, UID_MainTab) VALUES ('Bank', 'PL61109010140000071219812874', true, @p0)", uid);
+            Sql("INSERT INTO tblKlienciLimityKredytowe (IDOdbiorcy, LimitKredytowy, Waluta, DataOd) VALUES (@p0, 5000, 'PLN', '20200101')", id);
+            Sql("INSERT INTO tblKlienciLimityKredytowe (IDOdbiorcy, LimitKredytowy, Waluta, DataOd, DataDo) VALUES (@p0, 100, 'PLN', '20190101', '20191231')", id);
+            Sql("INSERT INTO fktKlienci_uwagi (IDOdbiorcy, Uwagi) VALUES (@p0, 'dzwonić rano')", id);
+
+            var card = Open(new F_Klienci_Add(id));
+            var tabs = Ctl<TabControl>(card, "tabCtrl");
+            Assert.Equal(1, Ctl<DataGridView>(card, "dgBanki").Rows.Count);
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Name == "tabPlatnosc");
+            Assert.Equal(2, Ctl<DataGridView>(card, "dgvLimityKredytowe").Rows.Count);
+            var current = (ToolStripButton)Ctl<BindingNavigator>(card, "bindingNaviLimityKredytowe").Items["btnAktualneLK"];
+            current.Checked = true;
+            Assert.Equal(1, Ctl<DataGridView>(card, "dgvLimityKredytowe").Rows.Count);
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Name == "tabPg_Notes");
+            Assert.Equal("dzwonić rano", Ctl<Control>(card, "tbNotatki").Text);
+        }
+
+        [Fact]
         public void Pracownicy_an_employee_of_the_unit_is_saved_and_listed()
         {
             int nr = new Random().Next(10000, 99999);
