@@ -12,6 +12,10 @@ using lanroVio;
 using TorsaTec;
 using Xunit;
 
+// libgdiplus draws text through pango, which crashes when two test threads lay out text at once,
+// so the tests, many of which open screens, run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace P88_FK.Tests
 {
     [Collection("SqlServer stand-in")]
@@ -118,12 +122,14 @@ namespace P88_FK.Tests
 
         void Saved(Form dialog, params string[] texts)
         {
-            Assert.True(Dialog(dialog, texts) == DialogResult.OK, string.Join(" / ", popups));
+            using (dialog)
+                Assert.True(Dialog(dialog, texts) == DialogResult.OK, string.Join(" / ", popups));
         }
 
         void Refused(Form dialog, params string[] texts)
         {
-            Assert.Equal(DialogResult.Cancel, Dialog(dialog, texts));
+            using (dialog)
+                Assert.Equal(DialogResult.Cancel, Dialog(dialog, texts));
             Assert.NotEmpty(popups);
             popups.Clear();
         }
@@ -299,7 +305,7 @@ namespace P88_FK.Tests
         public void Jednostki_a_new_unit_gets_the_next_number_and_the_list_finds_a_unit()
         {
             short next = (short)(Convert.ToInt16(Sql("SELECT MAX(JK) FROM fksJednKalk")) + 1);
-            var dialog = Open(new F_JK_Add(-1, -1));
+            using var dialog = Open(new F_JK_Add(-1, -1));
             Assert.Equal(next.ToString(), Ctl<Control>(dialog, "tbJK").Text);
             dialog.Close();
             var list = Open(new F_JK());
@@ -341,7 +347,7 @@ namespace P88_FK.Tests
             Sql("IF NOT EXISTS (SELECT * FROM toolSysLicencja WHERE NazwaMod='P88FK') INSERT INTO toolSysLicencja (NazwaMod) VALUES ('P88FK')");
             Refused(new F_Uzytkownicy_Add(-1, true), "tbLogin", login, "tbHaslo", "tajne", "tbHasloPowt", "inne");
 
-            var dialog = new F_Uzytkownicy_Add(-1, true);
+            using var dialog = new F_Uzytkownicy_Add(-1, true);
             Assert.Equal(DialogResult.OK, Dialog(dialog, () =>
             {
                 var units = Ctl<CheckedListBox>(dialog, "clbJednostki");
@@ -373,7 +379,7 @@ namespace P88_FK.Tests
         {
             Sql("IF NOT EXISTS (SELECT * FROM tslKraje WHERE IDKraju='PL') INSERT INTO tslKraje (IDKraju, Nazwa, UE) VALUES ('PL', 'Polska', true)");
             int next = Convert.ToInt32(Sql("SELECT ISNULL(MAX(IDOdbiorcy), 0) + 1 FROM tblKlienci"));
-            var card = new F_Klienci_Add(-1);
+            using var card = new F_Klienci_Add(-1);
             Assert.Equal(DialogResult.OK, Dialog(card, () => Ctl<ComboBox>(card, "cbIDKraju").SelectedValue = "PL",
                 "tbAkronim", "FIRMA" + next, "tbNazwaFirmy", "Firma testowa sp. z o.o.", "tbMiasto", "Łódź", "tbKodPocztowy", "90001", "tbUlica", "Piotrkowska 1"));
             Assert.Equal(next, card.CurrIDOdbiorcy);
@@ -410,7 +416,7 @@ namespace P88_FK.Tests
         public void Pracownicy_an_employee_of_the_unit_is_saved_and_listed()
         {
             int nr = new Random().Next(10000, 99999);
-            var dialog = new F_Pracownicy_Add(1, Guid.Empty);
+            using var dialog = new F_Pracownicy_Add(1, Guid.Empty);
             Assert.Equal(DialogResult.OK, Dialog(dialog, "tbNrETO", nr.ToString(), "tbNazwisko", "Nowak", "tbImie", "Anna"));
             Assert.Equal("Nowak", Sql("SELECT Nazwisko FROM tblPracownicy WHERE UID=@p0", dialog.UIDins));
 
