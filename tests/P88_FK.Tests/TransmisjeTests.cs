@@ -1,0 +1,102 @@
+// Transmisje (issue 11): the imports read their input into the rows the code builds, and report a
+// malformed input as the code reports it.
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using P88_FK;
+using TorsaTec;
+using Xunit;
+
+namespace P88_FK.Tests
+{
+    public class TransBankTests
+    {
+        const string Wyciag = @":20:240305
+:25:/PL61109010140000071219812874
+:28C:00012/1
+:60F:C240305PLN1000,00
+:61:2403050305CN250,00NTRFNONREF//B123
+:86:020;OD:JAN KOWALSKI;Z RACH.:'12 1090 1014;TYT.:FAKTURA 7/2024
+:61:2403050305DN40,50NCHGNONREF
+:86:073;TYT.:OPŁATA ZA PROWADZENIE;RACHUNKU
+:61:2403050305DN99,00NTRFNONREF
+:86:020;DLA:URZĄD SKARBOWY;NA RACH.:'99 0000 1111;TYT.:PIT-4
+:62F:C240305PLN1110,50
+-";
+
+        static F_TransBank.ParMT940 Par()
+        {
+            // The preset F_ParBanki_Add gives a new MT940 format.
+            return new F_TransBank.ParMT940
+            {
+                Znak = ";", Ko1 = "OD:", Ko2 = "DLA:", Ra1 = "Z RACH.:'", Ra2 = "NA RACH.:'", Op1 = "TYT.:",
+                Typ_od = 15, Typ_ile = 2, Kwota_od = 17, Data_format = "YYMMDD"
+            };
+        }
+
+        [Fact]
+        public void An_MT940_statement_is_read_into_the_rows_of_the_import_and_its_rules()
+        {
+            var wyciagi = F_TransBank.CzytajMT940(new StringReader(Wyciag), Par());
+            DataTable dt = F_TransBank.NowaTabelaOperacji();
+            F_TransBank.DodajOperacje(dt, wyciagi);
+
+            Assert.Equal(3, dt.Rows.Count);
+            DataRow r = dt.Rows[0];
+            Assert.Equal("PL61109010140000071219812874", r["RachunekWl"]);
+            Assert.Equal("00012", r["NumerWyc"]);
+            Assert.Equal(new DateTime(2024, 3, 5), r["DataWyc"]);
+            Assert.Equal((byte)1, r["Typ"]);
+            Assert.Equal(250.00m, r["Kwota"]);
+            Assert.Equal("JAN KOWALSKI", r["Kontrahent"]);
+            Assert.Equal("1210901014", r["Rachunek"]);
+            Assert.Equal("FAKTURA 7/2024", r["Tresc"]);
+            Assert.Equal("020", r["GVC"]);
+            Assert.Equal("TRF", r["SWIFT"]);
+            Assert.Equal((byte)3, dt.Rows[1]["Typ"]);
+            Assert.Equal(40.50m, dt.Rows[1]["Kwota"]);
+
+            // Rules by Lp: the tax office by its account mask, bank charges by GVC, the rest unmatched.
+            DataTable alg = new DataTable();
+            foreach (string c in new[] { "Lp", "Sposob", "Typ", "NumerRachunku", "SWIFT", "GVC", "Oper1", "OperT", "Oper2", "Kontr1", "KontrT", "Kontr2",
+                "Konto", "Strona", "ROR", "UID_tblPracownicy", "IDKontrahenta", "IDUrzedu" })
+                alg.Columns.Add(c, c == "Lp" || c == "Sposob" || c == "Typ" || c == "Strona" || c == "IDKontrahenta" || c == "IDUrzedu" ? typeof(int)
+                    : c == "OperT" || c == "KontrT" ? typeof(bool) : c == "UID_tblPracownicy" ? typeof(Guid) : typeof(string));
+            alg.Rows.Add(20, null, 3, null, null, "073", null, false, null, null, false, null, "402", 1, null, null, null, null);
+            alg.Rows.Add(10, 5, 3, "99*", null, null, "PIT", false, null, "URZĄD", true, "SKARB", "225", 1, "U", null, null, 7);
+            alg.Rows.Add(30, 6, null, null, null, null, null, false, null, null, false, null, "999", 0, null, null, null, null);
+            F_TransBank.Dopasuj(dt, alg, 5);
+            Assert.Equal(DBNull.Value, dt.Rows[0]["Konto"]);
+            Assert.Equal("402", dt.Rows[1]["Konto"]);
+            Assert.Equal("225", dt.Rows[2]["Konto"]);
+            Assert.Equal(7, dt.Rows[2]["IDUrzedu"]);
+        }
+
+        [Fact]
+        public void MT940_settings_skip_operations_and_read_without_separators()
+        {
+            var par = Par();
+            par.BezGVC = "073";
+            par.BezNrRachunku = "99%";
+            Assert.Single(F_TransBank.CzytajMT940(new StringReader(Wyciag), par)[0].Operacja);
+
+            par = Par();
+            par.BezSep = true;
+            var op = F_TransBank.CzytajMT940(new StringReader(Wyciag.Replace(";", " ")), par)[0].Operacja[0];
+            Assert.Equal("JAN KOWALSKI", op.Kontrahent);
+            Assert.Equal("1210901014", op.Rachunek);
+        }
+
+        [Fact]
+        public void A_malformed_statement_is_refused_with_its_line()
+        {
+            var ex = Assert.Throws<FormatException>(() => F_TransBank.CzytajMT940(new StringReader(Wyciag.Replace("2403050305DN40,50", "24030X0305DN40,50")), Par()));
+            Assert.StartsWith("Wiersz 7:", ex.Message);
+            Assert.Throws<FormatException>(() => F_TransBank.CzytajMT940(new StringReader("to nie jest wyciąg"), Par()));
+            var xml = Assert.Throws<FormatException>(() => F_TransBank.CzytajXML(new StringReader(
+                "<P88XML_WB><KodFormularza Wersja=\"1-0\" KodSystemowy=\"INNY\" /></P88XML_WB>")));
+            Assert.Equal("To nie jest plik w formacie P88XML_WB", xml.Message);
+        }
+    }
+}
