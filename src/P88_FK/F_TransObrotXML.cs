@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.IO;
-using P88_FK.Tools;
 using lanroVio;
 using FRPrintingForm;
 

@@ -12,7 +12,7 @@ using System.Drawing.Design;
 
 
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_TransCzCollect : System.Windows.Forms.Form
     {
@@ -766,7 +766,7 @@ namespace SYRORIX
                         row["DataKs"] = dtpDataKs.Value;
                         if (dateS == DateTime.MinValue)
                         {
-                            DataOper = dtpDataKs.Value;
+                            DataOper = (DateTime)dtpDataKs.Value;
                         }
                         else
                         {
@@ -876,14 +876,14 @@ namespace SYRORIX
                 if (dtmp.Rows[0]["DataOd"] != System.DBNull.Value)
                 {
                     _DataOdO = (DateTime)dtmp.Rows[0]["DataOd"];
-                    if (dtpDataKs.Value < _DataOdO)
+                    if ((DateTime)dtpDataKs.Value < _DataOdO)
                         dtpDataKs.Value = _DataOdO;
                     dtpDataKs.MinDate = _DataOdO;
                 }
                 if (dtmp.Rows[0]["DataDo"] != System.DBNull.Value)
                 {
                     _DataDoO = (DateTime)dtmp.Rows[0]["DataDo"];
-                    if (dtpDataKs.Value > _DataDoO)
+                    if ((DateTime)dtpDataKs.Value > _DataDoO)
                         dtpDataKs.Value = _DataDoO;
                     dtpDataKs.MaxDate = _DataDoO;
                 }

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 using lanroVio;
 
-namespace SYRORIX
+namespace P88_FK
 {
 	/// <summary>
 	/// Lists the bank-collection posting rules for the current JK, ordered by Lp; add and edit go

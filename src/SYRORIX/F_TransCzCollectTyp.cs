@@ -5,7 +5,7 @@ using System.Drawing.Printing;
 using System.Data.SqlClient;
 using lanroVio;
 
-namespace SYRORIX
+namespace P88_FK
 {
 	public class F_TransCzCollectTyp : System.Windows.Forms.Form
 	{

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using lanroVio;
 
-namespace SYRORIX
+namespace P88_FK
 {
 	/// <summary>
 	/// Dialog that copies transfer-algorithm definitions from a source warehouse and invoice type

@@ -10,7 +10,7 @@ using System.Xml.Serialization;
 using FastReport.Utils;
 using TorsaTec;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_TransObrotXML : Form
     {

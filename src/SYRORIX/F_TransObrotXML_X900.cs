@@ -5,11 +5,10 @@ using System.Data.SqlClient;
 using System.Linq;
 using FastReport;
 using FastReport.Design;
-using sybeVo.Tables;
 using lanroVio;
 using TorsaTec;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_TransObrotXML : System.Windows.Forms.Form
     {

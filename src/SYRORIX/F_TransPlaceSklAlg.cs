@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Cursors = System.Windows.Forms.Cursors;
 using lanroVio;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public class F_TransPlaceSklAlg : Form
     {

@@ -99,4 +99,24 @@ namespace P88_FK.Tests
             Assert.Equal("To nie jest plik w formacie P88XML_WB", xml.Message);
         }
     }
+
+    public class TransScreensTests
+    {
+        [Fact]
+        public void Each_transfer_screen_is_built_with_its_resources()
+        {
+            // InitializeComponent reads each designer's .resx; a missing one throws here.
+            Type[] ekrany = { typeof(F_TransBank), typeof(F_TransCz), typeof(F_TransSTW), typeof(F_TransCzCollectAlg), typeof(F_TransCzCollectTyp),
+                typeof(F_TransPlaceSklAlg), typeof(F_TransObrot_Alg), typeof(F_TransCz_Alg), typeof(F_TransCzCollectPrz), typeof(F_TransObrotAlg_AddK),
+                typeof(F_TransCzCollectAlg_Add), typeof(F_TransPlaceSklAlg_Add), typeof(F_TransCzCollectTyp_Add) };
+            foreach (Type t in ekrany)
+            {
+                var ctor = t.GetConstructors()[0];
+                object[] args = ctor.GetParameters().Select(p => p.ParameterType == typeof(Guid) ? Guid.Empty : p.ParameterType == typeof(string) ? string.Empty
+                    : p.ParameterType == typeof(byte) ? (object)(byte)3 : p.ParameterType.IsValueType ? Convert.ChangeType(-1, p.ParameterType) : null).ToArray();
+                using (var f = (System.Windows.Forms.Form)ctor.Invoke(args))
+                    Assert.Equal(t.Name, f.Name);
+            }
+        }
+    }
 }
