@@ -108,7 +108,7 @@ namespace P88_FK.Tests
             // InitializeComponent reads each designer's .resx; a missing one throws here.
             Type[] ekrany = { typeof(F_TransBank), typeof(F_TransCz), typeof(F_TransSTW), typeof(F_TransCzCollectAlg), typeof(F_TransCzCollectTyp),
                 typeof(F_TransPlaceSklAlg), typeof(F_TransObrot_Alg), typeof(F_TransCz_Alg), typeof(F_TransCzCollectPrz), typeof(F_TransObrotAlg_AddK),
-                typeof(F_TransCzCollectAlg_Add), typeof(F_TransPlaceSklAlg_Add), typeof(F_TransCzCollectTyp_Add) };
+                typeof(F_TransCzCollectAlg_Add), typeof(F_TransPlaceSklAlg_Add), typeof(F_TransCzCollectTyp_Add), typeof(F_SzablonyCSV) };
             foreach (Type t in ekrany)
             {
                 var ctor = t.GetConstructors()[0];
