@@ -1,6 +1,7 @@
 // Transmisje (issue 11): the imports read their input into the rows the code builds, and report a
 // malformed input as the code reports it.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -108,7 +109,7 @@ namespace P88_FK.Tests
             // InitializeComponent reads each designer's .resx; a missing one throws here.
             Type[] ekrany = { typeof(F_TransBank), typeof(F_TransCz), typeof(F_TransSTW), typeof(F_TransCzCollectAlg), typeof(F_TransCzCollectTyp),
                 typeof(F_TransPlaceSklAlg), typeof(F_TransObrot_Alg), typeof(F_TransCz_Alg), typeof(F_TransCzCollectPrz), typeof(F_TransObrotAlg_AddK),
-                typeof(F_TransCzCollectAlg_Add), typeof(F_TransPlaceSklAlg_Add), typeof(F_TransCzCollectTyp_Add), typeof(F_SzablonyCSV) };
+                typeof(F_TransCzCollectAlg_Add), typeof(F_TransPlaceSklAlg_Add), typeof(F_TransCzCollectTyp_Add), typeof(F_SzablonyCSV), typeof(F_TransDekrety), typeof(F_TransDekretyPodst), typeof(F_TransKasaBankXML) };
             foreach (Type t in ekrany)
             {
                 var ctor = t.GetConstructors()[0];
@@ -117,6 +118,71 @@ namespace P88_FK.Tests
                 using (var f = (System.Windows.Forms.Form)ctor.Invoke(args))
                     Assert.Equal(t.Name, f.Name);
             }
+        }
+    }
+
+    public class TransImportXMLTests
+    {
+        static string Xml<T>(T obj)
+        {
+            var sw = new StringWriter();
+            new System.Xml.Serialization.XmlSerializer(typeof(T)).Serialize(sw, obj);
+            return sw.ToString();
+        }
+
+        [Fact]
+        public void A_postings_file_becomes_one_document_of_its_postings()
+        {
+            var plik = new P88XMLDekrety { OkresOd = new DateTime(2024, 3, 1), OkresDo = new DateTime(2024, 3, 31) };
+            plik.Dekrety.Add(new P88XMLDekrety.P88XMLDekret { Lp = 1, Konto = "402", Strona = 1, Kwota = 100.5m, Tresc = "Usługa", Kontrahent = 7 });
+            plik.Dekrety.Add(new P88XMLDekrety.P88XMLDekret { Lp = 2, Konto = "202", Strona = 0, Kwota = 100.5m, Faktura = "F/1" });
+            DataTable dt = F_TransDekretyPodst.CzytajDekrety(new StringReader(Xml(plik)));
+            Assert.Equal(2, dt.Rows.Count);
+            Assert.Single(dt.Rows.Cast<DataRow>().Select(r => r["Dok"]).Distinct());
+            Assert.Equal(new DateTime(2024, 3, 31), dt.Rows[0]["DataDok"]);
+            Assert.Equal((byte)0, dt.Rows[1]["Strona"]);
+            Assert.Equal(7, dt.Rows[0]["IDKontrahenta"]);
+            Assert.Equal("F/1", dt.Rows[1]["Faktura"]);
+        }
+
+        [Fact]
+        public void Invoices_with_postings_become_a_document_each_and_a_bad_side_is_refused()
+        {
+            var plik = new P88XMLFakDekrety();
+            foreach (string nr in new[] { "FV/1", "FV/2" })
+                plik.Faktury.Add(new P88XMLFakDekrety.Faktura { ID = nr, NrDokumentu = nr, DataWystawienia = new DateTime(2024, 3, 5), DataDostawy = new DateTime(2024, 3, 4),
+                    PozycjeDekretu = new List<P88XMLFakDekrety.PozycjaDekretu> {
+                        new P88XMLFakDekrety.PozycjaDekretu { Lp = 1, Konto = "201", Strona = "Wn", Kwota = 123m },
+                        new P88XMLFakDekrety.PozycjaDekretu { Lp = 2, Konto = "700", Strona = "Ma", Kwota = 100m },
+                        new P88XMLFakDekrety.PozycjaDekretu { Lp = 3, Konto = "221", Strona = "Ma", Kwota = 23m } } });
+            DataTable dt = F_TransDekrety.CzytajFakDekrety(new StringReader(Xml(plik)));
+            Assert.Equal(6, dt.Rows.Count);
+            Assert.Equal(new object[] { "FV/1", "FV/2" }, dt.Rows.Cast<DataRow>().Select(r => r["Dok"]).Distinct().ToArray());
+            Assert.Equal(new DateTime(2024, 3, 4), dt.Rows[3]["DataSprzedazy"]);
+            Assert.Equal(3, dt.Rows[5]["Lp"]);
+
+            plik.Faktury[1].PozycjeDekretu[0].Strona = "X";
+            var ex = Assert.Throws<FormatException>(() => F_TransDekrety.CzytajFakDekrety(new StringReader(Xml(plik))));
+            Assert.Equal("Niepoprawna strona dekretu: \"X\"", ex.Message);
+            var kod = Assert.Throws<FormatException>(() => F_TransDekrety.CzytajFakDekrety(new StringReader(Xml(new P88XMLDekrety()))));
+            Assert.StartsWith("To nie jest plik w formacie P88XML_DEK", kod.Message);
+        }
+
+        [Fact]
+        public void A_cash_report_posts_each_position_against_the_register_account()
+        {
+            var plik = new P88XMLKasaBank { rejestr = new P88XMLKasaBank.Rejestr { KontoKsieg = "101", Raporty = new List<P88XMLKasaBank.Raport>() } };
+            var rap = new P88XMLKasaBank.Raport { NrRej = "K/3/24", DataOd = new DateTime(2024, 3, 1), DataDo = new DateTime(2024, 3, 7),
+                Pozycje = new List<P88XMLKasaBank.PozycjaRaportu> { new P88XMLKasaBank.PozycjaRaportu { Lp = 1, NrDokKas = "KW 5", OpisOperacji = "zaliczka",
+                    DataOperacji = new DateTime(2024, 3, 2), Kwota = 50m, Konto = "234", Strona = 1, Pracownik = new P88XMLPracownikPodst { NrETO = 12 } } } };
+            plik.rejestr.Raporty.Add(rap);
+            DataTable dt = F_TransKasaBankXML.CzytajKasaBank(new StringReader(Xml(plik)));
+            Assert.Equal(2, dt.Rows.Count);
+            Assert.Equal(new object[] { "234", (byte)1, 12 }, new[] { dt.Rows[0]["Konto"], dt.Rows[0]["Strona"], dt.Rows[0]["NrETO"] });
+            Assert.Equal(new object[] { "101", (byte)0, "KW 5 zaliczka" }, new[] { dt.Rows[1]["Konto"], dt.Rows[1]["Strona"], dt.Rows[1]["Tresc"] });
+
+            plik.rejestr.KontoKsieg = null;
+            Assert.Throws<FormatException>(() => F_TransKasaBankXML.CzytajKasaBank(new StringReader(Xml(plik))));
         }
     }
 }
