@@ -49,6 +49,10 @@ namespace P88_FK
             if (RokObr != string.Empty) _RokObr = RokObr;
         }
 
+        protected virtual string FiltrPlikow { get { return "Pliki XML|*.xml|Wszystkie|*.*"; } }
+        /// <summary>The panel of the file, batch and dates, for a screen's own buttons.</summary>
+        protected Panel panTop;
+
         /// <summary>Reads the file into dtDekrety; FormatException names what is wrong with it.</summary>
         protected abstract DataTable Czytaj(TextReader reader);
 
@@ -331,7 +335,7 @@ namespace P88_FK
         void InitializeComponent(string nazwa, string tytul)
         {
             SuspendLayout();
-            Panel panTop = new Panel { Dock = DockStyle.Top, Height = 130 };
+            panTop = new Panel { Dock = DockStyle.Top, Height = 130 };
             int y = 10;
             T Pole<T>(string opis, T c, int x, int w) where T : Control
             {
@@ -341,7 +345,7 @@ namespace P88_FK
                 panTop.Controls.Add(c);
                 return c;
             }
-            tbPlik = Pole("Plik XML", new TextBox { Name = "tbPlik" }, 10, 500);
+            tbPlik = Pole("Plik", new TextBox { Name = "tbPlik" }, 10, 500);
             Button btnPlik = new Button { Name = "btnPlik", Text = "...", Location = new Point(665, y - 1), Width = 30 };
             Button btnWczytaj = new Button { Name = "btnWczytaj", Text = "Wczytaj", Location = new Point(705, y - 1), Width = 100 };
             panTop.Controls.Add(btnPlik);
@@ -378,7 +382,7 @@ namespace P88_FK
 
             btnPlik.Click += (s, e) =>
             {
-                using (OpenFileDialog ofd = new OpenFileDialog { Filter = "Pliki XML|*.xml|Wszystkie|*.*" })
+                using (OpenFileDialog ofd = new OpenFileDialog { Filter = FiltrPlikow })
                     if (ofd.ShowDialog() == DialogResult.OK) { tbPlik.Text = ofd.FileName; Wczytaj(); }
             };
             btnWczytaj.Click += (s, e) => Wczytaj();

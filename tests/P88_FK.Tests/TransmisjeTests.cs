@@ -109,7 +109,7 @@ namespace P88_FK.Tests
             // InitializeComponent reads each designer's .resx; a missing one throws here.
             Type[] ekrany = { typeof(F_TransBank), typeof(F_TransCz), typeof(F_TransSTW), typeof(F_TransCzCollectAlg), typeof(F_TransCzCollectTyp),
                 typeof(F_TransPlaceSklAlg), typeof(F_TransObrot_Alg), typeof(F_TransCz_Alg), typeof(F_TransCzCollectPrz), typeof(F_TransObrotAlg_AddK),
-                typeof(F_TransCzCollectAlg_Add), typeof(F_TransPlaceSklAlg_Add), typeof(F_TransCzCollectTyp_Add), typeof(F_SzablonyCSV), typeof(F_TransDekrety), typeof(F_TransDekretyPodst), typeof(F_TransKasaBankXML) };
+                typeof(F_TransCzCollectAlg_Add), typeof(F_TransPlaceSklAlg_Add), typeof(F_TransCzCollectTyp_Add), typeof(F_SzablonyCSV), typeof(F_TransDekrety), typeof(F_TransDekretyPodst), typeof(F_TransKasaBankXML), typeof(F_TransPlaceSkl) };
             foreach (Type t in ekrany)
             {
                 var ctor = t.GetConstructors()[0];
@@ -183,6 +183,26 @@ namespace P88_FK.Tests
 
             plik.rejestr.KontoKsieg = null;
             Assert.Throws<FormatException>(() => F_TransKasaBankXML.CzytajKasaBank(new StringReader(Xml(plik))));
+        }
+    }
+
+    public class TransPlaceSklTests
+    {
+        [Fact]
+        public void Payroll_components_are_posted_by_their_rules()
+        {
+            DataTable alg = new DataTable();
+            foreach (string c in new[] { "Lp", "Skladnik", "Konto", "Strona", "Opis", "OE", "KontoS", "StronaS", "OpisS" })
+                alg.Columns.Add(c, c == "Lp" || c.StartsWith("Strona") ? typeof(byte) : typeof(string));
+            alg.Rows.Add(1, "ZAS", "404", 1, "Wynagrodzenia", "ADM", "231", 0, null);
+            alg.Rows.Add(2, "ZUS", "229", 0, null, null, null, null, null);
+            DataTable dt = F_TransPlaceSkl.CzytajSkladniki(new StringReader("ZAS;1234,56\nZUS\t99.10\n"), alg, new DateTime(2024, 3, 31));
+            Assert.Equal(3, dt.Rows.Count);
+            Assert.Equal(new object[] { "404", (byte)1, 1234.56m, "ADM" }, new[] { dt.Rows[0]["Konto"], dt.Rows[0]["Strona"], dt.Rows[0]["Kwota"], dt.Rows[0]["OE"] });
+            Assert.Equal(new object[] { "231", (byte)0, "ZAS" }, new[] { dt.Rows[1]["Konto"], dt.Rows[1]["Strona"], dt.Rows[1]["Tresc"] });
+            Assert.Equal(99.10m, dt.Rows[2]["Kwota"]);
+            var ex = Assert.Throws<FormatException>(() => F_TransPlaceSkl.CzytajSkladniki(new StringReader("ZAS;10\nPREMIA;5"), alg, DateTime.Today));
+            Assert.Equal("Wiersz 2: składnik PREMIA nie ma algorytmu", ex.Message);
         }
     }
 }
