@@ -109,7 +109,7 @@ namespace P88_FK.Tests
             // InitializeComponent reads each designer's .resx; a missing one throws here.
             Type[] ekrany = { typeof(F_TransBank), typeof(F_TransCz), typeof(F_TransSTW), typeof(F_TransCzCollectAlg), typeof(F_TransCzCollectTyp),
                 typeof(F_TransPlaceSklAlg), typeof(F_TransObrot_Alg), typeof(F_TransCz_Alg), typeof(F_TransCzCollectPrz), typeof(F_TransObrotAlg_AddK),
-                typeof(F_TransCzCollectAlg_Add), typeof(F_TransPlaceSklAlg_Add), typeof(F_TransCzCollectTyp_Add), typeof(F_SzablonyCSV), typeof(F_TransDekrety), typeof(F_TransDekretyPodst), typeof(F_TransKasaBankXML), typeof(F_TransPlaceSkl) };
+                typeof(F_TransCzCollectAlg_Add), typeof(F_TransPlaceSklAlg_Add), typeof(F_TransCzCollectTyp_Add), typeof(F_SzablonyCSV), typeof(F_TransDekrety), typeof(F_TransDekretyPodst), typeof(F_TransKasaBankXML), typeof(F_TransPlaceSkl), typeof(F_TransPlaceRozdz) };
             foreach (Type t in ekrany)
             {
                 var ctor = t.GetConstructors()[0];
@@ -203,6 +203,17 @@ namespace P88_FK.Tests
             Assert.Equal(99.10m, dt.Rows[2]["Kwota"]);
             var ex = Assert.Throws<FormatException>(() => F_TransPlaceSkl.CzytajSkladniki(new StringReader("ZAS;10\nPREMIA;5"), alg, DateTime.Today));
             Assert.Equal("Wiersz 2: składnik PREMIA nie ma algorytmu", ex.Message);
+        }
+
+        [Fact]
+        public void A_payroll_distribution_becomes_one_document()
+        {
+            DataTable dt = F_TransPlaceRozdz.CzytajRozdzielnik(new StringReader("501;Wn;800,00;płace produkcji;P1\n404;Ma;800\n"), new DateTime(2024, 3, 31));
+            Assert.Equal(2, dt.Rows.Count);
+            Assert.Equal(new object[] { "501", (byte)1, 800m, "P1" }, new[] { dt.Rows[0]["Konto"], dt.Rows[0]["Strona"], dt.Rows[0]["Kwota"], dt.Rows[0]["OE"] });
+            Assert.Equal("Rozdzielnik płac", dt.Rows[1]["Tresc"]);
+            var ex = Assert.Throws<FormatException>(() => F_TransPlaceRozdz.CzytajRozdzielnik(new StringReader("501;Wn;1\n404;X;1"), DateTime.Today));
+            Assert.StartsWith("Wiersz 2: Niepoprawna strona", ex.Message);
         }
     }
 }
