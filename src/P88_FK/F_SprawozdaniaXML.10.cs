@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
-using CrefControl16;
 using FastReport;
-using sybeVoControls;
 using XMLSprFin;
-using static P88_FK.CommonReports;
 using lanroVio;
 
 namespace P88_FK

@@ -2,13 +2,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using GR_Tools;
 using lanroVio;
 using FastReport;
-using welvaNia;
 using System.Collections.Generic;
-using welvaNia.P88_FK;
-using welvaNia.P88_Tools;
 using System.IO;
 using PdfiumViewer;
 

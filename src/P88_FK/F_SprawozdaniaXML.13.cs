@@ -1,15 +1,10 @@
-using Comarch.Common.DataModel;
 using FastReport;
 using FastReport.Barcode;
 using FastReport.Export.PdfSimple;
 using FastReport.Preview;
-using gFunctions;
 using lanroVio;
-using lanroVio.Controllers;
-using GoldenLineSoft.CSharp.Controls;
 using ICSharpCode.SharpZipLib.Core;
 using ICSharpCode.SharpZipLib.Zip;
-using Interop.WIA;
 using PdfiumViewer;
 using PdfSharp.Pdf.IO;
 using PdfSharp.Pdf;

@@ -9,10 +9,6 @@ using System.Security.Cryptography;
 using FastReport.Utils;
 using FastReport;
 using lanroVio;
-using lanroVio.Interfejs.Konfiguracja.API;
-using lanroVio.Interfejs.SecurityToken;
-using lanroVio.Interfejs.SecurityToken.API;
-using DlgPop;
 
 namespace P88_FK
 {

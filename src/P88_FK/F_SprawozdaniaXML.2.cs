@@ -1,8 +1,5 @@
 using EASendMail;
 using norneVia;
-using IdentyfikatorPodatkowy;
-using OpisGMWR;
-using SatySprawozdawcze;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -45,7 +45,7 @@ namespace P88_FK
             this.jednostkaInnaNaglowek.KodSprawozdania = kodSprawozdania;
             this.jednostkaInnaNaglowek.P88FK_SymbolRokuBiez = this._RokObr;
             this.jednostkaInnaNaglowek.P88FK_SymbolRokuPoprz = this.SymbolRokuPoprz();
-            this.jednostkaInnaNaglowek.WariantSprawozdania = (short)1;
+            this.jednostkaInnaNaglowek.WariantSprawozdania = (byte)1;
             this.jednostkaInna.Naglowek = this.jednostkaInnaNaglowek;
         }
 
@@ -62,7 +62,7 @@ namespace P88_FK
             jednostkaMalaNaglowek.KodSprawozdania = kodSprawozdania;
             jednostkaMalaNaglowek.P88FK_SymbolRokuBiez = this._RokObr;
             jednostkaMalaNaglowek.P88FK_SymbolRokuPoprz = this.SymbolRokuPoprz();
-            jednostkaMalaNaglowek.WariantSprawozdania = (short)1;
+            jednostkaMalaNaglowek.WariantSprawozdania = (byte)1;
             this.jednostkaMala.Naglowek = jednostkaMalaNaglowek;
         }
 
@@ -79,7 +79,7 @@ namespace P88_FK
             jednostkaMikroNaglowek.KodSprawozdania = kodSprawozdania;
             jednostkaMikroNaglowek.P88FK_SymbolRokuBiez = this._RokObr;
             jednostkaMikroNaglowek.P88FK_SymbolRokuPoprz = this.SymbolRokuPoprz();
-            jednostkaMikroNaglowek.WariantSprawozdania = (short)1;
+            jednostkaMikroNaglowek.WariantSprawozdania = (byte)1;
             this.jednostkaMikro.Naglowek = jednostkaMikroNaglowek;
         }
 
@@ -96,7 +96,7 @@ namespace P88_FK
             skonsolidowanyNaglowek.KodSprawozdania = kodSprawozdania;
             skonsolidowanyNaglowek.P88FK_SymbolRokuBiez = this._RokObr;
             skonsolidowanyNaglowek.P88FK_SymbolRokuPoprz = this.SymbolRokuPoprz();
-            skonsolidowanyNaglowek.WariantSprawozdania = (short)1;
+            skonsolidowanyNaglowek.WariantSprawozdania = (byte)1;
             this.skonsolidowanaJednostkaInna.Naglowek = skonsolidowanyNaglowek;
         }
 
@@ -114,7 +114,7 @@ namespace P88_FK
             jednostkaEmitentNaglowek.KodSprawozdania = kodSprawozdania;
             jednostkaEmitentNaglowek.P88FK_SymbolRokuBiez = this._RokObr;
             jednostkaEmitentNaglowek.P88FK_SymbolRokuPoprz = this.SymbolRokuPoprz();
-            jednostkaEmitentNaglowek.WariantSprawozdania = (short)1;
+            jednostkaEmitentNaglowek.WariantSprawozdania = (byte)1;
             this.jednostkaEmitent.Naglowek = jednostkaEmitentNaglowek;
         }
 

@@ -962,6 +962,7 @@ namespace P88_FK
             this.toolStripButton46.Size = new System.Drawing.Size(23, 22);
             this.toolStripButton46.Text = "Odśwież";
             this.toolStripButton46.ToolTipText = "F6 - Odśwież";
+            this.toolStripButton46.Click += new System.EventHandler(this.btnRefresh0_Click);
             // 
             // toolStripSeparator48
             // 

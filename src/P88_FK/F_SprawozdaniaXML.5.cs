@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using galraRixGNET2;
 using lanroVio;
 using System.Data.SqlClient;
 using ScintillaNET;

@@ -12,17 +12,8 @@ using System;
 using System.IO.Compression;
 using System.Runtime;
 using System.Windows.Forms;
-using gControls;
-using gIMAPI;
 using norneVia;
-using gReGNET;
-using gReGNETControls;
-using gReGNETEntity;
-using gReGNETEntityDataStructs;
 using lanroVio;
-using P88;
-using P88_FK.My;
-using P88_ZST;        
 namespace P88_FK
 {
     public partial class F_SprawozdaniaXML : Form

@@ -4,8 +4,8 @@ using System.Xml.Schema;
 using DefTypSprFin;
 using norneVia;
 using lanroVio;
-using P88_FK.XMLSprFin;
-using P88_FK.XMLSprFinMikro;
+using XMLSprFin;
+using XMLSprFinMikro;
 using ScintillaNET;
 
 namespace P88_FK
@@ -78,7 +78,7 @@ namespace P88_FK
                 // A new KwotyPozycji is created for every item. Reusing one instance would make
                 // every item refer to the same object, so they would all end up with the last
                 // amounts.
-                kwotyPozycji = new KwotyPozycji();
+                kwotyPozycji = new DefTypSprFin.KwotyPozycji();
                 if (dt.Rows[0]["K2"] != DBNull.Value)
                     kwotyPozycji.KwotaA = (decimal)dt.Rows[0]["K2"];
                 if (dt.Rows[0]["B2"] != DBNull.Value)
@@ -96,7 +96,7 @@ namespace P88_FK
                 if (dt.Rows[0]["B3"] != DBNull.Value)
                     RZiSJM_B.KwotaB = (decimal)dt.Rows[0]["B3"];
 
-                kwotyPozycji = new KwotyPozycji();
+                kwotyPozycji = new DefTypSprFin.KwotyPozycji();
                 if (dt.Rows[0]["K4"] != DBNull.Value)
                     kwotyPozycji.KwotaA = (decimal)dt.Rows[0]["K4"];
                 if (dt.Rows[0]["B4"] != DBNull.Value)
@@ -104,7 +104,7 @@ namespace P88_FK
 
                 RZiSJM_B.B_I = kwotyPozycji;
 
-                kwotyPozycji = new KwotyPozycji();
+                kwotyPozycji = new DefTypSprFin.KwotyPozycji();
                 if (dt.Rows[0]["K5"] != DBNull.Value)
                     kwotyPozycji.KwotaA = (decimal)dt.Rows[0]["K5"];
                 if (dt.Rows[0]["B5"] != DBNull.Value)
@@ -112,7 +112,7 @@ namespace P88_FK
 
                 RZiSJM_B.B_II = kwotyPozycji;
 
-                kwotyPozycji = new KwotyPozycji();
+                kwotyPozycji = new DefTypSprFin.KwotyPozycji();
                 if (dt.Rows[0]["K6"] != DBNull.Value)
                     kwotyPozycji.KwotaA = (decimal)dt.Rows[0]["K6"];
                 if (dt.Rows[0]["B6"] != DBNull.Value)
@@ -120,7 +120,7 @@ namespace P88_FK
 
                 RZiSJM_B.B_III = kwotyPozycji;
 
-                kwotyPozycji = new KwotyPozycji();
+                kwotyPozycji = new DefTypSprFin.KwotyPozycji();
                 if (dt.Rows[0]["K7"] != DBNull.Value)
                     kwotyPozycji.KwotaA = (decimal)dt.Rows[0]["K7"];
                 if (dt.Rows[0]["B7"] != DBNull.Value)
@@ -138,7 +138,7 @@ namespace P88_FK
                 if (dt.Rows[0]["B8"] != DBNull.Value)
                     RZiSJM_C.KwotaB = (decimal)dt.Rows[0]["B8"];
 
-                kwotyPozycji = new KwotyPozycji();
+                kwotyPozycji = new DefTypSprFin.KwotyPozycji();
                 if (dt.Rows[0]["K9"] != DBNull.Value)
                     kwotyPozycji.KwotaA = (decimal)dt.Rows[0]["K9"];
                 if (dt.Rows[0]["B9"] != DBNull.Value)
@@ -156,7 +156,7 @@ namespace P88_FK
                 if (dt.Rows[0]["B10"] != DBNull.Value)
                     RZiSJM_D.KwotaB = (decimal)dt.Rows[0]["B10"];
 
-                kwotyPozycji = new KwotyPozycji();
+                kwotyPozycji = new DefTypSprFin.KwotyPozycji();
                 if (dt.Rows[0]["K11"] != DBNull.Value)
                     kwotyPozycji.KwotaA = (decimal)dt.Rows[0]["K11"];
                 if (dt.Rows[0]["B11"] != DBNull.Value)
@@ -169,7 +169,7 @@ namespace P88_FK
 
                 #region RzisE
                 // Section E has no subitems and is assigned as a single KwotyPozycji.
-                kwotyPozycji = new KwotyPozycji();
+                kwotyPozycji = new DefTypSprFin.KwotyPozycji();
                 if (dt.Rows[0]["K12"] != DBNull.Value)
                     kwotyPozycji.KwotaA = (decimal)dt.Rows[0]["K12"];
                 if (dt.Rows[0]["B12"] != DBNull.Value)
@@ -184,7 +184,7 @@ namespace P88_FK
                 {
                     #region RZiSF
 
-                    kwotyPozycji = new KwotyPozycji();
+                    kwotyPozycji = new DefTypSprFin.KwotyPozycji();
                     if (dt.Rows[0]["K13"] != DBNull.Value)
                         kwotyPozycji.KwotaA = (decimal)dt.Rows[0]["K13"];
                     if (dt.Rows[0]["B13"] != DBNull.Value)
@@ -203,7 +203,7 @@ namespace P88_FK
                     if (dt.Rows[0]["B13"] != DBNull.Value)
                         RZiSJM_G.KwotaB = (decimal)dt.Rows[0]["B13"];
 
-                    kwotyPozycji = new KwotyPozycji();
+                    kwotyPozycji = new DefTypSprFin.KwotyPozycji();
                     if (dt.Rows[0]["K14"] != DBNull.Value)
                         kwotyPozycji.KwotaA = (decimal)dt.Rows[0]["K14"];
                     if (dt.Rows[0]["B14"] != DBNull.Value)
@@ -211,7 +211,7 @@ namespace P88_FK
 
                     RZiSJM_G.G_I = kwotyPozycji;
 
-                    kwotyPozycji = new KwotyPozycji();
+                    kwotyPozycji = new DefTypSprFin.KwotyPozycji();
                     if (dt.Rows[0]["K15"] != DBNull.Value)
                         kwotyPozycji.KwotaA = (decimal)dt.Rows[0]["K15"];
                     if (dt.Rows[0]["B15"] != DBNull.Value)

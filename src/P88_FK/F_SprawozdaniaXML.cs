@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using FastReport;
 using norneVia;
-using gnCommonLib;
 using lanroVio;
 using System.Data.SqlTypes;
 using ScintillaNET;

@@ -894,7 +894,7 @@ namespace P88_FK
 			// 
 			// dgcNrLokalu
 			// 
-			this.dgcNrLokalu.DataPropertyName = "NrLokaslu";
+			this.dgcNrLokalu.DataPropertyName = "NrLokalu";
 			dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 			this.dgcNrLokalu.DefaultCellStyle = dataGridViewCellStyle15;
 			this.dgcNrLokalu.HeaderText = "Numer lokalu";

@@ -1,4 +1,4 @@
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_SprawozdaniaXML : System.Windows.Forms.Form
     {
@@ -694,7 +694,7 @@ namespace SYRORIX
             this.AktK3.Size = new System.Drawing.Size(1154, 28);
             this.AktK3.TabIndex = 16;
             this.AktK3.Text = "Nawigacja";
-            this.AktK3.Click += new System.EventHandler(this.AktK3_Click);
+            this.toolStripButton49.Click += new System.EventHandler(this.AktK3_Click);
             this.toolStripLabel2.Font = new System.Drawing.Font("Segoe UI", 10F);
             this.toolStripLabel2.Name = "toolStripLabel2";
             this.toolStripLabel2.Size = new System.Drawing.Size(41, 25);

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using lanroVio;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_SprawozdaniaXML : Form
     {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using gRe2.ADInfo;
 using lanroVio;
 using FastReport;
 using PdfiumViewer;
@@ -13,7 +12,7 @@ using ListView = System.Windows.Forms.ListView;
 using System.Drawing.Printing;
 using DataTable = System.Data.DataTable;
 
-namespace SYRORIX
+namespace P88_FK
 {
 	public partial class F_SprawozdaniaXML : System.Windows.Forms.Form
 	{
@@ -504,9 +503,7 @@ namespace SYRORIX
 
                         CommonInfo.ExecuteNonQuerySQL($"EXEC fk_Zest_p '{UIDPoz}',{xx1},{xx2}");
                     }
-                    // RefreshIt1 runs after every change to the breakdown, whichever statement it
-                    // was opened from.
-                    RefreshIt1();
+                    RefreshItS(Spr);
                 }
             }
         }

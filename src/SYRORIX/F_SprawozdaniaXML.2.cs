@@ -12,7 +12,7 @@ using lanroVio;
 
 
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_SprawozdaniaXML : Form
     {

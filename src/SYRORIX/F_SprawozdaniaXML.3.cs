@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using FastReport.Data;
 using lanroVio;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_SprawozdaniaXML : Form
     {
@@ -159,24 +159,20 @@ namespace SYRORIX
         }
 
 
-        private short _JK;
-
         /// <summary>
-        /// The numeric values are explicit, so existing members must keep their numbers if more are
-        /// added.
+        /// The statement type stored as a tinyint in fksJednKalk.Sprawozdania (the same numbers
+        /// that F_JK_Add offers and F_SprawozdaniaXML_Konstr reads).
         /// </summary>
-        enum TypSpraw
+        public enum TypSpraw
         {
-            Sprawozdanie = 0,
-            Budzet = 1,
-            SprawozdanieRB28S = 2
+            Inna = 1,
+            Mala = 2,
+            MikroArt3 = 3,
+            MikroPoz = 4,
+            Skonsolidowane = 5,
+            Budzet = 6,
+            Emitent = 7
         }
-        private TypSpraw _TypSpr;
-        private string _OkrSprP;
-        private DataTable dtW;
-        DataRowView drvW;
-
-        DataTable dtJedn, dtOkrSpr, dtKraj, dtWoj, dtWojS;
 
         private void btnSave_Click(object sender, EventArgs e)
         {
@@ -229,26 +225,6 @@ namespace SYRORIX
         {
             PrintIt_PodDoch();
         }
-
-        TabControl SF;
-        private TabPage SX;
-        private TabPage tabWprowadzenie;
-        norneVia.gnDateTimePicker dtpDataSp;
-        norneVia.gnComboBoxCtrlEx cbOkr;
-        norneVia.gnComboBoxCtrlEx cbJedn;
-        ComboBox cbWoj;
-        ComboBox cbKraj;
-        ComboBox cbWojS;
-        private TabPage tabBilans;
-        private TabPage tabRZISKalk;
-        private TabPage tabRZISPor;
-        private TabPage tabRPPosr;
-        private TabPage tabRPBezp;
-        private TabPage tabZWK;
-        private TabPage tabPodatek;
-        private TabPage tabJednSkons;
-        private TabPage tabPozUszczeg;
-        private TabPage tabPodDochSk;
     }
 
 }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using lanroVio;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_SprawozdaniaXML : Form
     {

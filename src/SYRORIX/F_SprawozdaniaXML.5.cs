@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using gCommon;
 using norneVia;
 using lanroVio;
 
-namespace SYRORIX
+namespace P88_FK
 {
    /// <summary>
    /// Formatka służąca do wprowadzenia informacji o jednostce i 

@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 using FastReport;
 using FastReport.Export.Xml;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_SprawozdaniaXML : Form
     {

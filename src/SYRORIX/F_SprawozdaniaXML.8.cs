@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using gReusable;
 using lanroVio;
-using FodyfkrResources;
 using FastReport;
 using FastReport.Export.Email;
 using Microsoft.Win32;
@@ -19,7 +17,7 @@ using System.ServiceModel;
 
 using XMLSprFinSk;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_SprawozdaniaXML : System.Windows.Forms.Form
     {

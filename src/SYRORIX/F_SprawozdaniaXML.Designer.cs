@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using FastReport;
 
-namespace SYRORIX
+namespace P88_FK
 {
 
     public partial class F_SprawozdaniaXML : Form

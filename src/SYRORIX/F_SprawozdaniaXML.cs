@@ -7,7 +7,7 @@ using lanroVio;
 using ScintillaNET;
 using System.Linq;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_SprawozdaniaXML : Form
     {

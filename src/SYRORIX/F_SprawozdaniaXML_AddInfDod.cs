@@ -6,7 +6,7 @@ using System.Linq;
 using lanroVio;
 using norneVia;
 
-namespace SYRORIX
+namespace P88_FK
 {
 	public class F_SprawozdaniaXML_AddInfDod : System.Windows.Forms.Form
 	{

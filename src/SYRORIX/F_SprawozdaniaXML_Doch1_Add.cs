@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using lanroVio;
 
-namespace SYRORIX
+namespace P88_FK
 {
     /// <summary>
     /// Dialog for one row of fksSprFinU. It sets DialogResult.OK only after the row has been

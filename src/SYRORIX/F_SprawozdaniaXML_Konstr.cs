@@ -10,7 +10,7 @@ using System.Xml.Serialization;
 using System.Collections.Generic;
 using TorsaTec;
 
-namespace SYRORIX {
+namespace P88_FK {
     public partial class F_SprawozdaniaXML_Konstr : Form {
 
         lanroVio.FormSettingStore frmSettings;   

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_SprawozdaniaXML_Konstr_AddZ : Form
     {

@@ -7,7 +7,7 @@ using norneVia;
 using lanroVio;
 
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_ZestW : Form
     {
