@@ -303,7 +303,7 @@ namespace P88_FK
         /// <summary>
         /// A partner's part of the result: the result times the share, rounded to grosze.
         /// </summary>
-        internal static decimal UdzialWspolnika(decimal wynik, decimal procent)
+        public static decimal UdzialWspolnika(decimal wynik, decimal procent)
         {
             return Math.Round(wynik * procent / 100m, 2, MidpointRounding.AwayFromZero);
         }
@@ -423,7 +423,7 @@ namespace P88_FK
         /// neither matches the accounts it begins). Numbers and + - * / ( ) may join them; an empty
         /// algorithm gives 0. A malformed algorithm raises FormatException.
         /// </summary>
-        internal static decimal LiczAlgorytm(string algorytm, DataTable obroty)
+        public static decimal LiczAlgorytm(string algorytm, DataTable obroty)
         {
             Parser p = new Parser(algorytm ?? string.Empty, obroty);
             if (p.Koniec) return 0m;

@@ -491,6 +491,12 @@ sealed class Session
             throw;
         }
         finally { running = null; }
+        // A procedure whose columns are known only when it runs (PL/pgSQL can't return those) leaves
+        // them in a temporary table and returns one row naming it in a column tsql_table; that
+        // table's rows are the result.
+        for (int i = 0; i < results.Count; i++)
+            if (results[i].Names.Length == 1 && results[i].Names[0].Equals("tsql_table", StringComparison.OrdinalIgnoreCase) && results[i].Rows.Count == 1)
+                results[i] = Query(TSql.Tokenize("SELECT * FROM " + results[i].Rows[0][0]), vars)[0];
         return results;
     }
 
