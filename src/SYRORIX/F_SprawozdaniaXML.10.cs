@@ -297,32 +297,35 @@ namespace P88_FK
         }
 
         /// <summary>
-        /// This handler checks SF.SelectedTab, which during Selecting is still the tab being left,
-        /// not the target. The period and lock test therefore applies to leaving a tab other than
-        /// SX, SJ or tabWprowadzenie.
+        /// Leaving SX, SJ or tabWprowadzenie for a statement tab needs a year, a reporting period
+        /// and no lock. The target tab is read from the event: the .NET runtime raises Selecting
+        /// once the new tab is selected, Mono before, so SF.SelectedTab may still be the old tab
+        /// here.
         /// </summary>
         private void SF_Selecting(object sender, TabControlCancelEventArgs e)
         {
-            if (SF.SelectedTab != SX && SF.SelectedTab != SJ && SF.SelectedTab != tabWprowadzenie)
+            if (e.TabPage != SX && e.TabPage != SJ && e.TabPage != tabWprowadzenie)
             {
                 // An empty year or reporting period, or an active lock, cancels the tab change.
                 if (_RokObr == String.Empty || _OkrSpr == String.Empty || BlOkr)
                 {
                     e.Cancel = true;
-                    return;
                 }
-
-                // The flag is cleared before Sprawozdania runs, so SF_SelectedIndexChanged warns
-                // only if something sets the flag again during that call.
-                _InnyOkres = false;
-                Sprawozdania();
             }
         }
 
         private void SF_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // This runs after the switch has finished. The flag is shown at most once and is then
-            // always cleared, so a later tab change does not repeat the warning.
+            // The statement of the tab just selected is loaded here, where SF.SelectedTab is the
+            // new tab on every runtime. The flag is cleared before Sprawozdania runs, so the
+            // warning below shows only if that call sets it.
+            if (SF.SelectedTab != SX && SF.SelectedTab != SJ && SF.SelectedTab != tabWprowadzenie)
+            {
+                _InnyOkres = false;
+                Sprawozdania();
+            }
+            // The flag is shown at most once and is then always cleared, so a later tab change
+            // does not repeat the warning.
             if (_InnyOkres)
             {
                 MessageBox.Show("Sprawozdanie naliczone z innymi parametrami", "Uwaga", MessageBoxButtons.OK,

@@ -1,0 +1,151 @@
+// The jobs of the screens that wait for F_PrintFR (issue 8) and F_ListaPlikow (issue 4) to build:
+// F_SprawozdaniaXML building the e-statement for a unit from its layout and ledger, F_ZestW_Def
+// importing a multi-column definition file, F_ZestW listing the unit's templates. This file stays
+// out of the build (tests/P88_FK.Tests/P88_FK.Tests.csproj) until those screens are in src's build.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using System.Xml.Serialization;
+using lanroVio;
+using P88_FK;
+using Xunit;
+
+namespace P88_FK.Tests
+{
+    [Collection("SqlServer stand-in")]
+    public class SprawozdaniaXMLJobsTests
+    {
+        public SprawozdaniaXMLJobsTests(SqlServerStandIn standIn) { }
+
+        static void Sql(string sql, params object[] p)
+        {
+            SqlCommand c = new SqlCommand(sql, CommonInfo.Conn);
+            for (int i = 0; i < p.Length; i++) c.Parameters.AddWithValue("@p" + i, p[i]);
+            c.ExecuteNonQuery();
+        }
+
+        static T Pole<T>(object o, string nazwa)
+        {
+            return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Wywolaj(object o, string metoda, params object[] args)
+        {
+            o.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        static void Zaloguj(short jk)
+        {
+            CommonInfo.ConnectionString = SqlServerStandIn.ConnectionString;
+            CommonInfo.LoginName = "test";
+            CommonInfo.LoginType = TypesOfLogin.Admin;
+            CommonInfo.CurrentIDContext = jk;
+            CommonInfo.CurrentStringContext = "01/2091";
+            CommonInfo.CurrentStringContext2 = "2091";
+            Sql(@"INSERT INTO tblOkresySpraw (Symbol, DataOd, DataDo) SELECT '2091', '20910101', '20911231' WHERE NOT EXISTS (SELECT 1 FROM tblOkresySpraw WHERE Symbol='2091');
+                INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) SELECT '01/2091', '20910101', '20910131' WHERE NOT EXISTS (SELECT 1 FROM fksOkresySpraw WHERE Symbol='01/2091');
+                INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) SELECT '12/2090', '20901201', '20901231' WHERE NOT EXISTS (SELECT 1 FROM fksOkresySpraw WHERE Symbol='12/2090')");
+        }
+
+        [Fact]
+        public void SprawozdaniaXML_builds_the_balance_sheet_of_the_unit_with_its_totals()
+        {
+            Zaloguj(95);
+            Guid a = Guid.NewGuid(), razem = Guid.NewGuid(), konto = Guid.NewGuid(), paczka = Guid.NewGuid(), dowod = Guid.NewGuid();
+            Sql(@"DELETE FROM fksSprFin WHERE JK=95;
+                DELETE FROM fkrZest_nsk WHERE UID_fkrZest_ns IN (SELECT s.UID FROM fkrZest_ns s JOIN fkrZest_n n ON n.UID=s.UID_fkrZest_n WHERE n.JK=95);
+                DELETE FROM fkrZest_ns WHERE UID_fkrZest_n IN (SELECT UID FROM fkrZest_n WHERE JK=95); DELETE FROM fkrZest_n WHERE JK=95;
+                DELETE FROM fkrZest_k WHERE UID_fkrZest IN (SELECT UID FROM fkrZest WHERE JK=95);
+                DELETE FROM fkrZest_w WHERE UID_fkrZest IN (SELECT UID FROM fkrZest WHERE JK=95); DELETE FROM fkrZest WHERE JK=95;
+                DELETE FROM fktDowodyKsSzcz WHERE UID_fktPlanKont IN (SELECT UID FROM fktPlanKont WHERE JK=95);
+                DELETE FROM fktDowodyKs WHERE UID_fktPaczki IN (SELECT UID FROM fktPaczki WHERE JK=95);
+                DELETE FROM fktPaczki WHERE JK=95; DELETE FROM fktPlanKont WHERE JK=95; DELETE FROM fksJednKalk WHERE JK=95;
+                INSERT INTO fksJednKalk (JK, Nazwa, NazwaFirmy, Sprawozdania, NIP, KRS, PrzedmiotDzi, IDKraju, IDWojewodztwa, IDWojewodztwa_S, Powiat, Powiat_S,
+                  GminaDzielnica, Gmina_S, Miasto, Miasto_S, Ulica, NrDomu, KodPocztowy, Poczta)
+                VALUES (95, 'J95', 'Firma 95', 1, '1234563218', '0000012345', 'Handel', 'PL', '14', '14', 'Warszawa', 'Warszawa', 'Warszawa', 'Warszawa',
+                  'Warszawa', 'Warszawa', 'Prosta', '1', '00-001', 'Warszawa');
+                INSERT INTO fkrZest (UID, JK, RokObr, Zestawienie, Lp, Nazwa) VALUES (@p0, 95, '2091', 1, 1, 'A. Aktywa trwałe'), (@p1, 95, '2091', 1, 88, 'Aktywa razem');
+                INSERT INTO fkrZest_k (UID_fkrZest, Znak, Konto, Typ) VALUES (@p0, '+', '0', 'SaldoWn');
+                INSERT INTO fkrZest_w (UID_fkrZest, Znak, Wiersz) VALUES (@p1, '+', 1);
+                INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa) VALUES (@p2, 95, '2091', '010', 'Środki trwałe');
+                INSERT INTO fktPaczki (UID, JK, OkrSpr, BO) VALUES (@p3, 95, '01/2091', 0);
+                INSERT INTO fktDowodyKs (UID, UID_fktPaczki, Typ) VALUES (@p4, @p3, 'PK');
+                INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont, Strona, Kwota) VALUES (@p4, @p2, 1, 1234.5)", a, razem, konto, paczka, dowod);
+            // The period the unit last worked on, as the form remembers it.
+            new FormSettingStore("F_SprawozdaniaXML").SetGlobalAppSettingValue("OkrSpr95", "01/2091");
+            using (F_SprawozdaniaXML f = new F_SprawozdaniaXML(95, "01/2091"))
+            {
+                f.Show();
+                Application.DoEvents();
+                // The date confirmed (leaving its box) opens the statement tabs; printing the
+                // balance-sheet tab builds that part of the statement.
+                Wywolaj(f, "dtpDataDo_Leave", null, EventArgs.Empty);
+                Pole<TabControl>(f, "SF").SelectedTab = Pole<TabPage>(f, "tabBilans");
+                Application.DoEvents();
+                Wywolaj(f, "PrintIt");
+                XMLSprFin.JednostkaInna ji = Pole<XMLSprFin.JednostkaInna>(f, "jednostkaInna");
+                StringWriter sw = new StringWriter();
+                new XmlSerializer(typeof(XMLSprFin.JednostkaInna)).Serialize(sw, ji);
+                XElement xml = XElement.Parse(sw.ToString());
+                Func<XElement, string, XElement> el = (x, nazwa) => x.Elements().First(e => e.Name.LocalName == nazwa);
+                Assert.Equal("JednostkaInna", xml.Name.LocalName);
+                XElement aktywa = el(el(xml, "Bilans"), "Aktywa");
+                // Line 88, the sum of line 1, is the assets total; line 1 is section A.
+                Assert.Equal("1234.50", el(aktywa, "KwotaA").Value);
+                Assert.Equal("1234.50", el(el(aktywa, "Aktywa_A"), "KwotaA").Value);
+                Assert.Equal("SprFinJednostkaInnaWZlotych", xml.Descendants().First(e => e.Name.LocalName == "KodSprawozdania").Value);
+            }
+        }
+
+        [Fact]
+        public void ZestW_Def_imports_a_definition_file_and_ZestW_opens_on_the_template()
+        {
+            Zaloguj(96);
+            Guid uid = Guid.NewGuid();
+            Sql(@"DELETE FROM fkrSprDef_Komorka WHERE UID_Wiersz IN (SELECT w.UID FROM fkrSprDef_Wiersz w JOIN fkrSprDef_Nazwa s ON s.UID=w.UID_SprDef WHERE s.JK=96);
+                DELETE FROM fkrSprDef_Wiersz WHERE UID_SprDef IN (SELECT UID FROM fkrSprDef_Nazwa WHERE JK=96);
+                DELETE FROM fkrSprDef_Kolumna WHERE UID_SprDef IN (SELECT UID FROM fkrSprDef_Nazwa WHERE JK=96);
+                DELETE FROM fkrSprDef_Nazwa WHERE JK=96; DELETE FROM fksJednKalk WHERE JK=96;
+                INSERT INTO fksJednKalk (JK, Nazwa) VALUES (96, 'J96');
+                INSERT INTO fkrSprDef_Nazwa (UID, JK, NrSpr, Nazwa) VALUES (@p0, 96, 1, 'Sprzedaż')", uid);
+            P88XMLSprW x = new P88XMLSprW
+            {
+                NrSpr = 1,
+                NazwaSpr = "Sprzedaż",
+                Wiersze = new List<XMLWierszeSprW> { new XMLWierszeSprW { Wiersz = 1, Nazwa = "Towary" }, new XMLWierszeSprW { Wiersz = 2, Nazwa = "Razem", Kolor = true } },
+                Kolumny = new List<XMLKolumnySprW> { new XMLKolumnySprW { Kolumna = 1, Nazwa = "Okres" } },
+                Komorki = new List<XMLKomorkiSprW> { new XMLKomorkiSprW { Wiersz = 1, Kolumna = 1, Algorytm = "MaO(7,,)" }, new XMLKomorkiSprW { Wiersz = 2, Kolumna = 1, Algorytm = "W(1,1)", Poziom = 1 } }
+            };
+            string plik = Path.Combine(Path.GetTempPath(), "SprW_" + Guid.NewGuid().ToString("N") + ".xml");
+            using (StreamWriter sw = new StreamWriter(plik))
+            {
+                // Written as SaveToXML writes it.
+                XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
+                ns.Add("", "");
+                new XmlSerializer(typeof(P88XMLSprW)).Serialize(sw, x, ns);
+            }
+            using (F_ZestW_Def f = new F_ZestW_Def("2091", 96, uid))
+            {
+                f.Show();
+                Application.DoEvents();
+                Wywolaj(f, "ReadFromXML", plik);
+            }
+            File.Delete(plik);
+            Assert.Equal(2, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM fkrSprDef_Wiersz WHERE UID_SprDef='{uid}'")));
+            Assert.Equal("W(1,1)", CommonInfo.ReturnSingleValueFromSQL(
+                $"SELECT c.Algorytm FROM fkrSprDef_Komorka c JOIN fkrSprDef_Wiersz w ON w.UID=c.UID_Wiersz WHERE w.UID_SprDef='{uid}' AND w.Wiersz=2"));
+            using (F_ZestW f = new F_ZestW(string.Empty, -1))
+            {
+                f.Show();
+                Application.DoEvents();
+                Assert.Equal(uid, Pole<Guid>(f, "_UIDzest"));
+            }
+        }
+    }
+}
