@@ -417,7 +417,13 @@ sealed class Session
             if (select && assigned is { Count: > 0 })
             {
                 foreach (var row in r.Rows)
-                    for (int i = 0; i < assigned.Count; i++) { if (!vars.TryGetValue(assigned[i], out var v)) throw Undeclared(assigned[i]); Assign(v, row[i]); }
+                    for (int i = 0; i < assigned.Count; i++)
+                    {
+                        string name = assigned[i].TrimStart('+');
+                        if (!vars.TryGetValue(name, out var v)) throw Undeclared(name);
+                        Assign(v, assigned[i][0] != '+' ? row[i] : v.Value is null or DBNull || row[i] is DBNull ? DBNull.Value
+                            : v.Value is string s ? s + Convert.ToString(row[i], CultureInfo.InvariantCulture) : Convert.ToDecimal(v.Value) + Convert.ToDecimal(row[i]));
+                    }
                 rowcount = count;
                 continue;
             }

@@ -17,6 +17,7 @@
 //   -> UPDATE t AS __u SET x = .. FROM t a JOIN .. WHERE __u.ctid = a.ctid;
 //   EXEC proc a, @p = b -> SELECT * FROM proc(a, p => b) (Exec()); a proc whose result has columns known
 //   only at run time returns one row with a column tsql_table naming a temp table: its rows are sent;
+//   SELECT @x = @x + expr FROM ... -> SELECT expr FROM ..., the rows added to @x in order (Session);
 //   names that PostgreSQL reserves but T-SQL doesn't (Do, Limit, Offset, ...) -> quoted lowercase.
 // Functions and operators that need no new syntax (ISNULL, GETDATE, LEN, DATEADD, SCOPE_IDENTITY,
 // string + string, bit = 1, ...) are PostgreSQL objects in db/000_tsql.sql.
@@ -497,6 +498,9 @@ static class TSql
         while (j + 1 < t.Count && t[j].K == K.Var && t[j + 1].IsOp("="))
         {
             vars.Add(t[j].T); t.RemoveRange(j, 2);
+            // SELECT @x = @x + expr FROM ... adds up expr over the rows, in their order ("+@x").
+            if (j + 1 < t.Count && t[j].K == K.Var && string.Equals(t[j].T, vars[^1], StringComparison.OrdinalIgnoreCase) && t[j + 1].IsOp("+"))
+            { vars[^1] = "+" + vars[^1]; t.RemoveRange(j, 2); }
             int end = ScopeEnd(t, j, true);
             if (end >= t.Count || !t[end].IsOp(",")) break;
             j = end + 1;

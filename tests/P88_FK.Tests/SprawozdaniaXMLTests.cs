@@ -104,6 +104,27 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Konstr_writes_a_line_algorithm_from_its_accounts_and_lines()
+        {
+            Zaloguj(98);
+            Guid u = Guid.NewGuid();
+            Sql(@"DELETE FROM fkrZest_k WHERE UID_fkrZest IN (SELECT UID FROM fkrZest WHERE JK=98);
+                DELETE FROM fkrZest_w WHERE UID_fkrZest IN (SELECT UID FROM fkrZest WHERE JK=98); DELETE FROM fkrZest WHERE JK=98;
+                DELETE FROM fksJednKalk WHERE JK=98; INSERT INTO fksJednKalk (JK, Nazwa) VALUES (98, 'J98');
+                INSERT INTO fkrZest (UID, JK, RokObr, Zestawienie, Lp, Nazwa) VALUES (@p0, 98, '2091', 1, 1, 'A');
+                INSERT INTO fkrZest_k (UID_fkrZest, Znak, Typ, Konto) VALUES (@p0, '+', 'SaldoWn', '010'), (@p0, '-', 'SaldoMa', '020');
+                INSERT INTO fkrZest_w (UID_fkrZest, Znak, Wiersz) VALUES (@p0, '+', 3)", u);
+            using (F_SprawozdaniaXML_Konstr f = new F_SprawozdaniaXML_Konstr(98, "2091", 1))
+            {
+                f.Show();
+                Application.DoEvents();
+                f.GetType().GetField("UID1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, u);
+                Wywolaj(f, "ZmAlgorytm");
+            }
+            Assert.Equal("+SaldoWn(010)-SaldoMa(020)+w(3)", CommonInfo.ReturnSingleValueFromSQL($"SELECT Algorytm FROM fkrZest WHERE UID='{u}'"));
+        }
+
+        [Fact]
         public void ZestW_Def_imports_a_definition_file_and_ZestW_opens_on_the_template()
         {
             Zaloguj(96);
