@@ -38,7 +38,7 @@ CREATE TABLE IF NOT EXISTS fksSprFin (
   PolSp boolean NOT NULL DEFAULT false, OpisMetPol varchar(3500),
   ZasadyRach varchar(7000), MetodyWyc varchar(7000), Sposob varchar(7000), WynFin varchar(7000),
   Grupowanie varchar(7000), Amortyzacja varchar(7000), Pozostale varchar(7000), InfKryteria varchar(7000),
-  ZmianyPolityki varchar(7000), KryteriaWyl varchar(7000), InfUproszczenia varchar(3500),
+  ZmianyPolityki varchar(7000), KryteriaWyl varchar(7000),
   NazwaPozycji1 varchar(250), Opis1 varchar(3500), Objasnienia text,
   KA0 numeric(19,4), KB1 numeric(19,4), KB2 numeric(19,4), KC1 numeric(19,4), KC2 numeric(19,4),
   KD1 numeric(19,4), KD2 numeric(19,4), KE1 numeric(19,4), KE2 numeric(19,4), KF1 numeric(19,4), KF2 numeric(19,4),

@@ -69,13 +69,13 @@ namespace P88_FK
                        PolSp,OpisMetPol,ZasadyRach,MetodyWyc,Sposob,WynFin,NazwaPozycji1,Opis1, Objasnienia, 
                        KA0,KB1,KB2,KC1,KC2,KD1,KD2,KE1,KE2,KF1,KF2,KG1,KG2,KH1,KH2,KI1,KI2,KJ0,KK0,
                        KA0p,KB1p,KB2p,KC1p,KC2p,KD1p,KD2p,KE1p,KE2p,KF1p,KF2p,KG1p,KG2p,KH1p,KH2p,KI1p,KI2p,KJ0p,KK0p,
-                       Grupowanie,Amortyzacja, InfKryteria,ZmianyPolityki,KryteriaWyl,
+                       Grupowanie,Amortyzacja, InfKryteria,ZmianyPolityki,KryteriaWyl,Pozostale,
                        Aktualizacja, Uzytkownik)
                     Values (@JK,@RokObr,@OkrSpr,@DataS,@OkrSpr_P,@OkrDod,@OkrDdo,@OkrSod,@OkrSdo,@DaneL,@KontynuacjaD,@ZagrKontynuacji,@OpisZagr,
                        @PolSp,@OpisMetPol,@ZasadyRach,@MetodyWyc,@Sposob,@WynFin,@NazwaPozycji1,@Opis1,  @Objasnienia,
                        @KA0,@KB1,@KB2,@KC1,@KC2,@KD1,@KD2,@KE1,@KE2,@KF1,@KF2,@KG1,@KG2,@KH1,@KH2,@KI1,@KI2,@KJ0,@KK0,
                        @KA0p,@KB1p,@KB2p,@KC1p,@KC2p,@KD1p,@KD2p,@KE1p,@KE2p,@KF1p,@KF2p,@KG1p,@KG2p,@KH1p,@KH2p,@KI1p,@KI2p,@KJ0p,@KK0p,
-                       @Grupowanie,@Amortyzacja, @InfKryteria,@ZmianyPolityki,@KryteriaWyl,
+                       @Grupowanie,@Amortyzacja, @InfKryteria,@ZmianyPolityki,@KryteriaWyl,@Pozostale,
                        @Aktualizacja, @Uzytkownik) ", daW.SelectCommand.Connection);
 
                 // Every parameter below follows the same pattern. The parameter name is "@" plus
@@ -354,6 +354,10 @@ namespace P88_FK
                 icmdSW.Parameters.Add(new SqlParameter("@" + cmdpom, SqlDbType.NVarChar));
                 icmdSW.Parameters["@" + cmdpom].SourceVersion = DataRowVersion.Current;
                 icmdSW.Parameters["@" + cmdpom].SourceColumn = cmdpom;
+                cmdpom = "Pozostale";
+                icmdSW.Parameters.Add(new SqlParameter("@" + cmdpom, SqlDbType.NVarChar));
+                icmdSW.Parameters["@" + cmdpom].SourceVersion = DataRowVersion.Current;
+                icmdSW.Parameters["@" + cmdpom].SourceColumn = cmdpom;
 
                 // Aktualizacja and Uzytkownik are stamped on the row only when a new row is
                 // created below. An existing row keeps whatever values it already holds unless
@@ -378,7 +382,7 @@ namespace P88_FK
                         KA0p=@KA0p,KB1p=@KB1p,KB2p=@KB2p,KC1p=@KC1p,KC2p=@KC2p,KD1p=@KD1p,KD2p=@KD2p,KE1p=@KE1p,KE2p=@KE2p,KF1p=@KF1p,KF2p=@KF2p,
                         KG1p=@KG1p,KG2p=@KG2p,KH1p=@KH1p,KH2p=@KH2p,KI1p=@KI1p,KI2p=@KI2p,KJ0p=@KJ0p,KK0p=@KK0p,
                         Grupowanie=@Grupowanie,Amortyzacja=@Amortyzacja,InfKryteria=@InfKryteria,
-                        ZmianyPolityki=@ZmianyPolityki,KryteriaWyl=@KryteriaWyl,
+                        ZmianyPolityki=@ZmianyPolityki,KryteriaWyl=@KryteriaWyl,Pozostale=@Pozostale,
                         Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik
                         WHERE (JK=@JK) AND (RokObr=@RokObr)", daW.SelectCommand.Connection);
                 // The UPDATE binds JK and RokObr from the Current row version and matches on them
@@ -641,6 +645,10 @@ namespace P88_FK
                 ucmdSW.Parameters["@" + cmdpom].SourceVersion = DataRowVersion.Current;
                 ucmdSW.Parameters["@" + cmdpom].SourceColumn = cmdpom;
                 cmdpom = "KryteriaWyl";
+                ucmdSW.Parameters.Add(new SqlParameter("@" + cmdpom, SqlDbType.NVarChar));
+                ucmdSW.Parameters["@" + cmdpom].SourceVersion = DataRowVersion.Current;
+                ucmdSW.Parameters["@" + cmdpom].SourceColumn = cmdpom;
+                cmdpom = "Pozostale";
                 ucmdSW.Parameters.Add(new SqlParameter("@" + cmdpom, SqlDbType.NVarChar));
                 ucmdSW.Parameters["@" + cmdpom].SourceVersion = DataRowVersion.Current;
                 ucmdSW.Parameters["@" + cmdpom].SourceColumn = cmdpom;

@@ -100,6 +100,12 @@ namespace P88_FK.Tests
                 Assert.Equal("1234.50", el(aktywa, "KwotaA").Value);
                 Assert.Equal("1234.50", el(el(aktywa, "Aktywa_A"), "KwotaA").Value);
                 Assert.Equal("SprFinJednostkaInnaWZlotych", xml.Descendants().First(e => e.Name.LocalName == "KodSprawozdania").Value);
+                // The introduction is saved and read back before each statement is built; the
+                // other policies survive it.
+                Pole<DataRowView>(f, "drvW")["Pozostale"] = "Inne zasady";
+                Wywolaj(f, "SaveSW");
+                Wywolaj(f, "OpenSW");
+                Assert.Equal("Inne zasady", Pole<DataRowView>(f, "drvW")["Pozostale"]);
             }
         }
 
