@@ -322,16 +322,19 @@ namespace P88_FK
             }
             if (CommonInfo.LoginHasAppsRights("C", true, false)) return;
             string okrSpr = (string)cbOkr.SelectedValue;
-            DataRowView okr = (DataRowView)cbOkr.SelectedItem;
-            DateTime dataOd = (DateTime)okr["DataOd"];
-            DateTime dataDo = (DateTime)okr["DataDo"];
+            DateTime dataDo = (DateTime)((DataRowView)cbOkr.SelectedItem)["DataDo"];
             F_ProgressForm pf = new F_ProgressForm { HideProgressBar = true, StepMsg = "Naliczanie okresu " + okrSpr, InfoMsg = "Wynik finansowy jednostki" };
             pf.Show();
             Application.DoEvents();
             int ID = -1;
             try
             {
-                DataTable obroty = Obroty(dataOd, dataDo, chZatw.Checked);
+                // The turnover of the accounts for the period (fk_ObrotyKont); a synthetic account
+                // repeats its analytic ones, so only the analytic ones are summed.
+                DataTable obroty = Ksiegowanie.Salda(CommonInfo.Conn, _JK, _RokObr, okrSpr, chZatw.Checked);
+                foreach (DataRow r in obroty.Select("Syntetyka = true"))
+                    r.Delete();
+                obroty.AcceptChanges();
                 DataTable alg = new DataTable();
                 SqlCommand ca = new SqlCommand("SELECT * FROM fktPodA WHERE JK=@JK AND RokObr=@RokObr ORDER BY Lp", CommonInfo.Conn);
                 ca.Parameters.AddWithValue("@JK", _JK);
@@ -385,39 +388,8 @@ namespace P88_FK
         }
 
         /// <summary>
-        /// The turnover of each account of the unit and year from the ledger: Wn and Ma of the
-        /// period (dataOd..dataDo, without the opening balance) and from the opening balance to the
-        /// period's end.
-        /// </summary>
-        private DataTable Obroty(DateTime dataOd, DateTime dataDo, bool tylkoZatw)
-        {
-            DataTable t = new DataTable();
-            SqlCommand c = new SqlCommand(@"SELECT k.Konto,
-                WnO=SUM(CASE WHEN s.Strona=1 AND p.BO=0 AND o.DataOd>=@DataOd THEN s.Kwota ELSE 0 END),
-                MaO=SUM(CASE WHEN s.Strona=0 AND p.BO=0 AND o.DataOd>=@DataOd THEN s.Kwota ELSE 0 END),
-                Wn=SUM(CASE WHEN s.Strona=1 THEN s.Kwota ELSE 0 END),
-                Ma=SUM(CASE WHEN s.Strona=0 THEN s.Kwota ELSE 0 END)
-                FROM fktDowodyKsSzcz s
-                INNER JOIN fktDowodyKs d ON s.UID_fktDowodyKs=d.UID
-                INNER JOIN fktPaczki p ON d.UID_fktPaczki=p.UID
-                INNER JOIN fksOkresySpraw o ON p.OkrSpr=o.Symbol
-                INNER JOIN fktPlanKont k ON s.UID_fktPlanKont=k.UID
-                WHERE k.JK=@JK AND k.RokObr=@RokObr AND o.DataDo<=@DataDo AND (@TylkoZatw=0 OR p.DataZatw IS NOT NULL)
-                GROUP BY k.Konto", CommonInfo.Conn);
-            c.CommandTimeout = 3000;
-            c.Parameters.AddWithValue("@JK", _JK);
-            c.Parameters.AddWithValue("@RokObr", _RokObr ?? string.Empty);
-            c.Parameters.AddWithValue("@DataOd", dataOd);
-            c.Parameters.AddWithValue("@DataDo", dataDo);
-            c.Parameters.AddWithValue("@TylkoZatw", tylkoZatw ? 1 : 0);
-            using (SqlDataAdapter da = new SqlDataAdapter(c))
-                da.Fill(t);
-            return t;
-        }
-
-        /// <summary>
-        /// Works out one algorithm over the account figures (columns Konto, WnO, MaO, Wn, Ma):
-        /// WnO/MaO are the period's Wn/Ma turnover, Wn/Ma the turnover from the opening balance,
+        /// Works out one algorithm over the account figures (columns Konto, WnO, MaO, WnN, MaN):
+        /// WnO/MaO are the period's Wn/Ma turnover, WnN/MaN the turnover from the opening balance,
         /// SaldoWn/SaldoMa the debit/credit balances of the matching accounts, each summed over the
         /// accounts that match the mask (* or % any characters, ? or _ one character, a mask with
         /// neither matches the accounts it begins). Numbers and + - * / ( ) may join them; an empty
@@ -439,7 +411,7 @@ namespace P88_FK
             foreach (DataRow k in obroty.Rows)
             {
                 if (!r.IsMatch(Convert.ToString(k["Konto"]))) continue;
-                decimal wnO = Kw(k, "WnO"), maO = Kw(k, "MaO"), wn = Kw(k, "Wn"), ma = Kw(k, "Ma");
+                decimal wnO = Kw(k, "WnO"), maO = Kw(k, "MaO"), wn = Kw(k, "WnN"), ma = Kw(k, "MaN");
                 switch (nazwa.ToUpperInvariant())
                 {
                     case "WNO": s += wnO; break;

@@ -20,7 +20,7 @@ namespace P88_FK.Tests
         {
             DataTable t = new DataTable();
             t.Columns.Add("Konto");
-            foreach (string c in new[] { "WnO", "MaO", "Wn", "Ma" }) t.Columns.Add(c, typeof(decimal));
+            foreach (string c in new[] { "WnO", "MaO", "WnN", "MaN" }) t.Columns.Add(c, typeof(decimal));
             foreach (object[] r in rows) t.Rows.Add(r);
             return t;
         }
