@@ -323,7 +323,7 @@ namespace JPK_V7M_1
   {
 
     [System.Xml.Serialization.XmlElementAttribute("SprzedazWiersz")]
-    public System.Collections.Generic.List<JPK_V7M_2.TSprzedazWiersz> SprzedazWiersz { get; set; }
+    public System.Collections.Generic.List<TSprzedazWiersz> SprzedazWiersz { get; set; }
 
     /// <summary>
     /// Null means no elements, and an empty list gives the same XML.
@@ -333,17 +333,17 @@ namespace JPK_V7M_1
       return SprzedazWiersz != null;
     }
 
-    public JPK_V7M_2.TSprzedazCtrl SprzedazCtrl { get; set; }
+    public TSprzedazCtrl SprzedazCtrl { get; set; }
 
     [System.Xml.Serialization.XmlElementAttribute("ZakupWiersz")]
-    public System.Collections.Generic.List<JPK_V7M_2.TZakupWiersz> ZakupWiersz { get; set; }
+    public System.Collections.Generic.List<TZakupWiersz> ZakupWiersz { get; set; }
 
     public bool ShouldSerializeZakupWiersz()
     {
       return ZakupWiersz != null;
     }
 
-    public JPK_V7M_2.TZakupCtrl ZakupCtrl { get; set; }
+    public TZakupCtrl ZakupCtrl { get; set; }
   }
 
   /// <summary>

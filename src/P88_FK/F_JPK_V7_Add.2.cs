@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using LibGeneral;
 using JPK_V7M_1;
-using BB.Json;
 using lanroVio;
-using sybeVopGC;
 
 namespace P88_FK
 {

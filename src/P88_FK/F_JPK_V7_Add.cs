@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using FK;
 using lanroVio;
-using sybeVoWin;
 
 namespace P88_FK
 {

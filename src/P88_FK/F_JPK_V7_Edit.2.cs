@@ -460,49 +460,48 @@ namespace P88_FK
             }
             else
             {
-                // Version 15 writes DeklaracjaV7K through the same JPK_V7M_1.JPK_V7M type as the
-                // monthly version 21 branch. The object held in DeklaracjaV7K must be of that type
-                // here, or the cast throws InvalidCastException.
+                // Version 15 writes DeklaracjaV7K through the JPK_V7M_1.JPK_V7K type that
+                // ZapiszDeklaracje serializes.
                 if (_Wersja == 15)
                 {
-                    ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Naglowek.KodUrzedu = tbKodUrz.Text.Trim();
+                    ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Naglowek.KodUrzedu = tbKodUrz.Text.Trim();
                     // Purpose 1 clears P_ORDZU, as in the monthly branches.
                     if (cel1.Checked)
                     {
-                        ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Naglowek.CelZlozenia.Value = 1;
-                        ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_ORDZU = null;
+                        ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Naglowek.CelZlozenia.Value = 1;
+                        ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_ORDZU = null;
                     }
                     else
-                        ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Naglowek.CelZlozenia.Value = 2;
+                        ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Naglowek.CelZlozenia.Value = 2;
 
                     // Same subject choice. Both subjects null throws NullReferenceException.
-                    if (((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Podmiot1.OsobaFizyczna != null)
+                    if (((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Podmiot1.OsobaFizyczna != null)
                     {
                         // Whitespace-only input is stored as an empty string.
                         if (tbTelefon.Text.Length > 0)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Podmiot1.OsobaFizyczna.Telefon = tbTelefon.Text.Trim();
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Podmiot1.OsobaFizyczna.Telefon = tbTelefon.Text.Trim();
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Podmiot1.OsobaFizyczna.Telefon = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Podmiot1.OsobaFizyczna.Telefon = null;
 
                         // Whitespace-only input is stored as an empty string.
                         if (tbEMAIL.Text.Length > 0)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Podmiot1.OsobaFizyczna.Email = tbEMAIL.Text.Trim();
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Podmiot1.OsobaFizyczna.Email = tbEMAIL.Text.Trim();
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Podmiot1.OsobaFizyczna.Email = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Podmiot1.OsobaFizyczna.Email = null;
                     }
                     else
                     {
                         // Same handling as the natural-person branch above.
                         if (tbTelefon.Text.Length > 0)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Podmiot1.OsobaNiefizyczna.Telefon = tbTelefon.Text.Trim();
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Podmiot1.OsobaNiefizyczna.Telefon = tbTelefon.Text.Trim();
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Podmiot1.OsobaNiefizyczna.Telefon = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Podmiot1.OsobaNiefizyczna.Telefon = null;
 
                         // Same handling as the natural-person branch above.
                         if (tbEMAIL.Text.Length > 0)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Podmiot1.OsobaNiefizyczna.Email = tbEMAIL.Text.Trim();
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Podmiot1.OsobaNiefizyczna.Email = tbEMAIL.Text.Trim();
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Podmiot1.OsobaNiefizyczna.Email = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Podmiot1.OsobaNiefizyczna.Email = null;
 
                     }
                     // dane z kontrolki 
@@ -517,54 +516,54 @@ namespace P88_FK
                         // ticked.
                         if (!cel1.Checked)
                             if (tbORDZU.Text.Length > 0)
-                                ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_ORDZU = tbORDZU.Text;
+                                ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_ORDZU = tbORDZU.Text;
                             else
-                                ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_ORDZU = null;
+                                ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_ORDZU = null;
 
                         // TO jest Z1 dla celu zlozenia 2 i ORDZU
                         // jeżeli cel=2 P_39 zaraportowane
 
                         if (p39 != 0)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_39 = p39;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_39 = p39;
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_39 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_39 = null;
 
                         // Zero amounts become null.
                         if (p48 != 0)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_48 = p48;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_48 = p48;
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_48 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_48 = null;
 
                         // Same zero-to-null rule.
                         if (p49 != 0)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_49 = p49;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_49 = p49;
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_49 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_49 = null;
 
                         // Same zero-to-null rule.
                         if (p50 != 0)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_50 = p50;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_50 = p50;
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_50 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_50 = null;
 
-                        ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_51 = p51; // nie może byc NULL służy do wyliczania z "-"
+                        ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_51 = p51; // nie może byc NULL służy do wyliczania z "-"
 
                         // Same zero-to-null rule.
                         if (p52 != 0)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_52 = p52;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_52 = p52;
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_52 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_52 = null;
 
                         // Same zero-to-null rule.
                         if (p53 != 0)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_53 = p53;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_53 = p53;
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_53 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_53 = null;
                         // Same zero-to-null rule.
                         if (p54 != 0)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_54 = p54;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_54 = p54;
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_54 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_54 = null;
 
 
 
@@ -572,84 +571,84 @@ namespace P88_FK
 
 
                         if (ch55.Checked)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_55 = 1;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_55 = 1;
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_55 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_55 = null;
 
                         // Same 1-or-null rule for a checkbox.
                         if (ch56.Checked)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_56 = 1;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_56 = 1;
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_56 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_56 = null;
 
                         // Same 1-or-null rule for a checkbox.
                         if (ch57.Checked)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_57 = 1;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_57 = 1;
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_57 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_57 = null;
 
                         // Same 1-or-null rule for a checkbox.
                         if (ch58.Checked)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_58 = 1;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_58 = 1;
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_58 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_58 = null;
 
 
                         // p59 == 1 to p60 nie null
 
                         if (p60 != 0 && ch59.Checked)
                         {
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_59 = 1;
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_60 = p60; //  tu chyba zawsze "-"
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_59 = 1;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_60 = p60; //  tu chyba zawsze "-"
                             // P_59, P_60 and P_61 are set only when p60 is non-zero and ch59 is
                             // ticked. Otherwise all three are cleared.
                             if (P_61.Text.Length > 0)
-                                ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_61 = P_61.Text;
+                                ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_61 = P_61.Text;
                             else
-                                ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_61 = null;
+                                ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_61 = null;
                         }
                         else
                         {
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_59 = null;
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_60 = null;
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_61 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_59 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_60 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_61 = null;
                         }
 
                         // Same zero-to-null rule.
                         if (p62 != 0)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_62 = p62;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_62 = p62;
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_62 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_62 = null;
 
                         // Same 1-or-null rule for a checkbox.
                         if (ch63.Checked)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_63 = 1;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_63 = 1;
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_63 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_63 = null;
 
                         // Same 1-or-null rule for a checkbox.
                         if (ch64.Checked)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_64 = 1;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_64 = 1;
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_64 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_64 = null;
 
                         // Same 1-or-null rule for a checkbox.
                         if (ch65.Checked)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_65 = 1;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_65 = 1;
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_65 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_65 = null;
 
                         // Same 1-or-null rule for a checkbox.
                         if (ch66.Checked)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_66 = 1;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_66 = 1;
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_66 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_66 = null;
 
                         // Same 1-or-null rule for a checkbox.
                         if (ch67.Checked)
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_67 = 1;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_67 = 1;
                         else
-                            ((JPK_V7M_1.JPK_V7M)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_67 = null;
+                            ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Deklaracja.PozycjeSzczegolowe.P_67 = null;
 
                     } // widoczność ORDZU
                 }

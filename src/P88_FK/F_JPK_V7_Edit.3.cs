@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml.Serialization;
 using lanroVio;
-using gReGNETControls;
 
 namespace P88_FK
 {

@@ -8,7 +8,6 @@ using FastReport;
 using FastReport.Export.Pdf;
 using norneVia;
 using lanroVio;
-using P88_FK.Models;
 using P88_FK.Properties;
 
 namespace P88_FK
@@ -150,6 +149,109 @@ namespace P88_FK
             // whatever JK and ID it was opened with.
             frmSettings = new FormSettingStore(this.Name);
 
+        }
+
+        /// <summary>
+        /// Loads tblDeklaracje row _ID: its Typ gives _TypD ("M" for JPK_V7M, "K" for JPK_V7K)
+        /// and Wersja the schema (21 and 15 in JPK_V7M_1, 22 and 16 in JPK_V7M_2), as
+        /// ZapiszDeklaracje writes them back. The stored XML is read into DeklaracjaV7 or
+        /// DeklaracjaV7K and its header, contact data and return fields fill the controls and the
+        /// p fields that Dalej recalculates. Without a return part only the header can be changed.
+        /// </summary>
+        private void F_JPK_V7_Edit_Shown(object sender, System.EventArgs e)
+        {
+            DataTable tmp = new DataTable();
+            CommonInfo.OpenSQLDataTable(string.Format("SELECT Typ, Wersja, Okres, Zawartosc FROM tblDeklaracje WHERE ID={0}", _ID), out tmp);
+            if (tmp.Rows.Count == 0)
+            {
+                Close();
+                return;
+            }
+            _TypD = (string)tmp.Rows[0]["Typ"] == "JPK_V7M" ? "M" : "K";
+            _Wersja = System.Convert.ToByte(tmp.Rows[0]["Wersja"]);
+            System.Type typ = null;
+            if (_TypD == "M" && _Wersja == 21) typ = typeof(JPK_V7M_1.JPK_V7M);
+            else if (_TypD == "M" && _Wersja == 22) typ = typeof(JPK_V7M_2.JPK_V7M);
+            else if (_TypD == "K" && _Wersja == 15) typ = typeof(JPK_V7M_1.JPK_V7K);
+            else if (_TypD == "K" && _Wersja == 16) typ = typeof(JPK_V7M_2.JPK_V7K);
+            if (typ == null)
+            {
+                MessageBox.Show(string.Format("Wersja deklaracji {0} nie jest obsługiwana", _Wersja));
+                Close();
+                return;
+            }
+            dynamic dek;
+            try
+            {
+                dek = new System.Xml.Serialization.XmlSerializer(typ).Deserialize(new System.IO.StringReader((string)tmp.Rows[0]["Zawartosc"]));
+            }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show("Błąd: " + ex.Message);
+                Close();
+                return;
+            }
+            if (_TypD == "M") DeklaracjaV7 = dek; else DeklaracjaV7K = dek;
+            lblDeklaracja.Text = string.Format("{0} (wersja {1})  okres: {2}", tmp.Rows[0]["Typ"], _Wersja, tmp.Rows[0]["Okres"]);
+            UstawWersje();
+
+            _m = dek.Naglowek.Miesiac;
+            Cel = dek.Naglowek.CelZlozenia.Value;
+            cel1.Checked = Cel == 1;
+            cel2.Checked = Cel != 1;
+            tbKodUrz.Text = dek.Naglowek.KodUrzedu;
+            dynamic osoba = dek.Podmiot1.OsobaFizyczna ?? dek.Podmiot1.OsobaNiefizyczna;
+            tbTelefon.Text = osoba.Telefon ?? string.Empty;
+            tbEMAIL.Text = osoba.Email ?? string.Empty;
+
+            bool jestDekl = dek.Deklaracja != null;
+            pan38.Visible = jestDekl;
+            pan39.Visible = jestDekl;
+            panRozl.Visible = jestDekl;
+            pan63.Visible = jestDekl;
+            if (!jestDekl) return;
+            if (dek.Deklaracja.NaglowekDekl.Kwartal != null) _k = (int)dek.Deklaracja.NaglowekDekl.Kwartal;
+            dynamic poz = dek.Deklaracja.PozycjeSzczegolowe;
+            tbORDZU.Text = poz.P_ORDZU ?? string.Empty;
+            p38 = poz.P_38;
+            p39 = (int?)poz.P_39 ?? 0;
+            p48 = (int?)poz.P_48 ?? 0;
+            p49 = (int?)poz.P_49 ?? 0;
+            p50 = (int?)poz.P_50 ?? 0;
+            p51 = poz.P_51;
+            p52 = (int?)poz.P_52 ?? 0;
+            p53 = (int?)poz.P_53 ?? 0;
+            p54 = (int?)poz.P_54 ?? 0;
+            p60 = (int?)poz.P_60 ?? 0;
+            p62 = (int?)poz.P_62 ?? 0;
+            P_38.Text = p38.ToString();
+            P_39.Text = p39.ToString();
+            P_48.Text = p48.ToString();
+            P_49.Text = p49.ToString();
+            P_50.Text = p50.ToString();
+            P_51.Text = p51.ToString();
+            P_52.Text = p52.ToString();
+            P_53.Text = p53.ToString();
+            P_54.Text = p54.ToString();
+            P_60.Text = p60.ToString();
+            P_62.Text = p62.ToString();
+            P_61.Text = poz.P_61 ?? string.Empty;
+            ch55.Checked = poz.P_55 != null;
+            ch56.Checked = poz.P_56 != null;
+            ch57.Checked = poz.P_57 != null;
+            ch58.Checked = poz.P_58 != null;
+            ch59.Checked = poz.P_59 != null;
+            ch63.Checked = poz.P_63 != null;
+            ch64.Checked = poz.P_64 != null;
+            ch65.Checked = poz.P_65 != null;
+            ch66.Checked = poz.P_66 != null;
+            ch67.Checked = poz.P_67 != null;
+            if (_Wersja == 22 || _Wersja == 16)
+            {
+                ch540.Checked = poz.P_540 != null;
+                ch560.Checked = poz.P_560 != null;
+                ch660.Checked = poz.P_660 != null;
+            }
         }
 
 	}

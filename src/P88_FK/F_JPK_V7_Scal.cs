@@ -2419,7 +2419,7 @@ namespace P88_FK
                             _r = ((JPK_V7M_1.JPK_V7M)DeklaracjaV7p).Naglowek.Rok;
                             // _Cel is compared against the file's CelZlozenia during the merge,
                             // and 2 additionally requires the same parts in both.
-                            _Cel = (byte)((JPK_V7M_1.JPK_V7M)DeklaracjaV7p).Naglowek.CelZlozenia;
+                            _Cel = (byte)((JPK_V7M_1.JPK_V7M)DeklaracjaV7p).Naglowek.CelZlozenia.Value;
                             if (_Cel == 1)
                             {
                                 lblDeklaracja1.Text = "złożenie deklarcji";
@@ -2444,7 +2444,7 @@ namespace P88_FK
                         {
                             _m = ((JPK_V7M_2.JPK_V7M)DeklaracjaV7p).Naglowek.Miesiac;
                             _r = ((JPK_V7M_2.JPK_V7M)DeklaracjaV7p).Naglowek.Rok;
-                            _Cel = (byte)((JPK_V7M_2.JPK_V7M)DeklaracjaV7p).Naglowek.CelZlozenia;
+                            _Cel = (byte)((JPK_V7M_2.JPK_V7M)DeklaracjaV7p).Naglowek.CelZlozenia.Value;
                             if (_Cel == 1)
                             {
                                 lblDeklaracja1.Text = "złożenie deklarcji";
@@ -2503,7 +2503,7 @@ namespace P88_FK
                         {
                             _m = ((JPK_V7M_1.JPK_V7K)DeklaracjaV7Kp).Naglowek.Miesiac;
                             _r = ((JPK_V7M_1.JPK_V7K)DeklaracjaV7Kp).Naglowek.Rok;
-                            _Cel = (byte)((JPK_V7M_1.JPK_V7K)DeklaracjaV7Kp).Naglowek.CelZlozenia;
+                            _Cel = (byte)((JPK_V7M_1.JPK_V7K)DeklaracjaV7Kp).Naglowek.CelZlozenia.Value;
                             if (_Cel == 1)
                             {
                                 lblDeklaracja1.Text = "złożenie deklaracji";
@@ -2532,7 +2532,7 @@ namespace P88_FK
                         {
                             _m = ((JPK_V7M_2.JPK_V7K)DeklaracjaV7Kp).Naglowek.Miesiac;
                             _r = ((JPK_V7M_2.JPK_V7K)DeklaracjaV7Kp).Naglowek.Rok;
-                            _Cel = (byte)((JPK_V7M_2.JPK_V7K)DeklaracjaV7Kp).Naglowek.CelZlozenia;
+                            _Cel = (byte)((JPK_V7M_2.JPK_V7K)DeklaracjaV7Kp).Naglowek.CelZlozenia.Value;
                             if (_Cel == 1)
                             {
                                 lblDeklaracja1.Text = "złożenie deklaracji";

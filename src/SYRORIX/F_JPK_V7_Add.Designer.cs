@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_JPK_V7_Add : Form
     {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using FReport = FastReport;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_JPK_V7_Edit : Form
     {
