@@ -41,8 +41,6 @@ namespace P88_FK
             InitializeComponent();
             _typ = typ;
             frmSettings = new FormSettingStore(this.Name);
-            dgDekl.DataSource = bs;
-            dgAlg.DataSource = bsAlg;
             bnDekl.BindingSource = bs;
             Text = "Deklaracje " + NazwaTypu(typ);
 
@@ -144,6 +142,7 @@ namespace P88_FK
                 }
             }
             bs.DataSource = dt;
+            dgDekl.DataSource = bs;
             if (selectID >= 0)
             {
                 int pos = bs.Find("ID", selectID);
@@ -175,6 +174,7 @@ namespace P88_FK
                 }
             }
             bsAlg.DataSource = dt;
+            dgAlg.DataSource = bsAlg;
             if (selectID >= 0)
             {
                 int pos = bsAlg.Find("ID", selectID);
