@@ -7,7 +7,7 @@ using System.Drawing;
 using norneVia;
 using lanroVio;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public class F_NumDow_Add : System.Windows.Forms.Form
     {

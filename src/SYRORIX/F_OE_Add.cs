@@ -7,7 +7,7 @@ using lanroVio;
 using norneVia;
 using System.Data.SqlClient;
 
-namespace SYRORIX
+namespace P88_FK
 {
     /// <summary>
     /// Add and edit dialog for one fksObiektyEwidencyjne row, bound through bs to a single-row

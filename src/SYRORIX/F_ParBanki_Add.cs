@@ -8,7 +8,7 @@ using System.Data.SqlClient;
 using System.Xml.Serialization;
 using System.IO;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_ParBanki_Add : Form
     {

@@ -5,7 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using lanroVio;
 
-namespace SYRORIX
+namespace P88_FK
 {
 	/// <summary>
 	/// Typy dowodów księgowych

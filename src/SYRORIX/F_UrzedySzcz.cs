@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using norneVia;
 using lanroVio;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_UrzedySzcz : Form
     {

@@ -8,7 +8,7 @@ using lanroVio;
 using norneVia;
 using static System.Windows.Forms.AxHost;
 
-namespace SYRORIX
+namespace P88_FK
 {
   /// <summary>
   /// Dialog for adding or editing one entry of fksUrzedyWykaz. GR is the entry type; IDPoz is the

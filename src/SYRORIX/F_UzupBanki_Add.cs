@@ -7,9 +7,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using TorsaTec;
-using SYRORIX.util;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_UzupBanki_Add : Form
     {

@@ -8,7 +8,7 @@ using System.Drawing.Printing;
 using Font = System.Drawing.Font;
 using Point = System.Drawing.Point;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_WykazRej1 : Form
     {

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using System.Data.Sql;
 
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_WykazRejSzcz : Form
     {

@@ -128,6 +128,19 @@ namespace WIAScanLib
 			SetWIAProperty(scannnerItem.Properties, WIA_SCAN_COLOR_MODE, colorMode);
 		}
 
+		private static void SetWIAProperty(WIA.Properties properties, object propName, object propValue)
+		{
+			properties[propName].Value = propValue;
+		}
+
+		/// <summary>The transfer already asked for PNG, so the file is written as it came.</summary>
+		private static void SaveImageToPNG(WIA.ImageFile imageFile, string fileName)
+		{
+			if (File.Exists(fileName))
+				File.Delete(fileName);
+			imageFile.SaveFile(fileName);
+		}
+
 		private void ScanDoc(string scannerId)
 		{
 			try

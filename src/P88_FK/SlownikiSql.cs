@@ -1,0 +1,47 @@
+using System.Data;
+using System.Data.SqlClient;
+using lanroVio;
+
+namespace P88_FK
+{
+    /// <summary>
+    /// Statements with parameters on the shared connection, for the dictionary and administration
+    /// screens written beside the first commit's (the CommonInfo helpers take only finished SQL
+    /// text). Values come in pairs: name, value, name, value...
+    /// </summary>
+    internal static class SlownikiSql
+    {
+        private static SqlCommand Command(string sql, object[] parameters)
+        {
+            SqlCommand cmd = new SqlCommand(sql, CommonInfo.Conn) { CommandTimeout = CommonInfo.SQLCommandTimeout };
+            for (int i = 0; i + 1 < parameters.Length; i += 2)
+                cmd.Parameters.AddWithValue((string)parameters[i], parameters[i + 1] ?? System.DBNull.Value);
+            return cmd;
+        }
+
+        /// <summary>The first column of the first row, or null; SQL errors go to the caller.</summary>
+        public static object Scalar(string sql, params object[] parameters)
+        {
+            using (SqlCommand cmd = Command(sql, parameters))
+            {
+                object value = cmd.ExecuteScalar();
+                return value == System.DBNull.Value ? null : value;
+            }
+        }
+
+        public static int Execute(string sql, params object[] parameters)
+        {
+            using (SqlCommand cmd = Command(sql, parameters))
+                return cmd.ExecuteNonQuery();
+        }
+
+        public static DataTable Table(string sql, params object[] parameters)
+        {
+            DataTable dt = new DataTable();
+            using (SqlCommand cmd = Command(sql, parameters))
+            using (SqlDataAdapter da = new SqlDataAdapter(cmd))
+                da.Fill(dt);
+            return dt;
+        }
+    }
+}
