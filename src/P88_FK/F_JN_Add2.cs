@@ -79,14 +79,6 @@ namespace P88_FK
                 return;
             }
             bs.DataSource = dt;
-            tbSymbol.DataBindings.Add("Text", bs, "Symbol", true, DataSourceUpdateMode.OnPropertyChanged);
-            tbSymbol.MaxLength = dt.Columns["Symbol"].MaxLength;
-            tbNazwa.DataBindings.Add("Text", bs, "Nazwa", true, DataSourceUpdateMode.OnPropertyChanged);
-            tbNazwa.MaxLength = dt.Columns["Nazwa"].MaxLength;
-            cbGrupa.DataBindings.Add("SelectedValue", bs, "GrJN", true, DataSourceUpdateMode.OnPropertyChanged);
-            chbNieAktualne.DataBindings.Add("Checked", bs, "NieAktualne", true, DataSourceUpdateMode.OnPropertyChanged, false);
-            tbUzytkownik.DataBindings.Add("Text", bs, "Uzytkownik");
-            tbAktualizacja.DataBindings.Add("Text", bs, "Aktualizacja");
             if (_Symbol.Length == 0)
             {
                 bs.AddNew();
@@ -95,13 +87,20 @@ namespace P88_FK
                 drv["NieAktualne"] = false;
                 drv["Uzytkownik"] = CommonInfo.LoginName;
                 drv["Aktualizacja"] = DateTime.Now;
-                bs.ResetCurrentItem();
             }
             else
             {
                 drv = (DataRowView)bs.Current;
                 drv.BeginEdit();
             }
+            tbSymbol.DataBindings.Add("Text", bs, "Symbol", true, DataSourceUpdateMode.OnPropertyChanged);
+            tbSymbol.MaxLength = dt.Columns["Symbol"].MaxLength;
+            tbNazwa.DataBindings.Add("Text", bs, "Nazwa", true, DataSourceUpdateMode.OnPropertyChanged);
+            tbNazwa.MaxLength = dt.Columns["Nazwa"].MaxLength;
+            cbGrupa.DataBindings.Add("SelectedValue", bs, "GrJN", true, DataSourceUpdateMode.OnPropertyChanged);
+            chbNieAktualne.DataBindings.Add("Checked", bs, "NieAktualne", true, DataSourceUpdateMode.OnPropertyChanged, false);
+            tbUzytkownik.DataBindings.Add("Text", bs, "Uzytkownik");
+            tbAktualizacja.DataBindings.Add("Text", bs, "Aktualizacja");
         }
 
         private void SaveData()

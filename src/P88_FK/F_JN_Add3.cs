@@ -78,11 +78,6 @@ namespace P88_FK
                 return;
             }
             bs.DataSource = dt;
-            tbCecha.DataBindings.Add("Text", bs, "Cecha", true, DataSourceUpdateMode.OnPropertyChanged);
-            tbCecha.MaxLength = dt.Columns["Cecha"].MaxLength;
-            cbJM.DataBindings.Add("SelectedValue", bs, "JM", true, DataSourceUpdateMode.OnPropertyChanged);
-            tbUzytkownik.DataBindings.Add("Text", bs, "Uzytkownik");
-            tbAktualizacja.DataBindings.Add("Text", bs, "Aktualizacja");
             if (_UID == Guid.Empty)
             {
                 bs.AddNew();
@@ -91,13 +86,17 @@ namespace P88_FK
                 drv["Symbol"] = _Symbol;
                 drv["Uzytkownik"] = CommonInfo.LoginName;
                 drv["Aktualizacja"] = DateTime.Now;
-                bs.ResetCurrentItem();
             }
             else
             {
                 drv = (DataRowView)bs.Current;
                 drv.BeginEdit();
             }
+            tbCecha.DataBindings.Add("Text", bs, "Cecha", true, DataSourceUpdateMode.OnPropertyChanged);
+            tbCecha.MaxLength = dt.Columns["Cecha"].MaxLength;
+            cbJM.DataBindings.Add("SelectedValue", bs, "JM", true, DataSourceUpdateMode.OnPropertyChanged);
+            tbUzytkownik.DataBindings.Add("Text", bs, "Uzytkownik");
+            tbAktualizacja.DataBindings.Add("Text", bs, "Aktualizacja");
         }
 
         private void SaveData()

@@ -84,15 +84,6 @@ namespace P88_FK
                 return;
             }
             bs.DataSource = dt;
-            tbTyp.DataBindings.Add("Text", bs, "Typ", true, DataSourceUpdateMode.OnPropertyChanged);
-            tbTyp.MaxLength = dt.Columns["Typ"].MaxLength;
-            tbNazwa.DataBindings.Add("Text", bs, "Nazwa", true, DataSourceUpdateMode.OnPropertyChanged);
-            tbNazwa.MaxLength = dt.Columns["Nazwa"].MaxLength;
-            cbRejestr.DataBindings.Add("SelectedValue", bs, "NRej", true, DataSourceUpdateMode.OnPropertyChanged);
-            cbSzablon.DataBindings.Add("SelectedValue", bs, "SK", true, DataSourceUpdateMode.OnPropertyChanged);
-            chbDowodAut.DataBindings.Add("Checked", bs, "DowodAut", true, DataSourceUpdateMode.OnPropertyChanged, false);
-            tbUzytkownik.DataBindings.Add("Text", bs, "Uzytkownik");
-            tbAktualizacja.DataBindings.Add("Text", bs, "Aktualizacja");
             if (_Typ.Length == 0)
             {
                 bs.AddNew();
@@ -100,7 +91,6 @@ namespace P88_FK
                 drv["DowodAut"] = false;
                 drv["Uzytkownik"] = CommonInfo.LoginName;
                 drv["Aktualizacja"] = DateTime.Now;
-                bs.ResetCurrentItem();
                 // The counter belongs to a saved type.
                 btnNumeracja.Enabled = false;
             }
@@ -111,6 +101,15 @@ namespace P88_FK
                 drv = (DataRowView)bs.Current;
                 drv.BeginEdit();
             }
+            tbTyp.DataBindings.Add("Text", bs, "Typ", true, DataSourceUpdateMode.OnPropertyChanged);
+            tbTyp.MaxLength = dt.Columns["Typ"].MaxLength;
+            tbNazwa.DataBindings.Add("Text", bs, "Nazwa", true, DataSourceUpdateMode.OnPropertyChanged);
+            tbNazwa.MaxLength = dt.Columns["Nazwa"].MaxLength;
+            cbRejestr.DataBindings.Add("SelectedValue", bs, "NRej", true, DataSourceUpdateMode.OnPropertyChanged);
+            cbSzablon.DataBindings.Add("SelectedValue", bs, "SK", true, DataSourceUpdateMode.OnPropertyChanged);
+            chbDowodAut.DataBindings.Add("Checked", bs, "DowodAut", true, DataSourceUpdateMode.OnPropertyChanged, false);
+            tbUzytkownik.DataBindings.Add("Text", bs, "Uzytkownik");
+            tbAktualizacja.DataBindings.Add("Text", bs, "Aktualizacja");
         }
 
         private void SaveData()

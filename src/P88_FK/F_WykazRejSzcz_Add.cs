@@ -84,6 +84,23 @@ namespace P88_FK
                 return;
             }
             bs.DataSource = dt;
+            if (_NRej == -1)
+            {
+                bs.AddNew();
+                drv = (DataRowView)bs.Current;
+                drv["NRej"] = Convert.ToInt32(SlownikiSql.Scalar("SELECT IsNull(MAX(NRej),0)+1 FROM fksWykazRej"));
+                if (_GRej.Length > 0) drv["GRej"] = _GRej;
+                foreach (string flag in new[] { "VatZapl", "SA", "OO", "Zal" }) drv[flag] = false;
+                drv["Uzytkownik"] = CommonInfo.LoginName;
+                drv["Aktualizacja"] = DateTime.Now;
+            }
+            else
+            {
+                // The number is the key that the other tables point at, so it stays as it is.
+                tbNRej.ReadOnly = true;
+                drv = (DataRowView)bs.Current;
+                drv.BeginEdit();
+            }
             tbNRej.DataBindings.Add("Text", bs, "NRej", true, DataSourceUpdateMode.OnPropertyChanged);
             cbGRej.DataBindings.Add("SelectedValue", bs, "GRej", true, DataSourceUpdateMode.OnPropertyChanged);
             tbNazwa.DataBindings.Add("Text", bs, "Nazwa", true, DataSourceUpdateMode.OnPropertyChanged);
@@ -98,24 +115,6 @@ namespace P88_FK
             tbGrupyVAT.MaxLength = dt.Columns["GrupyVAT"].MaxLength;
             tbUzytkownik.DataBindings.Add("Text", bs, "Uzytkownik");
             tbAktualizacja.DataBindings.Add("Text", bs, "Aktualizacja");
-            if (_NRej == -1)
-            {
-                bs.AddNew();
-                drv = (DataRowView)bs.Current;
-                drv["NRej"] = Convert.ToInt32(SlownikiSql.Scalar("SELECT IsNull(MAX(NRej),0)+1 FROM fksWykazRej"));
-                if (_GRej.Length > 0) drv["GRej"] = _GRej;
-                foreach (string flag in new[] { "VatZapl", "SA", "OO", "Zal" }) drv[flag] = false;
-                drv["Uzytkownik"] = CommonInfo.LoginName;
-                drv["Aktualizacja"] = DateTime.Now;
-                bs.ResetCurrentItem();
-            }
-            else
-            {
-                // The number is the key that the other tables point at, so it stays as it is.
-                tbNRej.ReadOnly = true;
-                drv = (DataRowView)bs.Current;
-                drv.BeginEdit();
-            }
         }
 
         private void SaveData()

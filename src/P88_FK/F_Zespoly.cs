@@ -90,7 +90,7 @@ namespace P88_FK
         public bool SaveData()
         {
             if (!Validate()) return false;
-            bs.EndEdit();
+            SlownikiSql.EndEdits(bs);
             foreach (DataRow r in dt.Rows)
             {
                 if (r.RowState != DataRowState.Added && r.RowState != DataRowState.Modified) continue;
@@ -138,7 +138,7 @@ namespace P88_FK
 
         private void F_Zespoly_FormClosing(object sender, FormClosingEventArgs e)
         {
-            bs.EndEdit();
+            SlownikiSql.EndEdits(bs);
             if (dt.GetChanges() != null &&
                 MessageBox.Show("Zapisać zmiany?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 e.Cancel = !SaveData();

@@ -35,6 +35,18 @@ namespace P88_FK
                 return cmd.ExecuteNonQuery();
         }
 
+        /// <summary>
+        /// Ends the edit of every row of the grid's list, the added one too: BindingSource.EndEdit
+        /// ends only the current row's, and the grid may have moved off a row added by AddNew.
+        /// </summary>
+        public static void EndEdits(System.Windows.Forms.BindingSource bs)
+        {
+            bs.EndEdit();
+            if (bs.List is DataView view)
+                foreach (DataRowView row in view)
+                    if (row.IsNew || row.IsEdit) row.EndEdit();
+        }
+
         public static DataTable Table(string sql, params object[] parameters)
         {
             DataTable dt = new DataTable();
