@@ -151,7 +151,7 @@ CREATE TABLE fksTypyDow (
   Typ varchar(3) PRIMARY KEY,
   Nazwa varchar(100),
   NRej integer,
-  SK integer,
+  SK varchar(10),                            -- posting scheme (fksAutomaty)
   DowodAut boolean DEFAULT false,
   Aktualizacja timestamp,
   Uzytkownik varchar(50)

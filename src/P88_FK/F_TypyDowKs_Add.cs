@@ -71,7 +71,7 @@ namespace P88_FK
                     c.Parameters.Add("@Typ", SqlDbType.VarChar, 0, "Typ");
                     c.Parameters.Add("@Nazwa", SqlDbType.NVarChar, 0, "Nazwa");
                     c.Parameters.Add("@NRej", SqlDbType.Int, 0, "NRej");
-                    c.Parameters.Add("@SK", SqlDbType.Int, 0, "SK");
+                    c.Parameters.Add("@SK", SqlDbType.NVarChar, 0, "SK");
                     c.Parameters.Add("@DowodAut", SqlDbType.Bit, 0, "DowodAut");
                     c.Parameters.Add("@Aktualizacja", SqlDbType.DateTime, 0, "Aktualizacja");
                     c.Parameters.Add("@Uzytkownik", SqlDbType.NVarChar, 0, "Uzytkownik");

@@ -22,14 +22,14 @@ namespace P88_FK.Tests
             "tslKraje (IDKraju nvarchar(3) PRIMARY KEY, Nazwa nvarchar(100))",
             "fksWojewodztwa (IDWojewodztwa nvarchar(10) PRIMARY KEY, Nazwa nvarchar(100))",
             "tblPracownicy (UID uniqueidentifier PRIMARY KEY, JK smallint, NrEto int, Nazwisko nvarchar(50), Imie nvarchar(30), ImieDrugie nvarchar(30), DataZwolnienia datetime)",
-            "fksAutomaty (SK int PRIMARY KEY, Nazwa nvarchar(100))",
+            "fksAutomaty (SK nvarchar(10) PRIMARY KEY, Nazwa nvarchar(100))",
             "fksJednKalk (JK smallint PRIMARY KEY, Nazwa nvarchar(100))",
             "tslJednostkaMiary (JM nvarchar(10) PRIMARY KEY, Nazwa nvarchar(50))",
             "tblOkresySpraw (Symbol nvarchar(10) PRIMARY KEY, DataOd datetime, DataDo datetime)",
             "fksOkresySpraw (Symbol nvarchar(10) PRIMARY KEY, DataOd datetime, DataDo datetime)",
             "fktPaczki (UID uniqueidentifier PRIMARY KEY, JK smallint, OkrSpr nvarchar(10), NrPaczki int, Opis nvarchar(100), DataZatw datetime, BO bit)",
             "fktDowodyKs (UID uniqueidentifier PRIMARY KEY, UID_fktPaczki uniqueidentifier, NrDow nvarchar(20))",
-            "fktDowodyKsSzcz (UID uniqueidentifier PRIMARY KEY, UID_fktDowodyKs uniqueidentifier, OE nvarchar(20), PozDziennika int)",
+            "fktDowodyKsSzcz (UID uniqueidentifier PRIMARY KEY, UID_fktDowodyKs uniqueidentifier, UID_fktPlanKont uniqueidentifier, OE nvarchar(20))",
             "fktRejestr (ID int IDENTITY(1,1) PRIMARY KEY, JK smallint, NRej int, IDKontrahenta int, Faktura nvarchar(30), VatOkrSpr nvarchar(10), UIDp uniqueidentifier)",
         };
 
@@ -48,6 +48,9 @@ namespace P88_FK.Tests
                 if ((int)Sql("SELECT COUNT(*) FROM information_schema.tables WHERE table_name = @n", "@n", name.ToLowerInvariant()) == 0)
                     Sql("CREATE TABLE " + t);
             }
+            // The journal number of a posting, which the ledger part adds.
+            if ((int)Sql("SELECT COUNT(*) FROM information_schema.columns WHERE table_name = 'fktdowodyksszcz' AND column_name = 'pozdziennika'") == 0)
+                Sql("ALTER TABLE fktDowodyKsSzcz ADD PozDziennika int");
         }
 
         // Message boxes are answered Yes (or closed) and their titles kept, so that a screen's
@@ -468,7 +471,7 @@ namespace P88_FK.Tests
             Sql("INSERT INTO fktPaczki (UID, JK, OkrSpr, NrPaczki, Opis, DataZatw, BO) VALUES (@P, @JK, @Okr, @Nr, 'T5', @Zatw, 0)",
                 "@P", p, "@JK", JK, "@Okr", okres, "@Nr", nr, "@Zatw", zatw ? (object)new DateTime(2024, 6, 1) : DBNull.Value);
             Sql("INSERT INTO fktDowodyKs (UID, UID_fktPaczki, NrDow) VALUES (@D, @P, 'T5')", "@D", d, "@P", p);
-            Sql("INSERT INTO fktDowodyKsSzcz (UID, UID_fktDowodyKs, PozDziennika) VALUES (NEWID(), @D, @Poz)", "@D", d, "@Poz", (object)pozDziennika ?? DBNull.Value);
+            Sql("INSERT INTO fktDowodyKsSzcz (UID, UID_fktDowodyKs, UID_fktPlanKont, PozDziennika) VALUES (NEWID(), @D, NEWID(), @Poz)", "@D", d, "@Poz", (object)pozDziennika ?? DBNull.Value);
             return p;
         }
 
