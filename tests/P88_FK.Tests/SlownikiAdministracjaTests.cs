@@ -10,6 +10,10 @@ using System.Windows.Forms;
 using lanroVio;
 using Xunit;
 
+// Mono's Windows Forms is not safe for forms made on two threads at once, and the test host
+// crashed now and then when the collections that open screens ran side by side.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace P88_FK.Tests
 {
     [Collection("SqlServer stand-in")]
