@@ -15,7 +15,8 @@ namespace P88_FK
     /// counterpart's account number, SWIFT, GVC code and words in the operation and counterpart
     /// descriptions (two words joined by "i" or "lub"); the rule gives the account, side,
     /// settlement symbol and the employee, partner or office. ID -1 adds a rule, copying the rule
-    /// ID2Clone when that is not -1; CurrID gives the saved rule back to F_AlgBanki.
+    /// ID2Clone when that is not -1; CurrID gives the saved rule back to F_AlgBanki, which reloads
+    /// its list after OK.
     /// </summary>
     public class F_AlgBanki_Add : Form
     {
@@ -60,7 +61,6 @@ namespace P88_FK
         public F_AlgBanki_Add(F_AlgBanki parent, short JK, string RokObr, int ID, int ID2Clone)
         {
             InitializeComponent();
-            Owner = parent;
             _JK = JK;
             _RokObr = RokObr;
             _ID = ID;
