@@ -417,7 +417,13 @@ sealed class Session
             if (select && assigned is { Count: > 0 })
             {
                 foreach (var row in r.Rows)
-                    for (int i = 0; i < assigned.Count; i++) { if (!vars.TryGetValue(assigned[i], out var v)) throw Undeclared(assigned[i]); Assign(v, row[i]); }
+                    for (int i = 0; i < assigned.Count; i++)
+                    {
+                        string name = assigned[i].TrimStart('+');
+                        if (!vars.TryGetValue(name, out var v)) throw Undeclared(name);
+                        Assign(v, assigned[i][0] != '+' ? row[i] : v.Value is null or DBNull || row[i] is DBNull ? DBNull.Value
+                            : v.Value is string s ? s + Convert.ToString(row[i], CultureInfo.InvariantCulture) : Convert.ToDecimal(v.Value) + Convert.ToDecimal(row[i]));
+                    }
                 rowcount = count;
                 continue;
             }
@@ -499,6 +505,12 @@ sealed class Session
             throw;
         }
         finally { running = null; }
+        // A procedure whose columns are known only when it runs (PL/pgSQL can't return those) leaves
+        // them in a temporary table and returns one row naming it in a column tsql_table; that
+        // table's rows are the result.
+        for (int i = 0; i < results.Count; i++)
+            if (results[i].Names.Length == 1 && results[i].Names[0].Equals("tsql_table", StringComparison.OrdinalIgnoreCase) && results[i].Rows.Count == 1)
+                results[i] = Query(TSql.Tokenize("SELECT * FROM " + results[i].Rows[0][0]), vars)[0];
         return results;
     }
 

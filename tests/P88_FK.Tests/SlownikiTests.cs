@@ -12,10 +12,6 @@ using lanroVio;
 using TorsaTec;
 using Xunit;
 
-// libgdiplus draws text through pango, which crashes when two test threads lay out text at once,
-// so the tests, many of which open screens, run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace P88_FK.Tests
 {
     [Collection("SqlServer stand-in")]
