@@ -228,7 +228,7 @@ namespace FRPrintingForm
                     frmSettings.SetSettingValue(this, _iNrZest.ToString() + g, cbSzablon.Text);  // zapiszemy ostatnio wybrany szablon 
                     break;
                 case zest.fk_RejKontr:
-                    frmSettings.SetSettingValue(this, "fk_RejKontr_RrRej", tbT1.Text);  // tam trzymamy rodzaj rejestru 
+                    frmSettings.SetSettingValue(this, "fk_RejKontr_NrRej", tbT1.Text);  // tam trzymamy numery rejestrów 
                     break;
                 case zest.fk_NalZobPS:
                     frmSettings.SetSettingValue(this, "fk_NalZobPS_T2", tbT2.Text);

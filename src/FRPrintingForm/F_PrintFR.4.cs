@@ -479,7 +479,7 @@ namespace FRPrintingForm
             // Rows with Nr = -1 are never listed.
             if (_iNrZest == zest.fk_KosztyR)
             {
-                using (RENRONEX_FK.F_KosztyR f = new RENRONEX_FK.F_KosztyR(JK))
+                using (P88_FK.F_KosztyR f = new P88_FK.F_KosztyR(JK))
                 {
                     f.ShowDialog();
                     if (cbAlg.Text.Length > 0)

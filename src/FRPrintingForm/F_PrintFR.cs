@@ -2,13 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using gn;
-using gr;
-using gr.Forms;
-using gr.NewFunctions;
 using lanroVio;
-using lanroVio.Forms;
-using lanroVio.NewFunctions;
 
 namespace FRPrintingForm
 {
@@ -1797,7 +1791,7 @@ namespace FRPrintingForm
 					});
 					cbPokaz3.SelectedIndex = 0;
 					lblPokaz3.Text = "Uwzględnić dokumenty:";
-					norneVia.Text = "Zakres przedziałów:";
+					lblT2.Text = "Zakres przedziałów:";
 					panT2.Parent = panAktualne;
 					panT2.Visible = true;
 					panT2.TabIndex = 7;
@@ -1946,7 +1940,7 @@ namespace FRPrintingForm
 					});
 					cbPokaz2.SelectedIndex = 0;
 					lblPokaz2.Text = "Jak drukować:";
-					norneVia.Text = "Zakres przedziałów:";
+					lblT2.Text = "Zakres przedziałów:";
 					panT2.Parent = panAktualne;
 					panT2.Visible = true;
 					panT2.TabIndex = 5;
@@ -2509,7 +2503,7 @@ namespace FRPrintingForm
 					});
 					cbPokaz3.SelectedIndex = 0;
 					lblPokaz3.Text = "Uwzględnić dokumenty:";
-					norneVia.Text = "Zakres przedziałów:";
+					lblT2.Text = "Zakres przedziałów:";
 					panT2.Parent = panAktualne;
 					panT2.Visible = true;
 					panT2.TabIndex = 5;
@@ -2609,7 +2603,7 @@ namespace FRPrintingForm
 					cbWyb2.SelectedItem = null;
 					if (_iNrZest == F_PrintFR.zest.fk_NalZapl2PRok)
 					{
-						norneVia.Text = "Zakres przedziałów:";
+						lblT2.Text = "Zakres przedziałów:";
 						panT2.Parent = panAktualne;
 						panT2.Visible = true;
 						panT2.TabIndex = 5;

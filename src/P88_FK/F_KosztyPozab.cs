@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using norneVia;
 using lanroVio;
-using gReGNETDataControls;
 using System.Runtime.InteropServices;
 using PdfiumViewer;
 using System.Data.SqlClient;
@@ -153,7 +152,7 @@ namespace P88_FK
             dgMain.DataSource = bs;
 			dgMain.AutoGenerateColumns = false;
 
-			P88_FK.lanroVio.CommonInfo.DataGridDoubleBuffered(this.dgMain, true);
+			lanroVio.CommonInfo.DataGridDoubleBuffered(this.dgMain, true);
 
 			dgcDataKs.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			dgcJKkosztu.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -490,7 +489,7 @@ namespace P88_FK
         {
             if (bs.Count > 0)
             {
-                P88_FK.lanroVio.CommonInfo.ExtractDatagridToCSV ( dgMain ) ;
+                lanroVio.CommonInfo.ExtractDatagridToCSV ( dgMain ) ;
             }
         }
         private void btnExit_Click(object sender, EventArgs e)

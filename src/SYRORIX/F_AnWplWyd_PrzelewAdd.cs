@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 using lanroVio;
 using norneVia;
 
-namespace SYRORIX
+namespace P88_FK
 {
     /// <summary>
     /// Dialog that adds one transfer row to tblPrzelewy for a row of the #fktAnWplWyd analysis. It

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public class F_FIfoO : System.Windows.Forms.Form
     {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using lanroVio;
 using System.Data.SqlClient;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_Rozrachunki_Obroty : Form
     {
