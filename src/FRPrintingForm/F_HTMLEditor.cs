@@ -38,7 +38,7 @@ namespace FRPrintingForm
         /// <summary>The file of the template with the given name.</summary>
         public static string Plik(string nazwaSzablonu)
         {
-            return Path.Combine(Path.GetDirectoryName(typeof(F_HTMLEditor).Assembly.Location), "Reports", "Mail", nazwaSzablonu + ".html");
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Mail", nazwaSzablonu + ".html");
         }
 
         /// <summary>The template's HTML, or an empty text when it was never written.</summary>

@@ -67,7 +67,7 @@ namespace FRPrintingForm
         /// The rows of the chosen report, or null when a required parameter is missing (the user
         /// has been told which).
         /// </summary>
-        private DataTable DaneRaportu()
+        internal DataTable DaneRaportu()
         {
             switch (_iNrZest)
             {

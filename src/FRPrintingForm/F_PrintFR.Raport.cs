@@ -76,7 +76,7 @@ namespace FRPrintingForm
             JK = CommonInfo.CurrentIDContext ?? -1;
             OkrSpr = CommonInfo.CurrentStringContext ?? string.Empty;
             RokObr = CommonInfo.CurrentStringContext2 ?? string.Empty;
-            reportPath = Path.Combine(Path.GetDirectoryName(typeof(F_PrintFR).Assembly.Location), "Reports");
+            reportPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports");
             frmSettings = new FormSettingStore(this.Name);
             mailTemplateName = "Mailing_" + nrZest;
         }
@@ -145,33 +145,10 @@ namespace FRPrintingForm
             if (typ != TypWydruku.Design && ShowPreviewTable(ref dv))
                 return;
 
-            string plik = Path.Combine(reportPath, cbSzablon.Text + ".frx");
-            using (Report rpt = new Report())
+            using (Report rpt = PrzygotujRaport(dv, typ == TypWydruku.Design))
             {
-                if (File.Exists(plik))
-                    rpt.Load(plik);
-                else if (typ != TypWydruku.Design)
-                {
-                    MessageBox.Show("Brak szablonu wydruku: " + plik, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                if (rpt == null)
                     return;
-                }
-                else
-                {
-                    rpt.FileName = plik;
-                    rpt.AddChild(new ReportPage { Name = "Page1" });
-                }
-
-                rpt.RegisterData(dv, "Dane");
-                rpt.RegisterData(qFirma, "Firma");
-                if (DaneSzczegolowe != null && !ReferenceEquals(DaneSzczegolowe, dane))
-                    rpt.RegisterData(DaneSzczegolowe, "Szczegoly");
-                if (ObjectHeaderToPrint != null)
-                    rpt.RegisterData(TabelaObiektow(ObjectHeaderToPrint), "Naglowek");
-                rpt.SetParameterValue("Tytul", this.Text);
-                rpt.SetParameterValue("Okres", OpisOkresu());
-                rpt.SetParameterValue("DataWydruku", dtpDataWydruku.Value.ToString("dd.MM.yyyy"));
-                rpt.SetParameterValue("Uzytkownik", CommonInfo.LoginName ?? "");
-
                 switch (typ)
                 {
                     case TypWydruku.Preview:
@@ -201,6 +178,66 @@ namespace FRPrintingForm
                         break;
                 }
             }
+        }
+
+        /// <summary>
+        /// The chosen template with the report's data (Dane), the company header (Firma), the
+        /// caller's rows or objects and the parameters of the header. Without its template file
+        /// a report can only be designed (null otherwise, the user is told); a user report gets
+        /// the plain template of its columns.
+        /// </summary>
+        internal Report PrzygotujRaport(DataView dv, bool projekt)
+        {
+            string plik = Path.Combine(reportPath, cbSzablon.Text + ".frx");
+            Report rpt = new Report();
+            if (File.Exists(plik))
+                rpt.Load(plik);
+            else if (_iNrZest == zest.ZestDef)
+            {
+                // A user report has no template until one is designed: its columns are listed as they come.
+                rpt.LoadFromString(SzablonDomyslny(dv.Table, this.Text));
+                rpt.FileName = plik;
+            }
+            else if (!projekt)
+            {
+                rpt.Dispose();
+                MessageBox.Show("Brak szablonu wydruku: " + plik, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return null;
+            }
+            else
+            {
+                rpt.FileName = plik;
+                rpt.AddChild(new ReportPage { Name = "Page1" });
+            }
+            rpt.RegisterData(dv, "Dane");
+            rpt.RegisterData(qFirma, "Firma");
+            if (DaneSzczegolowe != null && !ReferenceEquals(DaneSzczegolowe, dv.Table))
+                rpt.RegisterData(DaneSzczegolowe, "Szczegoly");
+            if (ObjectHeaderToPrint != null)
+                rpt.RegisterData(TabelaObiektow(ObjectHeaderToPrint), "Naglowek");
+            rpt.SetParameterValue("Tytul", this.Text);
+            rpt.SetParameterValue("Okres", OpisOkresu());
+            rpt.SetParameterValue("DataWydruku", dtpDataWydruku.Value.ToString("dd.MM.yyyy"));
+            rpt.SetParameterValue("Uzytkownik", CommonInfo.LoginName ?? "");
+            return rpt;
+        }
+
+        /// <summary>A plain template that prints every column of the data under its name.</summary>
+        internal static string SzablonDomyslny(DataTable dane, string tytul)
+        {
+            var naglowek = new System.Text.StringBuilder();
+            var wiersz = new System.Text.StringBuilder();
+            int x = 0;
+            foreach (DataColumn c in dane.Columns)
+            {
+                string n = System.Security.SecurityElement.Escape(c.ColumnName);
+                naglowek.AppendFormat("<TextObject Name=\"H{0}\" Left=\"{1}\" Top=\"0\" Width=\"100\" Height=\"18\" Text=\"{2}\"/>", c.Ordinal, x, n);
+                wiersz.AppendFormat("<TextObject Name=\"D{0}\" Left=\"{1}\" Top=\"0\" Width=\"100\" Height=\"18\" Text=\"[Dane.{2}]\"/>", c.Ordinal, x, n);
+                x += 100;
+            }
+            return "<Report><ReportPage Name=\"Page1\"><ReportTitleBand Name=\"ReportTitle1\" Height=\"20\"><TextObject Name=\"Tytul\" Width=\"700\" Height=\"18\" Text=\""
+                + System.Security.SecurityElement.Escape(tytul) + "\"/></ReportTitleBand><PageHeaderBand Name=\"PageHeader1\" Height=\"18\">" + naglowek
+                + "</PageHeaderBand><DataBand Name=\"Data1\" Height=\"18\" DataSource=\"Dane\">" + wiersz + "</DataBand></ReportPage></Report>";
         }
 
         /// <summary>The report's file name: the friendly name the menu gave, or the template's.</summary>

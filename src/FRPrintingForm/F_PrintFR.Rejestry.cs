@@ -423,7 +423,53 @@ namespace FRPrintingForm
                 FROM fktTransmisjaCzynsze_nt t" + q.Where + " ORDER BY t.Typ, t.NrEwid");
         }
 
-        /// <summary>The currency of FIFO accounts: each movement (S), totals per currency (O) or the balance of each account (W).</summary>
+        /// <summary>
+        /// The currency lots of a FIFO account: a receipt adds a lot at its value in zł, an issue
+        /// takes from the oldest lots first and is worth what it took. An issue beyond the stock
+        /// is valued at the rate of the last lot it took from.
+        /// </summary>
+        internal sealed class KolejkaFifo
+        {
+            private readonly LinkedList<decimal[]> partie = new LinkedList<decimal[]>();
+            private decimal ostatniKurs;
+
+            public decimal Stan { get { return partie.Sum(p => p[0]); } }
+            public decimal Wartosc { get { return partie.Sum(p => p[1]); } }
+
+            public void Przychod(decimal kwotaW, decimal kwotaZl)
+            {
+                if (kwotaW <= 0)
+                    return;
+                partie.AddLast(new[] { kwotaW, kwotaZl });
+                ostatniKurs = kwotaZl / kwotaW;
+            }
+
+            /// <summary>Takes the amount of currency from the oldest lots; returns its value in zł.</summary>
+            public decimal Rozchod(decimal kwotaW)
+            {
+                decimal wartosc = 0m;
+                while (kwotaW > 0 && partie.Count > 0)
+                {
+                    decimal[] p = partie.First.Value;
+                    ostatniKurs = p[1] / p[0];
+                    decimal ile = Math.Min(kwotaW, p[0]);
+                    decimal czesc = ile == p[0] ? p[1] : Math.Round(ile * ostatniKurs, 2, MidpointRounding.AwayFromZero);
+                    wartosc += czesc;
+                    p[0] -= ile;
+                    p[1] -= czesc;
+                    kwotaW -= ile;
+                    if (p[0] == 0)
+                        partie.RemoveFirst();
+                }
+                return wartosc + Math.Round(kwotaW * ostatniKurs, 2, MidpointRounding.AwayFromZero);
+            }
+        }
+
+        /// <summary>
+        /// The currency of FIFO accounts valued by FIFO: each movement with the FIFO value of an
+        /// issue and its difference to the booked zł (S), totals per account and currency (O), or
+        /// the balance of each account with its FIFO value and booked zł (W).
+        /// </summary>
         private DataTable Fifo()
         {
             Zapytanie q = new Zapytanie();
@@ -435,22 +481,43 @@ namespace FRPrintingForm
             string waluta = Wybrane(cbWyb1);
             if (waluta != null)
                 q.W("w.IDWaluty = " + q.P(waluta));
-            const string from = @" FROM fktDowodyKsSzcz ds
+            DataTable ruchy = q.Otworz(@"SELECT k.Konto, k.Nazwa, w.IDWaluty, d.DataOperacji, d.NrDow, ds.Tresc, Strona = CASE WHEN ds.Strona = 1 THEN 1 ELSE 0 END,
+                KwotaW = ISNULL(ds.KwotaW, 0), ds.Kwota
+                FROM fktDowodyKsSzcz ds
                 INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont = k.UID
                 INNER JOIN tslKursyWalut w ON ds.WskWaluty = w.ID
                 INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID
-                INNER JOIN fktPaczki p ON d.UID_fktPaczki = p.UID";
-            string stan = "SUM(CASE WHEN ds.Strona = 1 THEN ISNULL(ds.KwotaW, 0) ELSE -ISNULL(ds.KwotaW, 0) END)";
-            string tylkoZeStanem = _iNrZest != zest.fk_FifoW && cbPokaz1.SelectedIndex == 1 ? " HAVING " + stan + " <> 0" : "";
-            if (_iNrZest == zest.fk_FifoW)
-                return q.Otworz("SELECT k.Konto, k.Nazwa, w.IDWaluty, Stan = " + stan + ", StanZl = SUM(CASE WHEN ds.Strona = 1 THEN ds.Kwota ELSE -ds.Kwota END)"
-                    + from + q.Where + " GROUP BY k.Konto, k.Nazwa, w.IDWaluty ORDER BY k.Konto, w.IDWaluty");
-            if (_iNrZest == zest.fk_FifoO)
-                return q.Otworz(@"SELECT k.Konto, w.IDWaluty, Przychod = SUM(CASE WHEN ds.Strona = 1 THEN ds.KwotaW ELSE 0 END),
-                    Rozchod = SUM(CASE WHEN ds.Strona = 0 THEN ds.KwotaW ELSE 0 END), Stan = " + stan + from + q.Where + " GROUP BY k.Konto, w.IDWaluty" + tylkoZeStanem + " ORDER BY k.Konto, w.IDWaluty");
-            return q.Otworz(@"SELECT k.Konto, p.NrPaczki, d.DataOperacji, d.NrDow, w.IDWaluty, w.Kurs, w.NrTabeli, ds.Tresc,
-                Przychod = CASE WHEN ds.Strona = 1 THEN ds.KwotaW END, Rozchod = CASE WHEN ds.Strona = 0 THEN ds.KwotaW END, ds.Kwota"
-                + from + q.Where + " ORDER BY k.Konto, w.IDWaluty, p.BO DESC, d.DataOperacji");
+                INNER JOIN fktPaczki p ON d.UID_fktPaczki = p.UID" + q.Where + " ORDER BY k.Konto, w.IDWaluty, p.BO DESC, d.DataOperacji, ds.lp");
+            DataTable dt = _iNrZest == zest.fk_FifoS
+                ? Tabela("Konto", "IDWaluty", "DataOperacji:t", "NrDow", "Tresc", "Przychod:d", "Rozchod:d", "KwotaZl:d", "WartoscFifo:d", "Roznica:d", "Stan:d", "WartoscStanu:d")
+                : Tabela("Konto", "Nazwa", "IDWaluty", "Przychod:d", "Rozchod:d", "Stan:d", "WartoscStanu:d", "StanZl:d", "Roznica:d");
+            bool tylkoZeStanem = _iNrZest != zest.fk_FifoW && cbPokaz1.SelectedIndex == 1;
+            foreach (var g in ruchy.Rows.Cast<DataRow>().GroupBy(r => Convert.ToString(r["Konto"]) + "|" + Convert.ToString(r["IDWaluty"])))
+            {
+                KolejkaFifo kolejka = new KolejkaFifo();
+                decimal przychod = 0, rozchod = 0, stanZl = 0, roznica = 0;
+                var wiersze = new List<DataRow>();
+                foreach (DataRow r in g)
+                {
+                    decimal kw = Convert.ToDecimal(r["KwotaW"]), zl = Convert.ToDecimal(r["Kwota"]);
+                    bool p = Convert.ToInt32(r["Strona"]) == 1;
+                    decimal fifo = 0;
+                    if (p) { kolejka.Przychod(kw, zl); przychod += kw; stanZl += zl; }
+                    else { fifo = kolejka.Rozchod(kw); rozchod += kw; stanZl -= zl; roznica += zl - fifo; }
+                    if (_iNrZest == zest.fk_FifoS)
+                        wiersze.Add(dt.Rows.Add(r["Konto"], r["IDWaluty"], r["DataOperacji"], r["NrDow"], r["Tresc"], p ? (object)kw : DBNull.Value,
+                            p ? DBNull.Value : (object)kw, zl, p ? DBNull.Value : (object)fifo, p ? DBNull.Value : (object)(zl - fifo), kolejka.Stan, kolejka.Wartosc));
+                }
+                if (tylkoZeStanem && kolejka.Stan == 0)
+                {
+                    wiersze.ForEach(r => dt.Rows.Remove(r));
+                    continue;
+                }
+                DataRow pierwszy = g.First();
+                if (_iNrZest != zest.fk_FifoS)
+                    dt.Rows.Add(pierwszy["Konto"], pierwszy["Nazwa"], pierwszy["IDWaluty"], przychod, rozchod, kolejka.Stan, kolejka.Wartosc, stanZl, roznica);
+            }
+            return dt;
         }
 
         /// <summary>The year of one partner by period, as the partner turnover screen shows it.</summary>

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using lanroVio;
 using norneVia;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("P88_FK.Tests")]
+
 namespace P88_FK
 {
     /// <summary>
