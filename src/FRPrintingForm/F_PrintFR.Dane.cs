@@ -140,6 +140,8 @@ namespace FRPrintingForm
                 case zest.fk_FifoO:
                 case zest.fk_FifoW: return Fifo();
                 case zest.fk_ObrotyKontr: return ObrotyKontrahenta();
+                case zest.fk_KPIR:
+                case zest.fk_DochKPIR: return KsiegaPrzychodow();
             }
             if (DaneSzczegolowe != null)
                 return DaneSzczegolowe;
@@ -476,6 +478,26 @@ namespace FRPrintingForm
             if (tbJN.Text.Trim().Length > 0)
                 q.W("ds.SymbolJN = " + q.P(tbJN.Text.Trim()));
             return q.Otworz("SELECT ds.SymbolJN, ds.IloscJN, " + ZapisyKolumny + ZapisyFrom + q.Where + " ORDER BY ds.SymbolJN, d.DataKs, p.NrPaczki");
+        }
+
+        /// <summary>
+        /// The tax book (KPiR) of the unit by document for the period or the year (fk_Ksiega), or
+        /// the income it gives: revenue (column 9) less costs (column 14) corrected by the stock
+        /// at the start and the end; pay in kind is shown beside it.
+        /// </summary>
+        private DataTable KsiegaPrzychodow()
+        {
+            Zapytanie q = new Zapytanie();
+            DataTable dt = q.Otworz("EXEC fk_Ksiega " + q.P(RokObr) + ", " + q.P(JK) + ", " + q.P(CurrBoolValue ? 1 : 0) + ", "
+                + q.P(OkrSpr.Length > 0 ? 1 : 0) + ", " + q.P(OkrSpr));
+            if (_iNrZest == zest.fk_KPIR)
+                return dt;
+            Func<string, decimal> suma = k => dt.Rows.Cast<DataRow>().Sum(r => r[k] == DBNull.Value ? 0m : Convert.ToDecimal(r[k]));
+            decimal inwP = Liczba(tbPodajWartosc1.Text), inwK = Liczba(tbPodajWartosc2.Text);
+            DataTable doch = Tabela("Przychod:d", "Koszty:d", "InwentaryzacjaPocz:d", "InwentaryzacjaKonc:d", "WynagrodzeniaNatura:d", "Dochod:d");
+            decimal koszty = suma("K14") + inwP - inwK;
+            doch.Rows.Add(suma("K9"), koszty, inwP, inwK, Liczba(tbPodajWartosc3.Text), suma("K9") - koszty);
+            return doch;
         }
 
         #endregion
