@@ -3,12 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 using System.Threading;
 using System.Data.SqlClient;
-using gReGNETDataTable;
-using gReGNETKonfigurator;
-using gReGNETdb;
 using lanroVio;
 using norneVia;
-using gReGNET;
 
 namespace P88_FK
 {

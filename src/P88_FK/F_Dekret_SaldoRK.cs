@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using norneVia;
 using lanroVio;
-using lanroVio.DowodyKsiegowe;
 namespace P88_FK
 {
     /// <summary>

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Drawing;
-using INI;
 using norneVia;
 using lanroVio;
 
@@ -117,9 +116,9 @@ namespace P88_FK
         System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
         System.Windows.Forms.ToolStripDropDownButton btnWczytaj;
         System.Windows.Forms.ToolStripMenuItem btnWB;
-        System.Windows.Forms.ToolStripMenuItem btnP88_Obrot;
-        System.Windows.Forms.ToolStripMenuItem btnP88_FaktDekrety;
-        System.Windows.Forms.ToolStripMenuItem btnP88_ObrotXML;
+        System.Windows.Forms.ToolStripMenuItem btnRENRONEX_Obrot;
+        System.Windows.Forms.ToolStripMenuItem btnRENRONEX_FaktDekrety;
+        System.Windows.Forms.ToolStripMenuItem btnRENRONEX_ObrotXML;
         System.Windows.Forms.CheckBox chTresc;
         System.Windows.Forms.DataGridViewTextBoxColumn dgcLp;
         System.Windows.Forms.DataGridViewTextBoxColumn dgcTyp;
@@ -208,7 +207,7 @@ namespace P88_FK
         System.Windows.Forms.DataGridViewTextBoxColumn dgcdetUzytkownik;
         System.Windows.Forms.DataGridViewTextBoxColumn dgcdetWskKolor;
         System.Windows.Forms.ToolStripButton btnWczytajEx;
-        System.Windows.Forms.ToolStripMenuItem ibtnP88_Excel;
+        System.Windows.Forms.ToolStripMenuItem ibtnRENRONEX_Excel;
         System.Windows.Forms.ToolStripMenuItem cmsOpcje_SakdoRK;
         System.Windows.Forms.ToolStripSeparator toolStripMenuItem3;
         System.Windows.Forms.ToolStripMenuItem cmsOpcje_KD;

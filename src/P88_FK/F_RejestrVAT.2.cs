@@ -1,8 +1,6 @@
 namespace P88_FK
 {
-    using sybeVo;
     using lanroVio;
-    using drameZo;
     using System;
     using System.Data;
     using System.Data.SqlClient;

@@ -10,7 +10,7 @@ using System.Data.SqlClient;
 
 using System.Xml.Serialization;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_Dokumenty : System.Windows.Forms.Form
     {

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using lanroVio;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public class F_Dokumenty_Add : System.Windows.Forms.Form
     {

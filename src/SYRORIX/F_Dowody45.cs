@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace SYRORIX
+namespace P88_FK
 {
 	///<summary>Wyświetla dowody księgowe zawierające konta zespołu 4 i 5.</summary>
 	public class F_Dowody45 : Form

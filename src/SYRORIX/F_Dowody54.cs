@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_Dowody54 : Form
     {

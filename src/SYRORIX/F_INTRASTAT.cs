@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using lanroVio;
 using System.ComponentModel;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_INTRASTAT : Form
     {

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using lanroVio;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_PaczkaK : Form
     {
