@@ -208,7 +208,8 @@ BEGIN
   RETURN OLD;
 END $$;
 DROP TRIGGER IF EXISTS fktDowodyKsSzcz_hist ON fktDowodyKsSzcz;
-CREATE TRIGGER fktDowodyKsSzcz_hist AFTER UPDATE OR DELETE ON fktDowodyKsSzcz FOR EACH ROW EXECUTE FUNCTION fk_dowodykszcz_hist();
+CREATE TRIGGER fktDowodyKsSzcz_hist AFTER UPDATE OF UID_fktPlanKont, Strona, Kwota, KwotaW, Tresc, OE, Faktura, IDKontrahenta OR DELETE
+  ON fktDowodyKsSzcz FOR EACH ROW EXECUTE FUNCTION fk_dowodykszcz_hist();
 
 -- The sequence number at the end of a document number: 'KP-12-5' gives 5, a number without one 0.
 CREATE OR REPLACE FUNCTION fk_KolejnyWNrDow(nr text) RETURNS integer LANGUAGE sql IMMUTABLE AS $$
@@ -220,6 +221,26 @@ CREATE OR REPLACE FUNCTION fk_UserName(login text) RETURNS varchar LANGUAGE sql 
 $$;
 
 CREATE OR REPLACE FUNCTION Fn_DateWithoutTime(d timestamp) RETURNS timestamp LANGUAGE sql IMMUTABLE AS 'SELECT date_trunc(''day'', $1)';
+
+-- Gives the approved postings of a unit's year without a journal position the next positions, in
+-- the order of approval, package, document and posting (balance accounts only).
+CREATE OR REPLACE FUNCTION fk_NumerujDziennik(jk smallint, rokobr text) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE
+  n integer;
+BEGIN
+  SELECT coalesce(max(ds.PozDziennika), 0) INTO n
+    FROM fktDowodyKsSzcz ds INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont = k.UID
+    WHERE k.JK = fk_NumerujDziennik.jk AND k.RokObr = fk_NumerujDziennik.rokobr;
+  UPDATE fktDowodyKsSzcz s SET PozDziennika = x.nr
+    FROM (SELECT ds.UID, n + row_number() OVER (ORDER BY p.DataZatw, p.NrPaczki, d.NrEwid, ds.Lp) AS nr
+          FROM fktDowodyKsSzcz ds
+          INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID
+          INNER JOIN fktPaczki p ON d.UID_fktPaczki = p.UID
+          INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont = k.UID
+          WHERE p.JK = fk_NumerujDziennik.jk AND k.RokObr = fk_NumerujDziennik.rokobr AND p.DataZatw IS NOT NULL
+            AND ds.PozDziennika IS NULL AND k.Sprawozd = 0) x
+    WHERE s.UID = x.UID;
+END $$;
 
 -- VAT register -------------------------------------------------------------------------------------
 
@@ -388,9 +409,11 @@ CREATE TABLE IF NOT EXISTS tblSekretariat_Images (
 
 -- Accruals (rozliczenia międzyokresowe kosztów): a cost spread over months, and its installments ---
 
+CREATE TABLE IF NOT EXISTS fksKosztyCzas (Typ varchar(10) PRIMARY KEY, Nazwa varchar(100));   -- kinds of accruals
 CREATE TABLE IF NOT EXISTS fktKosztyCzas (
   UID uuid PRIMARY KEY DEFAULT gen_random_uuid(),
   JK smallint NOT NULL,
+  Typ varchar(10),
   Lp integer,
   Tresc varchar(250),
   Kwota numeric(19,4),

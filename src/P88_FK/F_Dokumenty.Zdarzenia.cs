@@ -143,7 +143,7 @@ namespace P88_FK
                 bsDetail.CurrentChanged += bsDetail_CurrentChanged;
             }
             _UIDd = CurrentDoc();
-            dtDetail = DokumentySql.Open(@"SELECT ds.UID, LpD=ds.Lp, ds.lpw, k.Konto, NazwaKonta=k.Nazwa, ds.Strona, ds.Kwota, ds.KwotaW, k.Sprawozd,
+            dtDetail = DokumentySql.Open(@"SELECT ds.UID, LpD=ds.Lp, ds.lpw, ds.UID_fktPlanKont, k.Konto, NazwaKonta=k.Nazwa, ds.Strona, ds.Kwota, ds.KwotaW, k.Sprawozd,
                 Wn=CASE WHEN ds.Strona=1 THEN ds.Kwota ELSE NULL END, Ma=CASE WHEN ds.Strona=0 THEN ds.Kwota ELSE NULL END,
                 WnW=CASE WHEN ds.Strona=1 THEN ds.KwotaW ELSE NULL END, MaW=CASE WHEN ds.Strona=0 THEN ds.KwotaW ELSE NULL END,
                 ds.VatSP, ds.Tresc, w.IDWaluty, w.Kurs, w.NrTabeli, w.Dzien,

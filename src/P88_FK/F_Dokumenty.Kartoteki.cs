@@ -1,0 +1,17 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using lanroVio;
+
+namespace P88_FK
+{
+    // The balances and turnover of an account (issue 7's screen).
+    public partial class F_Dokumenty
+    {
+        partial void StanyKonta()
+        {
+            string konto = bsDetail == null || bsDetail.Current == null ? string.Empty : Convert.ToString(((DataRowView)bsDetail.Current)["Konto"]);
+            ShowChild(new F_StanyKonta(konto, _RokObr, _JK, _OkrSpr));
+        }
+    }
+}
