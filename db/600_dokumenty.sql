@@ -224,7 +224,7 @@ CREATE OR REPLACE FUNCTION Fn_DateWithoutTime(d timestamp) RETURNS timestamp LAN
 
 -- Gives the approved postings of a unit's year without a journal position the next positions, in
 -- the order of approval, package, document and posting (balance accounts only).
-CREATE OR REPLACE FUNCTION fk_NumerujDziennik(jk smallint, rokobr text) RETURNS void LANGUAGE plpgsql AS $$
+CREATE OR REPLACE FUNCTION fk_NumerujDziennik(jk integer, rokobr text) RETURNS void LANGUAGE plpgsql AS $$
 DECLARE
   n integer;
 BEGIN
@@ -442,7 +442,7 @@ CREATE TABLE IF NOT EXISTS fktKosztyCzasR (
 -- Posts team 4 to team 5 for a package: each debit on a cost account 4.. gets a debit on the team-5
 -- account whose number ends with it and a credit on the unit's 490, both linked to it (UID_ROR),
 -- so that F_Dowody45 and F_Dowody54 find them equal. Postings linked before are made again.
-CREATE OR REPLACE FUNCTION fk_P45(uidp text, jk smallint, rokobr text, tryb integer, login text DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$
+CREATE OR REPLACE FUNCTION fk_P45(uidp text, jk integer, rokobr text, tryb integer, login text DEFAULT NULL) RETURNS void LANGUAGE plpgsql AS $$
 DECLARE
   k490 uuid;
   r record;
@@ -473,7 +473,7 @@ END $$;
 -- Splits an amount over the accounts of algorithm typ (fktRozksKwotD) as postings of document uidd:
 -- each line takes its percent, rounded to grosze, and the line marked Reszta takes what its group
 -- (Grupa) has left, so that a group's lines add up to the amount.
-CREATE OR REPLACE FUNCTION fk_RozksKwot(typ integer, kwota numeric, tresc text, jk smallint, rokobr text, uidd uuid, login text, lpw bigint)
+CREATE OR REPLACE FUNCTION fk_RozksKwot(typ integer, kwota numeric, tresc text, jk integer, rokobr text, uidd uuid, login text, lpw bigint)
 RETURNS void LANGUAGE plpgsql AS $$
 DECLARE
   r record;
@@ -525,7 +525,7 @@ $$;
 -- D = S + X - SW * r, rounded to grosze: the zł the settled currency brought beyond what it carried
 -- at the item's rate. It is counted for an item settled in full in its currency, or for every item
 -- with czesciowe. D above zero is credited on the item's account, below zero debited.
-CREATE OR REPLACE FUNCTION fk_RoznKursowe_pozycje(jk smallint, rokobr text, zatw integer, dataks timestamp, czesciowe integer)
+CREATE OR REPLACE FUNCTION fk_RoznKursowe_pozycje(jk integer, rokobr text, zatw integer, dataks timestamp, czesciowe integer)
 RETURNS TABLE (UID_ROR uuid, UID_fktPlanKont uuid, Konto varchar, NazwaK varchar, Rozrachunki smallint, Faktura varchar,
                DataWystawienia timestamp, TerminZaplaty timestamp, IDKontrahenta integer, UID_tblPracownicy uuid, ROR varchar,
                IDWaluty varchar, D numeric)
@@ -561,7 +561,7 @@ $$;
 -- Receivables and payables (accounts settled with counterparties): fills the client's #lRoznice for
 -- this run (uid), limited by the counterparty conditions sp and sl (on ds.IDKontrahenta) and the
 -- account mask, and returns its rows.
-CREATE OR REPLACE FUNCTION fk_RoznKursowe(uidrun text, jk smallint, rokobr text, zatw integer, sp text, sl text, dataks timestamp, maska text, czesciowe integer)
+CREATE OR REPLACE FUNCTION fk_RoznKursowe(uidrun text, jk integer, rokobr text, zatw integer, sp text, sl text, dataks timestamp, maska text, czesciowe integer)
 RETURNS TABLE (UID uuid, IDKontrahenta integer, Faktura varchar, Konto varchar, Wn numeric, Ma numeric, Waluta varchar)
 LANGUAGE plpgsql AS $$
 DECLARE
@@ -581,7 +581,7 @@ BEGIN
 END $$;
 
 -- The other settlements of one account: fills the client's #lRoznicePR and returns its rows.
-CREATE OR REPLACE FUNCTION fk_RoznKursowePR(jk smallint, rokobr text, zatw integer, dataks timestamp, konto text)
+CREATE OR REPLACE FUNCTION fk_RoznKursowePR(jk integer, rokobr text, zatw integer, dataks timestamp, konto text)
 RETURNS TABLE (UID uuid, IDKontrahenta integer, Faktura varchar, Wn numeric, Ma numeric, Waluta varchar)
 LANGUAGE plpgsql AS $$
 BEGIN

@@ -165,20 +165,20 @@ namespace P88_FK
         /// away from zero to grosze: 100 at 4.3210 per 1 gives 432.10, 1000 at 3.0123 per 100
         /// gives 30.12.
         /// </summary>
-        internal static decimal KwotaZl(decimal kwotaW, decimal kurs, decimal przelicznik)
+        public static decimal KwotaZl(decimal kwotaW, decimal kurs, decimal przelicznik)
         {
             if (przelicznik == 0) przelicznik = 1;
             return Math.Round(kwotaW * kurs / przelicznik, 2, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>The kind of settlement partner an account's Rozrachunki code asks for.</summary>
-        internal enum Partner { Brak, Kontrahent, Pracownik, Urzad }
+        public enum Partner { Brak, Kontrahent, Pracownik, Urzad }
 
         /// <summary>
         /// 1 and 5 settle with employees, 7 with offices, 2, 3, 4, 6 and 8 with counterparties,
         /// 0 with nobody.
         /// </summary>
-        internal static Partner PartnerRozrachunku(short rozrachunki)
+        public static Partner PartnerRozrachunku(short rozrachunki)
         {
             switch (rozrachunki)
             {
@@ -301,7 +301,7 @@ namespace P88_FK
         }
 
         /// <summary>Whole days from the issue date to the payment date.</summary>
-        internal static int DniZaplaty(DateTime dataWystawienia, DateTime terminZaplaty)
+        public static int DniZaplaty(DateTime dataWystawienia, DateTime terminZaplaty)
         {
             return (terminZaplaty.Date - dataWystawienia.Date).Days;
         }

@@ -204,7 +204,7 @@ namespace P88_FK
         /// [0] Wn and [1] Ma over the balance accounts, [2] Wn and [3] Ma over the off-balance ones.
         /// A document is balanced when [0] equals [1].
         /// </summary>
-        internal static decimal[] SumyDowodu(DataTable postings)
+        public static decimal[] SumyDowodu(DataTable postings)
         {
             decimal[] s = new decimal[4];
             foreach (DataRow r in postings.Rows)
@@ -302,7 +302,7 @@ namespace P88_FK
         /// The next document number of a package for numbering mode 0 of F_Dokumenty_Add: type,
         /// package and the next sequence, e.g. "KP-12-5" after "KP-12-4".
         /// </summary>
-        internal static string NowyNrDow(string typ, int nrPaczki, DataTable dokumenty)
+        public static string NowyNrDow(string typ, int nrPaczki, DataTable dokumenty)
         {
             int max = 0;
             foreach (DataRow r in dokumenty.Rows)

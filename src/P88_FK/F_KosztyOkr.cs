@@ -50,7 +50,7 @@ namespace P88_FK
         /// The installments of an amount: equal parts rounded to grosze, the last one taking what the
         /// rounding left, so that they add up to the amount (100 over 3 gives 33.33, 33.33, 33.34).
         /// </summary>
-        internal static decimal[] Raty(decimal kwota, int ile)
+        public static decimal[] Raty(decimal kwota, int ile)
         {
             if (ile < 1) return new decimal[0];
             decimal[] r = new decimal[ile];

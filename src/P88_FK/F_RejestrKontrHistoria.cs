@@ -37,7 +37,7 @@ namespace P88_FK
         public bool TakHistoria { get; private set; } = true;
 
         /// <summary>The tax number without spaces and dashes, as tblKlienciZmiany.NIP_BEZ keeps it.</summary>
-        internal static string NipBez(string nip)
+        public static string NipBez(string nip)
         {
             return (nip ?? string.Empty).Replace(" ", string.Empty).Replace("-", string.Empty).Trim();
         }

@@ -22,7 +22,7 @@ namespace P88_FK
         /// The VAT of a net amount at a rate given by its symbol ("23", "8", "5", "0", "zw", "np"),
         /// rounded half away from zero to grosze; a symbol that is no number gives no VAT.
         /// </summary>
-        internal static decimal KwotaVat(decimal netto, string stawka)
+        public static decimal KwotaVat(decimal netto, string stawka)
         {
             decimal s;
             if (!decimal.TryParse((stawka ?? string.Empty).Trim().TrimEnd('%'), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out s))
@@ -34,7 +34,7 @@ namespace P88_FK
         /// A VAT amount split into its deductible part and the rest: half (50%) or the given
         /// percentage, the deductible part rounded to grosze and the rest taking the remainder.
         /// </summary>
-        internal static decimal[] PodzialVat(decimal vat, decimal procent)
+        public static decimal[] PodzialVat(decimal vat, decimal procent)
         {
             decimal odl = Math.Round(vat * procent / 100m, 2, MidpointRounding.AwayFromZero);
             return new decimal[] { odl, vat - odl };

@@ -67,7 +67,7 @@ namespace P88_FK
         /// <summary>
         /// The two-digit year kept in fktWW.RR, as the declaration query compares it: 2024 gives 24.
         /// </summary>
-        internal static short RokWW(int rok)
+        public static short RokWW(int rok)
         {
             return (short)(rok % 100);
         }

@@ -1,0 +1,275 @@
+// Ledger documents (issue 6): the rules of postings, numbers, exchange differences and accruals, then
+// each job of the Dokumenty menu against the SQL Server stand-in with the logged-in state
+// StartApplication leaves. The jobs work in their own units (JK 61..) of the year 2061, made here.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using lanroVio;
+using P88_FK;
+using Xunit;
+
+namespace P88_FK.Tests
+{
+    /// <summary>The year 2061 with its January, units 61..69 with their accounts, a counterparty and a rate.</summary>
+    public sealed class DokumentyDane
+    {
+        public const string Rok = "2061", Okres = "2061/01";
+
+        public DokumentyDane()
+        {
+            Zaloguj(61);
+            Sql(@"DELETE FROM fktDowodyKsSzcz WHERE UID_fktPlanKont IN (SELECT UID FROM fktPlanKont WHERE JK BETWEEN 61 AND 69);
+                DELETE FROM fktDowodyKs WHERE UID_fktPaczki IN (SELECT UID FROM fktPaczki WHERE JK BETWEEN 61 AND 69);
+                DELETE FROM fktPaczki WHERE JK BETWEEN 61 AND 69;
+                DELETE FROM fktKosztyCzasR WHERE UID_fktKosztyCzas IN (SELECT UID FROM fktKosztyCzas WHERE JK BETWEEN 61 AND 69);
+                DELETE FROM fktKosztyCzas WHERE JK BETWEEN 61 AND 69;
+                DELETE FROM fktWWszcz WHERE UID_fktWW IN (SELECT UID FROM fktWW WHERE JK BETWEEN 61 AND 69);
+                DELETE FROM fktWW WHERE JK BETWEEN 61 AND 69;
+                DELETE FROM tblSekretariat WHERE JK BETWEEN 61 AND 69;
+                DELETE FROM fktPlanKont WHERE JK BETWEEN 61 AND 69;
+                DELETE FROM fksJednKalk WHERE JK BETWEEN 61 AND 69;
+                DELETE FROM tblOkresySpraw WHERE Symbol='2061';
+                DELETE FROM fksOkresySpraw WHERE Symbol LIKE '2061/%';
+                DELETE FROM tblKlienci WHERE IDOdbiorcy=6101;
+                DELETE FROM tslKursyWalut WHERE Rok=2061;
+                INSERT INTO tblOkresySpraw (Symbol, Nazwa, DataOd, DataDo) VALUES ('2061', 'Rok 2061', '20610101', '20611231');
+                INSERT INTO fksOkresySpraw (Symbol, Nazwa, DataOd, DataDo) VALUES ('2061/01', 'Styczeń', '20610101', '20610131'),
+                  ('2061/02', 'Luty', '20610201', '20610228'), ('2061/03', 'Marzec', '20610301', '20610331');
+                INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Miasto, NIP) VALUES (6101, 'Kontrahent testowy', 'Łódź', '1234563218');
+                INSERT INTO tslKursyWalut (IDWaluty, Dzien, Rok, NrTabeli, Kurs, Przelicznik) VALUES ('EUR', '20610110', 2061, '1/A/2061', 4.2, 1)");
+            for (short jk = 61; jk <= 69; jk++)
+            {
+                Sql($"INSERT INTO fksJednKalk (JK, Nazwa, NumDow, konto490) VALUES ({jk}, 'Jednostka {jk}', 0, '490')");
+                foreach (string k in new[] { "100", "130", "200", "201", "401", "490", "501-401", "640", "750", "751", "900" })
+                    Sql($@"INSERT INTO fktPlanKont (JK, RokObr, Konto, Nazwa, Wprow, Sprawozd, Rozrachunki, Waluta)
+                        VALUES ({jk}, '2061', '{k}', 'Konto {k}', true, {(k == "900" ? 1 : 0)}, {(k == "200" ? 2 : k == "201" ? 3 : 0)}, {(k == "200" ? "true" : "false")})");
+            }
+        }
+
+        public static void Zaloguj(short jk)
+        {
+            CommonInfo.ConnectionString = SqlServerStandIn.ConnectionString;
+            CommonInfo.LoginName = "test";
+            CommonInfo.LoginType = TypesOfLogin.Admin;
+            CommonInfo.CurrentIDContext = jk;
+            CommonInfo.CurrentStringContext = Okres;
+            CommonInfo.CurrentStringContext2 = Rok;
+            Komunikaty.Start();
+        }
+
+        public static void Sql(string sql) => new SqlCommand(sql, CommonInfo.Conn).ExecuteNonQuery();
+        public static object Wartosc(string sql) => new SqlCommand(sql, CommonInfo.Conn).ExecuteScalar();
+
+        /// <summary>A package of the unit with one document, as (package, document).</summary>
+        public static (Guid, Guid) Paczka(short jk, string nrDow = "PK-1-1", bool zatwierdzona = false)
+        {
+            Guid p = Guid.NewGuid(), d = Guid.NewGuid();
+            Sql($"INSERT INTO fktPaczki (UID, JK, OkrSpr, DataOtwarcia, Opis, DataZatw) VALUES ('{p}', {jk}, '{Okres}', '20610105', 'test', {(zatwierdzona ? "'20610131'" : "NULL")})");
+            Sql($"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, NrEwid, NrDow, Typ, DataKs, DataOperacji, DataDow) VALUES ('{d}', '{p}', 0, '{nrDow}', 'PK', '20610110', '20610110', '20610110')");
+            return (p, d);
+        }
+
+        /// <summary>A posting on the unit's account, Wn when wn; with an invoice it is the counterparty's, in euro with kwotaW.</summary>
+        public static Guid Dekret(Guid dok, short jk, string konto, bool wn, decimal kwota, decimal? kwotaW = null, string faktura = null, Guid? ror = null)
+        {
+            Guid u = Guid.NewGuid();
+            using (var c = new SqlCommand(@"INSERT INTO fktDowodyKsSzcz (UID, UID_fktDowodyKs, UID_fktPlanKont, Strona, Tresc, Kwota, KwotaW, Faktura, IDKontrahenta, UID_ROR, WskWaluty)
+                SELECT @u, @d, UID, @s, 'test', @k, @kw, @f, @kl, @r, @w FROM fktPlanKont WHERE JK=@jk AND RokObr='2061' AND Konto=@konto", CommonInfo.Conn))
+            {
+                c.Parameters.AddWithValue("@u", u);
+                c.Parameters.AddWithValue("@d", dok);
+                c.Parameters.AddWithValue("@s", wn ? 1 : 0);
+                c.Parameters.AddWithValue("@k", kwota);
+                c.Parameters.Add("@kw", SqlDbType.Decimal).Value = (object)kwotaW ?? DBNull.Value;
+                c.Parameters.Add("@f", SqlDbType.NVarChar).Value = (object)faktura ?? DBNull.Value;
+                c.Parameters.Add("@kl", SqlDbType.Int).Value = faktura == null ? (object)DBNull.Value : 6101;
+                c.Parameters.Add("@r", SqlDbType.UniqueIdentifier).Value = (object)ror ?? DBNull.Value;
+                c.Parameters.Add("@w", SqlDbType.Int).Value = kwotaW == null ? DBNull.Value : Wartosc("SELECT MAX(ID) FROM tslKursyWalut WHERE Rok=2061");
+                c.Parameters.AddWithValue("@jk", jk);
+                c.Parameters.AddWithValue("@konto", konto);
+                c.ExecuteNonQuery();
+            }
+            return u;
+        }
+
+        public static T Pole<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+        public static object Wywolaj(object o, string name, params object[] args) =>
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+
+        /// <summary>Shows the window and lets it load, as the menu does.</summary>
+        public static T Otworz<T>(T f) where T : Form
+        {
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+    }
+
+    /// <summary>
+    /// Answers the message boxes the screens show with Yes, keeping their texts, so that a test goes
+    /// on and can check what the user was told.
+    /// </summary>
+    public static class Komunikaty
+    {
+        public static readonly List<string> Teksty = new List<string>();
+        static readonly Timer timer = new Timer { Interval = 100 };
+
+        static Komunikaty()
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        Teksty.Add(f.Text + ": " + string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
+                        f.DialogResult = DialogResult.Yes;
+                    }
+            };
+        }
+
+        public static void Start()
+        {
+            Teksty.Clear();
+            timer.Start();
+        }
+    }
+
+    public class DokumentyRulesTests
+    {
+        [Fact]
+        public void Accrual_installments_add_up_to_the_amount()
+        {
+            Assert.Equal(new[] { 33.33m, 33.33m, 33.34m }, F_KosztyOkr.Raty(100m, 3));
+            Assert.Equal(new[] { 100m }, F_KosztyOkr.Raty(100m, 1));
+            Assert.Empty(F_KosztyOkr.Raty(100m, 0));
+        }
+    }
+
+    [Collection("SqlServer stand-in")]
+    public class DokumentyJobTests : IClassFixture<DokumentyDane>
+    {
+        [Fact]
+        public void Every_document_screen_opens_with_its_resources()
+        {
+            DokumentyDane.Zaloguj(62);
+            var (p, d) = DokumentyDane.Paczka(62);
+            Guid ds = DokumentyDane.Dekret(d, 62, "401", true, 100m);
+            Guid rmk = Guid.NewGuid(), rata = Guid.NewGuid();
+            DokumentyDane.Sql($"INSERT INTO fktKosztyCzas (UID, JK, Lp, Tresc, Kwota) VALUES ('{rmk}', 62, 1, 'ubezpieczenie', 1200)");
+            DokumentyDane.Sql($"INSERT INTO fktKosztyCzasR (UID, UID_fktKosztyCzas, nRaty, OkrSpr, Rata) VALUES ('{rata}', '{rmk}', 1, '{DokumentyDane.Okres}', 100)");
+            foreach (Func<Form> okno in new Func<Form>[]
+            {
+                () => new F_Paczki_Add(p, 62, DokumentyDane.Okres, DokumentyDane.Rok),
+                () => new F_PaczkaK(p, d),
+                () => new F_PaczkiTransZapl(p), () => new F_Dowody45(62, DokumentyDane.Okres, p, 0), () => new F_Dowody54(62, DokumentyDane.Okres),
+                () => new F_DowodyN(62, DokumentyDane.Okres, Guid.Empty, 2), () => new F_DekretOE(ds), () => new F_Dekret_RK(ds, 1),
+                () => new F_Dekret_RK_Add(62, -1, -1, 0), () => new F_Dekret_SaldoRK(Guid.NewGuid(), d, 10m, 1, 0, 62, DokumentyDane.Rok),
+                () => new F_KontrWyb(new DataTable()), () => new F_RejestryWW(), () => new F_INTRASTAT(62, 1, 1, 2061),
+                () => new F_KosztyOkr(), () => new F_KosztyOkr_Edit(62, rata), () => new F_Dziennik(), () => new F_RejestrVATkp(-1),
+                () => new F_SekretariatPoz(1, 62), () => new TorsaTec.F_PodgladDok("", -1, "KlienciDok", TorsaTec.F_PodgladDok.OperRights.All),
+                () => new F_RejestrKontrHistoria(6101, new DateTime(2061, 1, 10), "Inna nazwa", "ul. Nowa 1", "90-001", "Łódź", "123-456-32-18"),
+            })
+                using (Form f = DokumentyDane.Otworz(okno()))
+                    f.Close();
+            Assert.Empty(Komunikaty.Teksty);
+        }
+
+        [Fact]
+        public void Accruals_are_spread_over_months_and_posted_in_their_month()
+        {
+            DokumentyDane.Zaloguj(64);
+            DokumentyDane.Sql("INSERT INTO fktKosztyCzas (JK, Lp, Tresc, Kwota, OkrSprOd, IleRat, KontoRMK, KontoKosztow) VALUES (64, 1, 'ubezpieczenie', 100, '2061/01', 3, '640', '401')");
+            using (F_KosztyOkr f = DokumentyDane.Otworz(new F_KosztyOkr()))
+            {
+                DokumentyDane.Wywolaj(f, "RozlozNaRaty");
+                Assert.Equal(new[] { "2061/01 33.33", "2061/02 33.33", "2061/03 33.34" },
+                    DokumentyDane.Pole<DataTable>(f, "dtRaty").Rows.Cast<DataRow>().Select(r => $"{r["OkrSpr"]} {Convert.ToDecimal(r["Rata"]):0.00}"));
+                DokumentyDane.Wywolaj(f, "Ksieguj");
+                f.Close();
+            }
+            DataTable dekrety = new DataTable();
+            new SqlDataAdapter(new SqlCommand(@"SELECT k.Konto, ds.Strona, ds.Kwota FROM fktDowodyKsSzcz ds INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont=k.UID
+                WHERE k.JK=64 ORDER BY ds.Lp", CommonInfo.Conn)).Fill(dekrety);
+            Assert.Equal(new[] { "401 1 33.33", "640 0 33.33" }, dekrety.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]):0.00}"));
+            Assert.Equal(1, Convert.ToInt32(DokumentyDane.Wartosc("SELECT COUNT(*) FROM fktKosztyCzasR r INNER JOIN fktKosztyCzas k ON r.UID_fktKosztyCzas=k.UID WHERE k.JK=64 AND r.UID_fktDowodyKsSzcz IS NOT NULL")));
+        }
+
+        [Fact]
+        public void Intrastat_transactions_entered_in_the_list_make_the_declaration_rows()
+        {
+            DokumentyDane.Zaloguj(65);
+            using (F_RejestryWW f = DokumentyDane.Otworz(new F_RejestryWW()))
+            {
+                DokumentyDane.Pole<TextBox>(f, "tbMies").Text = "1";
+                DokumentyDane.Pole<TextBox>(f, "tbRok").Text = "2061";
+                f.LoadData();
+                DokumentyDane.Wywolaj(f, "AddWW");
+                DataRowView w = (DataRowView)DokumentyDane.Pole<BindingSource>(f, "bs").Current;
+                w["IDKraju"] = "DE";
+                w["IDKontrahenta"] = 6101;
+                w["KodTransakcjiWew"] = "11";
+                DokumentyDane.Wywolaj(f, "Zapisz");
+                DokumentyDane.Wywolaj(f, "AddWWszcz");
+                DataRowView t = (DataRowView)DokumentyDane.Pole<BindingSource>(f, "bsDetail").Current;
+                t["Opis"] = "śruby";
+                t["KodPCN"] = "73181500";
+                t["IloscKg"] = 10.4m;
+                t["WartoscF"] = 1000.6m;
+                Assert.True((bool)DokumentyDane.Wywolaj(f, "Zapisz"));
+                f.Close();
+            }
+            using (F_INTRASTAT f = DokumentyDane.Otworz(new F_INTRASTAT(65, 1, 1, 2061)))
+            {
+                DokumentyDane.Pole<RadioButton>(f, "x1").Checked = true;
+                DokumentyDane.Wywolaj(f, "OpenData");
+                DataRow r = Assert.Single(DokumentyDane.Pole<DataTable>(f, "dt").Rows.Cast<DataRow>());
+                Assert.Equal("73181500 DE 10 1001", $"{r["KodPCN"]} {r["KodKraju"]} {r["IloscKg"]} {r["WartoscF"]}");
+                f.Close();
+            }
+        }
+
+        [Fact]
+        public void Journal_numbers_approved_postings_after_the_last_position_unless_the_unit_is_busy()
+        {
+            DokumentyDane.Zaloguj(66);
+            var (_, d1) = DokumentyDane.Paczka(66, "PK-1-1", true);
+            DokumentyDane.Dekret(d1, 66, "401", true, 5m);
+            DokumentyDane.Dekret(d1, 66, "100", false, 5m);
+            var (_, d2) = DokumentyDane.Paczka(66, "PK-2-1");
+            DokumentyDane.Dekret(d2, 66, "401", true, 7m);
+            using (F_Dziennik f = DokumentyDane.Otworz(new F_Dziennik()))
+            {
+                DokumentyDane.Sql("UPDATE fksJednKalk SET Operacja=1 WHERE JK=66");
+                DokumentyDane.Wywolaj(f, "Numeruj");
+                Assert.Contains(Komunikaty.Teksty, t => t.Contains("ktoś inny nadaje numery"));
+                DokumentyDane.Sql("UPDATE fksJednKalk SET Operacja=0 WHERE JK=66");
+                DokumentyDane.Wywolaj(f, "Numeruj");
+                Assert.Equal(new object[] { 1, 2 }, DokumentyDane.Pole<DataTable>(f, "dt").Rows.Cast<DataRow>().Select(r => r["PozDziennika"]));
+                f.Close();
+            }
+            Assert.Equal(0, Convert.ToInt32(DokumentyDane.Wartosc("SELECT Operacja FROM fksJednKalk WHERE JK=66")));
+        }
+
+        [Fact]
+        public void Secretariat_documents_wait_until_taken()
+        {
+            DokumentyDane.Zaloguj(67);
+            DokumentyDane.Sql("INSERT INTO tblSekretariat (JK, NrKancelaryjny, Faktura, IDKontrahenta, Kwota, Pobrany) VALUES (67, 'K/1', 'FZ/1', 6101, 123, false), (67, 'K/2', 'FZ/2', 6101, 5, true)");
+            using (F_RejestrVATkp f = DokumentyDane.Otworz(new F_RejestrVATkp(-1)))
+            {
+                DataTable t = DokumentyDane.Pole<DataTable>(f, "dt");
+                Assert.Equal("FZ/1", (string)((DataRow)Assert.Single(t.Rows))["Faktura"]);
+                DokumentyDane.Wywolaj(f, "OznaczPobrany");
+                Assert.Empty(DokumentyDane.Pole<DataTable>(f, "dt").Rows);
+                f.Close();
+            }
+        }
+    }
+}
