@@ -625,7 +625,7 @@ namespace P88_FK
             bool roz = partner != Partner.Brak;
             object[] v = new object[]
             {
-                _UIDds, _UIDDok, _UIDk, tbStrona.SelectedIndex == 1 ? 0 : 1, tbTresc.Text.Trim(), kwota,
+                _UIDds, _UIDDok, _UIDk, tbStrona.SelectedIndex != 1, tbTresc.Text.Trim(), kwota,
                 waluta && tbKwotaW.TextLength > 0 ? (object)Math.Round(tbKwotaW.TextAsDecimal(), 2, MidpointRounding.AwayFromZero) : null,
                 waluta ? (object)_WskWaluty.Value : null,
                 panSp.Visible && tbVat.TextLength > 0 ? (object)tbVat.TextAsDecimal() : null,
@@ -996,7 +996,7 @@ namespace P88_FK
             if (tbFaktura.TextLength == 0 || _UIDk == Guid.Empty) return;
             object uid = DokumentySql.Value(@"SELECT TOP 1 UID FROM fktDowodyKsSzcz WHERE UID_fktPlanKont=@p0 AND Faktura=@p1 AND UID<>@p2
                 AND UID_ROR IS NULL AND Strona<>@p3" + (_IDKontr.HasValue ? " AND IDKontrahenta=@p4" : string.Empty) + " ORDER BY DataWystawienia",
-                _UIDk, tbFaktura.Text.Trim(), _UIDds, tbStrona.SelectedIndex == 1 ? 0 : 1, _IDKontr ?? 0);
+                _UIDk, tbFaktura.Text.Trim(), _UIDds, tbStrona.SelectedIndex != 1, _IDKontr ?? 0);
             if (uid is Guid && (!_UID_ROR.HasValue || _UID_ROR.Value != (Guid)uid))
                 Rozrachunek((Guid)uid);
             ZmienTresc();

@@ -101,7 +101,7 @@ namespace P88_FK
                         // two places. Lp 0 is written as NULL for lpw rather than as 0.
                         CommonInfo.ExecuteNonQuerySQL(
                            string.Format(@"INSERT INTO fktDowodyKsSzcz (UID,UID_fktDowodyKs,UID_fktPlanKont,Tresc,Strona,Kwota,lpw,WskTriger) 
-                        Values ('{0}','{1}','{2}','{3}',{4},{5},{6},1)", _UIDds,_UIDd,_UIDk,EscapeSql(tbTresc.Text.Trim()),_Strona,tbKwota.Text.Trim().Replace(",","."),_Lp==0?"Null":_Lp.ToString())
+                        Values ('{0}','{1}','{2}','{3}','{4}',{5},{6},1)", _UIDds,_UIDd,_UIDk,EscapeSql(tbTresc.Text.Trim()),_Strona,tbKwota.Text.Trim().Replace(",","."),_Lp==0?"Null":_Lp.ToString())
                        );
 
                         this.DialogResult = DialogResult.OK;

@@ -34,7 +34,7 @@ namespace P88_FK
                 if (!(uidk is Guid)) { pominiete++; continue; }
                 string s = t.Columns.Contains("Strona") ? Convert.ToString(r["Strona"]).Trim().ToUpperInvariant() : "WN";
                 string lista = "UID,UID_fktDowodyKs,UID_fktPlanKont,Strona,Aktualizacja,Uzytkownik", wartosci = "@p0,@p1,@p2,@p3,getdate(),@p4";
-                System.Collections.Generic.List<object> v = new System.Collections.Generic.List<object> { Guid.NewGuid(), uidd, (Guid)uidk, s == "MA" || s == "0" ? 0 : 1, CommonInfo.LoginName };
+                System.Collections.Generic.List<object> v = new System.Collections.Generic.List<object> { Guid.NewGuid(), uidd, (Guid)uidk, !(s == "MA" || s == "0"), CommonInfo.LoginName };
                 foreach (string k in kolumny)
                     if (t.Columns.Contains(k) && r[k] != DBNull.Value)
                     {

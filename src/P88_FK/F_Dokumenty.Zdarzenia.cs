@@ -490,7 +490,7 @@ namespace P88_FK
                 tresc = dtDetail.Rows[dtDetail.Rows.Count - 1]["Tresc"] as string ?? string.Empty;
             Guid uid = Guid.NewGuid();
             DokumentySql.Execute(@"INSERT INTO fktDowodyKsSzcz (UID,UID_fktDowodyKs,UID_fktPlanKont,Strona,Tresc,Kwota,Aktualizacja,Uzytkownik)
-                VALUES (@p0,@p1,@p2,@p3,@p4,@p5,getdate(),@p6)", uid, uidd, (Guid)uidk, saldo > 0 ? 0 : 1, tresc, Math.Abs(saldo), CommonInfo.LoginName);
+                VALUES (@p0,@p1,@p2,@p3,@p4,@p5,getdate(),@p6)", uid, uidd, (Guid)uidk, saldo <= 0, tresc, Math.Abs(saldo), CommonInfo.LoginName);
             _UIDdsS = uid;
             LoadData(uidd, true);
         }
@@ -504,7 +504,7 @@ namespace P88_FK
             Guid uidd = CurrentDoc();
             if (_Blokada || uidd == Guid.Empty) return;
             DokumentySql.Execute(@"INSERT INTO fktDowodyKsSzcz (UID,UID_fktDowodyKs,UID_fktPlanKont,Strona,Tresc,Kwota,OE,ROR,Aktualizacja,Uzytkownik)
-                SELECT newid(),@p0,k.UID,CASE WHEN s.Strona=1 THEN 1 ELSE 0 END,s.Tresc,0,s.OE,s.ROR,getdate(),@p4
+                SELECT newid(),@p0,k.UID,s.Strona,s.Tresc,0,s.OE,s.ROR,getdate(),@p4
                 FROM fksAutomatySzcz s INNER JOIN fktPlanKont k ON k.Konto=s.Konto AND k.JK=@p1 AND k.RokObr=@p2
                 WHERE s.SK=@p3 ORDER BY s.Lp", uidd, _JK, _RokObr, SK, CommonInfo.LoginName);
             LoadData(uidd, true);
@@ -564,8 +564,8 @@ namespace P88_FK
             if (_Blokada || uidds == Guid.Empty) return;
             Guid uid = Guid.NewGuid();
             DokumentySql.Execute(@"INSERT INTO fktDowodyKsSzcz (UID,UID_fktDowodyKs,UID_fktPlanKont,Strona,Tresc,Kwota,KwotaW,WskWaluty,OE,lpw,Aktualizacja,Uzytkownik)
-                SELECT @p1,UID_fktDowodyKs,UID_fktPlanKont,1-Strona,'Zapis techniczny: '+IsNull(Tresc,''),Kwota,KwotaW,WskWaluty,OE,Lp,getdate(),@p2
-                FROM fktDowodyKsSzcz WHERE UID=@p0", uidds, uid, CommonInfo.LoginName);
+                SELECT @p1,UID_fktDowodyKs,UID_fktPlanKont,CASE WHEN Strona=1 THEN @p3 ELSE @p4 END,'Zapis techniczny: '+IsNull(Tresc,''),Kwota,KwotaW,WskWaluty,OE,Lp,getdate(),@p2
+                FROM fktDowodyKsSzcz WHERE UID=@p0", uidds, uid, CommonInfo.LoginName, false, true);
             _UIDdsS = uid;
             LoadData(CurrentDoc(), true);
         }

@@ -267,9 +267,9 @@ namespace P88_FK
                 Guid wn = Guid.NewGuid();
                 string tresc = Convert.ToString(r["Tresc"]) + " rata " + Convert.ToString(r["nRaty"]);
                 DokumentySql.Execute(@"INSERT INTO fktDowodyKsSzcz (UID, UID_fktDowodyKs, UID_fktPlanKont, Strona, Tresc, Kwota, OE, Aktualizacja, Uzytkownik)
-                    VALUES (@p0, @p1, @p2, 1, @p3, @p4, @p5, getdate(), @p6)", wn, d, (Guid)r["UIDkosz"], tresc, r["Rata"], r["OE"] == DBNull.Value ? null : r["OE"], CommonInfo.LoginName);
+                    VALUES (@p0, @p1, @p2, @p7, @p3, @p4, @p5, getdate(), @p6)", wn, d, (Guid)r["UIDkosz"], tresc, r["Rata"], r["OE"] == DBNull.Value ? null : r["OE"], CommonInfo.LoginName, true);
                 DokumentySql.Execute(@"INSERT INTO fktDowodyKsSzcz (UID, UID_fktDowodyKs, UID_fktPlanKont, Strona, Tresc, Kwota, Aktualizacja, Uzytkownik)
-                    VALUES (newid(), @p0, @p1, 0, @p2, @p3, getdate(), @p4)", d, (Guid)r["UIDrmk"], tresc, r["Rata"], CommonInfo.LoginName);
+                    VALUES (newid(), @p0, @p1, @p5, @p2, @p3, getdate(), @p4)", d, (Guid)r["UIDrmk"], tresc, r["Rata"], CommonInfo.LoginName, false);
                 DokumentySql.Execute("UPDATE fktKosztyCzasR SET UID_fktDowodyKsSzcz=@p1 WHERE UID=@p0", (Guid)r["UID"], wn);
             }
             object nr = DokumentySql.Value("SELECT NrPaczki FROM fktPaczki WHERE UID=@p0", p);

@@ -82,7 +82,7 @@ namespace P88_FK.Tests
             {
                 c.Parameters.AddWithValue("@u", u);
                 c.Parameters.AddWithValue("@d", dok);
-                c.Parameters.AddWithValue("@s", wn ? 1 : 0);
+                c.Parameters.AddWithValue("@s", wn);
                 c.Parameters.AddWithValue("@k", kwota);
                 c.Parameters.Add("@kw", SqlDbType.Decimal).Value = (object)kwotaW ?? DBNull.Value;
                 c.Parameters.Add("@f", SqlDbType.NVarChar).Value = (object)faktura ?? DBNull.Value;
@@ -197,7 +197,7 @@ namespace P88_FK.Tests
             DataTable dekrety = new DataTable();
             new SqlDataAdapter(new SqlCommand(@"SELECT k.Konto, ds.Strona, ds.Kwota FROM fktDowodyKsSzcz ds INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont=k.UID
                 WHERE k.JK=64 ORDER BY ds.Lp", CommonInfo.Conn)).Fill(dekrety);
-            Assert.Equal(new[] { "401 1 33.33", "640 0 33.33" }, dekrety.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]):0.00}"));
+            Assert.Equal(new[] { "401 True 33.33", "640 False 33.33" }, dekrety.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]):0.00}"));
             Assert.Equal(1, Convert.ToInt32(DokumentyDane.Wartosc("SELECT COUNT(*) FROM fktKosztyCzasR r INNER JOIN fktKosztyCzas k ON r.UID_fktKosztyCzas=k.UID WHERE k.JK=64 AND r.UID_fktDowodyKsSzcz IS NOT NULL")));
         }
 
