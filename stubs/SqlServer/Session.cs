@@ -417,7 +417,13 @@ sealed class Session
             if (select && assigned is { Count: > 0 })
             {
                 foreach (var row in r.Rows)
-                    for (int i = 0; i < assigned.Count; i++) { if (!vars.TryGetValue(assigned[i], out var v)) throw Undeclared(assigned[i]); Assign(v, row[i]); }
+                    for (int i = 0; i < assigned.Count; i++)
+                    {
+                        string name = assigned[i].TrimStart('+');
+                        if (!vars.TryGetValue(name, out var v)) throw Undeclared(name);
+                        Assign(v, assigned[i][0] != '+' ? row[i] : v.Value is null or DBNull || row[i] is DBNull ? DBNull.Value
+                            : v.Value is string s ? s + Convert.ToString(row[i], CultureInfo.InvariantCulture) : Convert.ToDecimal(v.Value) + Convert.ToDecimal(row[i]));
+                    }
                 rowcount = count;
                 continue;
             }
@@ -449,7 +455,15 @@ sealed class Session
                     "@@ERROR" or "@@FETCH_STATUS" => "0", "@@SPID" => "pg_backend_pid()", "@@VERSION" => "version()",
                     _ => throw new TsqlError(50000, $"{t.T} is not supported by the SQL Server stand-in"),
                 };
-            if (index.TryGetValue(t.T, out var n)) return n;
+            if (index.TryGetValue(t.T, out var n))
+            {
+                // Each use of an untyped string or NULL is its own parameter, so PostgreSQL deduces
+                // its type there (a varchar column and REPLACE(@NIP, ...) in one INSERT).
+                var q = ps[int.Parse(n.Substring(1)) - 1];
+                if (q.NpgsqlDbType != NpgsqlDbType.Unknown) return n;
+                ps.Add(new NpgsqlParameter { Value = q.Value, NpgsqlDbType = NpgsqlDbType.Unknown });
+                return "$" + ps.Count;
+            }
             if (!vars.TryGetValue(t.T, out var v)) throw Undeclared(t.T);
             var p = new NpgsqlParameter { Value = v.Value ?? DBNull.Value };
             if (v.Value is string || (v.Value is DBNull && v.Type == null)) p.NpgsqlDbType = NpgsqlDbType.Unknown;
@@ -491,6 +505,12 @@ sealed class Session
             throw;
         }
         finally { running = null; }
+        // A procedure whose columns are known only when it runs (PL/pgSQL can't return those) leaves
+        // them in a temporary table and returns one row naming it in a column tsql_table; that
+        // table's rows are the result.
+        for (int i = 0; i < results.Count; i++)
+            if (results[i].Names.Length == 1 && results[i].Names[0].Equals("tsql_table", StringComparison.OrdinalIgnoreCase) && results[i].Rows.Count == 1)
+                results[i] = Query(TSql.Tokenize("SELECT * FROM " + results[i].Rows[0][0]), vars)[0];
         return results;
     }
 
