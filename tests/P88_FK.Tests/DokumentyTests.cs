@@ -25,6 +25,8 @@ namespace P88_FK.Tests
             Sql(@"DELETE FROM fktDowodyKsSzcz WHERE UID_fktPlanKont IN (SELECT UID FROM fktPlanKont WHERE JK BETWEEN 61 AND 69);
                 DELETE FROM fktDowodyKs WHERE UID_fktPaczki IN (SELECT UID FROM fktPaczki WHERE JK BETWEEN 61 AND 69);
                 DELETE FROM fktPaczki WHERE JK BETWEEN 61 AND 69;
+                DELETE FROM fktRejestrSzcz WHERE UID_fktRejestr IN (SELECT UID FROM fktRejestr WHERE JK BETWEEN 61 AND 69);
+                DELETE FROM fktRejestr WHERE JK BETWEEN 61 AND 69;
                 DELETE FROM fktKosztyCzasR WHERE UID_fktKosztyCzas IN (SELECT UID FROM fktKosztyCzas WHERE JK BETWEEN 61 AND 69);
                 DELETE FROM fktKosztyCzas WHERE JK BETWEEN 61 AND 69;
                 DELETE FROM fktWWszcz WHERE UID_fktWW IN (SELECT UID FROM fktWW WHERE JK BETWEEN 61 AND 69);
@@ -139,10 +141,60 @@ namespace P88_FK.Tests
             Teksty.Clear();
             timer.Start();
         }
+
+        /// <summary>After a test, so that other parts' tests see their own message boxes.</summary>
+        public static void Stop() => timer.Stop();
     }
 
     public class DokumentyRulesTests
     {
+        static DataTable Dekrety(params object[][] rows)
+        {
+            DataTable t = new DataTable();
+            t.Columns.Add("Strona", typeof(byte));
+            t.Columns.Add("Kwota", typeof(decimal));
+            t.Columns.Add("Sprawozd", typeof(byte));
+            foreach (object[] r in rows) t.Rows.Add(r);
+            return t;
+        }
+
+        [Fact]
+        public void A_document_balances_on_its_balance_sheet_accounts_alone()
+        {
+            // Wn 100 against Ma 60 + 40; the 900 off-balance posting is counted apart.
+            decimal[] s = F_Dokumenty.SumyDowodu(Dekrety(new object[] { 1, 100m, 0 }, new object[] { 0, 60m, 0 }, new object[] { 0, 40m, 0 }, new object[] { 1, 7m, 1 }));
+            Assert.Equal(new[] { 100m, 100m, 7m, 0m }, s);
+            Assert.Equal(new[] { 0m, 60m, 0m, 0m }, F_Dokumenty.SumyDowodu(Dekrety(new object[] { 0, 60m, 0 }, new object[] { 1, DBNull.Value, 0 })));
+        }
+
+        [Fact]
+        public void A_copied_document_takes_the_next_number_of_its_package()
+        {
+            DataTable d = new DataTable();
+            d.Columns.Add("NrDow");
+            d.Rows.Add("PK-12-4");
+            d.Rows.Add("FV-12-9");
+            d.Rows.Add("WB bez numeru");
+            Assert.Equal("PK-12-10", F_Dokumenty.NowyNrDow("PK", 12, d));
+            Assert.Equal("KP-3-1", F_Dokumenty.NowyNrDow("KP", 3, d.Clone()));
+        }
+
+        [Fact]
+        public void A_currency_amount_is_valued_at_its_rate_per_unit()
+        {
+            Assert.Equal(432.10m, F_Dekret_Edit.KwotaZl(100m, 4.321m, 1m));
+            Assert.Equal(30.12m, F_Dekret_Edit.KwotaZl(1000m, 3.0123m, 100m));
+            Assert.Equal(0.01m, F_Dekret_Edit.KwotaZl(0.25m, 0.02m, 1m));
+        }
+
+        [Fact]
+        public void The_settlement_kind_of_an_account_names_its_partner()
+        {
+            Assert.Equal(new[] { F_Dekret_Edit.Partner.Brak, F_Dekret_Edit.Partner.Pracownik, F_Dekret_Edit.Partner.Kontrahent, F_Dekret_Edit.Partner.Kontrahent,
+                F_Dekret_Edit.Partner.Pracownik, F_Dekret_Edit.Partner.Urzad, F_Dekret_Edit.Partner.Kontrahent },
+                new short[] { 0, 1, 2, 3, 5, 7, 8 }.Select(F_Dekret_Edit.PartnerRozrachunku).ToArray());
+        }
+
         [Fact]
         public void Accrual_installments_add_up_to_the_amount()
         {
@@ -153,8 +205,60 @@ namespace P88_FK.Tests
     }
 
     [Collection("SqlServer stand-in")]
-    public class DokumentyJobTests : IClassFixture<DokumentyDane>
+    public class DokumentyJobTests : IClassFixture<DokumentyDane>, IDisposable
     {
+        public void Dispose() => Komunikaty.Stop();
+
+        [Fact]
+        public void A_package_gets_documents_and_balanced_postings()
+        {
+            DokumentyDane.Zaloguj(61);
+            DokumentyDane.Sql("DELETE FROM fksTypyDow WHERE Typ='PK'; INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+            using (F_Paczki paczki = DokumentyDane.Otworz(new F_Paczki()))
+            {
+                using (F_Paczki_Add add = DokumentyDane.Otworz(new F_Paczki_Add(Guid.Empty, 61, DokumentyDane.Okres, DokumentyDane.Rok)))
+                {
+                    DokumentyDane.Pole<TextBox>(add, "tbNazwa").Text = "Styczeń";
+                    DokumentyDane.Wywolaj(add, "SaveData");
+                }
+                paczki.LoadData(Guid.Empty);
+                DataRow p = Assert.Single(DokumentyDane.Pole<DataTable>(paczki, "dt").Rows.Cast<DataRow>());
+                Assert.Equal("1 Styczeń", $"{p["NrPaczki"]} {p["Opis"]}");
+                Guid uidp = (Guid)p["UID"];
+                paczki.DataKs = paczki.DataDow = paczki.DataOper = new DateTime(2061, 1, 15);
+                paczki.TypDow = "PK";
+
+                using (F_Dokumenty dok = DokumentyDane.Otworz(new F_Dokumenty(false, uidp)))
+                {
+                    Guid uidd = Guid.NewGuid();
+                    using (F_Dokumenty_Add add = DokumentyDane.Otworz(new F_Dokumenty_Add(uidp, uidd)))
+                    {
+                        Assert.Equal("PK-1-1", DokumentyDane.Pole<TextBox>(add, "tbNrDow").Text);
+                        DokumentyDane.Wywolaj(add, "SaveData");
+                    }
+                    foreach (var (konto, strona) in new[] { ("401", 0), ("100", 1) })
+                        using (F_Dekret_Edit dekret = DokumentyDane.Otworz(new F_Dekret_Edit(uidd, Guid.Empty, 61, DokumentyDane.Rok, false)))
+                        {
+                            DokumentyDane.Pole<TextBox>(dekret, "tbKonto").Text = konto;
+                            DokumentyDane.Wywolaj(dekret, "tbKonto_Leave", null, EventArgs.Empty);
+                            DokumentyDane.Pole<ComboBox>(dekret, "tbStrona").SelectedIndex = strona;
+                            DokumentyDane.Pole<TextBox>(dekret, "tbKwota").Text = "250,50";
+                            DokumentyDane.Pole<TextBox>(dekret, "tbTresc").Text = "materiały";
+                            DokumentyDane.Wywolaj(dekret, "SaveData");
+                            Assert.Equal(DialogResult.OK, dekret.DialogResult);
+                        }
+                    dok.LoadData(uidd, true);
+                    DataRow d = Assert.Single(DokumentyDane.Pole<DataTable>(dok, "dt").Rows.Cast<DataRow>());
+                    Assert.Equal("PK-1-1 250.50 0.00", $"{d["NrDow"]} {Convert.ToDecimal(d["Wn"]):0.00} {Convert.ToDecimal(d["Saldo"]):0.00}");
+                    Assert.Equal(new object[] { 1, 2 }, DokumentyDane.Pole<DataTable>(dok, "dtDetail").Rows.Cast<DataRow>().Select(r => r["LpD"]));
+                    Assert.Equal("materiały", dok.Tresc);
+                    dok.Close();
+                }
+                paczki.Close();
+            }
+            Assert.Empty(Komunikaty.Teksty);
+        }
+
         [Fact]
         public void Every_document_screen_opens_with_its_resources()
         {
@@ -166,19 +270,74 @@ namespace P88_FK.Tests
             DokumentyDane.Sql($"INSERT INTO fktKosztyCzasR (UID, UID_fktKosztyCzas, nRaty, OkrSpr, Rata) VALUES ('{rata}', '{rmk}', 1, '{DokumentyDane.Okres}', 100)");
             foreach (Func<Form> okno in new Func<Form>[]
             {
-                () => new F_Paczki_Add(p, 62, DokumentyDane.Okres, DokumentyDane.Rok),
-                () => new F_PaczkaK(p, d),
+                () => new F_Paczki(), () => new F_Paczki_Add(p, 62, DokumentyDane.Okres, DokumentyDane.Rok), () => new F_Dokumenty(false, p),
+                () => new F_Dokumenty_Add(p, Guid.NewGuid()), () => new F_Dekret_Edit(d, ds, 62, DokumentyDane.Rok, true), () => new F_PaczkaK(p, d),
                 () => new F_PaczkiTransZapl(p), () => new F_Dowody45(62, DokumentyDane.Okres, p, 0), () => new F_Dowody54(62, DokumentyDane.Okres),
                 () => new F_DowodyN(62, DokumentyDane.Okres, Guid.Empty, 2), () => new F_DekretOE(ds), () => new F_Dekret_RK(ds, 1),
                 () => new F_Dekret_RK_Add(62, -1, -1, 0), () => new F_Dekret_SaldoRK(Guid.NewGuid(), d, 10m, 1, 0, 62, DokumentyDane.Rok),
-                () => new F_KontrWyb(new DataTable()), () => new F_RejestryWW(), () => new F_INTRASTAT(62, 1, 1, 2061),
-                () => new F_KosztyOkr(), () => new F_KosztyOkr_Edit(62, rata), () => new F_Dziennik(), () => new F_RejestrVATkp(-1),
+                () => new F_KontrWyb(new DataTable()), () => new F_RejestryWW(), () => new F_INTRASTAT(62, 1, 1, 2061), () => new F_RoznKursowe(-1, "", "", 0, ""),
+                () => new F_KosztyOkr(), () => new F_KosztyOkr_Edit(62, rata), () => new F_Dziennik(), () => new F_RejestryVAT(), () => new F_RejestrVATkp(-1),
                 () => new F_SekretariatPoz(1, 62), () => new TorsaTec.F_PodgladDok("", -1, "KlienciDok", TorsaTec.F_PodgladDok.OperRights.All),
                 () => new F_RejestrKontrHistoria(6101, new DateTime(2061, 1, 10), "Inna nazwa", "ul. Nowa 1", "90-001", "Łódź", "123-456-32-18"),
             })
                 using (Form f = DokumentyDane.Otworz(okno()))
                     f.Close();
             Assert.Empty(Komunikaty.Teksty);
+        }
+
+        /// <summary>F_RoznKursowe in mode 0 (receivables and payables) or 1 (the settlements of one account), posting to a new package.</summary>
+        static string RoznicePrzez(byte tryb, short jk, string konto)
+        {
+            using (F_RoznKursowe f = DokumentyDane.Otworz(new F_RoznKursowe(jk, DokumentyDane.Rok, DokumentyDane.Okres, tryb, "")))
+            {
+                DokumentyDane.Pole<TextBox>(f, "tbKontoWn").Text = "751";
+                DokumentyDane.Pole<TextBox>(f, "tbKontoMa").Text = "750";
+                DokumentyDane.Pole<TextBox>(f, "tbKonto").Text = konto;
+                DokumentyDane.Pole<TextBox>(f, "tbKontr").Text = tryb == 0 ? "6101" : "";
+                DokumentyDane.Pole<CheckBox>(f, "chZatw").Checked = false;
+                DokumentyDane.Pole<CheckBox>(f, "chCZ").Checked = false;
+                DokumentyDane.Pole<ComboBox>(f, "cbPaczki").SelectedIndex = -1;
+                DokumentyDane.Pole<ComboBox>(f, "cbTypD").SelectedValue = "PK";
+                DokumentyDane.Pole<norneVia.gnDateTimePicker>(f, "dtpDataKs").Value = new DateTime(2061, 1, 31);
+                DokumentyDane.Wywolaj(f, "SaveData");
+            }
+            return string.Join(" ", Komunikaty.Teksty);
+        }
+
+        static decimal Saldo(short jk, string konto) => Convert.ToDecimal(DokumentyDane.Wartosc($@"SELECT IsNull(SUM(CASE WHEN ds.Strona=1 THEN ds.Kwota ELSE -ds.Kwota END),0)
+            FROM fktDowodyKsSzcz ds INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont=k.UID WHERE k.JK={jk} AND k.Konto='{konto}'"));
+
+        [Fact]
+        public void Exchange_difference_of_a_settled_currency_invoice_is_posted_as_a_gain()
+        {
+            DokumentyDane.Zaloguj(63);
+            DokumentyDane.Sql("DELETE FROM fksTypyDow WHERE Typ='PK'; INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+            var (_, d) = DokumentyDane.Paczka(63);
+            // 100 EUR invoiced at 4.20 and paid at 4.30: 10 zł more came in than the receivable held.
+            Guid fv = DokumentyDane.Dekret(d, 63, "200", true, 420m, 100m, "FV/1");
+            DokumentyDane.Dekret(d, 63, "200", false, 430m, 100m, "FV/1", fv);
+            // Half of FV/2 is paid: not settled, so no difference without partial payments.
+            Guid fv2 = DokumentyDane.Dekret(d, 63, "200", true, 840m, 200m, "FV/2");
+            DokumentyDane.Dekret(d, 63, "200", false, 440m, 100m, "FV/2", fv2);
+            Assert.Contains("Powstał dowód", RoznicePrzez(0, 63, ""));
+            Assert.Equal(-10m, Saldo(63, "750"));
+            Assert.Equal(0m, Convert.ToDecimal(DokumentyDane.Wartosc($"SELECT SUM(CASE WHEN Strona=1 THEN Kwota ELSE -Kwota END) FROM fktDowodyKsSzcz WHERE UID_ROR='{fv}' OR UID='{fv}'")));
+            Komunikaty.Start();
+            Assert.Contains("Brak danych", RoznicePrzez(0, 63, ""));
+        }
+
+        [Fact]
+        public void Exchange_differences_of_an_account_count_its_partial_payments()
+        {
+            DokumentyDane.Zaloguj(68);
+            DokumentyDane.Sql("DELETE FROM fksTypyDow WHERE Typ='PK'; INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+            var (_, d) = DokumentyDane.Paczka(68);
+            // A payable of 200 EUR at 4.20, half paid at 4.10: 10 zł less went out than the half held, a gain.
+            Guid fz = DokumentyDane.Dekret(d, 68, "201", false, 840m, 200m, "FZ/7");
+            DokumentyDane.Dekret(d, 68, "201", true, 410m, 100m, "FZ/7", fz);
+            Assert.Contains("Powstał dowód", RoznicePrzez(1, 68, "201"));
+            Assert.Equal(-10m, Saldo(68, "750"));
+            Assert.Equal(-420m, Saldo(68, "201"));
         }
 
         [Fact]
