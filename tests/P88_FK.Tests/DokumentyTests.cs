@@ -260,6 +260,39 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Imported_postings_join_the_document_on_the_accounts_of_the_plan()
+        {
+            DokumentyDane.Zaloguj(62);
+            DokumentyDane.Sql(@"DELETE FROM fksTransTxt WHERE TT='D' AND Nr=161;
+                INSERT INTO fksTransTxt (TT, Nr, Lp, Typ, Sep) VALUES ('D', 161, 0, 'Test 161', ';');
+                INSERT INTO fksTransTxt (TT, Nr, Lp, Typ) VALUES ('D', 161, 1, 'Konto'), ('D', 161, 2, 'Strona'), ('D', 161, 3, 'Kwota'), ('D', 161, 4, 'Treść')");
+            var (p, _) = DokumentyDane.Paczka(62, "PK-9-1");
+            // The rows as a CSV file or a paste puts them in F_ImportDekret's grid; 999 is no account of the plan.
+            Timer wypelnij = new Timer { Interval = 100 };
+            wypelnij.Tick += (s, e) =>
+            {
+                F_ImportDekret f = Application.OpenForms.OfType<F_ImportDekret>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                wypelnij.Stop();
+                DokumentyDane.Pole<ComboBox>(f, "cbSzablonImportu").SelectedValue = Convert.ToInt32(DokumentyDane.Wartosc("SELECT ID FROM fksTransTxt WHERE TT='D' AND Nr=161 AND Lp=0"));
+                DokumentyDane.Wywolaj(f, "OpenTemplateDetail");
+                DataGridView g = DokumentyDane.Pole<DataGridView>(f, "dgMain");
+                foreach (string[] w in new[] { new[] { "401", "Wn", "12", "czynsz" }, new[] { "100", "Ma", "12", "czynsz" }, new[] { "999", "Wn", "30", "obce" } })
+                    g.Rows.Add(w);
+                DokumentyDane.Wywolaj(f, "SaveIt");
+            };
+            using (F_Dokumenty dok = DokumentyDane.Otworz(new F_Dokumenty(false, p)))
+            {
+                wypelnij.Start();
+                DokumentyDane.Wywolaj(dok, "btnWczytajEx_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "401 True 12.00 czynsz", "100 False 12.00 czynsz" }, DokumentyDane.Pole<DataTable>(dok, "dtDetail").Rows.Cast<DataRow>()
+                    .Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]):0.00} {r["Tresc"]}"));
+                dok.Close();
+            }
+            Assert.Contains(Komunikaty.Teksty, t => t.Contains("Pominięto dekretów bez konta w planie kont: 1"));
+        }
+
+        [Fact]
         public void Every_document_screen_opens_with_its_resources()
         {
             DokumentyDane.Zaloguj(62);
