@@ -138,13 +138,6 @@ CREATE TABLE fktTransmisjaCzynsze_nt (              -- rent items the transfer c
   UID uuid PRIMARY KEY DEFAULT gen_random_uuid(), JK smallint NOT NULL, OkrSpr varchar(10) NOT NULL, Typ tinyint NOT NULL,
   UID_Rejonu uuid, UID_Budynku uuid, NrEwid varchar(20), Nazwa varchar(250), Kwota numeric(19,4), Przyczyna varchar(250));
 
--- The register types, purchase (Zak 1) or sales, as the register reports list them.
-CREATE FUNCTION Fn_fkTypyRej() RETURNS TABLE (Typ tinyint, Nazwa varchar, Zak integer) LANGUAGE sql IMMUTABLE AS $$
-  SELECT t.Typ::tinyint, t.Nazwa::varchar, t.Zak FROM (VALUES (0, 'Zakup kraj', 1), (1, 'Import', 1), (2, 'Sprzedaż kraj', 0), (3, 'Eksport', 0),
-    (4, 'Nabycia wewnątrzwspólnotowe', 1), (5, 'Dostawy wewnątrzwspólnotowe', 0), (6, 'Faktury RR', 1), (7, 'Import usług', 1),
-    (8, 'Sprzedaż usług UE', 0), (9, 'Dostawa towarów OSS', 0), (10, 'Dostawa usług OSS', 0)) AS t(Typ, Nazwa, Zak)
-$$;
-
 -- The reporting periods of a fiscal year; lists of kind 1 and 3 start with the whole year (ROK OBROTOWY).
 CREATE FUNCTION fkr_OkresyRokuB(p_RokObr varchar, p_Rodzaj integer)
 RETURNS TABLE (Symbol varchar, DataOd timestamp, DataDo timestamp) LANGUAGE sql STABLE AS $$
