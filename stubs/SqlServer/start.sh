@@ -40,7 +40,7 @@ psql=("$bin/psql" -X -h 127.0.0.1 -p "$SQLSTANDIN_PGPORT" -U postgres)
 # (re)create the database when it is missing or db/*.sql changed since it was made (its data is lost then)
 sum=$(cat "$root"/db/*.sql | sha1sum | cut -c1-40)
 if [ "$("${psql[@]}" -d postgres -tAc "SELECT 1 FROM pg_database WHERE datname = '$db'")" != 1 ] || [ "$(cat "$data/$db.sha1" 2>/dev/null)" != "$sum" ]; then
-  "$root/db/create.sh" "$db" && echo "$sum" >"$data/$db.sha1"
+  "$root/db/create.sh" "$db"; echo "$sum" >"$data/$db.sha1"
 fi
 
 dotnet build "$here/SqlServer.csproj" -c Release -nologo -v q --disable-build-servers -o "$here/bin/out" >"$data/build.log" 2>&1 || { cat "$data/build.log"; exit 1; }
