@@ -235,8 +235,8 @@ namespace P88_FK
 					// with today's date.
 					drv["Aktualizacja"] = System.DateTime.Now;
                     // Values were written straight into the row, so the bound controls must be
-                    // refreshed to show them.
-                    this.bs.ResetCurrentItem();
+                    // refreshed to show them (under Mono ResetCurrentItem does not).
+                    this.bs.ResetBindings(false);
 				}
 				else
 				{

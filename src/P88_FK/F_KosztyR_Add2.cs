@@ -278,8 +278,8 @@ namespace P88_FK
 					drv["Aktualizacja"] = System.DateTime.Now;
 
 					// Values written straight to drv do not reach the bound controls until the
-					// current item is reset.
-					bs.ResetCurrentItem();
+					// bindings are reset (under Mono ResetCurrentItem does not refresh them).
+					bs.ResetBindings(false);
 				}
 				else
 				{

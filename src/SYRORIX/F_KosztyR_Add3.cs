@@ -1,4 +1,4 @@
-namespace SYRORIX
+namespace P88_FK
 {
     #region using directives
     using System;
@@ -9,7 +9,6 @@ namespace SYRORIX
     using System.Linq;
     using System.Windows.Forms;
     using lanroVio;
-    using gReGNETList;
     using norneVia;
     using FastReport;
     using Microsoft.Win32;
@@ -254,7 +253,7 @@ namespace SYRORIX
                  
                     // Refreshes the bound controls so they show the values written straight into
                     // drv.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                    
                 }
                 else
@@ -391,7 +390,7 @@ namespace SYRORIX
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SYRORIX.F_KosztyR_Add3));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(P88_FK.F_KosztyR_Add3));
             this.tbNazwa = new norneVia.gnTextBoxCtrl();
             this.lblNazwa = new System.Windows.Forms.Label();
             this.btnExit = new System.Windows.Forms.Button();
