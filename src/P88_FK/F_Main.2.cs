@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using lanroVio;
-using gReLib;
 
 namespace P88_FK
 {

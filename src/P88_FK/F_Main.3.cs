@@ -1,17 +1,11 @@
 using System;
 using System.Windows.Forms;
 
-using P88;
 using TorsaTec;
-using P88MagFun;
 using LordaTo;
 using lanroVio;
-using SylatroSQLDbTools;
-using SylatroSQLDbTools.DBStruct;
 using FRPrintingForm;
-using DLLExecuting;
 using PdfiumViewer;
-using DrukowanieCzekow;
 using System.Drawing.Printing;
 
 namespace P88_FK
