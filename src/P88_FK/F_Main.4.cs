@@ -65,7 +65,7 @@ namespace P88_FK
                 }
 
                 form.BringToFront();
-                ((F_Odsetki)form).LoadData(string.Empty, type: false);
+                ((F_Odsetki)form).LoadData(string.Empty, withFilter: false);
             }
         }
 
@@ -286,7 +286,7 @@ namespace P88_FK
                 // All four WW menus look up one shared name. If any WW dictionary is already open,
                 // it is reused and reloaded, and the variant number passed here takes effect only
                 // when the form is first created.
-                F_SlownikiWW f_SlownikiWW = (F_SlownikiWW)CommonInfo.FindFormOpen("SlownikiWW");
+                F_SlownikiWW f_SlownikiWW = (F_SlownikiWW)CommonInfo.FindFormOpen("F_SlownikiWW");
                 if (f_SlownikiWW == null)
                 {
                     f_SlownikiWW = new F_SlownikiWW(1);
@@ -304,7 +304,7 @@ namespace P88_FK
         {
             if (CommonInfo.LoginHasAppsRights("S", canUseAsDefault: false))
             {
-                F_SlownikiWW f_SlownikiWW = (F_SlownikiWW)CommonInfo.FindFormOpen("SlownikiWW");
+                F_SlownikiWW f_SlownikiWW = (F_SlownikiWW)CommonInfo.FindFormOpen("F_SlownikiWW");
                 if (f_SlownikiWW == null)
                 {
                     f_SlownikiWW = new F_SlownikiWW(2);
@@ -322,7 +322,7 @@ namespace P88_FK
         {
             if (CommonInfo.LoginHasAppsRights("S", canUseAsDefault: false))
             {
-                F_SlownikiWW f_SlownikiWW = (F_SlownikiWW)CommonInfo.FindFormOpen("SlownikiWW");
+                F_SlownikiWW f_SlownikiWW = (F_SlownikiWW)CommonInfo.FindFormOpen("F_SlownikiWW");
                 if (f_SlownikiWW == null)
                 {
                     f_SlownikiWW = new F_SlownikiWW(3);
@@ -340,7 +340,7 @@ namespace P88_FK
         {
             if (CommonInfo.LoginHasAppsRights("S", canUseAsDefault: false))
             {
-                F_SlownikiWW f_SlownikiWW = (F_SlownikiWW)CommonInfo.FindFormOpen("SlownikiWW");
+                F_SlownikiWW f_SlownikiWW = (F_SlownikiWW)CommonInfo.FindFormOpen("F_SlownikiWW");
                 if (f_SlownikiWW == null)
                 {
                     f_SlownikiWW = new F_SlownikiWW(4);

@@ -38,12 +38,16 @@ namespace P88_FK
 
             // The fourth argument is 0, so the change is not written to the user profile and no
             // WM_SETTINGCHANGE is broadcast; other windows may not repaint their underlines.
-            SystemParametersInfo(SPI_SETKEYBOARDCUES, 0, 1, 0);
+            // Keyboard cues are a Windows setting; elsewhere (Mono) user32 has no such entry.
+            bool windows = Environment.OSVersion.Platform == PlatformID.Win32NT;
+            if (windows)
+                SystemParametersInfo(SPI_SETKEYBOARDCUES, 0, 1, 0);
             Application.Run(new F_Main(args));
             // Always switches keyboard cues off on exit rather than restoring the value read at
             // start, so a user who had them on before launch loses that setting;
             // SPI_GETKEYBOARDCUES is defined but never read.
-            SystemParametersInfo(SPI_SETKEYBOARDCUES, 0, 0, 0);
+            if (windows)
+                SystemParametersInfo(SPI_SETKEYBOARDCUES, 0, 0, 0);
         }
 
         /// <summary>

@@ -2348,7 +2348,7 @@ namespace P88_FK
       this.mnuPomoc_PomocRENRONEX.Name="mnuPomoc_PomocRENRONEX";
       this.mnuPomoc_PomocRENRONEX.Size=new System.Drawing.Size(325,22);
       this.mnuPomoc_PomocRENRONEX.Text="Pomoc zdalna";
-      this.mnuPomoc_PomocRENRONEX.Click+=new System.EventHandler(this.mnuPomoc_PomocRENRONEX_Click);
+      this.mnuPomoc_PomocRENRONEX.Click+=new System.EventHandler(this.mnuPomoc_PomocP88_Click);
       // 
       // mnuPomoc_PomocWindows
       // 
