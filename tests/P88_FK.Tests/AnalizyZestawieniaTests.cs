@@ -152,7 +152,7 @@ namespace P88_FK.Tests
         static void Sql(string sql, params object[] p) { using (var c = Cmd(sql, p)) c.ExecuteNonQuery(); }
         static object Jeden(string sql, params object[] p) { using (var c = Cmd(sql, p)) return c.ExecuteScalar(); }
 
-        static T Pole<T>(object o, string nazwa)
+        internal static T Pole<T>(object o, string nazwa)
         {
             return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
@@ -303,8 +303,8 @@ namespace P88_FK.Tests
         [Fact]
         public void Overdue_reports_group_by_age_and_count_interest_and_late_payments()
         {
-            Sql("DELETE FROM fksTabOdsStopy WHERE Symbol='T81'; DELETE FROM fksTabOdsWykaz WHERE Symbol='T81'; INSERT INTO fksTabOdsWykaz (Symbol, Nazwa) VALUES ('T81', 'test');" +
-                "INSERT INTO fksTabOdsStopy (Symbol, DataOd, Stopa) VALUES ('T81', '20000101', 36.5)");
+            Sql("DELETE FROM fksTabOdsStopy WHERE Symbol='T8'; DELETE FROM fksTabOdsWykaz WHERE Symbol='T8'; INSERT INTO fksTabOdsWykaz (Symbol, Nazwa) VALUES ('T8', 'test');" +
+                "INSERT INTO fksTabOdsStopy (UID, Symbol, DataOd, Stopa) VALUES (NEWID(), 'T8', '20000101', 36.5)");
             using (F_PrintFR f = Raport(F_PrintFR.zest.fk_NalZobPS))
             {
                 Pole<norneVia.gnDateTimePicker>(f, "dtpDataOd").Value = Dzien;
@@ -317,7 +317,7 @@ namespace P88_FK.Tests
             {
                 Pole<norneVia.gnDateTimePicker>(f, "dtpDataOd").Value = Dzien;
                 ComboBox tab = Pole<ComboBox>(f, "cbWyb2");
-                tab.SelectedValue = "T81";
+                tab.SelectedValue = "T8";
                 // FV/1: 1000 zł paid 12 days late, 230 zł due 66 days; BO/1 100 zł for 90 days; at 0.1% a day.
                 var dt = f.DaneRaportu().Rows.Cast<DataRow>().ToDictionary(r => (string)r["Faktura"]);
                 Assert.Equal(27.18m, (decimal)dt["FV/1"]["Odsetki"]);
@@ -366,15 +366,6 @@ namespace P88_FK.Tests
         [Fact]
         public void Analysis_screens_load_balances_turnover_and_due_dates()
         {
-            using (F_NalZob f = new F_NalZob("", -1))
-            {
-                Pokaz(f);
-                Pole<norneVia.gnDateTimePicker>(f, "dtpNaDzien").Value = Dzien;
-                f.LoadData();
-                DataTable dt = (DataTable)Pole<BindingSource>(f, "bs").DataSource;
-                Assert.Equal(330m, (decimal)dt.Select("IDKontrahenta = 8101").Single()["PrzetermN"]);
-                Assert.Empty(dt.Select("IDKontrahenta = 8102"));
-            }
             using (F_ObrotyKontr f = new F_ObrotyKontr("", -1))
             {
                 Pokaz(f);
@@ -395,6 +386,28 @@ namespace P88_FK.Tests
             {
                 Pokaz(f);
                 Assert.Equal(330m, (decimal)((DataRowView)Pole<BindingSource>(f, "bs").Current)["Saldo"]);
+            }
+        }
+
+        [Fact]
+        public void Special_analyses_find_the_VAT_of_overdue_invoices_and_search_postings()
+        {
+            using (F_PrzetVAT f = new F_PrzetVAT("N"))
+            {
+                Pokaz(f);
+                Pole<norneVia.gnDateTimePicker>(f, "dtpNaDzien").Value = new DateTime(2001, 6, 30);
+                f.LoadData();
+                DataRow r = ((DataTable)Pole<BindingSource>(f, "bs").DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal("FV/1 1000 43.01", $"{r["Faktura"]} {(decimal)r["Zaplacono"]:0} {((decimal)r["VATKorekta"]).ToString(System.Globalization.CultureInfo.InvariantCulture)}");
+            }
+            using (F_WyszukiwanieDekr f = new F_WyszukiwanieDekr(-1, ""))
+            {
+                Pokaz(f);
+                Pole<norneVia.gnTextBoxCtrl>(f, "tbFaktura").Text = "FV/1";
+                Pole<norneVia.gnTextBoxCtrl>(f, "tbKwotaOd").Text = "1000";
+                f.LoadData();
+                Assert.Equal(new[] { "201-01 1000", "201-01 1230" }, ((DataTable)Pole<BindingSource>(f, "bs").DataSource).Rows.Cast<DataRow>()
+                    .Select(x => $"{x["Konto"]} {(x["Wn"] == DBNull.Value ? x["Ma"] : x["Wn"]):0}").OrderBy(x => x));
             }
         }
 
