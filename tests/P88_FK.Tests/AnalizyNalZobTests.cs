@@ -1,10 +1,12 @@
-// Analizy - Należności i zobowiązania (issue 8), which opens the balance confirmations kept on the
+// Analizy - Należności i zobowiązania and Ewidencja pozabilansowa kosztów (issue 8), which keep the
 // main window's last partner search (F_Main._ParKontr): apart from AnalizyZestawieniaTests so that
 // the rest builds while F_Main is out.
 using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using FRPrintingForm;
+using lanroVio;
 using P88_FK;
 using Xunit;
 
@@ -26,6 +28,30 @@ namespace P88_FK.Tests
                 DataTable dt = (DataTable)AnalizyZestawieniaJobsTests.Pole<BindingSource>(f, "bs").DataSource;
                 Assert.Equal(330m, (decimal)dt.Select("IDKontrahenta = 8101").Single()["PrzetermN"]);
                 Assert.Empty(dt.Select("IDKontrahenta = 8102"));
+            }
+        }
+
+        [Fact]
+        public void KosztyPozab_lists_the_cost_allocations_and_prints_them_by_partner()
+        {
+            using (var c = new System.Data.SqlClient.SqlCommand(@"DELETE FROM fktRozksiegowanie WHERE JK = 81; DELETE FROM fksRozksiegowanie WHERE Koszt = 'K8';
+                INSERT INTO fksRozksiegowanie (Koszt, Nazwa) VALUES ('K8', 'Reklama');
+                INSERT INTO fktRozksiegowanie (UID, UID_fktDowodyKsSzcz, Koszt, Kwota, IDKontrahenta, JK)
+                SELECT NEWID(), ds.UID, 'K8', ds.Kwota, 8102, 81 FROM fktDowodyKsSzcz ds INNER JOIN fktPlanKont k ON k.UID = ds.UID_fktPlanKont
+                WHERE k.JK = 81 AND k.Konto = '401'", CommonInfo.Conn))
+                c.ExecuteNonQuery();
+            CommonInfo.CurrentStringContext = "01/2001";
+            using (F_KosztyPozab f = new F_KosztyPozab("", "", -1))
+            {
+                f.Show(); Application.DoEvents();
+                DataRowView r = (DataRowView)AnalizyZestawieniaJobsTests.Pole<BindingSource>(f, "bs").Current;
+                Assert.Equal("K8 500 FZ/7", $"{r["Koszt"]} {(decimal)r["Kwota"]:0} {r["NrDow"]}");
+            }
+            using (F_PrintFR f = new F_PrintFR(F_PrintFR.zest.fk_KosztyPozabK))
+            {
+                f.Show(); Application.DoEvents();
+                DataRow r = f.DaneRaportu().Rows.Cast<DataRow>().Single();
+                Assert.Equal("8102 Dostawca B K8 500", $"{r["IDKontrahenta"]} {r["Kontrahent"]} {r["Koszt"]} {(decimal)r["Kwota"]:0}");
             }
         }
     }

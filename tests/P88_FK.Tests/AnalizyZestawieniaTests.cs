@@ -346,6 +346,40 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Entry_cost_budget_and_rent_reports_read_what_they_list()
+        {
+            using (F_PrintFR f = Raport(F_PrintFR.zest.fk_ZapisyKontr))
+            {
+                Pole<norneVia.gnTextBoxCtrl>(f, "tbKontrW").Text = "8101";
+                Assert.Equal(new[] { "BO/1 100 0", "FV/1 1230 0", "WB/1 0 1000" },
+                    f.DaneRaportu().Rows.Cast<DataRow>().Select(r => $"{r["NrDow"]} {(decimal)r["Wn"]:0} {(decimal)r["Ma"]:0}").OrderBy(x => x));
+            }
+            using (F_PrintFR f = Raport(F_PrintFR.zest.fk_Dziennik))
+                Assert.Equal(6, f.DaneRaportu().Rows.Count);
+            using (F_PrintFR f = Raport(F_PrintFR.zest.fk_KosztyK))
+            {
+                DataRow r = f.DaneRaportu().Rows.Cast<DataRow>().Single();
+                Assert.Equal("501 0 115", $"{r["Konto"]} {(decimal)r["Okres"]:0} {(decimal)r["Narastajaco"]:0}");
+            }
+            Guid plan = Guid.NewGuid();
+            Sql(@"DELETE FROM fktBudzet_Konta WHERE UID_fktBudzet_Plan IN (SELECT UID FROM fktBudzet_Plan WHERE JK=@p0); DELETE FROM fktBudzet_Plan WHERE JK=@p0;
+                INSERT INTO fktBudzet_Plan (UID, JK, RokObr, DW, Dzial, Rozdzial, Paragraf, Nazwa, Kwota) VALUES (@p1, @p0, '2001', 1, '750', '75023', '4300', 'Usługi', 1000);
+                INSERT INTO fktBudzet_Konta (UID, UID_fktBudzet_Plan, Konto, Strona, Znak, Typ) VALUES (NEWID(), @p1, '401', 1, '+', 1);
+                DELETE FROM fktTransmisjaCzynsze_nt WHERE JK=@p0;
+                INSERT INTO fktTransmisjaCzynsze_nt (JK, OkrSpr, Typ, NrEwid, Nazwa, Kwota, Przyczyna) VALUES (@p0, '01/2001', 2, '12', 'Lokal 12', 80, 'brak konta')", JK, plan);
+            using (F_PrintFR f = Raport(F_PrintFR.zest.fk_BudzetWykWyd))
+            {
+                DataRow r = f.DaneRaportu().Rows.Cast<DataRow>().Single();
+                Assert.Equal("4300 1000 500 50", $"{r["Paragraf"]} {(decimal)r["Plan"]:0} {(decimal)r["Wykonanie"]:0} {(decimal)r["Procent"]:0}");
+            }
+            using (F_PrintFR f = Raport(F_PrintFR.zest.fk_NieTransCz))
+            {
+                Pole<ComboBox>(f, "cbWyb1").SelectedValue = Okres1;
+                Assert.Equal("wpłata Lokal 12 80", f.DaneRaportu().Rows.Cast<DataRow>().Select(r => $"{r["Rodzaj"]} {r["Nazwa"]} {(decimal)r["Kwota"]:0}").Single());
+            }
+        }
+
+        [Fact]
         public void Fifo_screen_and_its_report_value_the_currency_by_lots()
         {
             using (F_Fifo f = new F_Fifo())
