@@ -12,3 +12,17 @@ ALTER TABLE fktKosztyWykaz ADD COLUMN IF NOT EXISTS Aktualizacja timestamp, ADD 
 CREATE TABLE IF NOT EXISTS fktKoszty (UID uuid PRIMARY KEY DEFAULT gen_random_uuid(), UID_fktKosztyWykaz uuid NOT NULL, Grupa integer, Lp integer, Nazwa varchar(250));
 ALTER TABLE fktKoszty ADD COLUMN IF NOT EXISTS Algorytm varchar(1000), ADD COLUMN IF NOT EXISTS Algorytm1 varchar(1000),
   ADD COLUMN IF NOT EXISTS Aktualizacja timestamp, ADD COLUMN IF NOT EXISTS Uzytkownik varchar(50);
+
+-- Off-balance-sheet cost symbols (F_KosztyPB): a code's parent is its longest proper prefix. A
+-- code still used by a record is only marked not current (Aktualny = 0) when removed.
+CREATE TABLE IF NOT EXISTS fksRozksiegowanie (Koszt varchar(10) PRIMARY KEY, Nazwa varchar(100));
+ALTER TABLE fksRozksiegowanie ADD COLUMN IF NOT EXISTS Aktualny boolean DEFAULT true, ADD COLUMN IF NOT EXISTS Poziom smallint,
+  ADD COLUMN IF NOT EXISTS Aktualizacja timestamp, ADD COLUMN IF NOT EXISTS Uzytkownik varchar(50);
+
+-- The off-balance-sheet records of a posting line (F_KosztyP): a cost symbol and amount with the
+-- customer, representative, region, distributor and order it is kept for.
+CREATE TABLE IF NOT EXISTS fktRozksiegowanie (UID uuid PRIMARY KEY DEFAULT gen_random_uuid(), UID_fktDowodyKsSzcz uuid NOT NULL, Koszt varchar(10) NOT NULL);
+ALTER TABLE fktRozksiegowanie ADD COLUMN IF NOT EXISTS Kwota numeric(19,4), ADD COLUMN IF NOT EXISTS IDKontrahenta integer, ADD COLUMN IF NOT EXISTS JK smallint,
+  ADD COLUMN IF NOT EXISTS IDAkwizytora varchar(10), ADD COLUMN IF NOT EXISTS Region varchar(50), ADD COLUMN IF NOT EXISTS IDDystrybutora integer,
+  ADD COLUMN IF NOT EXISTS NrZlecenia varchar(30), ADD COLUMN IF NOT EXISTS Aktualizacja timestamp, ADD COLUMN IF NOT EXISTS Uzytkownik varchar(50);
+CREATE TABLE IF NOT EXISTS tslAkwizytorzy (IDAkwizytora varchar(10) PRIMARY KEY, Imie varchar(50), Nazwisko varchar(50));

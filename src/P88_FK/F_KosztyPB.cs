@@ -28,14 +28,15 @@ namespace P88_FK
 
 		public void LoadData(string UID)
 		{
+            // Suspends tree painting while it is cleared and rebuilt. EndUpdate must follow
+            // PopulateTreeView. The tree is cleared while the old source is still bound: under
+            // Mono clearing selects another node and AfterSelect looks it up in the source.
+            tvMain.BeginUpdate();
+            tvMain.Nodes.Clear();
             // Fresh table and binding source on every load, so nothing removed or edited earlier
             // stays in memory. The navigator is rebound to the new source below.
             bs = new BindingSource();
             dt = new DataTable();
-            // Suspends tree painting while it is cleared and rebuilt. EndUpdate must follow
-            // PopulateTreeView.
-            tvMain.BeginUpdate();
-            tvMain.Nodes.Clear();
             try
             {
                 SqlCommand selectCommand = new SqlCommand(

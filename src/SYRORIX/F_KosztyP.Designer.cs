@@ -1,4 +1,4 @@
-namespace SYRORIX
+namespace P88_FK
 {
     using System;
     using System.Drawing;

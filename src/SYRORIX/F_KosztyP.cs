@@ -13,7 +13,7 @@ using System.Data.SqlTypes;
 using FastReport.Barcode;
 using System.Linq;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_KosztyP : Form
     {        
@@ -314,7 +314,7 @@ namespace SYRORIX
             // another also matches, so hiding dgcKosztN also hides dgcKoszt on the next open.
             columns2hide = frmSettings.GetSettingValue(this, "dgMainColumns2Hide", String.Empty);
 
-            string[] dgColumns = { "dgcJK", "dgcIDKontrahenta", "dgcKontrahent", "dgcKoszt", "dgcKosztN", "dgcKwota", "dgcIDAkwizytora", "dgcAkwizytor", "dgcREgion", "dgcIDDystrybutora", "dgcDystrybutor", "dgcNrZlecenia", "dgcAktualizacja", "dgcUzytkownik" };
+            string[] dgColumns = { "dgcJK", "dgcIDKontrahenta", "dgcKontrahent", "dgcKoszt", "dgcKosztN", "dgcKwota", "dgcIDAkwizytora", "dgcAkwizytor", "dgcRegion", "dgcIDDystrybutora", "dgcDystrybutor", "dgcNrZlecenia", "dgcAktualizacja", "dgcUzytkownik" };
 
             for (int i = 0; i < dgColumns.Length; i++)
             {

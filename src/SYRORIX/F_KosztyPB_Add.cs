@@ -8,7 +8,7 @@ using lanroVio;
 
 using norneVia;
 
-namespace SYRORIX
+namespace P88_FK
 {
 	public class F_KosztyPB_Add : System.Windows.Forms.Form
 	{
@@ -225,8 +225,10 @@ namespace SYRORIX
                 // filled in, and its symbol is preset from SetUID4Clone when one was given.
                 if (_Koszt == string.Empty)
 				{
-					bs.AddNew();					
-					drv = (DataRowView)bs.Current;
+					// The new row is made current by hand: under Mono AddNew leaves the position on
+					// the row saved before, and the next symbol would overwrite that one.
+					drv = (DataRowView)bs.AddNew();
+					bs.Position = bs.IndexOf(drv);
 
                     drv["Aktualny"] = 1;
 
@@ -236,7 +238,9 @@ namespace SYRORIX
                     }
                     drv["Aktualizacja"] = System.DateTime.Now;
                     drv["Uzytkownik"] = CommonInfo.LoginName;
-                    bs.ResetCurrentItem();
+                    // Shown in the controls bound before (under Mono ResetCurrentItem does not
+                    // refresh them).
+                    bs.ResetBindings(false);
 				}
 				else
 				{
@@ -328,7 +332,7 @@ namespace SYRORIX
 			this.components = new System.ComponentModel.Container();
         System.Windows.Forms.Label lblDataWprowadzenia;
 			System.Windows.Forms.Label lblWprowadzil;
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SYRORIX.F_KosztyPB_Add));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(P88_FK.F_KosztyPB_Add));
 			this.label1 = new System.Windows.Forms.Label();
 			this.btnExit = new System.Windows.Forms.Button();
 			this.btnSave = new System.Windows.Forms.Button();

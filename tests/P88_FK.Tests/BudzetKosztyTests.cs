@@ -132,5 +132,65 @@ namespace P88_FK.Tests
                 Assert.Equal(new object[] { 1, 1, "Zużycie materiałów", "401,402" }, new[] { r["Grupa"], r["Lp"], r["Nazwa"], r["Algorytm"] });
             }
         }
+
+        [Fact]
+        public void KosztyPB_symbols_nest_under_their_prefix_and_removing_one_keeps_a_used_descendant_as_not_current()
+        {
+            Sql("DELETE FROM fktRozksiegowanie WHERE Koszt LIKE 'Q%'; DELETE FROM fksRozksiegowanie WHERE Koszt LIKE 'Q%'");
+            using (var f = Pokaz(new F_KosztyPB()))
+            {
+                using (var add = Pokaz(new F_KosztyPB_Add(f, string.Empty)))
+                {
+                    // A new symbol leaves the dialog open for the next one, starting from the last.
+                    foreach (var (koszt, nazwa) in new[] { ("Q", "Koszty Q"), ("Q1", "Reklama"), ("Q2", "Targi") })
+                    {
+                        Wpisz(add, "tbKonto", koszt);
+                        Wpisz(add, "tbNazwa", nazwa);
+                        Zapisz(add);
+                    }
+                    Assert.Equal("Q2", K<TextBox>(add, "tbKonto").Text);
+                }
+                var q = K<TreeView>(f, "tvMain").Nodes.Find("Q", false).Single();
+                Assert.Equal(new[] { "Q1 Reklama", "Q2 Targi" }, q.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Sql("INSERT INTO fktRozksiegowanie (UID, UID_fktDowodyKsSzcz, Koszt, Kwota) VALUES (NEWID(), NEWID(), 'Q2', 10)");
+                K<TreeView>(f, "tvMain").SelectedNode = q;
+                K<ToolStrip>(f, "bindingNavi").Items["btnDelete"].PerformClick();
+                Application.DoEvents();
+                Assert.Empty(K<TreeView>(f, "tvMain").Nodes.Find("Q", true));
+            }
+            Assert.Equal(false, Sql("SELECT Aktualny FROM fksRozksiegowanie WHERE Koszt='Q2'"));
+            Assert.Equal(1, Sql("SELECT COUNT(*) FROM fksRozksiegowanie WHERE Koszt LIKE 'Q%'"));
+        }
+
+        /// <summary>A posting line of 1000.00 on account 402 of the unit (its document and package left out).</summary>
+        static Guid Dekret(string konto = "402", decimal kwota = 1000m)
+        {
+            Guid konta = Guid.NewGuid(), uid = Guid.NewGuid();
+            Sql("DELETE FROM fktPlanKont WHERE JK=@JK AND RokObr='2024' AND Konto=@Konto; INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa) VALUES (@P, @JK, '2024', @Konto, 'Konto ' + @Konto)",
+                "@P", konta, "@JK", JK, "@Konto", konto);
+            Sql("INSERT INTO fktDowodyKsSzcz (UID, UID_fktDowodyKs, UID_fktPlanKont, Tresc, Kwota) VALUES (@U, NEWID(), @P, 'Usługi obce', @K)", "@U", uid, "@P", konta, "@K", kwota);
+            return uid;
+        }
+
+        [Fact]
+        public void KosztyP_record_of_a_posting_proposes_the_part_not_yet_recorded()
+        {
+            Sql("DELETE FROM fksRozksiegowanie WHERE Koszt='R9'; INSERT INTO fksRozksiegowanie (Koszt, Nazwa, Aktualny) VALUES ('R9', 'Reklama', 1)");
+            Guid ds = Dekret();
+            foreach (decimal kwota in new[] { 1000m, 600m })
+                using (var add = Pokaz(new F_KosztyP_Add(Guid.Empty, ds, JK, true, true, true, true, true, true)))
+                {
+                    Assert.Equal(kwota, decimal.Parse(K<TextBox>(add, "tbKwota").Text.Replace(" ", "").Replace("\u00a0", "")));
+                    K<ComboBox>(add, "cbKoszt").SelectedValue = "R9";
+                    Wpisz(add, "tbKwota", "400");
+                    Zapisz(add);
+                    Assert.Equal(DialogResult.OK, add.DialogResult);
+                }
+            using (var f = Pokaz(new F_KosztyP(ds, false)))
+            {
+                Assert.Equal("konto: 402", K<Label>(f, "lblKonto").Text);
+                Assert.Equal(new object[] { "Reklama 400", "Reklama 400" }, Wiersze(f, "dgMain").Select(r => r["KosztN"] + " " + ((decimal)r["Kwota"]).ToString("0")));
+            }
+        }
     }
 }
