@@ -26,3 +26,7 @@ ALTER TABLE fktRozksiegowanie ADD COLUMN IF NOT EXISTS Kwota numeric(19,4), ADD 
   ADD COLUMN IF NOT EXISTS IDAkwizytora varchar(10), ADD COLUMN IF NOT EXISTS Region varchar(50), ADD COLUMN IF NOT EXISTS IDDystrybutora integer,
   ADD COLUMN IF NOT EXISTS NrZlecenia varchar(30), ADD COLUMN IF NOT EXISTS Aktualizacja timestamp, ADD COLUMN IF NOT EXISTS Uzytkownik varchar(50);
 CREATE TABLE IF NOT EXISTS tslAkwizytorzy (IDAkwizytora varchar(10) PRIMARY KEY, Imie varchar(50), Nazwisko varchar(50));
+
+-- Kinds of the costs spread over months (F_KosztyMO; F_KosztyOkr's fktKosztyCzas.Typ).
+CREATE TABLE IF NOT EXISTS fksKosztyCzas (Typ varchar(10) PRIMARY KEY, Nazwa varchar(100));
+ALTER TABLE fksKosztyCzas ADD COLUMN IF NOT EXISTS Aktualizacja timestamp, ADD COLUMN IF NOT EXISTS Uzytkownik varchar(50);

@@ -162,6 +162,29 @@ namespace P88_FK.Tests
             Assert.Equal(1, Sql("SELECT COUNT(*) FROM fksRozksiegowanie WHERE Koszt LIKE 'Q%'"));
         }
 
+        [Fact]
+        public void KosztyMO_kinds_are_saved_from_the_grid_and_a_changed_symbol_replaces_the_old_one()
+        {
+            Sql("DELETE FROM fksKosztyCzas WHERE Typ LIKE 'T12%'");
+            using (var f = Pokaz(new F_KosztyMO()))
+            {
+                var bs = (BindingSource)K<DataGridView>(f, "dgMain").DataSource;
+                foreach (var (typ, nazwa) in new[] { ("T12A", "Ubezpieczenia"), ("T12B", "Prenumeraty") })
+                {
+                    var r = (DataRowView)bs.AddNew();
+                    r["Typ"] = typ;
+                    r["Nazwa"] = nazwa;
+                    r.EndEdit();
+                }
+                Assert.True(f.SaveData());
+                bs = (BindingSource)K<DataGridView>(f, "dgMain").DataSource;
+                ((DataRowView)bs[bs.Find("Typ", "T12B")])["Typ"] = "T12C";
+                Assert.True(f.SaveData());
+            }
+            Assert.Equal("Prenumeraty", Sql("SELECT Nazwa FROM fksKosztyCzas WHERE Typ='T12C'"));
+            Assert.Equal(2, Sql("SELECT COUNT(*) FROM fksKosztyCzas WHERE Typ LIKE 'T12%'"));
+        }
+
         /// <summary>A posting line of 1000.00 on account 402 of the unit (its document and package left out).</summary>
         static Guid Dekret(string konto = "402", decimal kwota = 1000m)
         {
