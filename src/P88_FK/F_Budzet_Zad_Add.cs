@@ -7,13 +7,11 @@ using System.Data;
 using System.Data.SqlClient;
 
 using norneVia;
-using MyFastReport;
 using FastReport;
 using FastReport.Utils;
 using FastReport.Data;
 using FastReport.Preview;
 using lanroVio;
-using lanroVio.DataVisualization.Charting;
 #endregion
 
 namespace P88_FK
@@ -198,8 +196,9 @@ namespace P88_FK
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
                     tbSymbol.Enabled = true;
-                    // Refreshes the bound boxes so they show the new row just created by AddNew.
-                    bs.ResetCurrentItem();
+                    // Refreshes the bound boxes so they show the new row just created by AddNew (under
+                    // Mono ResetCurrentItem does not).
+                    bs.ResetBindings(false);
                 }
                 else
                 {

@@ -62,17 +62,6 @@ namespace P88_FK
             tbNrZlecenia = DialogPola.Pole(this, "Nr zlecenia", 265, 200);
             tbNrZlecenia.Visible = nrZleceniaVisible;
 
-            cbKoszt.Validating += (s, e) =>
-            {
-                e.Cancel = cbKoszt.SelectedValue == null;
-                errorProv.SetError(cbKoszt, e.Cancel ? "Symbol kosztu musi być wybrany" : string.Empty);
-            };
-            tbKwota.Validating += (s, e) =>
-            {
-                decimal d;
-                e.Cancel = !decimal.TryParse(tbKwota.Text, out d);
-                errorProv.SetError(tbKwota, e.Cancel ? "Kwota musi być wpisana" : string.Empty);
-            };
             DialogPola.Przyciski(this, (s, e) => SaveData()).Name = "btnSave";
             DialogPola.Aktualizacja(this, bs);
             KeyDown += (s, e) => DialogPola.Klawisze(this, e, SaveData);
@@ -191,6 +180,18 @@ namespace P88_FK
             cbRegion.DataBindings.Add("Text", bs, "Region", true, DataSourceUpdateMode.OnPropertyChanged);
             DialogPola.Wiaz(tbIDDystrybutora, bs, dt, "IDDystrybutora");
             DialogPola.Wiaz(tbNrZlecenia, bs, dt, "NrZlecenia");
+            // The checks come after the bindings: under Mono a binding's own check would clear them.
+            cbKoszt.Validating += (s, e) =>
+            {
+                e.Cancel = cbKoszt.SelectedValue == null;
+                errorProv.SetError(cbKoszt, e.Cancel ? "Symbol kosztu musi być wybrany" : string.Empty);
+            };
+            tbKwota.Validating += (s, e) =>
+            {
+                decimal d;
+                e.Cancel = !decimal.TryParse(tbKwota.Text, out d);
+                errorProv.SetError(tbKwota, e.Cancel ? "Kwota musi być wpisana" : string.Empty);
+            };
             Nazwa(tbIDKontrahenta, lKontrahent);
             Nazwa(tbIDDystrybutora, lDystrybutor);
             cbKoszt.Focus();

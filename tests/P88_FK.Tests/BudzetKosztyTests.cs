@@ -185,6 +185,27 @@ namespace P88_FK.Tests
             Assert.Equal(2, Sql("SELECT COUNT(*) FROM fksKosztyCzas WHERE Typ LIKE 'T12%'"));
         }
 
+        [Fact]
+        public void Budzet_Zad_task_is_added_listed_and_renamed_under_its_locked_symbol()
+        {
+            Sql("DELETE FROM fksBudzet_Zad WHERE Symbol='Z12'");
+            using (var add = Pokaz(new F_Budzet_Zad_Add(string.Empty)))
+            {
+                Wpisz(add, "tbSymbol", "Z12");
+                Wpisz(add, "tbNazwa", "Drogi");
+                Zapisz(add);
+                Assert.Equal("Z12", add.CurrSymbol);
+            }
+            using (var add = Pokaz(new F_Budzet_Zad_Add("Z12")))
+            {
+                Assert.False(K<TextBox>(add, "tbSymbol").Enabled);
+                Wpisz(add, "tbNazwa", "Drogi gminne");
+                Zapisz(add);
+            }
+            using (var f = Pokaz(new F_Budzet_Zad()))
+                Assert.Equal("Drogi gminne", Wiersze(f, "dgMain").Single(r => (string)r["Symbol"] == "Z12")["Nazwa"]);
+        }
+
         /// <summary>A posting line of 1000.00 on account 402 of the unit (its document and package left out).</summary>
         static Guid Dekret(string konto = "402", decimal kwota = 1000m)
         {
@@ -209,6 +230,12 @@ namespace P88_FK.Tests
                     Zapisz(add);
                     Assert.Equal(DialogResult.OK, add.DialogResult);
                 }
+            using (var add = Pokaz(new F_KosztyP_Add(Guid.Empty, ds, JK, true, true, true, true, true, true)))
+            {
+                Zapisz(add);
+                Assert.StartsWith("Uwaga: Nie wszystkie pola", komunikaty.Single());
+                komunikaty.Clear();
+            }
             using (var f = Pokaz(new F_KosztyP(ds, false)))
             {
                 Assert.Equal("konto: 402", K<Label>(f, "lblKonto").Text);
