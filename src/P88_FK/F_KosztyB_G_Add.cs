@@ -159,8 +159,9 @@ namespace P88_FK
                     drv["Uzytkownik"] = lanroVio.CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
                     // The user and timestamp were written directly to the row, so the bindings are
-                    // refreshed to make the read-only boxes show them.
-                    bs.ResetCurrentItem();
+                    // refreshed to make the read-only boxes show them (under Mono ResetCurrentItem
+                    // does not).
+                    bs.ResetBindings(false);
 
                 }
                 else

@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using lanroVio;
 using norneVia;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_KosztyB_Add : Form
     {
@@ -327,13 +327,13 @@ namespace SYRORIX
                     drv["Vat"] = "23";
                     // The row must be current and bound before UstawK, which reads the combo
                     // selection and writes amounts into drv.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                     UstawK();
 
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
 
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
@@ -473,7 +473,7 @@ namespace SYRORIX
                 if (F.KeyValue != null)
                 {
                     drv["UID_Budynku"] = (Guid)F.KeyValue;
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
 
                     DataTable dt = new System.Data.DataTable();
                     CommonInfo.OpenSQLDataTable(String.Format(@"SELECT *,Adres=Rtrim(IsNull(Miasto,''))+', '+Rtrim(IsNull(Ulica,''))+' '+IsNull(NrDomu,'') FROM cztBudynki WHERE UID='{0}'", (Guid)drv["UID_Budynku"]), out dt);
@@ -508,7 +508,7 @@ namespace SYRORIX
                     else	// uzytkownik zmienil nr w TextBox i ten nie jest juz zgodny z objektem wybranym z listy
                     {
                         drv["UID_Budynku"] = DBNull.Value;
-                        bs.ResetCurrentItem();
+                        bs.ResetBindings(false);
                     }
                 }
             }
@@ -524,13 +524,13 @@ namespace SYRORIX
                     {
                         lblBud.Text = (string)dt.Rows[0]["Adres"];
                         drv["UID_Budynku"] = (Guid)dt.Rows[0]["UID"];
-                        bs.ResetCurrentItem();
+                        bs.ResetBindings(false);
                     }
                     else
                     {
                         lblBud.Text = "???";
                         drv["UID_Budynku"] = DBNull.Value;
-                        bs.ResetCurrentItem();
+                        bs.ResetBindings(false);
                     }
                 }
                 else
@@ -552,7 +552,7 @@ namespace SYRORIX
             else
                 NazwaBud();
 
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
 
         private void F_KosztyB_Add_KeyDown(object sender, KeyEventArgs e)
@@ -689,7 +689,7 @@ namespace SYRORIX
                 }
                 drv["KwotaNetto"] = KA;
                 drv["KwotaVat"] = KW;
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
 
                 // With no Typ the cost goes to one building; Typ 1, 2 and 3 lead to region,
                 // ownership type and group, and Typ1 preselects the measure by its list position.

@@ -206,13 +206,136 @@ namespace P88_FK.Tests
                 Assert.Equal("Drogi gminne", Wiersze(f, "dgMain").Single(r => (string)r["Symbol"] == "Z12")["Nazwa"]);
         }
 
-        /// <summary>A posting line of 1000.00 on account 402 of the unit (its document and package left out).</summary>
+        /// <summary>A building of the rent module with its premises' decision cards: (ownership type, area) each.</summary>
+        static Guid Budynek(string nr, Guid rejon, DateTime? dataDo, params (Guid Typ, decimal Pow)[] decyzje)
+        {
+            Guid b = Guid.NewGuid();
+            Sql("INSERT INTO cztBudynki (UID, NrEwid, Ulica, Miasto, UID_Rejonu, DataDo) VALUES (@B, @Nr, 'Polna', 'Gmina', @R, @D)",
+                "@B", b, "@Nr", nr, "@R", rejon, "@D", (object)dataDo ?? DBNull.Value);
+            foreach (var (typ, pow) in decyzje)
+            {
+                Guid l = Guid.NewGuid(), d = Guid.NewGuid();
+                Sql("INSERT INTO cztLokale (UID, UID_Budynku) VALUES (@L, @B); INSERT INTO cztDecyzje (UID, UID_Lokalu) VALUES (@D, @L)", "@L", l, "@B", b, "@D", d);
+                // An older card of the decision shows another area; the one in force counts.
+                Sql(@"INSERT INTO cztKartotekaDecyzji (UID, UID_Decyzji, DataZmiany, UID_TypuWlasnosci, PowUzytkowa) VALUES (NEWID(), @D, '2020-01-01', @T, 1);
+                      INSERT INTO cztKartotekaDecyzji (UID, UID_Decyzji, DataZmiany, UID_TypuWlasnosci, PowUzytkowa) VALUES (NEWID(), @D, '2024-01-01', @T, @P)",
+                    "@D", d, "@T", typ, "@P", pow);
+            }
+            return b;
+        }
+
+        [Fact]
+        public void KosztyB_Add_splits_a_postings_cost_over_a_group_or_a_region_by_the_chosen_measure()
+        {
+            Sql("DELETE FROM fktRozksiegowanieB; DELETE FROM fksRozksiegowanieB_GS; DELETE FROM cztBudynki WHERE NrEwid LIKE 'T12%'");
+            Sql("DELETE FROM fksRozksiegowanieB WHERE KosztB IN ('B1','B2'); INSERT INTO fksRozksiegowanieB (KosztB, Nazwa, Aktualny, Typ, Typ1, Vat) VALUES ('B1', 'Remonty', 1, 3, 1, '23'), ('B2', 'Sprzątanie', 1, 1, 4, '0')");
+            Sql("DELETE FROM fksRozksiegowanieB_G WHERE Grupa='G12'; INSERT INTO fksRozksiegowanieB_G (Grupa, Nazwa) VALUES ('G12', 'Osiedle')");
+            Guid rejon = Guid.NewGuid(), gmina = Guid.NewGuid(), prywatne = Guid.NewGuid();
+            Sql("INSERT INTO cztRejony (UID, NrEwid, Nazwa) VALUES (@R, '12', 'Rejon T12'); INSERT INTO fksRozksiegowanieB_PG (UID, Tak) VALUES (@G, 1)", "@R", rejon, "@G", gmina);
+            Guid a = Budynek("T12A", Guid.Empty, null), b = Budynek("T12B", Guid.Empty, null);
+            Sql("INSERT INTO fksRozksiegowanieB_GS (Grupa, UID_Budynku, PowUzytkowa) VALUES ('G12', @A, 100), ('G12', @B, 200)", "@A", a, "@B", b);
+            Guid c = Budynek("T12C", rejon, null, (gmina, 50), (prywatne, 70)), d = Budynek("T12D", rejon, null, (gmina, 150));
+            Budynek("T12E", rejon, new DateTime(2023, 12, 31), (gmina, 500));
+
+            // A gross posting of 1230.00: the net 1000.00 and VAT 230.00 go to the group's buildings
+            // by usable area, the last taking what rounding left.
+            Guid ds = Dekret("403", 1230m);
+            Sql("UPDATE fktPlanKont SET KosztB='B1', SposobB=0 WHERE JK=@JK AND RokObr='2024' AND Konto='403'", "@JK", JK);
+            using (var add = Pokaz(new F_KosztyB_Add(ds, Guid.Empty)))
+            {
+                Assert.Equal("B1", K<ComboBox>(add, "cbKoszt").SelectedValue);
+                K<ComboBox>(add, "cbGrupa").SelectedValue = "G12";
+                Zapisz(add);
+            }
+            // The region's buildings in use by the usable area of the municipality's premises.
+            Guid ds2 = Dekret("404", 1000m);
+            Sql("UPDATE fktPlanKont SET KosztB='B2', SposobB=1 WHERE JK=@JK AND RokObr='2024' AND Konto='404'", "@JK", JK);
+            using (var add = Pokaz(new F_KosztyB_Add(ds2, Guid.Empty)))
+            {
+                K<ComboBox>(add, "cbRejon").SelectedValue = rejon;
+                Zapisz(add);
+            }
+            var podzial = new DataTable();
+            CommonInfo.OpenSQLDataTable("SELECT b.NrEwid, r.KwotaNetto, r.KwotaVat FROM fktRozksiegowanieB r JOIN cztBudynki b ON b.UID=r.UID_Budynku ORDER BY b.NrEwid", out podzial);
+            Assert.Equal(new[] { "T12A 333.33 76.67", "T12B 666.67 153.33", "T12C 250.00 0.00", "T12D 750.00 0.00" },
+                podzial.Rows.Cast<DataRow>().Select(r => r[0] + " " + ((decimal)r[1]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + " " + ((decimal)r[2]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
+        }
+
+        [Fact]
+        public void KosztyB_K_Add_symbol_keeps_its_split_and_its_level_under_the_symbols_that_begin_it()
+        {
+            Sql("DELETE FROM fksRozksiegowanieB WHERE KosztB LIKE 'W%'");
+            foreach (var (koszt, typ, miara) in new[] { ("W", 0, 0), ("W12", 3, 2) })
+                using (var add = Pokaz(new F_KosztyB_K_Add(string.Empty)))
+                {
+                    Wpisz(add, "tbKosztB", koszt);
+                    Wpisz(add, "tbNazwa", "Koszt " + koszt);
+                    K<ComboBox>(add, "cbTyp").SelectedIndex = typ;
+                    K<ComboBox>(add, "cbTyp1").SelectedIndex = miara;
+                    Wpisz(add, "tbVat", "8");
+                    Zapisz(add);
+                    Assert.Equal(koszt, add.CurrKoszt);
+                }
+            var w = new DataTable();
+            CommonInfo.OpenSQLDataTable("SELECT KosztB, Poziom, Typ, Typ1, Vat, Aktualny FROM fksRozksiegowanieB WHERE KosztB LIKE 'W%' ORDER BY KosztB", out w);
+            Assert.Equal(new[] { "W 0   8 True", "W12 1 3 1 8 True" }, w.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+        }
+
+        [Fact]
+        public void KosztyB_G_group_takes_a_building_once_with_its_measures()
+        {
+            Sql("DELETE FROM fksRozksiegowanieB_GS WHERE Grupa='G7'; DELETE FROM fksRozksiegowanieB_G WHERE Grupa='G7'; DELETE FROM cztBudynki WHERE NrEwid='T12G'");
+            Guid bud = Budynek("T12G", Guid.Empty, null);
+            using (var add = Pokaz(new F_KosztyB_G_Add(string.Empty)))
+            {
+                Wpisz(add, "tbGrupa", "G7");
+                Wpisz(add, "tbNazwa", "Kamienice");
+                Zapisz(add);
+                Assert.Equal("G7", add.CurrGrupa);
+            }
+            for (int i = 0; i < 2; i++)
+                using (var add = Pokaz(new F_KosztyB_GB_Add("G7", Guid.Empty)))
+                {
+                    Wpisz(add, "tbBud", "T12G");
+                    Wpisz(add, "tbPowUzytkowa", "120");
+                    Wpisz(add, "tbIleMieszkancow", "4");
+                    Zapisz(add);
+                    Assert.Equal(i == 0 ? bud : Guid.Empty, add.CurrUID);
+                }
+            Assert.StartsWith("Uwaga: Nie wszystkie pola", komunikaty.Single());
+            komunikaty.Clear();
+            Assert.Equal(120m, Sql("SELECT PowUzytkowa FROM fksRozksiegowanieB_GS WHERE Grupa='G7' AND UID_Budynku=@B", "@B", bud));
+        }
+
+        [Fact]
+        public void KosztyB_LG_marked_ownership_type_counts_in_the_municipal_area_of_the_buildings_list()
+        {
+            Sql("DELETE FROM cztBudynki WHERE NrEwid='T12L'; DELETE FROM czsTypyWlasnosci WHERE Nazwa='Komunalne T12'");
+            Guid typ = Guid.NewGuid();
+            Sql("INSERT INTO czsTypyWlasnosci (UID, Nazwa) VALUES (@T, 'Komunalne T12')", "@T", typ);
+            Budynek("T12L", Guid.Empty, null, (typ, 60), (Guid.NewGuid(), 40));
+            using (var f = Pokaz(new F_KosztyB_LG()))
+            {
+                var r = Wiersze(f, "dgMain").Single(x => (string)x["Nazwa"] == "Komunalne T12");
+                r["Tak"] = true;
+                r.EndEdit();
+                Assert.True(f.SaveData());
+            }
+            using (var f = Pokaz(new F_KosztyB_Bud()))
+            {
+                var b = Wiersze(f, "dgMain").Single(x => (string)x["NrEwid"] == "T12L");
+                Assert.Equal(new[] { 100m, 60m }, new[] { (decimal)b["PowUzytkowa"], (decimal)b["PowUzGm"] });
+            }
+        }
+
+        /// <summary>A posting line of 1000.00 on account 402 of the unit, in a document of 15 May 2024 (its package left out).</summary>
         static Guid Dekret(string konto = "402", decimal kwota = 1000m)
         {
             Guid konta = Guid.NewGuid(), uid = Guid.NewGuid();
             Sql("DELETE FROM fktPlanKont WHERE JK=@JK AND RokObr='2024' AND Konto=@Konto; INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa) VALUES (@P, @JK, '2024', @Konto, 'Konto ' + @Konto)",
                 "@P", konta, "@JK", JK, "@Konto", konto);
-            Sql("INSERT INTO fktDowodyKsSzcz (UID, UID_fktDowodyKs, UID_fktPlanKont, Tresc, Kwota) VALUES (@U, NEWID(), @P, 'Usługi obce', @K)", "@U", uid, "@P", konta, "@K", kwota);
+            Sql(@"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, DataOperacji) VALUES (@D, NEWID(), '2024-05-15');
+                  INSERT INTO fktDowodyKsSzcz (UID, UID_fktDowodyKs, UID_fktPlanKont, Tresc, Kwota) VALUES (@U, @D, @P, 'Usługi obce', @K)", "@D", Guid.NewGuid(), "@U", uid, "@P", konta, "@K", kwota);
             return uid;
         }
 
