@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using norneVia;
 using lanroVio;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_ContrA_AddA : Form
     {
@@ -274,7 +274,7 @@ namespace SYRORIX
                     {
                         drv["Lp"] = 1;
                     }
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
 
                 }
                 else
@@ -353,9 +353,10 @@ namespace SYRORIX
             tbAlg.SelectionStart = cur_pos + set_pos;
             tbAlg.SelectionLength = 0;
             // Text set in code does not reach the bound row through the binding on its own. The
-            // row is written directly, then ResetCurrentItem refreshes the controls from it.
+            // row is written directly, then ResetBindings refreshes the controls from it (under Mono
+            // ResetCurrentItem does not).
             drv["Algorytm"] = tbAlg.Text;
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
 
         private void tbNumer_Validated(object sender, EventArgs e)

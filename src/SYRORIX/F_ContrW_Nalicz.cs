@@ -6,11 +6,10 @@ using lanroVio;              //AcceleratorKeys ContextIDs CreateSQLString
 using System.Diagnostics;        //Process.Start()
 using System.IO;                 // Directory.Exist()
 
-using gnCommonDialogs;
 using norneVia;
 
 
-namespace SYRORIX
+namespace P88_FK
 {
     /// <summary>
     /// Generowanie sprawozdan z dostepem do parametrow 

@@ -328,6 +328,98 @@ namespace P88_FK.Tests
             }
         }
 
+        /// <summary>Fiscal years 2031 and 2032 with their first two months as reporting periods.</summary>
+        static void Lata()
+        {
+            foreach (int rok in new[] { 2031, 2032 })
+            {
+                Sql(@"DELETE FROM tblOkresySpraw WHERE Symbol=@R; INSERT INTO tblOkresySpraw (Symbol, DataOd, DataDo) VALUES (@R, @Od, @Do)",
+                    "@R", rok.ToString(), "@Od", new DateTime(rok, 1, 1), "@Do", new DateTime(rok, 12, 31));
+                for (int m = 1; m <= 2; m++)
+                    Sql("DELETE FROM fksOkresySpraw WHERE Symbol=@S; INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES (@S, @Od, @Do)",
+                        "@S", rok + "/0" + m, "@Od", new DateTime(rok, m, 1), "@Do", new DateTime(rok, m, 1).AddMonths(1).AddDays(-1));
+            }
+        }
+
+        /// <summary>Controlling statement 1012 of the unit in 2031 with two lines: the period's debit of 401 and the cumulative debit less line 1.</summary>
+        Guid Controlling()
+        {
+            Lata();
+            Sql(@"DELETE FROM fkrZest_p WHERE UID_fkrZest IN (SELECT UID FROM fkrZest WHERE JK=@JK AND Zestawienie=1012);
+                  DELETE FROM fkrZest WHERE JK=@JK AND Zestawienie=1012; DELETE FROM fkrZest_Nazwa WHERE JK=@JK AND Zestawienie=1012", "@JK", JK);
+            CommonInfo.CurrentStringContext2 = "2031";
+            using (var f = Pokaz(new F_ContrA()))
+            {
+                var bs = (BindingSource)K<DataGridView>(f, "dgZest").DataSource;
+                var r = (DataRowView)bs.AddNew();
+                r["Zestawienie"] = 1012;
+                r["Nazwa"] = "Koszty działu";
+                r.EndEdit();
+                Assert.True(f.SaveZest());
+            }
+            Guid uidz = (Guid)Sql("SELECT UID FROM fkrZest_Nazwa WHERE JK=@JK AND Zestawienie=1012", "@JK", JK);
+            foreach (var (nazwa, alg) in new[] { ("Materiały w miesiącu", "WnO(401)"), ("Narastająco bez miesiąca", "Wn(401)-W(1)") })
+                using (var add = Pokaz(new F_ContrA_AddA(JK, "2031", uidz, Guid.Empty)))
+                {
+                    Wpisz(add, "tbNazwa", nazwa);
+                    Wpisz(add, "tbAlg", alg);
+                    Zapisz(add);
+                }
+            return uidz;
+        }
+
+        [Fact]
+        public void ContrA_lines_are_numbered_in_turn_and_copied_to_another_year()
+        {
+            Controlling();
+            Sql("DELETE FROM fkrZest WHERE JK=@JK AND Zestawienie=1012 AND RokObr='2032'; INSERT INTO fkrZest (UID, JK, Zestawienie, RokObr, Lp, Nazwa) VALUES (NEWID(), @JK, 1012, '2032', 7, 'Stara')", "@JK", JK);
+            using (var f = Pokaz(new F_ContrA()))
+                Assert.Equal(new[] { "1 WnO(401)", "2 Wn(401)-W(1)" }, Wiersze(f, "dgMain").Select(r => r["Lp"] + " " + r["Algorytm"]));
+            using (var kopia = Pokaz(new F_ContrA_Kopia(1012, "2032", JK, "A")))
+            {
+                K<ComboBox>(kopia, "cbRok").SelectedValue = "2031";
+                Zapisz(kopia, "btnKopiuj");
+            }
+            CommonInfo.CurrentStringContext2 = "2032";
+            using (var f = Pokaz(new F_ContrA()))
+                Assert.Equal(new[] { "1 Materiały w miesiącu", "2 Narastająco bez miesiąca" }, Wiersze(f, "dgMain").Select(r => r["Lp"] + " " + r["Nazwa"]));
+        }
+
+        [Fact]
+        public void ContrW_execution_of_a_period_is_worked_out_from_the_algorithms_beside_the_plan()
+        {
+            Controlling();
+            // Debits of 401: 100.00 in January, 50.00 in February (an unapproved package).
+            Sql("DELETE FROM fktPlanKont WHERE JK=@JK AND RokObr='2031'; INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa) VALUES (@K, @JK, '2031', '401', 'Materiały')", "@K", Guid.NewGuid(), "@JK", JK);
+            foreach (var (okres, kwota) in new[] { ("2031/01", 100m), ("2031/02", 50m) })
+            {
+                Guid p = Guid.NewGuid(), d = Guid.NewGuid();
+                Sql(@"INSERT INTO fktPaczki (UID, JK, OkrSpr) VALUES (@P, @JK, @O); INSERT INTO fktDowodyKs (UID, UID_fktPaczki) VALUES (@D, @P);
+                      INSERT INTO fktDowodyKsSzcz (UID, UID_fktDowodyKs, UID_fktPlanKont, Strona, Kwota)
+                      SELECT NEWID(), @D, UID, 1, @Kw FROM fktPlanKont WHERE JK=@JK AND RokObr='2031' AND Konto='401'",
+                    "@P", p, "@JK", JK, "@O", okres, "@D", d, "@Kw", kwota);
+            }
+            CommonInfo.CurrentStringContext = "2031/02";
+            using (var n = Pokaz(new F_ContrW_Nalicz(1012, "2031", JK)))
+            {
+                K<ComboBox>(n, "cbOkres").SelectedValue = "2031/02";
+                Zapisz(n, "BNalicz");
+                Assert.Equal(DialogResult.OK, n.DialogResult);
+            }
+            Guid uidp = (Guid)Sql("SELECT p.UID FROM fkrZest_p p JOIN fkrZest z ON z.UID=p.UID_fkrZest WHERE z.JK=@JK AND z.Zestawienie=1012 AND z.RokObr='2031' AND z.Lp=1", "@JK", JK);
+            using (var edit = Pokaz(new F_ContrP_Edit(uidp, "2031")))
+            {
+                var plan = Wiersze(edit, "dgMain");
+                Assert.Equal(new[] { "2031/01", "2031/02" }, plan.Select(r => r["Okres"]));
+                plan[1]["Plan"] = 60m;
+                plan[1]["Korekta"] = -5m;
+                Zapisz(edit);
+            }
+            var w = new DataTable();
+            CommonInfo.OpenSQLDataTable("SELECT z.Lp, p.W2, p.P2, p.K2 FROM fkrZest z JOIN fkrZest_p p ON p.UID_fkrZest=z.UID WHERE z.JK=" + JK + " AND z.Zestawienie=1012 AND z.RokObr='2031' ORDER BY z.Lp", out w);
+            Assert.Equal(new[] { "1 50.00 60.00 -5.00", "2 100.00  " }, w.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(x => x is decimal m ? m.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) : x.ToString()))));
+        }
+
         /// <summary>A posting line of 1000.00 on account 402 of the unit, in a document of 15 May 2024 (its package left out).</summary>
         static Guid Dekret(string konto = "402", decimal kwota = 1000m)
         {
