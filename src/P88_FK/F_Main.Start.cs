@@ -41,7 +41,7 @@ namespace P88_FK
         {
             InitializeComponent();
             formSettings = new FormSettingStore(Name);
-            pathToMainApp = Application.StartupPath;
+            pathToMainApp = AppDomain.CurrentDomain.BaseDirectory;
             UstawMenu();
         }
 
