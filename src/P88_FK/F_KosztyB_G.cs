@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using lanroVio;
-using lanroVio.SzukajWModules;
 
 namespace P88_FK
 {

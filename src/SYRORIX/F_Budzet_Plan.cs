@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using lanroVio;
 using norneVia;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public class F_Budzet_Plan : Form
     {

@@ -1,4 +1,4 @@
-namespace SYRORIX
+namespace P88_FK
 {
     partial class F_Budzet_Rb27s
     {

@@ -10,7 +10,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_Budzet_Rb27s : System.Windows.Forms.Form
     {

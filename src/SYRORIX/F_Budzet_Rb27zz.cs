@@ -7,7 +7,7 @@ using lanroVio;
 using System.IO;
 using System.Xml.Serialization;
 
-namespace SYRORIX
+namespace P88_FK
 {
     public partial class F_Budzet_Rb27zz : Form
     {

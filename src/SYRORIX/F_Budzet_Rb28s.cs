@@ -11,7 +11,7 @@ using System.Xml.Serialization;
 using lanroVio;
 using FRPrintingForm;
 
-namespace SYRORIX {
+namespace P88_FK {
     public partial class F_Budzet_Rb28s : Form {
         private DataRowView drv;
         private FormSettingStore frmSettings;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using lanroVio;
 
-namespace SYRORIX
+namespace P88_FK
 {
   public class F_ContrP : Form
   {

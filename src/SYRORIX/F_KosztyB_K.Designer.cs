@@ -1,4 +1,4 @@
-namespace SYRORIX {
+namespace P88_FK {
     partial class F_KosztyB_K {
         /// <summary>
         /// Required designer variable.

@@ -9,9 +9,8 @@ using System.IO;
 using System.Xml.Xsl;
 
 using lanroVio;
-using sybeVoSecurity;
 
-namespace SYRORIX {
+namespace P88_FK {
     public partial class F_KosztyB_K : System.Windows.Forms.Form {
         private FormSettingStore frmSettings;
         private BindingSource bs = new BindingSource();

@@ -14,7 +14,7 @@ using Xunit;
 namespace P88_FK.Tests
 {
     [Collection("SqlServer stand-in")]
-    public class BudzetKosztyTests : IDisposable
+    public partial class BudzetKosztyTests : IDisposable
     {
         const short JK = 61;
 
@@ -346,7 +346,8 @@ namespace P88_FK.Tests
         {
             Lata();
             Sql(@"DELETE FROM fkrZest_p WHERE UID_fkrZest IN (SELECT UID FROM fkrZest WHERE JK=@JK AND Zestawienie=1012);
-                  DELETE FROM fkrZest WHERE JK=@JK AND Zestawienie=1012; DELETE FROM fkrZest_Nazwa WHERE JK=@JK AND Zestawienie=1012", "@JK", JK);
+                  DELETE FROM fkrZest WHERE JK=@JK AND Zestawienie=1012; DELETE FROM fkrZest_Nazwa WHERE JK=@JK AND Zestawienie=1012;
+                  DELETE FROM fktDowodyKsSzcz WHERE UID_fktPlanKont IN (SELECT UID FROM fktPlanKont WHERE JK=@JK AND RokObr='2031')", "@JK", JK);
             CommonInfo.CurrentStringContext2 = "2031";
             using (var f = Pokaz(new F_ContrA()))
             {
@@ -418,6 +419,63 @@ namespace P88_FK.Tests
             var w = new DataTable();
             CommonInfo.OpenSQLDataTable("SELECT z.Lp, p.W2, p.P2, p.K2 FROM fkrZest z JOIN fkrZest_p p ON p.UID_fkrZest=z.UID WHERE z.JK=" + JK + " AND z.Zestawienie=1012 AND z.RokObr='2031' ORDER BY z.Lp", out w);
             Assert.Equal(new[] { "1 50.00 60.00 -5.00", "2 100.00  " }, w.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(x => x is decimal m ? m.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) : x.ToString()))));
+        }
+
+        /// <summary>A posting of the unit in a period of 2031 on an account (made when missing).</summary>
+        static void Zapis(string okres, string konto, bool wn, decimal kwota)
+        {
+            if ((int)Sql("SELECT COUNT(*) FROM fktPlanKont WHERE JK=@JK AND RokObr='2031' AND Konto=@K", "@JK", JK, "@K", konto) == 0)
+                Sql("INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa) VALUES (NEWID(), @JK, '2031', @K, @K)", "@JK", JK, "@K", konto);
+            Guid p = Guid.NewGuid(), d = Guid.NewGuid();
+            Sql(@"INSERT INTO fktPaczki (UID, JK, OkrSpr) VALUES (@P, @JK, @O); INSERT INTO fktDowodyKs (UID, UID_fktPaczki) VALUES (@D, @P);
+                  INSERT INTO fktDowodyKsSzcz (UID, UID_fktDowodyKs, UID_fktPlanKont, Strona, Kwota)
+                  SELECT NEWID(), @D, UID, @W, @Kw FROM fktPlanKont WHERE JK=@JK AND RokObr='2031' AND Konto=@K",
+                "@P", p, "@JK", JK, "@O", okres, "@D", d, "@W", wn, "@Kw", kwota, "@K", konto);
+        }
+
+        /// <summary>
+        /// The 2031 plan: income 756/75615/0310 of 1000.00 (executed on 760, receivables on 221,
+        /// transferred on 223) and expenses 750/75023/4210 of 500.00 (executed on 401, commitments
+        /// on 998, liabilities on 201), with their postings in January and February.
+        /// </summary>
+        static void Budzet2031()
+        {
+            Lata();
+            Sql(@"DELETE FROM fktBudzet_Konta WHERE UID_fktBudzet_Plan IN (SELECT UID FROM fktBudzet_Plan WHERE JK=@JK); DELETE FROM fktBudzet_Plan WHERE JK=@JK;
+                  DELETE FROM fktDowodyKsSzcz WHERE UID_fktPlanKont IN (SELECT UID FROM fktPlanKont WHERE JK=@JK AND RokObr='2031')", "@JK", JK);
+            foreach (var (dw, dzial, rozdzial, paragraf, kwota, konta) in new[] {
+                (0, "756", "75615", "0310", 1000m, new[] { ("760", false, 1), ("221", true, 4), ("223", true, 3) }),
+                (1, "750", "75023", "4210", 500m, new[] { ("401", true, 1), ("998", true, 2), ("201", false, 3) }) })
+            {
+                Guid u = Guid.NewGuid();
+                Sql("INSERT INTO fktBudzet_Plan (UID, JK, RokObr, DW, Dzial, Rozdzial, Paragraf, Nazwa, Kwota, SP) VALUES (@U, @JK, '2031', @DW, @D, @R, @P, 'Pozycja', @K, 0)",
+                    "@U", u, "@JK", JK, "@DW", dw, "@D", dzial, "@R", rozdzial, "@P", paragraf, "@K", kwota);
+                foreach (var (konto, wn, typ) in konta)
+                    Sql("INSERT INTO fktBudzet_Konta (UID, UID_fktBudzet_Plan, Konto, Strona, Znak, Typ) VALUES (NEWID(), @U, @K, @W, '+', @T)", "@U", u, "@K", konto, "@W", wn, "@T", typ);
+            }
+            foreach (var (okres, konto, wn, kwota) in new[] { ("2031/01", "221", true, 1200m), ("2031/01", "760", false, 700m), ("2031/02", "760", false, 100m),
+                ("2031/02", "223", true, 300m), ("2031/01", "401", true, 450m), ("2031/01", "201", false, 450m), ("2031/01", "998", true, 480m), ("2031/02", "401", true, 30m) })
+                Zapis(okres, konto, wn, kwota);
+            CommonInfo.CurrentStringContext2 = "2031";
+            CommonInfo.CurrentStringContext = "2031/02";
+        }
+
+        [Fact]
+        public void Budzet_RozksV_splits_the_periods_VAT_by_the_expenses_executed()
+        {
+            Budzet2031();
+            Zapis("2031/02", "221-V", true, 9m);
+            Sql("UPDATE fktBudzet_Plan SET DW=1 WHERE JK=@JK AND Dzial='756'", "@JK", JK);
+            using (var f = Pokaz(new F_Budzet_RozksV()))
+            {
+                K<ComboBox>(f, "cbOkres").SelectedValue = "2031/02";
+                Wpisz(f, "tbMaska", "221-V");
+                K<ToolStrip>(f, "bindingNavi").Items["btnNalicz"].PerformClick();
+                Application.DoEvents();
+                // Expenses of February: 100.00 on 760, 30.00 on 401; 9.00 of VAT split 6.92 and 2.08.
+                Assert.Equal(new[] { "750 30 2.08", "756 100 6.92" }, Wiersze(f, "dgMain").Select(r => r["Dzial"] + " " + ((decimal)r["Wydatki"]).ToString("0") + " "
+                    + ((decimal)r["VAT"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
+            }
         }
 
         /// <summary>A posting line of 1000.00 on account 402 of the unit, in a document of 15 May 2024 (its package left out).</summary>

@@ -1,0 +1,155 @@
+// Budżet, controlling and the cost screens (issue 12) that print through F_PrintFR: the plan, the
+// Rb reports worked out from the plan lines and the ledger, the controlling plan and execution,
+// the cost trees and the costs on buildings.
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using lanroVio;
+using Xunit;
+
+namespace P88_FK.Tests
+{
+    public partial class BudzetKosztyTests
+    {
+        /// <summary>The report screen worked out anew for February 2031; its lines as "column value ..." texts.</summary>
+        string[] Raport(Form f, params string[] kolumny)
+        {
+            using (Pokaz(f))
+            {
+                K<ToolStrip>(f, "bindingNavi").Items["btnNal"].PerformClick();
+                Application.DoEvents();
+                return Wiersze(f, "dgMain").Select(r => string.Join(" ", kolumny.Select(k => r[k] is decimal d ? d.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) : r[k].ToString()))).ToArray();
+            }
+        }
+
+        /// <summary>The plan's context menu (copy from the year before, update from the ledger).</summary>
+        static ContextMenuStrip Menu(Form f) =>
+            (ContextMenuStrip)f.GetType().GetField("cmsPMM", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+
+        [Fact]
+        public void Budzet_Plan_line_with_its_account_takes_its_amount_from_the_ledger_and_is_copied_to_the_next_year()
+        {
+            Budzet2031();
+            Guid uid;
+            using (var add = Pokaz(new F_Budzet_Plan_Add(JK, "2031", Guid.Empty)))
+            {
+                K<ComboBox>(add, "cbDW").SelectedIndex = 0;
+                Wpisz(add, "tbDzial", "700");
+                Wpisz(add, "tbRozdzial", "70005");
+                Wpisz(add, "tbParagraf", "0750");
+                Wpisz(add, "tbNazwa", "Najem");
+                Wpisz(add, "tbKwota", "10");
+                Wpisz(add, "tbKontoP", "760");
+                K<ComboBox>(add, "cbStronaP").SelectedIndex = 1;
+                Zapisz(add);
+                uid = add.CurrUID;
+            }
+            using (var add = Pokaz(new F_Budzet_Plan_AddK(JK, "2031", uid, Guid.Empty)))
+            {
+                Wpisz(add, "tbKonto", "760");
+                Zapisz(add);
+            }
+            using (var f = Pokaz(new F_Budzet_Plan(string.Empty, -1)))
+            {
+                var bs = (BindingSource)K<DataGridView>(f, "dgMain").DataSource;
+                bs.Position = bs.Find("UID", uid);
+                K<TabControl>(f, "tC1").SelectedIndex = 1;
+                Application.DoEvents();
+                Assert.Equal("760 Ma Dochody wykonane", Wiersze(f, "dgMainS").Select(r => r["Konto"] + " " + r["WM"] + " " + r["TypN"]).Single());
+                K<TabControl>(f, "tC1").SelectedIndex = 0;
+                Menu(f).Items["cmsA"].PerformClick();
+                Application.DoEvents();
+                Assert.Equal(800m, Wiersze(f, "dgMain").Single(r => (Guid)r["UID"] == uid)["Kwota"]);
+            }
+            CommonInfo.CurrentStringContext2 = "2032";
+            using (var f = Pokaz(new F_Budzet_Plan(string.Empty, -1)))
+            {
+                Menu(f).Items["cmsK"].PerformClick();
+                Application.DoEvents();
+                Assert.Equal(new[] { "Dochody 700 800", "Dochody 756 1000", "Wydatki 750 500" }, Wiersze(f, "dgMain").Select(r => r["DWn"] + " " + r["Dzial"] + " " + ((decimal)r["Kwota"]).ToString("0")));
+            }
+            Assert.Equal(7, Sql("SELECT COUNT(*) FROM fktBudzet_Konta k JOIN fktBudzet_Plan p ON p.UID=k.UID_fktBudzet_Plan WHERE p.JK=@JK AND p.RokObr='2032'", "@JK", JK));
+        }
+
+        [Fact]
+        public void Budzet_Rb27s_income_report_is_worked_out_from_the_plan_and_a_line_is_corrected_by_hand()
+        {
+            Budzet2031();
+            Assert.Equal(new[] { "756 1000 1200 300 800 0 400 0 100" },
+                Raport(new F_Budzet_Rb27s(string.Empty, string.Empty, -1), "Dzial", "P4", "P5", "P6", "P7", "P8", "P9", "P11", "MM"));
+            long id = (long)Sql("SELECT ID FROM fktBudzet_WykDoch WHERE JK=@JK AND OkrSpr='2031/02'", "@JK", JK);
+            using (var add = Pokaz(new F_Budzet_Rb27s_Add(JK, "2031", "2031/02", new DateTime(2031, 2, 1), id)))
+            {
+                Assert.False(K<TextBox>(add, "tbP8").Visible);
+                Wpisz(add, "tbP10", "50");
+                Zapisz(add);
+                Assert.Equal(id, add.CurrID);
+            }
+            Assert.Equal(50m, Sql("SELECT P10 FROM fktBudzet_WykDoch WHERE ID=@ID", "@ID", id));
+        }
+
+        [Fact]
+        public void Budzet_Rb27zz_report_keeps_what_was_not_transferred()
+        {
+            Budzet2031();
+            Assert.Equal(new[] { "756 1000 1200 800 500 300 400 0 100" },
+                Raport(new F_Budzet_Rb27zz(string.Empty, string.Empty, -1), "Dzial", "P4", "P5", "P6", "P7", "P8", "P9", "P11", "MM"));
+        }
+
+        [Fact]
+        public void Budzet_Rb28s_expense_report_is_worked_out_from_the_plan()
+        {
+            Budzet2031();
+            Assert.Equal(new[] { "750 500 480 480 450 0 30" },
+                Raport(new F_Budzet_Rb28s(string.Empty, string.Empty, -1), "Dzial", "P4", "P5", "P6", "P7", "P9", "MM"));
+        }
+
+        [Fact]
+        public void ContrP_and_ContrW_show_the_plan_of_the_year_and_the_execution_against_it()
+        {
+            Controlling();
+            Zapis("2031/02", "401", true, 45m);
+            Sql(@"EXEC fk_zest_Nal 1012, @JK, '2031', '2031/02', 0;
+                  UPDATE fkrZest_p SET P2=50, K2=10 WHERE UID_fkrZest IN (SELECT UID FROM fkrZest WHERE JK=@JK AND Zestawienie=1012 AND RokObr='2031' AND Lp=1)", "@JK", JK);
+            using (var f = Pokaz(new F_ContrP()))
+                Assert.Equal(new[] { "1 50 10", "2 0 0" }, Wiersze(f, "dgMain").Select(r => r["Lp"] + " " + ((decimal)r["PR"]).ToString("0") + " " + ((decimal)r["KR"]).ToString("0")));
+            using (var f = Pokaz(new F_ContrW()))
+                Assert.Equal(new[] { "1 45 75" }, Wiersze(f, "dgMain").Take(1).Select(r => r["Lp"] + " " + ((decimal)r["W2"]).ToString("0") + " " + ((decimal)r["pr2"]).ToString("0")));
+        }
+
+        [Fact]
+        public void KosztyB_K_tree_and_KosztyB_G_group_list_show_what_their_dialogs_saved()
+        {
+            KosztyB_K_Add_symbol_keeps_its_split_and_its_level_under_the_symbols_that_begin_it();
+            KosztyB_G_group_takes_a_building_once_with_its_measures();
+            using (var f = Pokaz(new F_KosztyB_K()))
+                Assert.Equal("W12 Koszt W12", K<TreeView>(f, "tvMain").Nodes.Find("W", false).Single().Nodes.Cast<TreeNode>().Single().Text);
+            using (var f = Pokaz(new F_KosztyB_G()))
+            {
+                var bs = (BindingSource)K<DataGridView>(f, "dgMain").DataSource;
+                bs.Position = bs.Find("Grupa", "G7");
+                Application.DoEvents();
+                Assert.Equal("T12G 120", Wiersze(f, "dgDetail").Select(r => r["NrEwid"] + " " + ((decimal)r["PowUzytkowa"]).ToString("0")).Single());
+            }
+        }
+
+        [Fact]
+        public void KosztyBud_lists_the_costs_on_buildings_of_the_unit_in_the_period()
+        {
+            Lata();
+            Sql("DELETE FROM fktRozksiegowanieB; DELETE FROM cztBudynki WHERE NrEwid='T12K'");
+            Guid b = Budynek("T12K", Guid.Empty, null);
+            foreach (var (okres, kwota) in new[] { ("2031/01", 10m), ("2031/02", 20m) })
+            {
+                Zapis(okres, "405", true, kwota);
+                Sql(@"INSERT INTO fktRozksiegowanieB (UID, UID_fktDowodyKsSzcz, KosztB, UID_Budynku, KwotaNetto, KwotaVat)
+                      SELECT NEWID(), ds.UID, 'B1', @B, ds.Kwota, 0 FROM fktDowodyKsSzcz ds JOIN fktDowodyKs d ON d.UID=ds.UID_fktDowodyKs
+                      JOIN fktPaczki p ON p.UID=d.UID_fktPaczki JOIN fktPlanKont k ON k.UID=ds.UID_fktPlanKont
+                      WHERE p.JK=@JK AND p.OkrSpr=@O AND k.Konto='405'", "@B", b, "@JK", JK, "@O", okres);
+            }
+            using (var f = Pokaz(new F_KosztyBud("2031", "2031/02", JK)))
+                Assert.Equal("T12K 20 405", Wiersze(f, "dgMain").Select(r => r["NrEwid"] + " " + ((decimal)r["KwotaNetto"]).ToString("0") + " " + r["Konto"]).Single());
+        }
+    }
+}
