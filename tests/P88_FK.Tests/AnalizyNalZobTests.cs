@@ -13,9 +13,11 @@ using Xunit;
 namespace P88_FK.Tests
 {
     [Collection("SqlServer stand-in")]
-    public class AnalizyNalZobTests
+    public class AnalizyNalZobTests : IDisposable
     {
         public AnalizyNalZobTests(SqlServerStandIn standIn) { new AnalizyZestawieniaJobsTests(standIn); }
+
+        public void Dispose() { AnalizyZestawieniaJobsTests.UsunOkresy(); }
 
         [Fact]
         public void NalZob_shows_each_partner_with_its_overdue_balance()

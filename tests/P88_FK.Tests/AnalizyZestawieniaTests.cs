@@ -136,7 +136,7 @@ namespace P88_FK.Tests
     }
 
     [Collection("SqlServer stand-in")]
-    public class AnalizyZestawieniaJobsTests
+    public class AnalizyZestawieniaJobsTests : IDisposable
     {
         const short JK = 81;
         const string Rok = "2001", Okres1 = "01/2001", Okres2 = "02/2001";
@@ -162,6 +162,17 @@ namespace P88_FK.Tests
             f.Show();
             Application.DoEvents();
         }
+
+        /// <summary>
+        /// The periods of 2001 are shared by all units: they go after each test, so that the
+        /// screens of the other parts listing every year see only their own.
+        /// </summary>
+        internal static void UsunOkresy()
+        {
+            Sql("DELETE FROM fksOkresySpraw WHERE Symbol IN ('01/2001', '02/2001'); DELETE FROM tblOkresySpraw WHERE Symbol='2001'");
+        }
+
+        public void Dispose() { UsunOkresy(); }
 
         static Guid Konto(string konto) => (Guid)Jeden("SELECT UID FROM fktPlanKont WHERE JK=@p0 AND RokObr=@p1 AND Konto=@p2", JK, Rok, konto);
 
