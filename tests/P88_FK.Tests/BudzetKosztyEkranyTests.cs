@@ -119,7 +119,7 @@ namespace P88_FK.Tests
         }
 
         [Fact]
-        public void KosztyB_K_tree_and_KosztyB_G_group_list_show_what_their_dialogs_saved()
+        public void KosztyB_K_tree_and_KosztyB_G_group_list_show_what_their_dialogs_saved_and_the_group_takes_the_areas_in_force()
         {
             KosztyB_K_Add_symbol_keeps_its_split_and_its_level_under_the_symbols_that_begin_it();
             KosztyB_G_group_takes_a_building_once_with_its_measures();
@@ -131,6 +131,19 @@ namespace P88_FK.Tests
                 bs.Position = bs.Find("Grupa", "G7");
                 Application.DoEvents();
                 Assert.Equal("T12G 120", Wiersze(f, "dgDetail").Select(r => r["NrEwid"] + " " + ((decimal)r["PowUzytkowa"]).ToString("0")).Single());
+                // The areas of the group's buildings in use are taken from the decision cards in force today.
+                Guid rejon = Guid.NewGuid(), lokal = Guid.NewGuid(), decyzja = Guid.NewGuid();
+                Sql(@"INSERT INTO cztRejony (UID, NrEwid, Nazwa) VALUES (@R, 'G7', 'Rejon G7'); UPDATE cztBudynki SET UID_Rejonu=@R WHERE NrEwid='T12G';
+                      INSERT INTO cztLokale (UID, UID_Budynku) SELECT @L, UID FROM cztBudynki WHERE NrEwid='T12G';
+                      INSERT INTO cztDecyzje (UID, UID_Lokalu) VALUES (@D, @L);
+                      INSERT INTO cztKartotekaDecyzji (UID, UID_Decyzji, DataZmiany, PowUzytkowa, IleMieszkancow) VALUES (NEWID(), @D, '2020-01-01', 60, 1), (NEWID(), @D, '2024-01-01', 80, 3)",
+                    "@R", rejon, "@L", lokal, "@D", decyzja);
+                ((ContextMenuStrip)f.GetType().GetField("cmsOpcje", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).Items["cmsOpcje_1"].PerformClick();
+                Application.DoEvents();
+                bs = (BindingSource)K<DataGridView>(f, "dgMain").DataSource;
+                bs.Position = bs.Find("Grupa", "G7");
+                Application.DoEvents();
+                Assert.Equal("T12G 80 3", Wiersze(f, "dgDetail").Select(r => r["NrEwid"] + " " + ((decimal)r["PowUzytkowa"]).ToString("0") + " " + r["IleMieszkancow"]).Single());
             }
         }
 
