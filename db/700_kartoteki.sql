@@ -96,7 +96,14 @@ ALTER TABLE fktDowodyKsSzcz ADD COLUMN IF NOT EXISTS Strona boolean NOT NULL DEF
   ADD COLUMN IF NOT EXISTS Kwota numeric(19,4) NOT NULL DEFAULT 0,
   ADD COLUMN IF NOT EXISTS KwotaW numeric(19,4),
   ADD COLUMN IF NOT EXISTS WskWaluty integer,
-  ADD COLUMN IF NOT EXISTS OE varchar(20);
+  ADD COLUMN IF NOT EXISTS OE varchar(20),
+  ADD COLUMN IF NOT EXISTS Faktura varchar(30),
+  ADD COLUMN IF NOT EXISTS IDKontrahenta integer;
+
+CREATE TABLE IF NOT EXISTS tblKlienci (
+  IDOdbiorcy integer PRIMARY KEY
+);
+ALTER TABLE tblKlienci ADD COLUMN IF NOT EXISTS Nazwa_Firmy varchar(250);
 
 CREATE TABLE IF NOT EXISTS fksObiektyEwidencyjne (
   UID uuid PRIMARY KEY DEFAULT gen_random_uuid(),
@@ -114,7 +121,7 @@ CREATE TABLE IF NOT EXISTS fkrZest (                 -- lines of the financial s
   JK smallint NOT NULL,
   RokObr varchar(10) NOT NULL,
   Zestawienie integer NOT NULL,
-  Lp varchar(20),
+  Lp smallint,
   Nazwa varchar(500)
 );
 ALTER TABLE fkrZest ADD COLUMN IF NOT EXISTS Algorytm varchar(4000);

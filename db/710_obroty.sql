@@ -159,7 +159,8 @@ END $$;
 -- CzyOkres is 1, numbered in date order (LPk). The KPiR column of an account (fktPlanKont.KPiR,
 -- 7 to 15) says where its postings go: the income columns 7 and 8 take Ma-Wn, the cost columns
 -- 10 to 13 and 15 take Wn-Ma; 9 and 14 are the sums 7+8 and 12+13. Documents touching no such
--- account are left out.
+-- account are left out. Dowod is the source document of the postings (their invoice), else the
+-- document's own number; Firma the contractor of its postings.
 CREATE FUNCTION fk_Ksiega(p_RokObr varchar, p_JK integer, p_TylkoZatw integer, p_CzyOkres integer, p_OkrSpr varchar)
 RETURNS TABLE (UID uuid, LPk integer, OkrSpr varchar, DataKs timestamp, DataOperacji timestamp, Dowod varchar, Firma varchar,
                Tresc varchar, K7 numeric(19,4), K8 numeric(19,4), K9 numeric(19,4), K10 numeric(19,4), K11 numeric(19,4),
@@ -167,6 +168,7 @@ RETURNS TABLE (UID uuid, LPk integer, OkrSpr varchar, DataKs timestamp, DataOper
 LANGUAGE sql STABLE AS $$
   WITH z AS (
     SELECT d.UID, p.OkrSpr, d.DataKs, d.DataOperacji, d.NrDow, p.NrPaczki, min(ds.Tresc) AS Tresc,
+           coalesce(max(ds.Faktura), d.NrDow) AS Dowod, max(ds.IDKontrahenta) AS IDKontrahenta,
            -sum(CASE WHEN k.KPiR = 7 THEN s.WnMa ELSE 0 END) AS K7, -sum(CASE WHEN k.KPiR = 8 THEN s.WnMa ELSE 0 END) AS K8,
            sum(CASE WHEN k.KPiR = 10 THEN s.WnMa ELSE 0 END) AS K10, sum(CASE WHEN k.KPiR = 11 THEN s.WnMa ELSE 0 END) AS K11,
            sum(CASE WHEN k.KPiR = 12 THEN s.WnMa ELSE 0 END) AS K12, sum(CASE WHEN k.KPiR = 13 THEN s.WnMa ELSE 0 END) AS K13,
@@ -181,6 +183,6 @@ LANGUAGE sql STABLE AS $$
       AND (coalesce(p_CzyOkres, 0) = 0 OR p.OkrSpr = p_OkrSpr)
     GROUP BY d.UID, p.OkrSpr, d.DataKs, d.DataOperacji, d.NrDow, p.NrPaczki)
   SELECT z.UID, (row_number() OVER (ORDER BY z.DataKs, z.NrPaczki, z.NrDow))::integer, z.OkrSpr, z.DataKs, z.DataOperacji,
-         z.NrDow, NULL::varchar, z.Tresc, z.K7, z.K8, z.K7 + z.K8, z.K10, z.K11, z.K12, z.K13, z.K12 + z.K13, z.K15, z.NrDow, z.NrPaczki
-  FROM z ORDER BY 2
+         z.Dowod, kl.Nazwa_Firmy, z.Tresc, z.K7, z.K8, z.K7 + z.K8, z.K10, z.K11, z.K12, z.K13, z.K12 + z.K13, z.K15, z.NrDow, z.NrPaczki
+  FROM z LEFT JOIN tblKlienci kl ON kl.IDOdbiorcy = z.IDKontrahenta ORDER BY 2
 $$;

@@ -9,6 +9,7 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using FRPrintingForm;
 using lanroVio;
 using P88_FK;
 using Xunit;
@@ -273,6 +274,85 @@ namespace P88_FK.Tests
                 typeof(F_PaczkiZatw).GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
             }
             Assert.Equal("zbilansowana", Jeden("SELECT Opis FROM fktPaczki WHERE JK=76 AND DataZatw IS NOT NULL"));
+        }
+
+        /// <summary>Runs the screen's own method by name, then hands back the window it opened.</summary>
+        static Form Otworz(Form f, string metoda, string okno, params object[] args)
+        {
+            f.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
+            Application.DoEvents();
+            return CommonInfo.FindFormOpen(okno);
+        }
+
+        static List<string> Wydruk(F_PrintFR p)
+        {
+            DataTable dane = p.DaneRaportu();
+            using (FastReport.Report r = p.PrzygotujRaport(dane.DefaultView, false))
+            {
+                r.Prepare();
+                return r.PreparedPages.SelectMany(x => x).Select(l => string.Join("|", l)).ToList();
+            }
+        }
+
+        [Fact]
+        public void KPiR_books_the_documents_in_their_columns_and_prints_the_book_and_the_income()
+        {
+            Jednostka(78, "100", "700", "400");
+            Sql("UPDATE fktPlanKont SET KPiR = CASE Konto WHEN '700' THEN 7 ELSE 13 END WHERE JK=78 AND Konto IN ('700', '400')");
+            Ksiegowanie.Zaksieguj(CommonInfo.Conn, 78, Rok, Okres, "sprzedaż", "FV", new DateTime(2071, 1, 10), false,
+                new[] { new Dekret("100", true, 300m, "sprzedaż"), new Dekret("700", false, 300m, "sprzedaż") });
+            Ksiegowanie.Zaksieguj(CommonInfo.Conn, 78, Rok, Okres, "koszt", "FZ", new DateTime(2071, 1, 20), false,
+                new[] { new Dekret("400", true, 120m, "czynsz"), new Dekret("100", false, 120m, "czynsz") });
+            // The sale's invoice and buyer are its entry's document and contractor.
+            Sql(@"DELETE FROM tblKlienci WHERE IDOdbiorcy=7801; INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy) VALUES (7801, 'Odbiorca');
+                UPDATE fktDowodyKsSzcz SET Faktura='FV/7', IDKontrahenta=7801 WHERE UID_fktPlanKont IN (SELECT UID FROM fktPlanKont WHERE JK=78 AND Konto='700')");
+            using (F_KPiR f = new F_KPiR(Rok, 78))
+            {
+                Pokaz(f);
+                Assert.Equal(new[] { "1 FV/7 Odbiorca 300 0", "2 FZ/01/2071  0 120" }, Pole<DataTable>(f, "dt").Rows.Cast<DataRow>()
+                    .Select(r => $"{r["LPk"]} {r["Dowod"]} {r["Firma"]} {(decimal)r["K9"]:0} {(decimal)r["K14"]:0}"));
+                using (F_PrintFR p = (F_PrintFR)Otworz(f, "PrintIt", "F_PrintFR"))
+                    Assert.Contains(Wydruk(p), l => l.StartsWith("2|") && l.Contains("FZ/01/2071|czynsz"));
+                using (F_PrintFR p = (F_PrintFR)Otworz(f, "PrintItDochod", "F_PrintFR", true))
+                {
+                    // The year's income: revenue less costs, the costs corrected by the stock at its start and end.
+                    Pole<Control>(p, "tbPodajWartosc1").Text = "50";
+                    Pole<Control>(p, "tbPodajWartosc2").Text = "80";
+                    Assert.Equal(210m, p.DaneRaportu().Rows[0]["Dochod"]);
+                }
+            }
+        }
+
+        [Fact]
+        public void StanyKonta_gives_the_year_of_an_account_and_opens_its_postings_currencies_and_printout()
+        {
+            Jednostka(79, "100", "132", "400S", "400-01");
+            Ksiegowanie.Zaksieguj(CommonInfo.Conn, 79, Rok, Okres, "test", "PK", new DateTime(2071, 1, 15), false,
+                new[] { new Dekret("400-01", true, 70m, "koszt"), new Dekret("132", true, 430m, "EUR"), new Dekret("100", false, 500m, "kasa") });
+            int kurs = Convert.ToInt32(Jeden("INSERT INTO tslKursyWalut (IDWaluty, Kurs) VALUES ('EUR', 4.3); SELECT SCOPE_IDENTITY()"));
+            Sql("UPDATE fktDowodyKsSzcz SET KwotaW = 100, WskWaluty = @p0 WHERE UID_fktPlanKont IN (SELECT UID FROM fktPlanKont WHERE JK=79 AND Konto='132')", kurs);
+            using (F_StanyKonta f = new F_StanyKonta("400", Rok, 79, Okres))
+            {
+                Pokaz(f);
+                DataTable dt = Pole<DataTable>(f, "dt");
+                Assert.Equal(Okres, ((DataRowView)Pole<BindingSource>(f, "bs").Current)["OkrSpr"]);
+                Assert.Equal(70m, dt.Select("OkrSpr='SALDO'").Single()["KwotaWn"]);
+                Assert.Equal("*", dt.Select("OkrSpr='" + Okres + "'").Single()["Nz"]);
+                using (F_ZapisyKonta z = (F_ZapisyKonta)Otworz(f, "Zapisy", "F_ZapisyKonta"))
+                    Assert.Equal("400-01", Pole<DataTable>(z, "dt").Rows.Cast<DataRow>().Single()["Konto"]);
+                using (F_PrintFR p = (F_PrintFR)Otworz(f, "PrintIt", "F_PrintFR"))
+                    Assert.Contains(Wydruk(p), l => l.StartsWith(Okres + "|"));
+                // Approved packages only: nothing is approved yet.
+                Pole<CheckBox>(f, "xZatw").Checked = true;
+                Otworz(f, "xB_Click", "F_StanyKonta", null, EventArgs.Empty);
+                Assert.Equal(0m, Pole<DataTable>(f, "dt").Select("OkrSpr='SALDO'").Single()["KwotaWn"]);
+                f.Ustaw("132", Rok, 79, Okres);
+                using (F_WalutyKonta w = (F_WalutyKonta)Otworz(f, "btnWaluta_Click", "F_WalutyKonta", null, EventArgs.Empty))
+                {
+                    DataRow r = Pole<DataTable>(w, "dt").Rows.Cast<DataRow>().Single();
+                    Assert.Equal("EUR 100 430", $"{r["Waluta"]} {(decimal)r["SaldoW"]:0} {(decimal)r["Saldo"]:0}");
+                }
+            }
         }
 
         [Fact]
