@@ -116,6 +116,14 @@ namespace P88_FK.Tests
                 Assert.Equal(new[] { "1 50 10", "2 0 0" }, Wiersze(f, "dgMain").Select(r => r["Lp"] + " " + ((decimal)r["PR"]).ToString("0") + " " + ((decimal)r["KR"]).ToString("0")));
             using (var f = Pokaz(new F_ContrW()))
                 Assert.Equal(new[] { "1 45 75" }, Wiersze(f, "dgMain").Take(1).Select(r => r["Lp"] + " " + ((decimal)r["W2"]).ToString("0") + " " + ((decimal)r["pr2"]).ToString("0")));
+            // The lines, then the plan, copied to 2032: the plan goes to the line of the same number.
+            foreach (string co in new[] { "A", "P" })
+                using (var kopia = Pokaz(new F_ContrA_Kopia(1012, "2032", JK, co)))
+                {
+                    K<ComboBox>(kopia, "cbRok").SelectedValue = "2031";
+                    Zapisz(kopia, "btnKopiuj");
+                }
+            Assert.Equal(50m, Sql("SELECT p.P2 FROM fkrZest_p p JOIN fkrZest z ON z.UID=p.UID_fkrZest WHERE z.JK=@JK AND z.Zestawienie=1012 AND z.RokObr='2032' AND z.Lp=1", "@JK", JK));
         }
 
         [Fact]
