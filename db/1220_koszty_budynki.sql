@@ -30,6 +30,7 @@ CREATE OR REPLACE FUNCTION cz_BudynekE(p_UID uuid) RETURNS varchar LANGUAGE sql 
 -- area of the municipality's premises), Vat the rate proposed.
 CREATE TABLE IF NOT EXISTS fksRozksiegowanieB (KosztB varchar(10) PRIMARY KEY, Nazwa varchar(100));
 ALTER TABLE fksRozksiegowanieB ADD COLUMN IF NOT EXISTS Aktualny boolean DEFAULT true, ADD COLUMN IF NOT EXISTS Poziom smallint,
+  ADD COLUMN IF NOT EXISTS NrEwid varchar(20),  -- the order F_PrintFR's cost search lists them in
   ADD COLUMN IF NOT EXISTS Typ tinyint, ADD COLUMN IF NOT EXISTS Typ1 tinyint, ADD COLUMN IF NOT EXISTS Vat varchar(5),
   ADD COLUMN IF NOT EXISTS Aktualizacja timestamp, ADD COLUMN IF NOT EXISTS Uzytkownik varchar(50);
 
