@@ -275,12 +275,12 @@ namespace FRPrintingForm
                     // The mail subject is stored as a system-wide variable only when the text
                     // differs from the value kept in Tag when loaded.
                     if (!((tbTekst1.Tag as string) ?? string.Empty).Equals(tbTekst1.Text))
-                        frmSettings.SetSysVarsText(CommonInfo.ModuleName, "Mailing", Enum.GetName(typeof(zest), zest.fk_MonitW), "Tytuł email", CommonInfo.ConnectionString, reportFriendlyName);
+                        frmSettings.SetSysVarsText(CommonInfo.ModuleName, "Mailing", Enum.GetName(typeof(zest), zest.fk_MonitW), "Tytuł email", CommonInfo.ConnectionString, tbTekst1.Text);
                     break;
 
                 case zest.fk_MonitN:
                     if (!((tbTekst1.Tag as string) ?? string.Empty).Equals(tbTekst1.Text))
-                        frmSettings.SetSysVarsText(CommonInfo.ModuleName, "Mailing", Enum.GetName(typeof(zest), zest.fk_MonitN), "Tytuł email", CommonInfo.ConnectionString, reportFriendlyName);
+                        frmSettings.SetSysVarsText(CommonInfo.ModuleName, "Mailing", Enum.GetName(typeof(zest), zest.fk_MonitN), "Tytuł email", CommonInfo.ConnectionString, tbTekst1.Text);
                     break;
 
                 default:
