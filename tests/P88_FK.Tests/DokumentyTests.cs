@@ -196,6 +196,13 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void VAT_is_counted_at_the_rate_of_its_symbol_and_split_by_the_deductible_share()
+        {
+            Assert.Equal(new[] { 23.01m, 8m, 0m, 0m }, new[] { ("23", 100.05m), ("8%", 100m), ("zw", 100m), ("np", 100m) }.Select(x => F_RejestrVAT.KwotaVat(x.Item2, x.Item1)));
+            Assert.Equal(new[] { 11.51m, 11.50m }, F_RejestrVAT.PodzialVat(23.01m, 50m));
+        }
+
+        [Fact]
         public void Accrual_installments_add_up_to_the_amount()
         {
             Assert.Equal(new[] { 33.33m, 33.33m, 33.34m }, F_KosztyOkr.Raty(100m, 3));
@@ -425,6 +432,36 @@ namespace P88_FK.Tests
                 Assert.Equal("73181500 DE 10 1001", $"{r["KodPCN"]} {r["KodKraju"]} {r["IloscKg"]} {r["WartoscF"]}");
                 f.Close();
             }
+        }
+
+        [Fact]
+        public void A_document_gets_its_VAT_register_entry_with_the_amounts_by_rate()
+        {
+            DokumentyDane.Zaloguj(69);
+            DokumentyDane.Sql("DELETE FROM fksWykazRej WHERE NRej=6901; INSERT INTO fksWykazRej (NRej, Nazwa) VALUES (6901, 'Sprzedaż 69')");
+            var (_, d) = DokumentyDane.Paczka(69);
+            Guid ds = DokumentyDane.Dekret(d, 69, "200", true, 123m, null, "FV/9");
+            // As F_Dokumenty opens it for the document's posting: the invoice, the counterparty and the VAT period come from them.
+            // Without F_Main open there is no last counterparty to offer.
+            F_RejestrVAT okno = new F_RejestrVAT(Guid.Empty, d, 6901, -1, 69, DokumentyDane.Rok, DokumentyDane.Okres) { CurrUIDds = ds };
+            DokumentyDane.Pole<ToolStripMenuItem>(okno, "cmsUstawienia_ZapIDKontr").Checked = false;
+            using (F_RejestrVAT f = DokumentyDane.Otworz(okno))
+            {
+                DokumentyDane.Pole<Button>(f, "btnSave1").PerformClick();
+                DokumentyDane.Wywolaj(f, "DodajStawke");
+                DataRowView r = (DataRowView)DokumentyDane.Pole<BindingSource>(f, "bsDetail").Current;
+                r["Kwota"] = 100m;
+                DataGridView g = DokumentyDane.Pole<DataGridView>(f, "dgDetail");
+                DokumentyDane.Wywolaj(g, "OnCellEndEdit", new DataGridViewCellEventArgs(g.Columns["dgcKwota"].Index, 0));
+                f.Close();
+            }
+            using (F_RejestryVAT f = DokumentyDane.Otworz(new F_RejestryVAT()))
+            {
+                DataRow r = Assert.Single(DokumentyDane.Pole<DataTable>(f, "dt").Rows.Cast<DataRow>());
+                Assert.Equal("FV/9 6101 100.00 23.00 123.00 PK-1-1", $"{r["Faktura"]} {r["IDKontrahenta"]} {r["Netto"]:0.00} {r["VAT"]:0.00} {r["Brutto"]:0.00} {r["NrDow"]}");
+                f.Close();
+            }
+            Assert.Empty(Komunikaty.Teksty);
         }
 
         [Fact]
