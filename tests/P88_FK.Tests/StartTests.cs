@@ -28,6 +28,8 @@ namespace P88_FK.Tests
         readonly HashSet<Form> obsluzone = new HashSet<Form>();
         readonly Timer odpowiadacz = new Timer { Interval = 50 };
         string[] odpowiedz = { "Yes", "Tak" };
+        bool zamykajDialogi;
+        int obsluzoneRazem;
         F_Main main;
 
         // A started program has an entry assembly, whose build date lanroVio.Licence reads; the test
@@ -70,6 +72,13 @@ namespace P88_FK.Tests
                     komunikaty.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", Prywatne)?.GetValue(f));
                     Button b = Wszystkie(f).OfType<Button>().FirstOrDefault(x => odpowiedz.Contains(x.Text.Replace("&", ""))) ?? Wszystkie(f).OfType<Button>().First();
                     b.PerformClick();
+                }
+                else if (f.Modal && f.Visible && zamykajDialogi && obsluzone.Add(f))
+                {
+                    f.VisibleChanged += (s, e) => obsluzone.Remove(f);
+                    obsluzoneRazem++;
+                    f.DialogResult = DialogResult.Cancel;
+                    f.Close();
                 }
                 else if (f.Modal && f.Visible && naDialog.Count > 0 && obsluzone.Add(f))
                 {
@@ -368,6 +377,56 @@ namespace P88_FK.Tests
             Klik("mnuPomoc_PomocRENRONEX");
             Assert.StartsWith("Uwaga: Brak pliku dokumentacji ", komunikaty[0]);
             Assert.Equal(": Brak pliku pomocy zdalnej", komunikaty[1]);
+        }
+
+        // Every job of the menus that opens a screen: an administrator with a unit and period set
+        // clicks each item; a window must open (a dialog is cancelled) or a message say why not.
+        // Left out: exit, change of connection, Windows' remote-help program and the copy of the
+        // multi-column definitions, which opens no window (its own test follows).
+        [Fact]
+        public void Every_menu_item_opens_its_window_or_says_why_not()
+        {
+            Start(TypesOfLogin.Admin);
+            Sql("UPDATE fksJednKalk SET KB = 1 WHERE JK = 1313");
+            string[] pominiete = { "mnuProgram_Zakoncz", "mnuProgram_ChangeConnection", "mnuPomoc_PomocWindows", "mnuInne_SprDef" };
+            var bledy = new List<string>();
+            foreach (ToolStripMenuItem item in Pozycje(main.Controls.OfType<MenuStrip>().Single().Items).OfType<ToolStripMenuItem>()
+                .Where(i => i.DropDownItems.Count == 0 && i.Name != "mnuOkna" && !pominiete.Contains(i.Name)).ToArray())
+            {
+                var przed = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+                int dialogi = obsluzoneRazem, wiadomosci = komunikaty.Count;
+                naDialog.Clear();
+                zamykajDialogi = true;
+                try
+                {
+                    item.PerformClick();
+                    Application.DoEvents();
+                }
+                catch (Exception e)
+                {
+                    bledy.Add(item.Name + ": " + e.GetType().Name + " " + e.Message);
+                }
+                Form[] nowe = Application.OpenForms.Cast<Form>().Where(f => !przed.Contains(f)).ToArray();
+                if (nowe.Length == 0 && obsluzoneRazem == dialogi && komunikaty.Count == wiadomosci)
+                    bledy.Add(item.Name + ": nothing opened");
+                foreach (Form f in nowe)
+                    f.Dispose();
+            }
+            zamykajDialogi = false;
+            Assert.Empty(bledy);
+        }
+    
+        [Fact]
+        public void Kopiowanie_konstrukcji_copies_last_years_multi_column_definitions_into_the_year_once()
+        {
+            Start(TypesOfLogin.Admin);
+            Guid uid = Guid.NewGuid();
+            Sql("DELETE FROM fkrSprDef_Nazwa WHERE JK = 1313; INSERT INTO fkrSprDef_Nazwa (UID, JK, NrSpr, Nazwa) VALUES (@u, 1313, 1, 'Koszty'); " +
+                "INSERT INTO fkrSprDef_Wiersz (UID_SprDef, RokObr, Wiersz, Nazwa) VALUES (@u, '2023', 1, 'Razem')", "@u", uid);
+            Klik("mnuInne_SprDef");
+            Klik("mnuInne_SprDef");
+            Assert.Equal("Razem", Sql("SELECT Nazwa FROM fkrSprDef_Wiersz WHERE UID_SprDef = @u AND RokObr = '2024'", "@u", uid));
+            Assert.Equal(2, Convert.ToInt32(Sql("SELECT COUNT(*) FROM fkrSprDef_Wiersz WHERE UID_SprDef = @u", "@u", uid)));
         }
     }
 }
