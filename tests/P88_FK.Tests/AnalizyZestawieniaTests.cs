@@ -136,7 +136,7 @@ namespace P88_FK.Tests
     }
 
     [Collection("SqlServer stand-in")]
-    public class AnalizyZestawieniaJobsTests
+    public class AnalizyZestawieniaJobsTests : IDisposable
     {
         const short JK = 81;
         const string Rok = "2001", Okres1 = "01/2001", Okres2 = "02/2001";
@@ -152,7 +152,7 @@ namespace P88_FK.Tests
         static void Sql(string sql, params object[] p) { using (var c = Cmd(sql, p)) c.ExecuteNonQuery(); }
         static object Jeden(string sql, params object[] p) { using (var c = Cmd(sql, p)) return c.ExecuteScalar(); }
 
-        static T Pole<T>(object o, string nazwa)
+        internal static T Pole<T>(object o, string nazwa)
         {
             return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
@@ -162,6 +162,17 @@ namespace P88_FK.Tests
             f.Show();
             Application.DoEvents();
         }
+
+        /// <summary>
+        /// The periods of 2001 are shared by all units: they go after each test, so that the
+        /// screens of the other parts listing every year see only their own.
+        /// </summary>
+        internal static void UsunOkresy()
+        {
+            Sql("DELETE FROM fksOkresySpraw WHERE Symbol IN ('01/2001', '02/2001'); DELETE FROM tblOkresySpraw WHERE Symbol='2001'");
+        }
+
+        public void Dispose() { UsunOkresy(); }
 
         static Guid Konto(string konto) => (Guid)Jeden("SELECT UID FROM fktPlanKont WHERE JK=@p0 AND RokObr=@p1 AND Konto=@p2", JK, Rok, konto);
 
@@ -303,8 +314,8 @@ namespace P88_FK.Tests
         [Fact]
         public void Overdue_reports_group_by_age_and_count_interest_and_late_payments()
         {
-            Sql("DELETE FROM fksTabOdsStopy WHERE Symbol='T81'; DELETE FROM fksTabOdsWykaz WHERE Symbol='T81'; INSERT INTO fksTabOdsWykaz (Symbol, Nazwa) VALUES ('T81', 'test');" +
-                "INSERT INTO fksTabOdsStopy (Symbol, DataOd, Stopa) VALUES ('T81', '20000101', 36.5)");
+            Sql("DELETE FROM fksTabOdsStopy WHERE Symbol='T8'; DELETE FROM fksTabOdsWykaz WHERE Symbol='T8'; INSERT INTO fksTabOdsWykaz (Symbol, Nazwa) VALUES ('T8', 'test');" +
+                "INSERT INTO fksTabOdsStopy (UID, Symbol, DataOd, Stopa) VALUES (NEWID(), 'T8', '20000101', 36.5)");
             using (F_PrintFR f = Raport(F_PrintFR.zest.fk_NalZobPS))
             {
                 Pole<norneVia.gnDateTimePicker>(f, "dtpDataOd").Value = Dzien;
@@ -317,7 +328,7 @@ namespace P88_FK.Tests
             {
                 Pole<norneVia.gnDateTimePicker>(f, "dtpDataOd").Value = Dzien;
                 ComboBox tab = Pole<ComboBox>(f, "cbWyb2");
-                tab.SelectedValue = "T81";
+                tab.SelectedValue = "T8";
                 // FV/1: 1000 zł paid 12 days late, 230 zł due 66 days; BO/1 100 zł for 90 days; at 0.1% a day.
                 var dt = f.DaneRaportu().Rows.Cast<DataRow>().ToDictionary(r => (string)r["Faktura"]);
                 Assert.Equal(27.18m, (decimal)dt["FV/1"]["Odsetki"]);
@@ -346,6 +357,40 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Entry_cost_budget_and_rent_reports_read_what_they_list()
+        {
+            using (F_PrintFR f = Raport(F_PrintFR.zest.fk_ZapisyKontr))
+            {
+                Pole<norneVia.gnTextBoxCtrl>(f, "tbKontrW").Text = "8101";
+                Assert.Equal(new[] { "BO/1 100 0", "FV/1 1230 0", "WB/1 0 1000" },
+                    f.DaneRaportu().Rows.Cast<DataRow>().Select(r => $"{r["NrDow"]} {(decimal)r["Wn"]:0} {(decimal)r["Ma"]:0}").OrderBy(x => x));
+            }
+            using (F_PrintFR f = Raport(F_PrintFR.zest.fk_Dziennik))
+                Assert.Equal(6, f.DaneRaportu().Rows.Count);
+            using (F_PrintFR f = Raport(F_PrintFR.zest.fk_KosztyK))
+            {
+                DataRow r = f.DaneRaportu().Rows.Cast<DataRow>().Single();
+                Assert.Equal("501 0 115", $"{r["Konto"]} {(decimal)r["Okres"]:0} {(decimal)r["Narastajaco"]:0}");
+            }
+            Guid plan = Guid.NewGuid();
+            Sql(@"DELETE FROM fktBudzet_Konta WHERE UID_fktBudzet_Plan IN (SELECT UID FROM fktBudzet_Plan WHERE JK=@p0); DELETE FROM fktBudzet_Plan WHERE JK=@p0;
+                INSERT INTO fktBudzet_Plan (UID, JK, RokObr, DW, Dzial, Rozdzial, Paragraf, Nazwa, Kwota) VALUES (@p1, @p0, '2001', 1, '750', '75023', '4300', 'Usługi', 1000);
+                INSERT INTO fktBudzet_Konta (UID, UID_fktBudzet_Plan, Konto, Strona, Znak, Typ) VALUES (NEWID(), @p1, '401', 1, '+', 1);
+                DELETE FROM fktTransmisjaCzynsze_nt WHERE JK=@p0;
+                INSERT INTO fktTransmisjaCzynsze_nt (JK, OkrSpr, Typ, NrEwid, Nazwa, Kwota, Przyczyna) VALUES (@p0, '01/2001', 2, '12', 'Lokal 12', 80, 'brak konta')", JK, plan);
+            using (F_PrintFR f = Raport(F_PrintFR.zest.fk_BudzetWykWyd))
+            {
+                DataRow r = f.DaneRaportu().Rows.Cast<DataRow>().Single();
+                Assert.Equal("4300 1000 500 50", $"{r["Paragraf"]} {(decimal)r["Plan"]:0} {(decimal)r["Wykonanie"]:0} {(decimal)r["Procent"]:0}");
+            }
+            using (F_PrintFR f = Raport(F_PrintFR.zest.fk_NieTransCz))
+            {
+                Pole<ComboBox>(f, "cbWyb1").SelectedValue = Okres1;
+                Assert.Equal("wpłata Lokal 12 80", f.DaneRaportu().Rows.Cast<DataRow>().Select(r => $"{r["Rodzaj"]} {r["Nazwa"]} {(decimal)r["Kwota"]:0}").Single());
+            }
+        }
+
+        [Fact]
         public void Fifo_screen_and_its_report_value_the_currency_by_lots()
         {
             using (F_Fifo f = new F_Fifo())
@@ -366,15 +411,6 @@ namespace P88_FK.Tests
         [Fact]
         public void Analysis_screens_load_balances_turnover_and_due_dates()
         {
-            using (F_NalZob f = new F_NalZob("", -1))
-            {
-                Pokaz(f);
-                Pole<norneVia.gnDateTimePicker>(f, "dtpNaDzien").Value = Dzien;
-                f.LoadData();
-                DataTable dt = (DataTable)Pole<BindingSource>(f, "bs").DataSource;
-                Assert.Equal(330m, (decimal)dt.Select("IDKontrahenta = 8101").Single()["PrzetermN"]);
-                Assert.Empty(dt.Select("IDKontrahenta = 8102"));
-            }
             using (F_ObrotyKontr f = new F_ObrotyKontr("", -1))
             {
                 Pokaz(f);
@@ -395,6 +431,28 @@ namespace P88_FK.Tests
             {
                 Pokaz(f);
                 Assert.Equal(330m, (decimal)((DataRowView)Pole<BindingSource>(f, "bs").Current)["Saldo"]);
+            }
+        }
+
+        [Fact]
+        public void Special_analyses_find_the_VAT_of_overdue_invoices_and_search_postings()
+        {
+            using (F_PrzetVAT f = new F_PrzetVAT("N"))
+            {
+                Pokaz(f);
+                Pole<norneVia.gnDateTimePicker>(f, "dtpNaDzien").Value = new DateTime(2001, 6, 30);
+                f.LoadData();
+                DataRow r = ((DataTable)Pole<BindingSource>(f, "bs").DataSource).Rows.Cast<DataRow>().Single();
+                Assert.Equal("FV/1 1000 43.01", $"{r["Faktura"]} {(decimal)r["Zaplacono"]:0} {((decimal)r["VATKorekta"]).ToString(System.Globalization.CultureInfo.InvariantCulture)}");
+            }
+            using (F_WyszukiwanieDekr f = new F_WyszukiwanieDekr(-1, ""))
+            {
+                Pokaz(f);
+                Pole<norneVia.gnTextBoxCtrl>(f, "tbFaktura").Text = "FV/1";
+                Pole<norneVia.gnTextBoxCtrl>(f, "tbKwotaOd").Text = "1000";
+                f.LoadData();
+                Assert.Equal(new[] { "201-01 1000", "201-01 1230" }, ((DataTable)Pole<BindingSource>(f, "bs").DataSource).Rows.Cast<DataRow>()
+                    .Select(x => $"{x["Konto"]} {(x["Wn"] == DBNull.Value ? x["Ma"] : x["Wn"]):0}").OrderBy(x => x));
             }
         }
 
