@@ -72,6 +72,8 @@ namespace FRPrintingForm
             useDefClient = frmSettings.GetSysVarsText(CommonInfo.ModuleName, "Mailing", "UseDefClient", CommonInfo.ConnectionString, "0") == "1";
 
             LoadTemplates(string.Empty);
+            // The main window that opened the report gives its current period (date defaults).
+            frmMain = MdiParent as IOkresBiezacy;
             SetupParameters();
 
             // Designer events are wired on load and removed in FormClosed; the two must stay
