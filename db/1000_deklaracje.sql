@@ -65,3 +65,149 @@ ALTER TABLE fksJednKalk ADD COLUMN IF NOT EXISTS NIP varchar(20),
   ADD COLUMN IF NOT EXISTS NazwiskoF varchar(80),
   ADD COLUMN IF NOT EXISTS DataUrodzeniaF timestamp,
   ADD COLUMN IF NOT EXISTS UrzSkarbowyID integer;
+
+-- The register amounts that a declaration's rules (fktVat7 of p_JK, p_TypD, p_Wersja) take from the
+-- VAT lines of the entries whose VAT period lies between p_Od and p_Do (of unit p_JK, or of every
+-- unit when p_Wszystkie = 1): one row per amount and field. A rule takes the lines that each of its
+-- filled lists names (register groups, register types, registers, VAT rates, VAT groups); a rule
+-- with no list is a sum line of the form and takes none. JPK_V7 rules (TypD V7) give the base to
+-- Suma+K and the tax to Suma+V, on the sales (Typ 1) or purchase (Typ 2) side; a margin rule (K -1)
+-- gives the gross amount to the field named in Suma. VAT-7 rules give the base to K (Typ 0, 1) and
+-- the tax to V (Typ 0, 2), in the form's numbering (Nr).
+CREATE OR REPLACE FUNCTION jpk_Pozycje(p_JK integer, p_Wszystkie integer, p_TypD text, p_Wersja integer, p_Od timestamp, p_Do timestamp)
+RETURNS TABLE (UID uuid, OkrSpr varchar, Typ smallint, Nr integer, Pole varchar, Kwota numeric) LANGUAGE plpgsql STABLE AS $$
+BEGIN
+  RETURN QUERY WITH l AS (
+    SELECT r.UID, r.VatOkrSpr, v.Typ::smallint AS Typ, v.K, v.V, v.Suma, coalesce(s.Kwota, 0) AS Netto, coalesce(s.KwotaVAT, 0) AS Vat
+    FROM fktRejestr r
+    JOIN fksOkresySpraw o ON o.Symbol = r.VatOkrSpr AND o.DataOd >= p_Od AND o.DataDo <= p_Do
+    JOIN fktRejestrSzcz s ON s.UID_fktRejestr = r.UID
+    LEFT JOIN fksWykazRej w ON w.NRej = r.NRej
+    LEFT JOIN fksGrupyRej g ON g.GRej = w.GRej
+    JOIN fktVat7 v ON v.JK = p_JK AND v.TypD = p_TypD AND v.Wersja = p_Wersja
+      AND concat(v.GrupyRej, v.TypyRej, v.Rejestry, v.StawkiVAT, v.GrupyVAT) <> ''
+      AND (coalesce(v.GrupyRej, '') = '' OR w.GRej = ANY (string_to_array(replace(v.GrupyRej, ' ', ''), ',')))
+      AND (coalesce(v.TypyRej, '') = '' OR g.Typ::text = ANY (string_to_array(replace(v.TypyRej, ' ', ''), ',')))
+      AND (coalesce(v.Rejestry, '') = '' OR r.NRej::text = ANY (string_to_array(replace(v.Rejestry, ' ', ''), ',')))
+      AND (coalesce(v.StawkiVAT, '') = '' OR s.VAT = ANY (string_to_array(replace(v.StawkiVAT, ' ', ''), ',')))
+      AND (coalesce(v.GrupyVAT, '') = '' OR s.GVat = ANY (string_to_array(replace(v.GrupyVAT, ' ', ''), ',')))
+    WHERE (r.JK = p_JK OR p_Wszystkie = 1))
+  SELECT l.UID, l.VatOkrSpr, l.Typ, l.K, (CASE WHEN p_TypD = 'V7' THEN l.Suma ELSE 'K' END || l.K)::varchar, l.Netto FROM l
+    WHERE l.K > 0 AND (p_TypD = 'V7' OR l.Typ IN (0, 1))
+  UNION ALL
+  SELECT l.UID, l.VatOkrSpr, l.Typ, l.V, (CASE WHEN p_TypD = 'V7' THEN l.Suma ELSE 'K' END || l.V)::varchar, l.Vat FROM l
+    WHERE l.V > 0 AND (p_TypD = 'V7' OR l.Typ IN (0, 2))
+  UNION ALL
+  SELECT l.UID, l.VatOkrSpr, l.Typ, -1, l.Suma, l.Netto + l.Vat FROM l WHERE p_TypD = 'V7' AND l.K = -1;
+END $$;
+
+-- EXEC jpk_V7 JK, 'period', version, 7K, all units (F_JPK_V7_Add): fills the caller's #jpkV7 with
+-- one row per entry and side (Typ 1 sales, 2 purchases) in the fields of the JPK_V7 rules of that
+-- version, for the period (for a quarterly 7K, the periods of its quarter up to it, whose sums
+-- make the return), and gives back the period's rows with their entry: contractor, dates and marks.
+CREATE OR REPLACE FUNCTION jpk_V7(p_JK integer, p_OkrSpr text, p_Wersja integer, p_7K integer, p_Wszystkie integer)
+RETURNS TABLE (tsql_table text) LANGUAGE plpgsql AS $$
+DECLARE
+  o record;
+  kol text;
+  sumy text;
+BEGIN
+  SELECT DataOd, DataDo INTO o FROM fksOkresySpraw WHERE Symbol = p_OkrSpr;
+  SELECT string_agg(a.attname, ', ' ORDER BY a.attnum), string_agg(format('sum(Kwota) FILTER (WHERE lower(Pole) = %L)', a.attname), ', ' ORDER BY a.attnum)
+    INTO kol, sumy FROM pg_attribute a
+    WHERE a.attrelid = 'tmp_jpkv7'::regclass AND a.attnum > 0 AND NOT a.attisdropped AND a.attname NOT IN ('uid', 'okrspr', 'typ', 'knip');
+  EXECUTE format('INSERT INTO tmp_jpkV7 (UID, OkrSpr, Typ, %s) SELECT UID, OkrSpr, Typ, %s FROM jpk_Pozycje($1, $2, ''V7'', $3, $4, $5) GROUP BY UID, OkrSpr, Typ', kol, sumy)
+    USING p_JK, p_Wszystkie, p_Wersja, CASE WHEN p_7K = 1 THEN date_trunc('quarter', o.DataOd) ELSE o.DataOd END, o.DataDo;
+  DROP TABLE IF EXISTS pg_temp.jpk_v7_wiersze;
+  CREATE TEMP TABLE jpk_v7_wiersze AS
+    SELECT t.*, r.Faktura, coalesce(nullif(c.NIP_BEZ, ''), replace(replace(c.NIP, '-', ''), ' ', '')) AS NIP, c.Nazwa_Firmy AS NazwaK,
+      c.IDKraju AS KodKraju, r.DataWystawienia, CASE WHEN t.Typ = 1 THEN r.DataSprzedazy ELSE r.DataWplywu END AS DataDostawy, r.TerminZaplaty,
+      coalesce(r.TypJPK, 0)::tinyint AS TypJPK, coalesce(r.GTU_01, false) AS GTU_01, coalesce(r.GTU_02, false) AS GTU_02,
+      coalesce(r.GTU_03, false) AS GTU_03, coalesce(r.GTU_04, false) AS GTU_04, coalesce(r.GTU_05, false) AS GTU_05,
+      coalesce(r.GTU_06, false) AS GTU_06, coalesce(r.GTU_07, false) AS GTU_07, coalesce(r.GTU_08, false) AS GTU_08,
+      coalesce(r.GTU_09, false) AS GTU_09, coalesce(r.GTU_10, false) AS GTU_10, coalesce(r.GTU_11, false) AS GTU_11,
+      coalesce(r.GTU_12, false) AS GTU_12, coalesce(r.GTU_13, false) AS GTU_13, coalesce(r.SW, false) AS SW, coalesce(r.EE, false) AS EE,
+      coalesce(r.TP, false) AS TP, coalesce(r.TT_WNT, false) AS TT_WNT, coalesce(r.TT_D, false) AS TT_D, coalesce(r.MR_T, false) AS MR_T,
+      coalesce(r.MR_UZ, false) AS MR_UZ, coalesce(r.I42, false) AS I42, coalesce(r.I63, false) AS I63, coalesce(r.B_SPV, false) AS B_SPV,
+      coalesce(r.B_SPV_DOSTAWA, false) AS B_SPV_DOSTAWA, coalesce(r.B_MPV_PROWIZJA, false) AS B_MPV_PROWIZJA, coalesce(r.MPP, false) AS MPP,
+      coalesce(r.IMP, false) AS IMP, coalesce(r.IED, false) AS IED, coalesce(r.KorP, false) AS KorP,
+      (SELECT sign(coalesce(sum(s.Kwota), 0)) FROM fktRejestrSzcz s WHERE s.UID_fktRejestr = r.UID) AS KorPZnak
+    FROM tmp_jpkV7 t JOIN fktRejestr r ON r.UID = t.UID LEFT JOIN tblKlienci c ON c.IDOdbiorcy = r.IDKontrahenta
+    WHERE t.OkrSpr = p_OkrSpr ORDER BY t.Typ, r.DataWystawienia, r.Faktura;
+  RETURN QUERY SELECT 'jpk_v7_wiersze'::text;
+END $$;
+
+-- The sales (fields K10-K39) or purchase (K43-K50) rows of a JPK_VAT file (F_JPK_FK) from the VAT-7
+-- rules of version p_Wersja: one row per register entry of the periods p_OkrOd to p_OkrDo, narrowed
+-- to the sale dates p_DataOd-p_DataDo and the contractor p_IDKontr when they are given.
+CREATE OR REPLACE FUNCTION jpk_Wiersze(p_JK integer, p_OkrOd text, p_OkrDo text, p_DataOd timestamp, p_DataDo timestamp, p_IDKontr integer,
+  p_Wszystkie integer, p_TypD text, p_Wersja integer, p_Zakup boolean) RETURNS text LANGUAGE plpgsql AS $$
+DECLARE
+  t text := CASE WHEN p_Zakup THEN 'jpk_zakup' ELSE 'jpk_sprzedaz' END;
+  sumy text;
+BEGIN
+  SELECT string_agg(format('sum(p.Kwota) FILTER (WHERE p.Nr = %s) AS K%s', n, n), ', ' ORDER BY n) INTO sumy
+    FROM generate_series(CASE WHEN p_Zakup THEN 43 ELSE 10 END, CASE WHEN p_Zakup THEN 50 ELSE 39 END) n;
+  EXECUTE format('DROP TABLE IF EXISTS pg_temp.%I', t);
+  EXECUTE format('CREATE TEMP TABLE %I AS SELECT row_number() OVER (ORDER BY r.DataWystawienia, r.Faktura) AS %s, r.IDKontrahenta,
+      coalesce(nullif(c.NIP_BEZ, ''''), replace(replace(c.NIP, ''-'', ''''), '' '', '''')) AS NIP, c.Nazwa_Firmy AS NazwaK,
+      concat_ws('', '', nullif(c.Ulica, ''''), nullif(trim(concat_ws('' '', c.Kod_Pocztowy, c.Miasto)), '''')) AS AdresK,
+      r.Faktura, r.DataWystawienia AS DataWyst, %s, %s
+    FROM jpk_Pozycje($1, $2, $3, $4, (SELECT DataOd FROM fksOkresySpraw WHERE Symbol = $5), (SELECT DataDo FROM fksOkresySpraw WHERE Symbol = $6)) p
+    JOIN fktRejestr r ON r.UID = p.UID LEFT JOIN tblKlienci c ON c.IDOdbiorcy = r.IDKontrahenta
+    WHERE p.Nr BETWEEN %s AND %s AND ($7 IS NULL OR coalesce(r.DataSprzedazy, r.DataWystawienia) >= $7)
+      AND ($8 IS NULL OR coalesce(r.DataSprzedazy, r.DataWystawienia) <= $8) AND ($9 IS NULL OR r.IDKontrahenta = $9)
+    GROUP BY r.UID, r.IDKontrahenta, c.NIP_BEZ, c.NIP, c.Nazwa_Firmy, c.Ulica, c.Kod_Pocztowy, c.Miasto, r.Faktura, r.DataWystawienia, r.DataSprzedazy, r.DataWplywu',
+    t, CASE WHEN p_Zakup THEN 'LpZakupu' ELSE 'LpSprzedazy' END,
+    CASE WHEN p_Zakup THEN 'r.DataWplywu AS DataWpl' ELSE 'r.DataSprzedazy AS DataSprz' END, sumy,
+    CASE WHEN p_Zakup THEN 43 ELSE 10 END, CASE WHEN p_Zakup THEN 50 ELSE 39 END)
+    USING p_JK, p_Wszystkie, p_TypD, p_Wersja, p_OkrOd, p_OkrDo, p_DataOd, p_DataDo, p_IDKontr;
+  RETURN t;
+END $$;
+
+-- EXEC jpk_Sprzedaz / jpk_Zakup JK, 'year', 'period from', 'period to', sale date from, to, contractor,
+-- 2, all units, 'form' (7, 7K), version, 0 (F_JPK_FK). The year and the two constants choose nothing
+-- here: the periods name the year.
+CREATE OR REPLACE FUNCTION jpk_Sprzedaz(p_JK integer, p_RokObr text, p_OkrOd text, p_OkrDo text, p_DataOd timestamp, p_DataDo timestamp,
+  p_IDKontr integer, p_8 integer, p_Wszystkie integer, p_TypD text, p_Wersja integer, p_12 integer) RETURNS TABLE (tsql_table text) LANGUAGE sql AS $$
+  SELECT jpk_Wiersze(p_JK, p_OkrOd, p_OkrDo, p_DataOd, p_DataDo, p_IDKontr, p_Wszystkie, p_TypD, p_Wersja, false)
+$$;
+CREATE OR REPLACE FUNCTION jpk_Zakup(p_JK integer, p_RokObr text, p_OkrOd text, p_OkrDo text, p_DataOd timestamp, p_DataDo timestamp,
+  p_IDKontr integer, p_8 integer, p_Wszystkie integer, p_TypD text, p_Wersja integer, p_12 integer) RETURNS TABLE (tsql_table text) LANGUAGE sql AS $$
+  SELECT jpk_Wiersze(p_JK, p_OkrOd, p_OkrDo, p_DataOd, p_DataDo, p_IDKontr, p_Wszystkie, p_TypD, p_Wersja, true)
+$$;
+
+-- EXEC jpk_ZOiS JK, 'year', 'from', 'to', level (F_JPK_KR_Add): the trial balance of the accounts
+-- with approved postings in the year up to p_DataDo: the opening balance (BO packages), the
+-- turnover from p_DataOd and from the year's start, the balance; each account under its team (the
+-- first character) and category (the first p_Zespol characters, 2 or 3). The sums of each team go
+-- to the caller's #jpkZOiS for the summary print (Typ 0 balance sheet, 1 off balance sheet accounts).
+CREATE OR REPLACE FUNCTION jpk_ZOiS(p_JK integer, p_RokObr text, p_DataOd timestamp, p_DataDo timestamp, p_Zespol integer)
+RETURNS TABLE (KodKonta varchar, OpisKonta varchar, TypKonta varchar, KodZespolu varchar, OpisZespolu varchar, KodKategorii varchar,
+  OpisKategorii varchar, BilansOtwarciaWinien numeric, BilansOtwarciaMa numeric, ObrotyWinien numeric, ObrotyMa numeric,
+  ObrotyWinienNarast numeric, ObrotyMaNarast numeric, SaldoWinien numeric, SaldoMa numeric) LANGUAGE plpgsql AS $$
+BEGIN
+  DROP TABLE IF EXISTS pg_temp.jpk_zois;
+  CREATE TEMP TABLE jpk_zois AS
+    SELECT k.Konto, k.Nazwa, k.Sprawozd,
+      sum(ds.Kwota) FILTER (WHERE p.BO AND ds.Strona) AS WnB, sum(ds.Kwota) FILTER (WHERE p.BO AND NOT ds.Strona) AS MaB,
+      sum(ds.Kwota) FILTER (WHERE NOT p.BO AND ds.Strona AND d.DataKs >= p_DataOd) AS WnO,
+      sum(ds.Kwota) FILTER (WHERE NOT p.BO AND NOT ds.Strona AND d.DataKs >= p_DataOd) AS MaO,
+      sum(ds.Kwota) FILTER (WHERE NOT p.BO AND ds.Strona) AS WnN, sum(ds.Kwota) FILTER (WHERE NOT p.BO AND NOT ds.Strona) AS MaN
+    FROM fktPaczki p JOIN fktDowodyKs d ON d.UID_fktPaczki = p.UID JOIN fktDowodyKsSzcz ds ON ds.UID_fktDowodyKs = d.UID
+    JOIN fktPlanKont k ON k.UID = ds.UID_fktPlanKont
+    WHERE p.JK = p_JK AND k.RokObr = p_RokObr AND p.DataZatw IS NOT NULL AND (p.BO OR d.DataKs <= p_DataDo)
+    GROUP BY k.Konto, k.Nazwa, k.Sprawozd;
+  UPDATE jpk_zois SET WnB = coalesce(WnB, 0), MaB = coalesce(MaB, 0), WnO = coalesce(WnO, 0), MaO = coalesce(MaO, 0),
+    WnN = coalesce(WnN, 0), MaN = coalesce(MaN, 0);
+  INSERT INTO tmp_jpkZOiS (Typ, Zesp, KwWnB, KwMaB, KwWnO, KwMaO, KwWnN, KwMaN, KwWnS, KwMaS)
+    SELECT z.Sprawozd, left(z.Konto, 1), sum(z.WnB), sum(z.MaB), sum(z.WnO), sum(z.MaO), sum(z.WnN), sum(z.MaN),
+      sum(greatest(z.WnB + z.WnN - z.MaB - z.MaN, 0)), sum(greatest(z.MaB + z.MaN - z.WnB - z.WnN, 0))
+    FROM jpk_zois z GROUP BY z.Sprawozd, left(z.Konto, 1);
+  RETURN QUERY SELECT z.Konto, coalesce(z.Nazwa, '')::varchar, (CASE WHEN z.Sprawozd = 0 THEN 'bilansowe' ELSE 'pozabilansowe' END)::varchar,
+      left(z.Konto, 1)::varchar, (SELECT t.Nazwa FROM fktPlanKont t WHERE t.JK = p_JK AND t.RokObr = p_RokObr AND t.Konto = left(z.Konto, 1)),
+      left(z.Konto, p_Zespol)::varchar,
+      coalesce((SELECT t.Nazwa FROM fktPlanKont t WHERE t.JK = p_JK AND t.RokObr = p_RokObr AND t.Konto = left(z.Konto, p_Zespol)), z.Nazwa, '')::varchar,
+      z.WnB, z.MaB, z.WnO, z.MaO, z.WnN, z.MaN, greatest(z.WnB + z.WnN - z.MaB - z.MaN, 0), greatest(z.MaB + z.MaN - z.WnB - z.WnN, 0)
+    FROM jpk_zois z ORDER BY z.Konto;
+END $$;

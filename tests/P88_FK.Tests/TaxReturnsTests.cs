@@ -1,7 +1,9 @@
 // Tax returns (Sprawozdania: VAT-7, JPK-VAT, JPK-V7, VAT-UE, VIU-DO, JPK-KR, JPK-WB): the declarations
 // list F_SprXML, correcting a stored JPK_V7 in F_JPK_V7_Edit, and F_WalidatorXML checking produced
-// files against the schemas shipped in the XSD folder.
+// files against the schemas shipped in the XSD folder; then the JPK-KR, JPK-VAT and JPK-V7 files made
+// from the ledger and the VAT register of July 2022 (units 1010-1012).
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
@@ -188,6 +190,152 @@ namespace P88_FK.Tests
             Assert.Equal(ns + "JPK", root.Name);
             XElement poz = root.Element(ns + "Deklaracja").Element(ns + "PozycjeSzczegolowe");
             Assert.Equal(("250", "450"), ((string)poz.Element(ns + "P_49"), (string)poz.Element(ns + "P_51")));
+            Assert.True(Validate(xml, out var errors), string.Join("\n", errors));
+        }
+
+        /// <summary>
+        /// Unit jk with what the files' headers need, the year 2022 with its July, two VAT registers
+        /// (sales TS, purchases TZ) and a sale of 1000 + 230 and a purchase of 400 + 92 in July, with
+        /// the rules of VAT-7 (20) and JPK_V7 (22) that take them.
+        /// </summary>
+        static void Lipiec2022(short jk)
+        {
+            Login();
+            NewUnit(jk);
+            CommonInfo.ExecuteNonQuerySQL($@"DELETE FROM tblOkresySpraw WHERE Symbol='2022'; DELETE FROM fksOkresySpraw WHERE Symbol='2022/07';
+                INSERT INTO tblOkresySpraw (Symbol, DataOd, DataDo) VALUES ('2022', '20220101', '20221231');
+                INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('2022/07', '20220701', '20220731');
+                IF NOT EXISTS (SELECT * FROM fksWojewodztwa WHERE IDWojewodztwa='14') INSERT INTO fksWojewodztwa (IDWojewodztwa, Nazwa) VALUES ('14', 'mazowieckie');
+                INSERT INTO fksUrzedyWykaz (KodU, Nazwa) VALUES ('1471', 'US Warszawa-Mokotów');
+                UPDATE fksJednKalk SET NIP='526-025-02-74', NazwaFirmy='Firma {jk}', EMAIL='biuro@firma.pl', IDWojewodztwa='14',
+                  Powiat='Warszawa', GminaDzielnica='Mokotów', Miasto='Warszawa', Poczta='Warszawa', KodPocztowy='02-001', Ulica='Prosta', NrDomu='1',
+                  UrzSkarbowyID=(SELECT MAX(ID) FROM fksUrzedyWykaz WHERE KodU='1471') WHERE JK={jk};
+                DELETE FROM fksGrupyRej WHERE GRej IN ('TS', 'TZ'); INSERT INTO fksGrupyRej (GRej, Nazwa, Typ) VALUES ('TS', 'Sprzedaż', 2), ('TZ', 'Zakup', 0);
+                DELETE FROM fksWykazRej WHERE NRej IN (1010, 1011); INSERT INTO fksWykazRej (NRej, GRej, Nazwa) VALUES (1010, 'TS', 'Sprzedaż'), (1011, 'TZ', 'Zakup');
+                DELETE FROM tblKlienci WHERE IDOdbiorcy=1010;
+                INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, NIP, Ulica, Kod_Pocztowy, Miasto, IDKraju) VALUES (1010, 'Kontrahent', '5213017228', 'Polna 2', '00-950', 'Warszawa', 'PL');
+                DELETE FROM fktRejestrSzcz WHERE UID_fktRejestr IN (SELECT UID FROM fktRejestr WHERE JK={jk}); DELETE FROM fktRejestr WHERE JK={jk};
+                INSERT INTO fktRejestr (JK, NRej, Faktura, IDKontrahenta, DataWystawienia, DataSprzedazy, VatOkrSpr) VALUES
+                  ({jk}, 1010, 'FV/7/2022', 1010, '20220705', '20220705', '2022/07'), ({jk}, 1011, 'FZ/15/2022', 1010, '20220708', '20220708', '2022/07');
+                INSERT INTO fktRejestrSzcz (UID_fktRejestr, VAT, Kwota, KwotaVAT) SELECT UID, '23', CASE NRej WHEN 1010 THEN 1000 ELSE 400 END,
+                  CASE NRej WHEN 1010 THEN 230 ELSE 92 END FROM fktRejestr WHERE JK={jk};
+                DELETE FROM fktVat7 WHERE JK={jk};
+                INSERT INTO fktVat7 (JK, TypD, Wersja, Lp, Nazwa, Typ, K, V, Suma, GrupyRej) VALUES ({jk}, 'V7', 22, 1, 'Sprzedaż 23%', 1, 19, 20, 'P_', 'TS'),
+                  ({jk}, 'V7', 22, 2, 'Zakup pozostały', 2, 42, 43, 'P_', 'TZ'), ({jk}, '7', 20, 1, 'Sprzedaż 23%', 0, 19, 20, NULL, 'TS'),
+                  ({jk}, '7', 20, 2, 'Zakup pozostały', 0, 45, 46, NULL, 'TZ')");
+            CommonInfo.CurrentIDContext = jk;
+            CommonInfo.CurrentStringContext = "2022/07";
+        }
+
+        /// <summary>Runs a job, answering No to each message box; returns their texts.</summary>
+        static List<string> Run(Action job)
+        {
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToArray())
+                    {
+                        texts.Add((string)m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(m) ?? m.Text);
+                        m.DialogResult = DialogResult.No;
+                    }
+                };
+                timer.Start();
+                try { job(); }
+                finally { CommonInfo.ExecuteNonQuerySQL("DELETE FROM tblOkresySpraw WHERE Symbol='2022'; DELETE FROM fksOkresySpraw WHERE Symbol='2022/07'"); }
+            }
+            return texts;
+        }
+
+        static XElement Stored(int id, out string xml)
+        {
+            xml = (string)CommonInfo.ReturnSingleValueFromSQL("SELECT Zawartosc FROM tblDeklaracje WHERE ID=" + id);
+            return XElement.Parse(xml);
+        }
+
+        [Fact]
+        public void JpkKR_MadeFromTheApprovedPostingsOfTheRange()
+        {
+            Lipiec2022(1010);
+            CommonInfo.ExecuteNonQuerySQL(@"DELETE FROM fktDowodyKsSzcz WHERE UID_fktPlanKont IN (SELECT UID FROM fktPlanKont WHERE JK=1010);
+                DELETE FROM fktPlanKont WHERE JK=1010; DELETE FROM fktDowodyKs WHERE UID_fktPaczki IN (SELECT UID FROM fktPaczki WHERE JK=1010); DELETE FROM fktPaczki WHERE JK=1010;
+                IF NOT EXISTS (SELECT * FROM fksTypyDow WHERE Typ='JFV') INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('JFV', 'Faktura sprzedaży');
+                INSERT INTO fktPlanKont (JK, RokObr, Konto, Nazwa) VALUES (1010, '2022', '201', 'Rozrachunki z odbiorcami'), (1010, '2022', '201-01', 'Odbiorcy krajowi'),
+                  (1010, '2022', '700', 'Sprzedaż'), (1010, '2022', '700-01', 'Sprzedaż towarów');
+                INSERT INTO fktPaczki (JK, OkrSpr, DataZatw, BO) VALUES (1010, '2022/07', '20220731', 1), (1010, '2022/07', '20220731', 0);
+                INSERT INTO fktDowodyKs (UID_fktPaczki, NrDow, Typ, DataKs, DataOperacji, DataDow)
+                  SELECT UID, CASE WHEN BO=1 THEN 'BO' ELSE 'FV/7/2022' END, 'JFV', '20220710', '20220705', '20220705' FROM fktPaczki WHERE JK=1010;
+                INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont, Strona, Kwota, Tresc, PozDziennika, Uzytkownik)
+                  SELECT d.UID, k.UID, CASE WHEN k.Konto='201-01' THEN 1 ELSE 0 END, CASE WHEN p.BO=1 THEN 500 ELSE 1230 END, 'Sprzedaż',
+                    CASE WHEN p.BO=1 THEN NULL WHEN k.Konto='201-01' THEN 1 ELSE 2 END, 'test'
+                  FROM fktPaczki p JOIN fktDowodyKs d ON d.UID_fktPaczki=p.UID JOIN fktPlanKont k ON k.JK=1010 AND k.Konto IN ('201-01', '700-01') WHERE p.JK=1010");
+            int id = -1;
+            Assert.Empty(Run(() =>
+            {
+                using (var f = new F_JPK_KR_Add(1010))
+                {
+                    f.Show();
+                    Call(f, "SaveData");
+                    id = f.ID;
+                }
+                foreach (Form p in Application.OpenForms.Cast<Form>().Where(x => x.Name == "F_PrintFR").ToArray()) p.Close();
+            }));
+
+            XNamespace ns = "http://jpk.mf.gov.pl/wzor/2016/03/09/03091/";
+            XElement root = Stored(id, out string xml);
+            Assert.Equal(ns + "JPK", root.Name);
+            Assert.Equal((2, 2460m), ((int)root.Element(ns + "DziennikCtrl").Element(ns + "LiczbaWierszyDziennika"), (decimal)root.Element(ns + "DziennikCtrl").Element(ns + "SumaKwotOperacji")));
+            XElement konto = root.Elements(ns + "ZOiS").Single(z => (string)z.Element(ns + "KodKonta") == "201-01");
+            Assert.Equal((500m, 1730m, "-01"), ((decimal)konto.Element(ns + "BilansOtwarciaWinien"), (decimal)konto.Element(ns + "SaldoWinien"), (string)konto.Element(ns + "KodPodkategorii")));
+            Assert.True(Validate(xml, out var errors), string.Join("\n", errors));
+        }
+
+        [Fact]
+        public void JpkVAT_MadeFromTheVatRegisterByTheVat7Rules()
+        {
+            Lipiec2022(1011);
+            GARRILIA.F_JPK_FK f = null;
+            var texts = Run(() =>
+            {
+                using (f = new GARRILIA.F_JPK_FK(1011, "2022/07"))
+                {
+                    f.Show();
+                    Call(f, "btnGeneruj_Click", f, EventArgs.Empty);
+                }
+            });
+            Assert.Equal(new[] { "Pokazać podsumowanie pliku JPK?" }, texts);
+
+            XNamespace ns = "http://jpk.mf.gov.pl/wzor/2017/11/13/1113/";
+            XElement root = Stored(f.CurrID, out string xml);
+            Assert.Equal(ns + "JPK", root.Name);
+            Assert.Equal((1000m, 230m), ((decimal)root.Element(ns + "SprzedazWiersz").Element(ns + "K_19"), (decimal)root.Element(ns + "SprzedazWiersz").Element(ns + "K_20")));
+            Assert.Equal((230m, 92m), ((decimal)root.Element(ns + "SprzedazCtrl").Element(ns + "PodatekNalezny"), (decimal)root.Element(ns + "ZakupCtrl").Element(ns + "PodatekNaliczony")));
+            Assert.True(Validate(xml, out var errors), string.Join("\n", errors));
+        }
+
+        [Fact]
+        public void JpkV7_MadeFromTheVatRegisterByTheV7Rules()
+        {
+            Lipiec2022(1012);
+            int id = -1;
+            Assert.Empty(Run(() =>
+            {
+                using (var f = new F_JPK_V7_Add(1012))
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Call(f, "SaveData");
+                    id = f.ID;
+                }
+            }));
+
+            XNamespace ns = V7M2;
+            XElement root = Stored(id, out string xml);
+            Assert.Equal(ns + "JPK", root.Name);
+            XElement poz = root.Element(ns + "Deklaracja").Element(ns + "PozycjeSzczegolowe");
+            Assert.Equal(("230", "92", "138"), ((string)poz.Element(ns + "P_38"), (string)poz.Element(ns + "P_48"), (string)poz.Element(ns + "P_51")));
+            Assert.Equal(230m, (decimal)root.Element(ns + "Ewidencja").Element(ns + "SprzedazCtrl").Element(ns + "PodatekNalezny"));
             Assert.True(Validate(xml, out var errors), string.Join("\n", errors));
         }
     }
