@@ -349,7 +349,7 @@ namespace P88_FK
         {
             Polecenie(@"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont, Strona, Tresc, Kwota, ROR, IDKontrahenta, UID_tblPracownicy, IDUrzedu, Faktura, Rachunek, DataZaplaty, Aktualizacja, Uzytkownik)
                 VALUES (@UIDd, @Konto, @Strona, @Tresc, @Kwota, @ROR, @IDKontrahenta, @Pracownik, @IDUrzedu, @Faktura, @Rachunek, @DataZaplaty, @Akt, @Uzytkownik)",
-                "@UIDd", UIDd, "@Konto", konto, "@Strona", strona, "@Tresc", tresc, "@Kwota", r["Kwota"],
+                "@UIDd", UIDd, "@Konto", konto, "@Strona", strona == 1, "@Tresc", tresc, "@Kwota", r["Kwota"],
                 "@ROR", zReguly ? r["ROR"] : DBNull.Value, "@IDKontrahenta", zReguly ? r["IDKontrahenta"] : DBNull.Value,
                 "@Pracownik", zReguly ? r["UID_tblPracownicy"] : DBNull.Value, "@IDUrzedu", zReguly ? r["IDUrzedu"] : DBNull.Value,
                 "@Faktura", zReguly ? r["Faktura"] : DBNull.Value, "@Rachunek", zReguly ? r["Rachunek"] : DBNull.Value,

@@ -220,7 +220,7 @@ namespace P88_FK
                             Faktura, DataWystawienia, DataSprzedazy, SposobZaplaty, TerminZaplaty, DataZaplaty, Aktualizacja, Uzytkownik)
                             VALUES (@UIDd, @Konto, @Strona, @Tresc, @Kwota, @KwotaW, @OE, @ROR, @IDKontrahenta, @Pracownik,
                             @Faktura, @DataWystawienia, @DataSprzedazy, @SposobZaplaty, @TerminZaplaty, @DataZaplaty, @Akt, @Uzytkownik)",
-                            "@UIDd", UIDd, "@Konto", konto, "@Strona", r["Strona"], "@Tresc", r["Tresc"], "@Kwota", r["Kwota"], "@KwotaW", r["KwotaW"],
+                            "@UIDd", UIDd, "@Konto", konto, "@Strona", Convert.ToByte(r["Strona"]) == 1, "@Tresc", r["Tresc"], "@Kwota", r["Kwota"], "@KwotaW", r["KwotaW"],
                             "@OE", r["OE"], "@ROR", r["ROR"], "@IDKontrahenta", r["IDKontrahenta"], "@Pracownik", pracownik,
                             "@Faktura", r["Faktura"], "@DataWystawienia", r["DataWystawienia"], "@DataSprzedazy", r["DataSprzedazy"],
                             "@SposobZaplaty", r["SposobZaplaty"], "@TerminZaplaty", r["TerminZaplaty"], "@DataZaplaty", r["DataZaplaty"],

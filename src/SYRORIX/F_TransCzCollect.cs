@@ -286,8 +286,7 @@ namespace P88_FK
 
                         try
                         {
-                            bsTransmisja.AddNew();
-                            DataRowView row = (DataRowView)bsTransmisja.Current;
+                            DataRowView row = (DataRowView)bsTransmisja.AddNew();
                             row.BeginEdit();
 
                             row["UID"] = Guid.NewGuid();
@@ -360,6 +359,7 @@ namespace P88_FK
 
                             row["Aktualizacja"] = DateTime.Now;
                             row["Uzytkownik"] = lanroVio.CommonInfo.LoginName;
+                            row.EndEdit();
                             bsTransmisja.EndEdit();
 
                             AdapterTrans.Update(tbTransmisja);
@@ -970,7 +970,7 @@ namespace P88_FK
             {
                 try
                 {
-                    cbTypCz.SelectedValue = ss;
+                    cbTypCz.SelectedValue = new Guid(ss);
                 }
                 catch { }
             }

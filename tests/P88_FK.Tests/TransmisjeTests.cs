@@ -5,6 +5,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using lanroVio;
 using P88_FK;
 using TorsaTec;
 using Xunit;
@@ -13,7 +15,7 @@ namespace P88_FK.Tests
 {
     public class TransBankTests
     {
-        const string Wyciag = @":20:240305
+        internal const string Wyciag = @":20:240305
 :25:/PL61109010140000071219812874
 :28C:00012/1
 :60F:C240305PLN1000,00
@@ -26,7 +28,7 @@ namespace P88_FK.Tests
 :62F:C240305PLN1110,50
 -";
 
-        static F_TransBank.ParMT940 Par()
+        internal static F_TransBank.ParMT940 Par()
         {
             // The preset F_ParBanki_Add gives a new MT940 format.
             return new F_TransBank.ParMT940
@@ -214,6 +216,310 @@ namespace P88_FK.Tests
             Assert.Equal("Rozdzielnik płac", dt.Rows[1]["Tresc"]);
             var ex = Assert.Throws<FormatException>(() => F_TransPlaceRozdz.CzytajRozdzielnik(new StringReader("501;Wn;1\n404;X;1"), DateTime.Today));
             Assert.StartsWith("Wiersz 2: Niepoprawna strona", ex.Message);
+        }
+    }
+
+    /// <summary>Unit 111 in March 2111 with its accounts, a customer, a document type and a sales register.</summary>
+    public sealed class TransmisjeDane
+    {
+        public const short JK = 111;
+        public const string Rok = "2111", Okres = "2111/03";
+
+        public TransmisjeDane()
+        {
+            Zaloguj();
+            Sql(@"DELETE FROM fktDowodyKsSzcz WHERE UID_fktDowodyKs IN (SELECT d.UID FROM fktDowodyKs d INNER JOIN fktPaczki p ON d.UID_fktPaczki = p.UID WHERE p.JK = 111);
+                DELETE FROM fktDowodyKs WHERE UID_fktPaczki IN (SELECT UID FROM fktPaczki WHERE JK = 111);
+                DELETE FROM fktPaczki WHERE JK = 111;
+                DELETE FROM fktRejestrSzcz WHERE UID_fktRejestr IN (SELECT UID FROM fktRejestr WHERE JK = 111);
+                DELETE FROM fktRejestr WHERE JK = 111;
+                DELETE FROM fksWykazRej WHERE NRej = 111;
+                DELETE FROM fktPlanKont WHERE JK = 111;
+                DELETE FROM fksJednKalk WHERE JK = 111;
+                DELETE FROM tblOkresySpraw WHERE Symbol = '2111';
+                DELETE FROM fksOkresySpraw WHERE Symbol LIKE '2111/%';
+                DELETE FROM tblKlienci WHERE IDOdbiorcy = 11101;
+                DELETE FROM fksTypyDow WHERE Typ = 'TR';
+                INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('TR', 'Transmisja');
+                INSERT INTO tblOkresySpraw (Symbol, Nazwa, DataOd, DataDo) VALUES ('2111', 'Rok 2111', '21110101', '21111231');
+                INSERT INTO fksOkresySpraw (Symbol, Nazwa, DataOd, DataDo) VALUES ('2111/03', 'Marzec', '21110301', '21110331');
+                INSERT INTO fksJednKalk (JK, Nazwa, NumDow) VALUES (111, 'Jednostka 111', 0);
+                INSERT INTO fksWykazRej (NRej, Nazwa, Typ, JK) VALUES (111, 'Sprzedaż', 0, 111);
+                INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Ulica, Miasto, NIP, NIP_BEZ) VALUES (11101, 'Odbiorca', 'Lipowa 1', 'Łódź', '123-456-32-18', '1234563218')");
+            foreach (string k in new[] { "100", "130", "201", "221", "402", "700" })
+                Sql($"INSERT INTO fktPlanKont (JK, RokObr, Konto, Nazwa, Rozrachunki) VALUES (111, '2111', '{k}', 'Konto {k}', {(k == "201" ? 2 : 0)})");
+        }
+
+        public static void Zaloguj()
+        {
+            CommonInfo.ConnectionString = SqlServerStandIn.ConnectionString;
+            CommonInfo.LoginName = "test";
+            CommonInfo.LoginType = TypesOfLogin.Admin;
+            CommonInfo.CurrentIDContext = JK;
+            CommonInfo.CurrentStringContext = Okres;
+            CommonInfo.CurrentStringContext2 = Rok;
+            Komunikaty.Start();
+        }
+
+        public static void Sql(string sql) => new System.Data.SqlClient.SqlCommand(sql, CommonInfo.Conn).ExecuteNonQuery();
+        public static object Wartosc(string sql) => new System.Data.SqlClient.SqlCommand(sql, CommonInfo.Conn).ExecuteScalar();
+
+        /// <summary>The first row of a query, its values joined by spaces (amounts with two decimals).</summary>
+        public static string Wiersz(string sql)
+        {
+            DataTable dt = new DataTable();
+            new System.Data.SqlClient.SqlDataAdapter(sql, CommonInfo.Conn).Fill(dt);
+            return string.Join(" ", dt.Rows[0].ItemArray.Select(x => x is decimal d ? d.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) : Convert.ToString(x)));
+        }
+
+        /// <summary>The postings of the unit's batches described so, as "account side amount".</summary>
+        public static string[] Dekrety(string opisPaczki)
+        {
+            DataTable dt = new DataTable();
+            new System.Data.SqlClient.SqlDataAdapter(@"SELECT k.Konto, ds.Strona, ds.Kwota FROM fktDowodyKsSzcz ds INNER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs = d.UID
+                INNER JOIN fktPaczki p ON d.UID_fktPaczki = p.UID INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont = k.UID
+                WHERE p.JK = 111 AND p.Opis LIKE '" + opisPaczki + "%' ORDER BY d.NrDow, ds.Lp", CommonInfo.Conn).Fill(dt);
+            return dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {((bool)r["Strona"] ? "Wn" : "Ma")} {Convert.ToDecimal(r["Kwota"]):0.00}").ToArray();
+        }
+
+        /// <summary>Runs a screen's job as its Wykonaj button does, then closes the report windows it opened.</summary>
+        public static void Wykonaj(Form f, string metoda, params object[] args)
+        {
+            Type t = f.GetType();
+            while (t.GetMethod(metoda, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) == null) t = t.BaseType;
+            t.GetMethod(metoda, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, args);
+            foreach (Form r in Application.OpenForms.Cast<Form>().Where(x => x.Name == "F_PrintFR").ToList()) r.Close();
+        }
+    }
+
+    [Collection("SqlServer stand-in")]
+    public class TransmisjeJobTests : IClassFixture<TransmisjeDane>, IDisposable
+    {
+        public void Dispose() => Komunikaty.Stop();
+
+        /// <summary>A field of the screen or of the screen it is built on.</summary>
+        static T Pole<T>(Form f, string nazwa)
+        {
+            for (Type t = f.GetType(); ; t = t.BaseType)
+            {
+                var p = t.GetField(nazwa, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+                if (p != null) return (T)p.GetValue(f);
+            }
+        }
+
+        static string Plik(string tekst, System.Text.Encoding kodowanie = null)
+        {
+            string plik = Path.GetTempFileName();
+            File.WriteAllText(plik, tekst, kodowanie ?? System.Text.Encoding.UTF8);
+            return plik;
+        }
+
+        [Fact]
+        public void A_bank_statement_is_posted_against_the_bank_account_once()
+        {
+            TransmisjeDane.Zaloguj();
+            var par = new StringWriter();
+            new System.Xml.Serialization.XmlSerializer(typeof(F_TransBank.ParMT940)).Serialize(par, TransBankTests.Par());
+            var cmd = new System.Data.SqlClient.SqlCommand(@"DELETE FROM fktTransmisjaWyc_wyk WHERE JK = 111; DELETE FROM fktTransmisjaWyc_alg WHERE JK = 111;
+                DELETE FROM fktTransmisjaWyc_par WHERE JK = 111; DELETE FROM fksBankiWlasne WHERE JK = 111 AND RK = 'R';
+                INSERT INTO fktTransmisjaWyc_par (JK, Nazwa, Typ, Parametry) VALUES (111, 'MT940', 'MT940', @Par);
+                INSERT INTO fksBankiWlasne (JK, RK, Nazwa, Konto) VALUES (111, 'R', 'Bank', '130');
+                INSERT INTO fktTransmisjaWyc_alg (JK, Lp, Typ, Kontr1, Konto, Strona, IDKontrahenta) VALUES (111, 10, 1, 'KOWALSKI', '201', 0, 11101);
+                INSERT INTO fktTransmisjaWyc_alg (JK, Lp, GVC, Konto, Strona) VALUES (111, 20, '073', '402', 1)", CommonInfo.Conn);
+            cmd.Parameters.AddWithValue("@Par", par.ToString());
+            cmd.ExecuteNonQuery();
+            using (F_TransBank f = DokumentyDane.Otworz(new F_TransBank(Guid.Empty, -1, "", "")))
+            {
+                Pole<ComboBox>(f, "cbSposob").SelectedIndex = 0;
+                Pole<ComboBox>(f, "cbBank").SelectedIndex = 0;
+                Pole<ComboBox>(f, "cbTypD").SelectedValue = "TR";
+                Pole<TextBox>(f, "tbNazwaPaczki").Text = "Wyciągi";
+                Pole<TextBox>(f, "tbPlik").Text = Plik(TransBankTests.Wyciag);
+                DokumentyDane.Wywolaj(f, "Wczytaj");
+                TransmisjeDane.Wykonaj(f, "SaveData", false);
+                Assert.Equal(new[] { "130 Wn 250.00", "201 Ma 250.00", "130 Ma 40.50", "402 Wn 40.50" }, TransmisjeDane.Dekrety("Wyciągi"));
+                Assert.Equal(11101, TransmisjeDane.Wartosc("SELECT IDKontrahenta FROM fktDowodyKsSzcz WHERE Faktura IS NULL AND IDKontrahenta IS NOT NULL AND Kwota = 250"));
+                // Read again, the statement's posted operations are marked and not posted twice.
+                DokumentyDane.Wywolaj(f, "Wczytaj");
+                Assert.Equal(new object[] { "już przeniesiona", "już przeniesiona", DBNull.Value },
+                    Pole<DataTable>(f, "dtOper").Rows.Cast<DataRow>().Select(r => r["Uwagi"]).ToArray());
+                f.Close();
+            }
+            Assert.Contains(Komunikaty.Teksty, t => t.Contains("Dow.ksiegowy: TR-"));
+        }
+
+        /// <summary>A cash desk with a report of two cash documents: a receipt from the customer and a payment on an account outside the plan.</summary>
+        static int Kasa(string konto2)
+        {
+            TransmisjeDane.Sql(@"DELETE FROM fktBankiWlasne_RejSzcz WHERE ID_Rej IN (SELECT r.ID FROM fktBankiWlasne_Rej r INNER JOIN fksBankiWlasne b ON r.ID_BankiWlasne = b.ID WHERE b.JK = 111);
+                DELETE FROM fktBankiWlasne_Rej WHERE ID_BankiWlasne IN (SELECT ID FROM fksBankiWlasne WHERE JK = 111); DELETE FROM fksBankiWlasne WHERE JK = 111 AND RK = 'K';
+                INSERT INTO fksBankiWlasne (JK, RK, Nazwa, Konto) VALUES (111, 'K', 'Kasa główna', '100')");
+            int kasa = Convert.ToInt32(TransmisjeDane.Wartosc("SELECT ID FROM fksBankiWlasne WHERE JK = 111 AND RK = 'K'"));
+            TransmisjeDane.Sql($"INSERT INTO fktBankiWlasne_Rej (ID_BankiWlasne, NrRej, DataR) VALUES ({kasa}, 'RK 5/2111', '21110310')");
+            TransmisjeDane.Sql($@"INSERT INTO fktBankiWlasne_RejSzcz (ID_Rej, Lp, DataOp, NrDokKas, NrDokum, Konto, Strona, Tresc, Kwota, IDPlatnika)
+                SELECT ID, 1, '21110310', 'KP 1', 'FVS/7', '201', false, 'wpłata', 123.45, 11101 FROM fktBankiWlasne_Rej WHERE ID_BankiWlasne = {kasa};
+                INSERT INTO fktBankiWlasne_RejSzcz (ID_Rej, Lp, DataOp, NrDokKas, Konto, Strona, Tresc, Kwota)
+                SELECT ID, 2, '21110310', 'KW 1', '{konto2}', true, 'zakup', 20 FROM fktBankiWlasne_Rej WHERE ID_BankiWlasne = {kasa}");
+            return kasa;
+        }
+
+        static void Raporty(F_TransKasaBank f, string paczka, bool jakoJeden)
+        {
+            Pole<ComboBox>(f, "cbKasa").SelectedIndex = 0;
+            Pole<ComboBox>(f, "cbTypD").SelectedValue = "TR";
+            Pole<CheckBox>(f, "chRap").Checked = jakoJeden;
+            Pole<CheckBox>(f, "chNal").Checked = false;
+            Pole<CheckBox>(f, "ch54").Checked = false;
+            Pole<TextBox>(f, "tbNazwaPaczki").Text = paczka;
+            Pole<DateTimePicker>(f, "dtpDataOd").Value = new DateTime(2111, 3, 1);
+            Pole<DateTimePicker>(f, "dtpDataDo").Value = new DateTime(2111, 3, 31);
+            TransmisjeDane.Wykonaj(f, "SaveData", false);
+        }
+
+        [Fact]
+        public void Cash_reports_of_the_KASA_BANK_module_become_documents_and_the_lines_without_an_account_stay()
+        {
+            TransmisjeDane.Zaloguj();
+            int kasa = Kasa("999");
+            using (F_TransKasaBank f = DokumentyDane.Otworz(new F_TransKasaBank(Guid.Empty, -1, "", "")))
+            {
+                Raporty(f, "Kasa-bank", false);
+                f.Close();
+            }
+            Assert.Equal(new[] { "201 Ma 123.45", "100 Wn 123.45" }, TransmisjeDane.Dekrety("Kasa-bank"));
+            Assert.Equal("FVS/7", TransmisjeDane.Wartosc("SELECT Faktura FROM fktDowodyKsSzcz WHERE IDKontrahenta = 11101 AND Kwota = 123.45"));
+            Assert.Equal(new[] { "KP 1 True", "KW 1 False" }, new[] { "KP 1", "KW 1" }.Select(n => n + " " + TransmisjeDane.Wartosc($"SELECT s.FK FROM fktBankiWlasne_RejSzcz s INNER JOIN fktBankiWlasne_Rej r ON s.ID_Rej = r.ID WHERE s.NrDokKas = '{n}' AND r.ID_BankiWlasne = {kasa}")));
+            Assert.Contains(Komunikaty.Teksty, t => t.Contains("Dow.ksiegowy: TR-"));
+        }
+
+        [Fact]
+        public void RENRONEX_Kasa_posts_a_report_as_one_document()
+        {
+            TransmisjeDane.Zaloguj();
+            Kasa("402");
+            using (F_TransKasa f = DokumentyDane.Otworz(new F_TransKasa(Guid.Empty, -1, "", "")))
+            {
+                Assert.StartsWith("Import z RENRONEX-Kasa", f.Text);
+                Raporty(f, "Kasa raport", true);
+                f.Close();
+            }
+            Assert.Equal(new[] { "201 Ma 123.45", "100 Wn 123.45", "402 Wn 20.00", "100 Ma 20.00" }, TransmisjeDane.Dekrety("Kasa raport"));
+            Assert.Equal("RK 5/2111", TransmisjeDane.Wartosc("SELECT d.Symbol FROM fktDowodyKs d INNER JOIN fktPaczki p ON d.UID_fktPaczki = p.UID WHERE p.Opis = 'Kasa raport'"));
+        }
+
+        [Fact]
+        public void PEKAO_COLLECT_payments_go_to_the_ledger_and_to_the_rents_by_their_rules()
+        {
+            TransmisjeDane.Zaloguj();
+            TransmisjeDane.Sql(@"DELETE FROM fktTransmisjaBankCz_wykS WHERE UIDwyk IN (SELECT UID FROM fktTransmisjaBankCz_wyk WHERE JK = 111);
+                DELETE FROM fktTransmisjaBankCz_wyk WHERE JK = 111; DELETE FROM fktTransmisjaBankCz_Alg WHERE JK = 111;
+                DELETE FROM cztWplaty WHERE UID_Decyzji IN (SELECT UID FROM cztDecyzje WHERE NrEwid = 'D111');
+                DELETE FROM cztDecyzje WHERE NrEwid = 'D111'; DELETE FROM cztRejony WHERE NrEwid = 'R111'; DELETE FROM czsTypyWplat WHERE Opis = 'Czynsz 111';
+                INSERT INTO cztRejony (NrEwid, Nazwa, Kaucje) VALUES ('R111', 'Rejon 111', 0);
+                INSERT INTO cztDecyzje (UID_Lokalu, NrEwid) VALUES (gen_random_uuid(), 'D111');
+                INSERT INTO czsTypyWplat (Opis) VALUES ('Czynsz 111');
+                INSERT INTO fktTransmisjaBankCz_Alg (JK, Lp, SymbolKlienta, KontoFK, StronaFK, TrescFK) VALUES (111, 1, '1001', '201', 0, 'wpłata najemcy');
+                INSERT INTO fktTransmisjaBankCz_Alg (JK, Lp, SymbolKlienta, RejonCz, DecyzjaCz, TrescCz) VALUES (111, 2, '1002', 'R111', 'D111', 'czynsz')");
+            string plik = Plik("01,12345678901234567890123456,MASKA,21110305\r\n"
+                + "02,1,11111111111111111111111111,25000,21110305,21110304,JAN,KOWALSKI,LIPOWA 1,LODZ,10901014,12,1001,K1,CZYNSZ,MARZEC,,,T1\r\n"
+                + "02,2,22222222222222222222222222,10050,21110305,21110304,ANNA,NOWAK,,,10901014,34,1002,K2,CZYNSZ,,,,T2\r\n03,2,35050\r\n",
+                System.Text.Encoding.GetEncoding(1250));
+            using (F_TransCzCollect f = DokumentyDane.Otworz(new F_TransCzCollect(Guid.Empty, Guid.Empty, -1, "", "")))
+            {
+                Pole<TextBox>(f, "tbPlik").Text = plik;
+                Pole<ComboBox>(f, "cbTypD").SelectedValue = "TR";
+                Pole<ComboBox>(f, "cbTypCz").SelectedIndex = Pole<DataTable>(f, "dtTypCz").Rows.Cast<DataRow>().ToList().FindIndex(r => (string)r["Opis"] == "Czynsz 111");
+                Pole<CheckBox>(f, "chKontaCz").Checked = false;
+                Pole<TextBox>(f, "tbNazwaPaczki").Text = "Collect";
+                TransmisjeDane.Wykonaj(f, "SaveData", false);
+                f.Close();
+            }
+            Assert.Equal(new[] { "201 Ma 250.00" }, TransmisjeDane.Dekrety("Collect"));
+            Assert.Equal("2 350.50 250.00 100.50", TransmisjeDane.Wiersz("SELECT LiczbaTransakcji, KwotaB, KwotaFK, KwotaCz FROM fktTransmisjaBankCz_wyk WHERE JK = 111"));
+            Assert.Equal(100.50m, Convert.ToDecimal(TransmisjeDane.Wartosc("SELECT Kwota FROM cztWplaty w INNER JOIN cztDecyzje d ON w.UID_Decyzji = d.UID WHERE d.NrEwid = 'D111'")));
+        }
+    
+        /// <summary>The rules of kind typ for warehouse 111 posting an invoice: gross on the customer's 201, net on 700, VAT on 221.</summary>
+        static void RegulyFaktur(int typ)
+        {
+            TransmisjeDane.Sql($@"DELETE FROM fktTransObrot_alg WHERE JK = 111;
+                INSERT INTO fktTransObrot_alg (JK, Typ, Lp, NrMag, Pole, Konto, Strona, Rozrachunki) VALUES (111, {typ}, 1, 111, 'Brutto', '201', 1, 1),
+                  (111, {typ}, 2, 111, 'Netto', '700', 0, 0), (111, {typ}, 3, 111, 'VAT', '221', 0, 0)");
+        }
+
+        [Fact]
+        public void A_RENRONEX_Obrot_XML_invoice_file_becomes_a_document_with_its_VAT_register_entry()
+        {
+            TransmisjeDane.Zaloguj();
+            RegulyFaktur(13);
+            var plik = new P88XMLFaktury();
+            var fa = new P88XMLFaktury.Faktura { NrMag = 111, Typ = "FVS", NrDokumentu = "FVS/1/2111", DataWystawienia = new DateTime(2111, 3, 5),
+                DataDostawy = new DateTime(2111, 3, 4), TerminZaplaty = new DateTime(2111, 3, 19), SposobZaplaty = "przelew", WartoscFaktury = 123m };
+            fa.Nabywca.ID = 11101;
+            fa.Nabywca.Nazwa = "Odbiorca";
+            fa.Nabywca.Ulica = "Lipowa 1";
+            fa.Nabywca.Miasto = "Łódź";
+            fa.Nabywca.NIP = "123-456-32-18";
+            fa.PozycjeFaktury.Add(new P88XMLFaktury.PozycjaFaktury { WK = 1, Indeks = "T1", Nazwa = "Towar", JM = "szt", Ilosc = 1, Cena = 100m, VAT = "23", Wartosc = 100m, WartoscZVAT = 123m });
+            fa.PodliczeniaVAT.Add(new P88XMLFaktury.PodliczenieVAT { StawkaVAT = "23", Netto = 100m, Vat = 23m });
+            plik.faktury.Add(fa);
+            var xml = new StringWriter();
+            new System.Xml.Serialization.XmlSerializer(typeof(P88XMLFaktury)).Serialize(xml, plik);
+            // A log window with errors waits for the user: closed here once its run has ended, so the test fails instead of hanging.
+            var zamknij = new Timer { Interval = 200 };
+            zamknij.Tick += (s, e) => { foreach (var l in Application.OpenForms.OfType<F_LogWindow>().ToList()) if (Pole<Button>(l, "btnClose").Enabled) l.Close(); };
+            zamknij.Start();
+            using (F_TransObrotXML f = DokumentyDane.Otworz(new F_TransObrotXML(Guid.Empty, -1, "", "")))
+            {
+                Pole<ComboBox>(f, "cbSposob").SelectedValue = 0;
+                Pole<TextBox>(f, "tbPlik").Text = Plik(xml.ToString().Replace("utf-16", "utf-8"));
+                Pole<TextBox>(f, "tbMag").Text = "";
+                Pole<ComboBox>(f, "cbTypD").SelectedValue = "TR";
+                Pole<ComboBox>(f, "cbPaczki").SelectedItem = null;
+                Pole<ComboBox>(f, "cbRej").SelectedValue = 111;
+                Pole<CheckBox>(f, "chbKontr").Checked = true;
+                foreach (string x in new[] { "xMagOs", "xPP", "x54", "chbZamJakoFa", "chbNieSzukajID" }) Pole<CheckBox>(f, x).Checked = false;
+                TransmisjeDane.Wykonaj(f, "SaveData");
+                f.Close();
+            }
+            zamknij.Stop();
+            Assert.Empty(Komunikaty.Teksty);
+            Assert.Equal(new[] { "201 Wn 123.00", "700 Ma 100.00", "221 Ma 23.00" }, TransmisjeDane.Dekrety("Transmisja z XML"));
+            Assert.Equal("11101 FVS/1/2111", TransmisjeDane.Wiersz("SELECT IDKontrahenta, Faktura FROM fktDowodyKsSzcz WHERE Kwota = 123 AND Faktura = 'FVS/1/2111'"));
+            Assert.Equal("111 123.00 23 100.00 23.00", TransmisjeDane.Wiersz(@"SELECT r.NRej, r.Kwota, s.VAT, s.Kwota, s.KwotaVAT FROM fktRejestr r
+                INNER JOIN fktRejestrSzcz s ON s.UID_fktRejestr = r.UID WHERE r.JK = 111 AND r.Faktura = 'FVS/1/2111'"));
+        }
+
+        [Fact]
+        public void RENRONEX_Obrot_invoices_are_posted_by_the_rules_and_marked_taken()
+        {
+            TransmisjeDane.Zaloguj();
+            RegulyFaktur(3);
+            TransmisjeDane.Sql(@"DELETE FROM fktTransObrot_wykS WHERE ID_wyk IN (SELECT ID FROM fktTransObrot_wyk WHERE JK = 111); DELETE FROM fktTransObrot_wyk WHERE JK = 111;
+                DELETE FROM tblDokSprzSzcz WHERE ID_DokSprz IN (SELECT ID FROM tblDokSprz WHERE Nr_Mag = 111); DELETE FROM tblDokSprz WHERE Nr_Mag = 111;
+                DELETE FROM tslMagazyn WHERE Nr_Mag = 111; DELETE FROM tblKartOp WHERE Indeks = 'T111';
+                INSERT INTO tslMagazyn (Nr_Mag, Nazwa) VALUES (111, 'Magazyn 111');
+                INSERT INTO tblKartOp (WK, Indeks, Nazwa, GTU) VALUES (1, 'T111', 'Towar', 'GTU_06');
+                INSERT INTO tblDokSprz (Nr_Mag, Typ, NrDokum, DataWystawienia, DataDostawy, IDPlatnika, TerminZaplaty)
+                  VALUES (111, 'FVS', 'FVS/2/2111', '21110306', '21110306', 11101, '21110320'), (111, 'FVS', 'FVS/3/2112', '21120106', '21120106', 11101, NULL);
+                INSERT INTO tblDokSprzSzcz (ID_DokSprz, Lp, WK, Indeks, VAT, Wartosc, WartoscZVAT) SELECT ID, 1, 1, 'T111', '23', 200, 246 FROM tblDokSprz WHERE Nr_Mag = 111");
+            using (F_TransObrot f = DokumentyDane.Otworz(new F_TransObrot(Guid.Empty, -1, "", "")))
+            {
+                Pole<RadioButton>(f, "rbNowa").Checked = true;
+                Pole<RadioButton>(f, "rbFakturyDodst").Checked = true;
+                Pole<DateTimePicker>(f, "dtpDataDo").Value = new DateTime(2111, 3, 31);
+                Pole<ComboBox>(f, "cbTypD").SelectedValue = "TR";
+                foreach (string c in new[] { "cbPaczki", "cbMag", "cbWaluta1" }) Pole<ComboBox>(f, c).SelectedItem = null;
+                foreach (string x in new[] { "xMagOs", "xPP", "x54" }) Pole<CheckBox>(f, x).Checked = false;
+                TransmisjeDane.Wykonaj(f, "SaveData");
+                f.Close();
+            }
+            Assert.Equal(new[] { "201 Wn 246.00", "700 Ma 200.00", "221 Ma 46.00" }, TransmisjeDane.Dekrety("Transmisja z P88 - Obrót"));
+            Assert.Equal("111 246.00 True 23 46.00", TransmisjeDane.Wiersz(@"SELECT r.NRej, r.Kwota, r.GTU_06, s.VAT, s.KwotaVAT FROM fktRejestr r
+                INNER JOIN fktRejestrSzcz s ON s.UID_fktRejestr = r.UID WHERE r.JK = 111 AND r.Faktura = 'FVS/2/2111'"));
+            // The invoice of the next year stays for a later run.
+            Assert.Equal("FVS/2/2111 True|FVS/3/2112 False", string.Join("|", new[] { "FVS/2/2111", "FVS/3/2112" }.Select(n =>
+                n + " " + (TransmisjeDane.Wartosc($"SELECT ID_Trans FROM tblDokSprz WHERE NrDokum = '{n}'") is int))));
         }
     }
 }
