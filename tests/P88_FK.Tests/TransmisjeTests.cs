@@ -328,17 +328,24 @@ namespace P88_FK.Tests
                 INSERT INTO fktTransmisjaWyc_alg (JK, Lp, GVC, Konto, Strona) VALUES (111, 20, '073', '402', 1)", CommonInfo.Conn);
             cmd.Parameters.AddWithValue("@Par", par.ToString());
             cmd.ExecuteNonQuery();
+            // The customer's invoice, open in another batch, that the payment settles.
+            Guid faktura = Guid.NewGuid(), paczka = Guid.NewGuid(), dowod = Guid.NewGuid();
+            TransmisjeDane.Sql($@"INSERT INTO fktPaczki (UID, JK, OkrSpr, Opis) VALUES ('{paczka}', 111, '2111/03', 'Faktury');
+                INSERT INTO fktDowodyKs (UID, UID_fktPaczki, NrDow, Typ, DataKs) VALUES ('{dowod}', '{paczka}', 'FV-1', 'TR', '21110301');
+                INSERT INTO fktDowodyKsSzcz (UID, UID_fktDowodyKs, UID_fktPlanKont, Strona, Kwota, Faktura, IDKontrahenta)
+                  SELECT '{faktura}', '{dowod}', UID, true, 250, 'FV/7', 11101 FROM fktPlanKont WHERE JK = 111 AND Konto = '201'");
             using (F_TransBank f = DokumentyDane.Otworz(new F_TransBank(Guid.Empty, -1, "", "")))
             {
                 Pole<ComboBox>(f, "cbSposob").SelectedIndex = 0;
                 Pole<ComboBox>(f, "cbBank").SelectedIndex = 0;
                 Pole<ComboBox>(f, "cbTypD").SelectedValue = "TR";
                 Pole<TextBox>(f, "tbNazwaPaczki").Text = "Wyciągi";
+                Pole<CheckBox>(f, "chNal").Checked = true;
                 Pole<TextBox>(f, "tbPlik").Text = Plik(TransBankTests.Wyciag);
                 DokumentyDane.Wywolaj(f, "Wczytaj");
                 TransmisjeDane.Wykonaj(f, "SaveData", false);
                 Assert.Equal(new[] { "130 Wn 250.00", "201 Ma 250.00", "130 Ma 40.50", "402 Wn 40.50" }, TransmisjeDane.Dekrety("Wyciągi"));
-                Assert.Equal(11101, TransmisjeDane.Wartosc("SELECT IDKontrahenta FROM fktDowodyKsSzcz WHERE Faktura IS NULL AND IDKontrahenta IS NOT NULL AND Kwota = 250"));
+                Assert.Equal(11101, TransmisjeDane.Wartosc($"SELECT IDKontrahenta FROM fktDowodyKsSzcz WHERE UID_ROR = '{faktura}'"));
                 // Read again, the statement's posted operations are marked and not posted twice.
                 DokumentyDane.Wywolaj(f, "Wczytaj");
                 Assert.Equal(new object[] { "już przeniesiona", "już przeniesiona", DBNull.Value },
@@ -346,6 +353,31 @@ namespace P88_FK.Tests
                 f.Close();
             }
             Assert.Contains(Komunikaty.Teksty, t => t.Contains("Dow.ksiegowy: TR-"));
+        }
+
+        [Fact]
+        public void Postings_of_a_transfer_file_are_posted_and_those_outside_the_plan_left_marked()
+        {
+            // The posting of the XML imports of ready postings (TransImportXML), here of SYRORIX-Dekrety.
+            TransmisjeDane.Zaloguj();
+            var plik = new P88XMLDekrety { OkresOd = new DateTime(2111, 3, 1), OkresDo = new DateTime(2111, 3, 31) };
+            plik.Dekrety.Add(new P88XMLDekrety.P88XMLDekret { Lp = 1, Konto = "402", Strona = 1, Kwota = 80m, Tresc = "usługa" });
+            plik.Dekrety.Add(new P88XMLDekrety.P88XMLDekret { Lp = 2, Konto = "201", Strona = 0, Kwota = 80m, Faktura = "F/9" });
+            plik.Dekrety.Add(new P88XMLDekrety.P88XMLDekret { Lp = 3, Konto = "999", Strona = 1, Kwota = 5m });
+            var xml = new StringWriter();
+            new System.Xml.Serialization.XmlSerializer(typeof(P88XMLDekrety)).Serialize(xml, plik);
+            using (F_TransDekretyPodst f = DokumentyDane.Otworz(new F_TransDekretyPodst(Guid.Empty, -1, "", "")))
+            {
+                Pole<TextBox>(f, "tbPlik").Text = Plik(xml.ToString().Replace("utf-16", "utf-8"));
+                TransmisjeDane.Wykonaj(f, "Wczytaj");
+                Pole<ComboBox>(f, "cbTypD").SelectedValue = "TR";
+                Pole<TextBox>(f, "tbNazwaPaczki").Text = "Dekrety XML";
+                TransmisjeDane.Wykonaj(f, "SaveData", false);
+                Assert.Equal("brak konta w planie kont", Pole<DataTable>(f, "dtDekrety").Rows[2]["Uwagi"]);
+                f.Close();
+            }
+            Assert.Equal(new[] { "402 Wn 80.00", "201 Ma 80.00" }, TransmisjeDane.Dekrety("Dekrety XML"));
+            Assert.Contains(Komunikaty.Teksty, t => t.Contains("Dekretów bez konta w planie kont: 1"));
         }
 
         /// <summary>A cash desk with a report of two cash documents: a receipt from the customer and a payment on an account outside the plan.</summary>
@@ -390,6 +422,31 @@ namespace P88_FK.Tests
             Assert.Equal("FVS/7", TransmisjeDane.Wartosc("SELECT Faktura FROM fktDowodyKsSzcz WHERE IDKontrahenta = 11101 AND Kwota = 123.45"));
             Assert.Equal(new[] { "KP 1 True", "KW 1 False" }, new[] { "KP 1", "KW 1" }.Select(n => n + " " + TransmisjeDane.Wartosc($"SELECT s.FK FROM fktBankiWlasne_RejSzcz s INNER JOIN fktBankiWlasne_Rej r ON s.ID_Rej = r.ID WHERE s.NrDokKas = '{n}' AND r.ID_BankiWlasne = {kasa}")));
             Assert.Contains(Komunikaty.Teksty, t => t.Contains("Dow.ksiegowy: TR-"));
+        }
+
+        [Fact]
+        public void Documents_numbered_per_type_go_on_after_the_highest_number_in_use()
+        {
+            TransmisjeDane.Zaloguj();
+            Kasa("999");
+            Guid paczka = Guid.NewGuid();
+            TransmisjeDane.Sql($@"UPDATE fksJednKalk SET NumDow = 1 WHERE JK = 111; DELETE FROM fksNumeracjaDow WHERE JK = 111;
+                INSERT INTO fksNumeracjaDow (UID, JK, OkrSpr, Typ, Numer) VALUES (gen_random_uuid(), 111, '2111/03', 'TR', 4);
+                INSERT INTO fktPaczki (UID, JK, OkrSpr, Opis) VALUES ('{paczka}', 111, '2111/03', 'Numeracja');
+                INSERT INTO fktDowodyKs (UID_fktPaczki, NrDow, Typ, DataKs) VALUES ('{paczka}', '03-TR-7', 'TR', '21110301')");
+            try
+            {
+                using (F_TransKasaBank f = DokumentyDane.Otworz(new F_TransKasaBank(Guid.Empty, -1, "", "")))
+                {
+                    Raporty(f, "Numeracja typu", false);
+                    f.Close();
+                }
+            }
+            finally { TransmisjeDane.Sql("UPDATE fksJednKalk SET NumDow = 0 WHERE JK = 111"); }
+            // The counter stood at 4 while 03-TR-7 was in use: the user is asked and the run goes on from 7.
+            Assert.Contains(Komunikaty.Teksty, t => t.Contains("Błąd w numeracji - ostatni numer dowodu  TR:7"));
+            Assert.Equal("03-TR-8 8", TransmisjeDane.Wiersz(@"SELECT d.NrDow, n.Numer FROM fktDowodyKs d INNER JOIN fktPaczki p ON d.UID_fktPaczki = p.UID
+                INNER JOIN fksNumeracjaDow n ON n.JK = 111 AND n.Typ = 'TR' WHERE p.Opis = 'Numeracja typu'"));
         }
 
         [Fact]
