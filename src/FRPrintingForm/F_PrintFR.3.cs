@@ -220,7 +220,7 @@ namespace FRPrintingForm
                     break;
                 case zest.fk_RejSZ:
                     g = "";
-                    if (cbWyb1.Text.Length > 0)
+                    if (cbWyb1.SelectedIndex >= 0)
                     {
                         // The type comes from the selected row of dtWyb1; types 1 and 4 share the
                         // "i" template key.

@@ -472,8 +472,18 @@ sealed class Session
             return index[t.T] = "$" + ps.Count;
         }
         var sql = TSql.Rewrite(toks, Bind);
+        // Result columns take the case of the select list, else (SELECT *) of db/*.sql: a name that
+        // only WHERE or ORDER BY write keeps the table's case.
         var names = new Dictionary<string, string>(Program.Names, StringComparer.OrdinalIgnoreCase);
-        TSql.CollectNames(toks, names);
+        var own = new Dictionary<string, string>();
+        TSql.CollectNames(toks, own);
+        var inList = new HashSet<string>();
+        for (int i = 0, list = 0; i < toks.Count; i++)
+            if (toks[i].Is("SELECT")) list = 1;
+            else if (new[] { "FROM", "WHERE", "ORDER", "GROUP", "SET", "VALUES" }.Any(toks[i].Is)) list = 0;
+            else if (list == 1 && toks[i].K is K.Word or K.Quoted) inList.Add(toks[i].T.ToLowerInvariant());
+        foreach (var (k, v) in own)
+            if (inList.Contains(k) || !names.ContainsKey(k)) names[k] = v;
         if (Program.Trace) Console.Error.WriteLine("SQL: " + sql);
         using var cmd = new NpgsqlCommand(sql, pg) { CommandTimeout = 0 };
         cmd.Parameters.AddRange(ps.ToArray());

@@ -44,6 +44,9 @@ namespace P88_FK.Tests
 
         public StartTests(SqlServerStandIn _)
         {
+            // Windows that other test classes left open would count as the program's own.
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                f.Dispose();
             CommonInfo.ConnectionString = SqlServerStandIn.ConnectionString;
             Sql("DELETE FROM toolSysUzytkownicy WHERE Login LIKE 'T13%'; DELETE FROM toolSysLicencja WHERE NazwaMod = 'T13-MOD'; DELETE FROM fktPlanKont WHERE JK = 1313; DELETE FROM fksJednKalk WHERE JK = 1313; " +
                 "DELETE FROM fksOkresySpraw WHERE Symbol IN ('2023/12', '2024/05'); DELETE FROM tblOkresySpraw WHERE Symbol IN ('2023', '2024')");
@@ -382,15 +385,14 @@ namespace P88_FK.Tests
         // Every job of the menus that opens a screen: an administrator with a unit and period set
         // clicks each item; a window must open (a dialog is cancelled) or a message say why not,
         // and no error may escape. Left out: exit, change of connection, Windows' remote-help
-        // program, the copy of the multi-column definitions, which opens no window (its own test
-        // follows), and Województwa, whose list fails to sort its grid when it opens inside the
-        // main window under Mono (DataGridView.Sort in F_Wojewodztwa.LoadData, reported).
+        // program and the copy of the multi-column definitions, which opens no window (its own test
+        // follows).
         [Fact]
         public void Every_menu_item_opens_its_window_or_says_why_not()
         {
             Start(TypesOfLogin.Admin);
             Sql("UPDATE fksJednKalk SET KB = 1 WHERE JK = 1313");
-            string[] pominiete = { "mnuProgram_Zakoncz", "mnuProgram_ChangeConnection", "mnuPomoc_PomocWindows", "mnuInne_SprDef", "mnuSlowniki_Wojew" };
+            string[] pominiete = { "mnuProgram_Zakoncz", "mnuProgram_ChangeConnection", "mnuPomoc_PomocWindows", "mnuInne_SprDef" };
             var bledy = new List<string>();
             string biezacy = null;
             System.Threading.ThreadExceptionEventHandler wyjatek = (s, e) => bledy.Add(biezacy + ": " + e.Exception);
