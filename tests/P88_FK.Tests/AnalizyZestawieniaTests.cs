@@ -496,3 +496,114 @@ namespace P88_FK.Tests
         }
     }
 }
+
+namespace P88_FK.Tests
+{
+    /// <summary>
+    /// Each report of the Zestawienia (and Budżet, Transmisje) menus as the user runs it: the menu's
+    /// handler opens the report window in the main window, and Podgląd builds the report with the
+    /// window's default filters and shows it prepared, with no message.
+    /// </summary>
+    [Collection("SqlServer stand-in")]
+    public class ZestawieniaMenuTests : IDisposable
+    {
+        public ZestawieniaMenuTests(SqlServerStandIn standIn)
+        {
+            new AnalizyZestawieniaJobsTests(standIn);
+            // A cost statement of the unit (Koszty rodzajowe): its line sums the accounts 4.
+            using (var c = new SqlCommand(@"DELETE FROM fktKoszty WHERE UID_fktKosztyWykaz IN (SELECT UID FROM fktKosztyWykaz WHERE JK = 81); DELETE FROM fktKosztyWykaz WHERE JK = 81;
+                INSERT INTO fktKosztyWykaz (UID, JK, Nr, Nazwa) VALUES (@u, 81, 1, 'Koszty 81'); INSERT INTO fktKoszty (UID_fktKosztyWykaz, Grupa, Lp, Nazwa, Algorytm) VALUES (@u, 1, 1, 'Zużycie', '4')", CommonInfo.Conn))
+            {
+                c.Parameters.AddWithValue("@u", Guid.NewGuid());
+                c.ExecuteNonQuery();
+            }
+        }
+
+        public void Dispose() { AnalizyZestawieniaJobsTests.UsunOkresy(); }
+
+        [Theory]
+        [InlineData("mnuZest_RejW_Click", "cbWyb1", 0)]
+        [InlineData("mnuZest_RejMkW_Click", "cbWyb1", 0)]
+        [InlineData("mnuZest_RejZSOss_Click")]
+        [InlineData("mnuZest_RejSSOss_Click")]
+        [InlineData("mnuZest_ObrotyKontrah_Click")]
+        [InlineData("mnuZest_ZapisyD_Click")]
+        [InlineData("mnuZest_ZapisyW_Click")]
+        [InlineData("mnuZest_ZapisyKOE_Click")]
+        [InlineData("mnuZest_ZapisyOE_Click")]
+        [InlineData("mnuZest_ZapisyJN1_Click")]
+        [InlineData("mnuZest_ZapisyJN2_Click")]
+        [InlineData("mnuZest_NalZob1_Click")]
+        [InlineData("mnuZest_NalZob2_Click")]
+        [InlineData("mnuZest_NalZob4_Click")]
+        [InlineData("mnuZest_NalZob6_Click")]
+        [InlineData("mnuZest_NalZob7_Click")]
+        [InlineData("mnuZest_NalZob8_Click")]
+        [InlineData("mnuZest_NalZob11_Click")]
+        [InlineData("mnuZest_NalZob12_Click")]
+        [InlineData("mnuZest_NalZob13_Click")]
+        [InlineData("mnuZest_NalZob14_1_Click")]
+        [InlineData("mnuZest_NalZob14_2_Click")]
+        [InlineData("mnuZest_NalZob14_3_Click")]
+        [InlineData("mnuZest_NalZob15_2022_Click")]
+        [InlineData("mnuZest_NalZob15_2023_Click")]
+        [InlineData("mnuZest_NalZob16_Wersja1_Click")]
+        [InlineData("mnuZest_NalZob16_Wersja2_Click")]
+        [InlineData("mnuZest_NalZob17_Click")]
+        [InlineData("mnuZest_NalZob18_Click")]
+        [InlineData("mnuZest_PozRoz_Click")]
+        [InlineData("mnuZest_Koszty1_Click")]
+        [InlineData("mnuZest_Koszty3_Click")]
+        [InlineData("mnuZest_Koszty4_Click")]
+        [InlineData("mnuZest_BO_Click")]
+        [InlineData("mnuZest_Inne_PlanKont_Click")]
+        [InlineData("mnuBudzet_Zest1_Click")]
+        [InlineData("mnuBudzet_Zest2_Click")]
+        [InlineData("mnuBudzet_Zest3_Click")]
+        [InlineData("mnuZest_KsiegaG2_Click")]
+        [InlineData("mnuZest_ObrotyK1_Click", "tbKontoOd", "201-01")]
+        [InlineData("mnuZest_ObrotyK2_Click", "tbKontoOd", "132")]
+        [InlineData("mnuZest_RejZZ_Click")]
+        [InlineData("mnuZest_RejSZ_Click")]
+        [InlineData("mnuZest_Rej_WW_Click")]
+        [InlineData("mnuZest_RejKontr_Click")]
+        [InlineData("mnuZest_RejKontD_Click")]
+        public void Menu_report_previews_with_its_default_filters(string handler, string filtr = null, object wartosc = null)
+        {
+            var komunikaty = new List<string>();
+            FastReport.Report pokazany = null;
+            using (F_Main main = new F_Main(new string[0]))
+            using (Timer odpowiadacz = new Timer { Interval = 50 })
+            {
+                odpowiadacz.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
+                    {
+                        var podglad = f.Controls.OfType<FastReport.Preview.PreviewControl>().FirstOrDefault();
+                        if (podglad != null) pokazany = podglad.Report;
+                        else komunikaty.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f));
+                        f.Close();
+                    }
+                };
+                odpowiadacz.Start();
+                main.Show();
+                Assert.True(main.UstawJednostke(81) && main.UstawOkres("02/2001"));
+                typeof(F_Main).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { new ToolStripMenuItem(handler), EventArgs.Empty });
+                Application.DoEvents();
+                F_PrintFR raport = main.MdiChildren.OfType<F_PrintFR>().Single();
+                komunikaty.Clear();
+                // The one choice a report cannot do without (an account, a register).
+                Control c = filtr == null ? null : raport.Controls.Find(filtr, true).Single();
+                if (c is ComboBox cb) cb.SelectedIndex = (int)wartosc;
+                else if (c != null) c.Text = (string)wartosc;
+                AnalizyZestawieniaJobsTests.Pole<Button>(raport, "btnPreview").PerformClick();
+                Application.DoEvents();
+                Assert.Empty(komunikaty);
+                Assert.NotEmpty(pokazany.PreparedPages);
+                // Every field the template prints is in the data the report was given.
+                Assert.Empty(pokazany.AllObjects.OfType<FastReport.TextObject>().SelectMany(t => System.Text.RegularExpressions.Regex.Matches(t.Text, @"\[(\w+)\.(\w+)\]").Cast<System.Text.RegularExpressions.Match>())
+                    .Where(m => pokazany.GetDataSource(m.Groups[1].Value)?.View.Table.Columns.Contains(m.Groups[2].Value) != true).Select(m => m.Value));
+            }
+        }
+    }
+}
