@@ -99,6 +99,9 @@ namespace P88_FK
             dtpDataP.DataBindings.Add("Value", bs, "DataP", true, DataSourceUpdateMode.OnPropertyChanged);
             tbKwotaP.DataBindings.Add("Text", bs, "KwotaP", true, DataSourceUpdateMode.OnValidation, "", "N2");
             tbKwotaR.DataBindings.Add("Text", bs, "KwotaR", true, DataSourceUpdateMode.OnValidation, "", "N2");
+            // An empty amount is no amount (Mono's binding does not parse "" by the null value and
+            // would keep the dialog from saving).
+            tbKwotaR.DataBindings[0].Parse += (s, e) => { if (e.Value as string == "") e.Value = DBNull.Value; };
             tbUwagi.DataBindings.Add("Text", bs, "Uwagi", true, DataSourceUpdateMode.OnPropertyChanged);
         }
 

@@ -34,6 +34,31 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void NalZob_opens_the_balance_confirmations_of_the_partner_with_one_saved_there()
+        {
+            using (var c = new System.Data.SqlClient.SqlCommand("DELETE FROM fktPotwSald WHERE JK = 81", CommonInfo.Conn)) c.ExecuteNonQuery();
+            using (F_PotwSaldK_Add add = new F_PotwSaldK_Add(-1, 81, 8101))
+            {
+                add.Show(); Application.DoEvents();
+                AnalizyZestawieniaJobsTests.Pole<norneVia.gnTextBoxCtrl>(add, "tbKwotaP").Text = "330";
+                AnalizyZestawieniaJobsTests.Pole<Button>(add, "btnSave").PerformClick();
+                Assert.Equal(DialogResult.OK, add.DialogResult);
+            }
+            using (F_NalZob f = new F_NalZob("", -1))
+            {
+                f.Show(); Application.DoEvents();
+                AnalizyZestawieniaJobsTests.Pole<norneVia.gnDateTimePicker>(f, "dtpNaDzien").Value = new DateTime(2001, 3, 31);
+                f.LoadData();
+                BindingSource bs = AnalizyZestawieniaJobsTests.Pole<BindingSource>(f, "bs");
+                bs.Position = bs.Find("IDKontrahenta", 8101);
+                typeof(F_NalZob).GetMethod("PotwierdzeniaSald", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, null);
+                Application.DoEvents();
+                using (F_PotwSaldK p = Application.OpenForms.OfType<F_PotwSaldK>().Single())
+                    Assert.Equal(330m, (decimal)((DataRowView)AnalizyZestawieniaJobsTests.Pole<BindingSource>(p, "bs").Current)["KwotaP"]);
+            }
+        }
+
+        [Fact]
         public void KosztyPozab_lists_the_cost_allocations_and_prints_them_by_partner()
         {
             using (var c = new System.Data.SqlClient.SqlCommand(@"DELETE FROM fktRozksiegowanie WHERE JK = 81; DELETE FROM fksRozksiegowanie WHERE Koszt = 'K8';
