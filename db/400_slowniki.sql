@@ -428,3 +428,16 @@ END $$;
 -- ISNULL keeps the type of its first argument: ISNULL(MAX(JK), 0) of a smallint column is a smallint
 -- (F_JK_Add reads it as a short).
 CREATE OR REPLACE FUNCTION isnull(smallint, integer) RETURNS smallint LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2::smallint)';
+
+-- The customer as on a day (F_Noty_Add checks the recipient of a note so): the name, address and
+-- NIP from the earliest change that is still valid on that day (tblKlienciZmiany), else the card's.
+CREATE OR REPLACE FUNCTION Fn_KlienciBiezDane(p_IDOdbiorcy integer, p_Dzien timestamp)
+RETURNS TABLE (IDOdbiorcy integer, Nazwa_Firmy varchar, Ulica varchar, Miasto varchar, Kod_Pocztowy varchar,
+  NIP varchar, SposobZaplaty varchar, DomyslnaWaluta varchar, PESEL varchar, DokToz_nr varchar, Aktualny boolean, Rodzaj varchar)
+LANGUAGE sql STABLE AS $$
+  SELECT k.IDOdbiorcy, coalesce(z.Nazwa_Firmy, k.Nazwa_Firmy), coalesce(z.Ulica, k.Ulica), coalesce(z.Miasto, k.Miasto),
+    coalesce(z.Kod_Pocztowy, k.Kod_Pocztowy), coalesce(z.NIP, k.NIP), k.SposobZaplaty, k.DomyslnaWaluta, k.PESEL, k.DokToz_nr, k.Aktualny, k.Rodzaj
+  FROM tblKlienci k
+  LEFT JOIN LATERAL (SELECT * FROM tblKlienciZmiany c WHERE c.IDOdbiorcy = k.IDOdbiorcy AND c.DataDo >= p_Dzien ORDER BY c.DataDo LIMIT 1) z ON true
+  WHERE k.IDOdbiorcy = p_IDOdbiorcy
+$$;

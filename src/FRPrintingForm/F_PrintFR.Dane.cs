@@ -142,6 +142,7 @@ namespace FRPrintingForm
                 case zest.fk_ObrotyKontr: return ObrotyKontrahenta();
                 case zest.fk_KPIR:
                 case zest.fk_DochKPIR: return KsiegaPrzychodow();
+                case zest.NotaKor1: return NotaKorygujaca();
             }
             if (DaneSzczegolowe != null)
                 return DaneSzczegolowe;
@@ -149,6 +150,18 @@ namespace FRPrintingForm
                 return TabelaObiektow(ObjectToPrint);
             MessageBox.Show("To zestawienie drukuje dane przekazane z okna, z którego jest wywołane.", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Information);
             return null;
+        }
+
+        /// <summary>The correction note CurrID (F_Noty) with its recipient and the invoice it corrects.</summary>
+        private DataTable NotaKorygujaca()
+        {
+            Zapytanie q = new Zapytanie();
+            return q.Otworz(@"SELECT NT.NrKolejny, NT.DataWystawienia, NT.TrescPrzed, NT.TrescPo, NT.IDOdbiorcy, KL.Nazwa_Firmy, KL.Ulica,
+                KL.Kod_Pocztowy, KL.Miasto, KL.NIP, D.NrDow, DSS.Faktura, DSS.DataWystawienia AS DataFaktury
+                FROM tblNoty NT LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = NT.IDOdbiorcy LEFT JOIN fktDowodyKs D ON D.UID = NT.UID_fktDowodyKS
+                OUTER APPLY (SELECT TOP 1 S.Faktura, S.DataWystawienia FROM fktDowodyKsSzcz S
+                    WHERE S.UID_fktDowodyKs = D.UID AND S.IDKontrahenta = NT.IDOdbiorcy AND LEN(S.Faktura) > 0) DSS
+                WHERE NT.ID = " + q.P(CurrID));
         }
 
         #region Wartości parametrów

@@ -130,6 +130,23 @@ namespace P88_FK.Tests
             popups.Clear();
         }
 
+        /// <summary>Does act once on the first form of type T that a screen shows (modally).</summary>
+        static void When<T>(Action<T> act) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                timer.Dispose();
+                Pump();
+                act(f);
+                if (f.Visible)
+                    f.DialogResult = DialogResult.Cancel;
+            };
+            timer.Start();
+        }
+
         static DataGridView Grid(Form form)
         {
             return Ctl<DataGridView>(form, "dgMain");
@@ -466,6 +483,56 @@ namespace P88_FK.Tests
             Assert.Equal(uid, Current(Grid(list), "UID"));
             var invoices = Ctl<DataGridView>(list, "dgDetail");
             Assert.Equal("FV 7/2024", ((DataRowView)invoices.Rows[0].DataBoundItem)["Faktura"]);
+        }
+
+        [Fact]
+        public void NotyKor_a_note_to_the_invoice_of_a_customer_is_saved_listed_and_printed()
+        {
+            Sql("IF NOT EXISTS (SELECT * FROM tblOkresySpraw WHERE Symbol='2024') INSERT INTO tblOkresySpraw (Symbol, DataOd, DataDo) VALUES ('2024', '20240101', '20241231')");
+            Sql("IF NOT EXISTS (SELECT * FROM fksOkresySpraw WHERE Symbol='2024-06') INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('2024-06', '20240601', '20240630')");
+            int klient = Convert.ToInt32(Sql("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Miasto, IDKraju, Rodzaj, Aktualny, UID) VALUES (0, 'Nota sp. z o.o.', 'NOTA', 'Gdańsk', 'PL', 'F', true, @p0); SELECT MAX(IDOdbiorcy) FROM tblKlienci", "{" + Guid.NewGuid() + "}"));
+            Guid paczka = Guid.NewGuid(), dowod = Guid.NewGuid();
+            Sql("INSERT INTO fktPaczki (UID, JK, OkrSpr) VALUES (@p0, 1, '2024-06')", paczka);
+            Sql("INSERT INTO fktDowodyKs (UID, UID_fktPaczki, NrDow, Typ, DataDow) VALUES (@p0, @p1, 'SP/6/2024', 'FS', '20240610')", dowod, paczka);
+            Sql("INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont, Kwota, IDKontrahenta, Faktura, DataWystawienia) VALUES (@p0, @p1, 100, @p2, 'FV 6/2024', '20240610')", dowod, Guid.NewGuid(), klient);
+
+            var list = Open(new F_Noty());
+            When<F_Noty_Add>(nota =>
+            {
+                Ctl<Control>(nota, "tbIDOdbiorcy").Text = klient.ToString();
+                When<F_SearchForm>(szukaj =>
+                {
+                    Ctl<Button>(szukaj, "btnSearch").PerformClick();
+                    // The rows come to the grid once the search's worker has finished.
+                    for (int i = 0; i < 100 && !Ctl<Button>(szukaj, "btnChoose").Enabled; i++)
+                        Pump();
+                    Ctl<Button>(szukaj, "btnChoose").PerformClick();
+                });
+                Ctl<Button>(nota, "btnZnajdz").PerformClick();
+                Ctl<Control>(nota, "tbTrescPrzed").Text = "Nabywca: Nota";
+                Ctl<Control>(nota, "tbTrescPo").Text = "Nabywca: Nota sp. z o.o.";
+                Ctl<Button>(nota, "btnSave").PerformClick();
+            });
+            var tools = Ctl<BindingNavigator>(list, "bindingNavi").Items;
+            tools["btnAdd"].PerformClick();
+            Pump();
+
+            int id = Convert.ToInt32(Sql("SELECT ID FROM tblNoty WHERE IDOdbiorcy=@p0", klient));
+            Assert.Equal("SP/6/2024", Sql("SELECT NrKolejny FROM tblNoty WHERE ID=@p0", id));
+            Assert.Equal(id, Current(Grid(list), "ID"));
+            Assert.Equal("FV 6/2024", Current(Grid(list), "Faktura"));
+            Assert.Equal("Nabywca: Nota sp. z o.o.", Ctl<Control>(list, "tbPoZmianie").Text);
+
+            tools["btnPrint"].PerformClick();
+            Pump();
+            using (var druk = Application.OpenForms.OfType<FRPrintingForm.F_PrintFR>().Single())
+            using (FastReport.Report r = druk.PrzygotujRaport(druk.DaneRaportu().DefaultView, false))
+            {
+                r.Prepare();
+                var wiersze = r.PreparedPages.SelectMany(p => p).Select(l => string.Join("|", l)).ToList();
+                Assert.Contains(wiersze, l => l.StartsWith("NOTA KORYGUJĄCA nr SP/6/2024") && l.Contains("Nota sp. z o.o.") && l.Contains("Dotyczy: FV 6/2024")
+                    && l.Contains("Treść korygowana: Nabywca: Nota|Treść prawidłowa: Nabywca: Nota sp. z o.o."));
+            }
         }
     }
 }
