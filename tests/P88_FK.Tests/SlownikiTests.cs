@@ -534,5 +534,32 @@ namespace P88_FK.Tests
                     && l.Contains("Treść korygowana: Nabywca: Nota|Treść prawidłowa: Nabywca: Nota sp. z o.o."));
             }
         }
+
+        [Fact]
+        public void JpkVatSummary_sums_each_column_of_the_rows_and_prints_the_summary()
+        {
+            // As F_JPK_FK opens it for the file it has just written.
+            string xml = "<tns:JPK xmlns:tns=\"http://jpk.mf.gov.pl/wzor/2017/11/13/1113/\"><tns:Naglowek><tns:KodFormularza>JPK_VAT</tns:KodFormularza>"
+                + "<tns:WariantFormularza>3</tns:WariantFormularza><tns:CelZlozenia>0</tns:CelZlozenia><tns:DataOd>2022-07-01</tns:DataOd><tns:DataDo>2022-07-31</tns:DataDo></tns:Naglowek>"
+                + "<tns:Podmiot1><tns:PelnaNazwa>Firma JPK</tns:PelnaNazwa></tns:Podmiot1>"
+                + "<tns:SprzedazWiersz><tns:K_19>1000.00</tns:K_19><tns:K_20>230.00</tns:K_20></tns:SprzedazWiersz><tns:SprzedazWiersz><tns:K_19>500</tns:K_19></tns:SprzedazWiersz>"
+                + "<tns:SprzedazCtrl><tns:LiczbaWierszySprzedazy>2</tns:LiczbaWierszySprzedazy><tns:PodatekNalezny>230.00</tns:PodatekNalezny></tns:SprzedazCtrl></tns:JPK>";
+            var info = Open(new F_GetInfoAboutJPK_VAT(xml, ""));
+            Assert.Equal("złożenie JPK", Ctl<Label>(info, "lblCelZlozeniaInfo").Text);
+            Assert.Equal(230m.ToString("N2"), Ctl<Label>(info, "lblPodatekNalezny_Wartosc").Text);
+
+            Ctl<Button>(info, "btnPrint").PerformClick();
+            Pump();
+            using (var druk = Application.OpenForms.OfType<FRPrintingForm.F_PrintFR>().Single())
+            using (FastReport.Report r = druk.PrzygotujRaport(druk.DaneRaportu().DefaultView, false))
+            {
+                r.Prepare();
+                var wiersze = r.PreparedPages.SelectMany(p => p).Select(l => string.Join("|", l)).ToList();
+                Assert.Contains("Nazwa firmy|Firma JPK", wiersze);
+                Assert.Contains("K_19|" + 1500m.ToString("N2"), wiersze);
+                Assert.Contains("K_20|" + 230m.ToString("N2"), wiersze);
+                Assert.DoesNotContain(wiersze, l => l.StartsWith("K_21"));
+            }
+        }
     }
 }
