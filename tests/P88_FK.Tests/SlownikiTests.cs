@@ -426,6 +426,24 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Kontrahenci_a_document_added_on_the_card_is_listed_under_its_customer()
+        {
+            int id = Convert.ToInt32(Sql("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Miasto, IDKraju, Rodzaj, Aktualny, LiczTermOd, UID) VALUES (0, 'Dokumenty', 'DOK', 'Kraków', 'PL', 'F', true, 0, @p0); SELECT MAX(IDOdbiorcy) FROM tblKlienci", "{" + Guid.NewGuid() + "}"));
+            var card = Open(new F_Klienci_Add(id));
+            var tabs = Ctl<TabControl>(card, "tabCtrl");
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Name == "tabPg_Docs");
+            When<F_Klienci_Dok_Add>(dok =>
+            {
+                Ctl<Control>(dok, "tbNazwa").Text = "Umowa ramowa";
+                Ctl<Button>(dok, "btnSave").PerformClick();
+            });
+            Ctl<BindingNavigator>(card, "bindingNaviDocs").Items["btnAddDocs"].PerformClick();
+            Pump();
+            Assert.Equal(id, Sql("SELECT IDOdbiorcy FROM tblKlienciDok WHERE Nazwa='Umowa ramowa' AND IDOdbiorcy=@p0", id));
+            Assert.Equal("Umowa ramowa", Current(Ctl<DataGridView>(card, "dgDocs"), "Nazwa"));
+        }
+
+        [Fact]
         public void Pracownicy_an_employee_of_the_unit_is_saved_and_listed()
         {
             int nr = new Random().Next(10000, 99999);
