@@ -11,7 +11,7 @@ CREATE TABLE IF NOT EXISTS tblDeklaracje (
   TypDok varchar(1),                        -- J: JPK file
   Typ varchar(20),                          -- form code: JPK_V7M, JPK_V7K, JPK_VAT, JPK_KR, VAT-7, ...
   Wersja tinyint,
-  Cel varchar(3),                           -- 1 filing; 2, 20, 21, 22 corrections
+  Cel smallint,                             -- 0, 1 filing; 2, 20, 21, 22 corrections
   Okres varchar(30),                        -- 2022M03, or "2022-01-01 - 2022-12-31"
   Plik varchar(255),
   Zawartosc text,                           -- the XML

@@ -715,8 +715,8 @@ namespace GARRILIA
                 }
 
                 // The unboxing cast to short works only if the JK value comes back from the data
-                // source as a 16-bit integer. A result of 0 or more counts as a successful save.
-                if (GARRILIAHelperClass.SaveXMLToDatabase(P88Modules.FK, outFile, (short)cbJK.SelectedValue, jpkdoc.Naglowek.KodFormularza.Value, jpkdoc.Naglowek.WariantFormularza, jpkdoc.Naglowek.CelZlozenia, jpkdoc.Naglowek.DataOd, jpkdoc.Naglowek.DataDo, true, false) >= 0)
+                // source as a 16-bit integer. A result of 0 or more is the saved row's ID (CurrID).
+                if ((_IDPozDekl = GARRILIAHelperClass.SaveXMLToDatabase(P88Modules.FK, outFile, (short)cbJK.SelectedValue, jpkdoc.Naglowek.KodFormularza.Value, jpkdoc.Naglowek.WariantFormularza, jpkdoc.Naglowek.CelZlozenia, jpkdoc.Naglowek.DataOd, jpkdoc.Naglowek.DataDo, true, false)) >= 0)
                 {
                     if (System.IO.File.Exists(outFile))
                         if (MessageBox.Show("Pokazać podsumowanie pliku JPK?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)

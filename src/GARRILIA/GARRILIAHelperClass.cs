@@ -172,8 +172,8 @@ namespace GARRILIA
                     {
                         File.Delete(fileName);
                     }
-                    // This reads the ID that is in the row after the update.
-                    res = (int)o["ID"];
+                    // The insert returns no row, so the new ID is the session's last identity.
+                    res = Convert.ToInt32(new SqlCommand("SELECT @@IDENTITY", CommonInfo.Conn).ExecuteScalar());
                 }
                 catch (SqlException r)
                 {

@@ -698,8 +698,8 @@ namespace P88_FK
             try
             {
                 da = new SqlDataAdapter(new SqlCommand(qr, CommonInfo.Conn));
-                // AddWithKey loads the key information. Reading ID after Update depends on the
-                // adapter filling the new key value back into the row.
+                // AddWithKey loads the key information. The insert returns no row, so the new
+                // ID is read back as the session's last identity after Update.
                 da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
 
                 SqlCommand cmd = new SqlCommand(@"insert into tblDeklaracje
@@ -790,7 +790,7 @@ namespace P88_FK
                     da.Update(dtA);
                     
                     System.IO.File.Delete(fileName);
-                    iRetID = (int)drvFocused["ID"];
+                    iRetID = Convert.ToInt32(new SqlCommand("SELECT @@IDENTITY", CommonInfo.Conn).ExecuteScalar());
                 }
                 catch (SqlException ex)
                 {

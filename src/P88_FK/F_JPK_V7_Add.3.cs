@@ -209,11 +209,12 @@ namespace P88_FK
                     drvCommon["Uzytkownik"] = lanroVio.CommonInfo.LoginName;
                     bsCommon.EndEdit();
 
-                    // The temp file is deleted only after a successful Update. The ID is read only
-                    // if Update did not throw.
+                    // The temp file is deleted only after a successful Update. The ID, the
+                    // session's last identity (the insert returns no row), is read only if Update
+                    // did not throw.
                     daCommon.Update(dtCommon);
                     File.Delete(fileName);
-                    id = (int)drvCommon["ID"];
+                    id = Convert.ToInt32(new SqlCommand("SELECT @@IDENTITY", lanroVio.CommonInfo.Conn).ExecuteScalar());
                 }
                 catch(SqlException SqlEx)
                 {

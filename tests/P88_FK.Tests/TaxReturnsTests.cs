@@ -1,7 +1,7 @@
 // Tax returns (Sprawozdania: VAT-7, JPK-VAT, JPK-V7, VAT-UE, VIU-DO, JPK-KR, JPK-WB): the declarations
 // list F_SprXML, correcting a stored JPK_V7 in F_JPK_V7_Edit, and F_WalidatorXML checking produced
 // files against the schemas shipped in the XSD folder; then the JPK-KR, JPK-VAT and JPK-V7 files made
-// from the ledger and the VAT register of July 2022 (units 1010-1012).
+// from the ledger and the VAT register of July 2022 (units 1010-1012), each accepted by F_WalidatorXML.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -80,31 +80,11 @@ namespace P88_FK.Tests
         }
 
         [Fact]
-        public void WalidatorXML_AcceptsProducedFilesAndReportsSchemaErrors()
+        public void WalidatorXML_ReportsAnAmountThatIsNoNumberAndFailsTheFile()
         {
-            Assert.True(Validate(JpkV7M(1000, 300), out var errors), string.Join("\n", errors));
-
-            // JPK_VAT (3) as F_JPK_FK writes it: the root class in the "tns" namespace.
-            var vat = new JPK_VAT_3.JPK_VAT_3
-            {
-                Naglowek = new JPK_VAT_3.TNaglowek { WariantFormularza = 3, DataOd = new DateTime(2017, 3, 1), DataDo = new DateTime(2017, 3, 31), NazwaSystemu = "GARRILIA" },
-                Podmiot1 = new JPK_VAT_3.JPKPodmiot1 { NIP = "5260250274", PelnaNazwa = "Firma" },
-                SprzedazCtrl = new JPK_VAT_3.JPKSprzedazCtrl { LiczbaWierszySprzedazy = "1", PodatekNalezny = 23m },
-                ZakupCtrl = new JPK_VAT_3.JPKZakupCtrl { LiczbaWierszyZakupow = "0", PodatekNaliczony = 0m }
-            };
-            vat.SprzedazWiersz = new System.Collections.Generic.List<JPK_VAT_3.JPKSprzedazWiersz> { new JPK_VAT_3.JPKSprzedazWiersz { LpSprzedazy = "1", NrKontrahenta = "BRAK",
-                NazwaKontrahenta = "Klient", AdresKontrahenta = "Warszawa", DowodSprzedazy = "FV/1", DataWystawienia = new DateTime(2017, 3, 5), K_19 = 100m, K_19Specified = true, K_20 = 23m, K_20Specified = true } };
-            var ns = new XmlSerializerNamespaces();
-            ns.Add("tns", "http://jpk.mf.gov.pl/wzor/2017/11/13/1113/");
-            string text = Write(vat, ns);
-            XElement root = XElement.Parse(text);
-            Assert.Equal(XName.Get("JPK", "http://jpk.mf.gov.pl/wzor/2017/11/13/1113/"), root.Name);
-            Assert.Equal(new[] { "Naglowek", "Podmiot1", "SprzedazWiersz", "SprzedazCtrl", "ZakupCtrl" }, root.Elements().Select(e => e.Name.LocalName));
-            Assert.True(Validate(text, out errors), string.Join("\n", errors));
-
-            // An amount that is no number is reported on its line, and the file fails.
+            // Files that the jobs produce are accepted in their own tests below.
             string broken = JpkV7M(1000, 300).Replace("<P_48>300</P_48>", "<P_48>trzysta</P_48>");
-            Assert.False(Validate(broken, out errors));
+            Assert.False(Validate(broken, out var errors));
             Assert.Contains(errors, e => e.Contains("P_48"));
         }
 
@@ -258,7 +238,9 @@ namespace P88_FK.Tests
         public void JpkKR_MadeFromTheApprovedPostingsOfTheRange()
         {
             Lipiec2022(1010);
-            CommonInfo.ExecuteNonQuerySQL(@"DELETE FROM fktDowodyKsSzcz WHERE UID_fktPlanKont IN (SELECT UID FROM fktPlanKont WHERE JK=1010);
+            // No account group level set (FK_ZESP S...): the subcategory follows the first 3 characters.
+            CommonInfo.ExecuteNonQuerySQL(@"DELETE FROM toolSysVars WHERE VAR_Group='FK_ZESP' AND VAR_Name LIKE 'S%';
+                DELETE FROM fktDowodyKsSzcz WHERE UID_fktPlanKont IN (SELECT UID FROM fktPlanKont WHERE JK=1010);
                 DELETE FROM fktPlanKont WHERE JK=1010; DELETE FROM fktDowodyKs WHERE UID_fktPaczki IN (SELECT UID FROM fktPaczki WHERE JK=1010); DELETE FROM fktPaczki WHERE JK=1010;
                 IF NOT EXISTS (SELECT * FROM fksTypyDow WHERE Typ='JFV') INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('JFV', 'Faktura sprzedaży');
                 INSERT INTO fktPlanKont (JK, RokObr, Konto, Nazwa) VALUES (1010, '2022', '201', 'Rozrachunki z odbiorcami'), (1010, '2022', '201-01', 'Odbiorcy krajowi'),
