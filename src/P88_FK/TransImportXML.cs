@@ -92,7 +92,7 @@ namespace P88_FK
             return dt;
         }
 
-        /// <summary>Adds a posting; values are given by column name, null for none.</summary>
+        /// <summary>Adds a posting; values are given by column name, null (or a date the file left out) for none.</summary>
         public static void Dodaj(DataTable dt, string dok, DateTime dataDok, string konto, byte strona, decimal kwota, params object[] inne)
         {
             DataRow r = dt.NewRow();
@@ -103,7 +103,7 @@ namespace P88_FK
             r["Strona"] = strona;
             r["Kwota"] = kwota;
             for (int i = 0; i < inne.Length; i += 2)
-                r[(string)inne[i]] = inne[i + 1] ?? DBNull.Value;
+                r[(string)inne[i]] = inne[i + 1] == null || inne[i + 1] is DateTime d && d == DateTime.MinValue ? DBNull.Value : inne[i + 1];
             dt.Rows.Add(r);
         }
 

@@ -427,7 +427,12 @@ sealed class Session
                 rowcount = count;
                 continue;
             }
-            if (r.Cols.Length == 1 && r.Types[0] == "void") continue;
+            if (r.Cols.Length == 1 && r.Types[0] == "void")
+            {
+                // A procedure without rows: counted as done (0 rows), as SQL Server counts a procedure's changes, so ExecuteNonQuery gives 0, not -1.
+                w.Done(doneToken, (ushort)(Wr.DoneMore | (nocount ? 0 : Wr.DoneCount)), 0xC3, 0);
+                continue;
+            }
             if (select && outputs is { Count: > 0 })
             {
                 var ords = outputs.Select(o => Array.FindIndex(r.Names, n => n.Equals(o.TrimStart('@'), StringComparison.OrdinalIgnoreCase))).ToList();

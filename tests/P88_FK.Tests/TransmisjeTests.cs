@@ -125,7 +125,7 @@ namespace P88_FK.Tests
 
     public class TransImportXMLTests
     {
-        static string Xml<T>(T obj)
+        internal static string Xml<T>(T obj)
         {
             var sw = new StringWriter();
             new System.Xml.Serialization.XmlSerializer(typeof(T)).Serialize(sw, obj);
@@ -246,7 +246,7 @@ namespace P88_FK.Tests
                 INSERT INTO fksJednKalk (JK, Nazwa, NumDow) VALUES (111, 'Jednostka 111', 0);
                 INSERT INTO fksWykazRej (NRej, Nazwa, Typ, JK) VALUES (111, 'Sprzedaż', 0, 111);
                 INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Ulica, Miasto, NIP, NIP_BEZ) VALUES (11101, 'Odbiorca', 'Lipowa 1', 'Łódź', '123-456-32-18', '1234563218')");
-            foreach (string k in new[] { "100", "130", "201", "221", "402", "700" })
+            foreach (string k in new[] { "071", "100", "130", "201", "221", "402", "700" })
                 Sql($"INSERT INTO fktPlanKont (JK, RokObr, Konto, Nazwa, Rozrachunki) VALUES (111, '2111', '{k}', 'Konto {k}', {(k == "201" ? 2 : 0)})");
         }
 
@@ -364,20 +364,130 @@ namespace P88_FK.Tests
             plik.Dekrety.Add(new P88XMLDekrety.P88XMLDekret { Lp = 1, Konto = "402", Strona = 1, Kwota = 80m, Tresc = "usługa" });
             plik.Dekrety.Add(new P88XMLDekrety.P88XMLDekret { Lp = 2, Konto = "201", Strona = 0, Kwota = 80m, Faktura = "F/9" });
             plik.Dekrety.Add(new P88XMLDekrety.P88XMLDekret { Lp = 3, Konto = "999", Strona = 1, Kwota = 5m });
-            var xml = new StringWriter();
-            new System.Xml.Serialization.XmlSerializer(typeof(P88XMLDekrety)).Serialize(xml, plik);
-            using (F_TransDekretyPodst f = DokumentyDane.Otworz(new F_TransDekretyPodst(Guid.Empty, -1, "", "")))
+            using (var f = Importuj(new F_TransDekretyPodst(Guid.Empty, -1, "", ""), TransImportXMLTests.Xml(plik), "Dekrety XML"))
             {
-                Pole<TextBox>(f, "tbPlik").Text = Plik(xml.ToString().Replace("utf-16", "utf-8"));
-                TransmisjeDane.Wykonaj(f, "Wczytaj");
-                Pole<ComboBox>(f, "cbTypD").SelectedValue = "TR";
-                Pole<TextBox>(f, "tbNazwaPaczki").Text = "Dekrety XML";
-                TransmisjeDane.Wykonaj(f, "SaveData", false);
                 Assert.Equal("brak konta w planie kont", Pole<DataTable>(f, "dtDekrety").Rows[2]["Uwagi"]);
                 f.Close();
             }
             Assert.Equal(new[] { "402 Wn 80.00", "201 Ma 80.00" }, TransmisjeDane.Dekrety("Dekrety XML"));
             Assert.Contains(Komunikaty.Teksty, t => t.Contains("Dekretów bez konta w planie kont: 1"));
+        }
+
+        /// <summary>Opens a file import's screen, reads the file into it and posts it as a new batch so described.</summary>
+        static TransImportXML Importuj(TransImportXML f, string tekst, string paczka)
+        {
+            DokumentyDane.Otworz(f);
+            Pole<TextBox>(f, "tbPlik").Text = Plik(tekst.Replace("utf-16", "utf-8"));
+            TransmisjeDane.Wykonaj(f, "Wczytaj");
+            Pole<ComboBox>(f, "cbTypD").SelectedValue = "TR";
+            Pole<TextBox>(f, "tbNazwaPaczki").Text = paczka;
+            TransmisjeDane.Wykonaj(f, "SaveData", false);
+            f.Close();
+            return f;
+        }
+
+        [Fact]
+        public void SYRORIX_FakDekrety_invoices_are_posted_with_their_invoice()
+        {
+            TransmisjeDane.Zaloguj();
+            var plik = new P88XMLFakDekrety();
+            plik.Faktury.Add(new P88XMLFakDekrety.Faktura { ID = "FD/1", NrDokumentu = "FD/1", DataWystawienia = new DateTime(2111, 3, 5),
+                PozycjeDekretu = new List<P88XMLFakDekrety.PozycjaDekretu> { new P88XMLFakDekrety.PozycjaDekretu { Lp = 1, Konto = "201", Strona = "Wn", Kwota = 123m },
+                    new P88XMLFakDekrety.PozycjaDekretu { Lp = 2, Konto = "700", Strona = "Ma", Kwota = 123m } } });
+            Importuj(new F_TransDekrety(Guid.Empty, -1, "", ""), TransImportXMLTests.Xml(plik), "FakDekrety").Dispose();
+            Assert.Equal(new[] { "201 Wn 123.00", "700 Ma 123.00" }, TransmisjeDane.Dekrety("FakDekrety"));
+            Assert.Equal(2L, Convert.ToInt64(TransmisjeDane.Wartosc("SELECT count(*) FROM fktDowodyKsSzcz WHERE Faktura = 'FD/1'")));
+        }
+
+        [Fact]
+        public void KASA_BANK_XML_reports_are_posted_against_the_register_account()
+        {
+            TransmisjeDane.Zaloguj();
+            var plik = new P88XMLKasaBank { rejestr = new P88XMLKasaBank.Rejestr { KontoKsieg = "100", Raporty = new List<P88XMLKasaBank.Raport> {
+                new P88XMLKasaBank.Raport { NrRej = "KX/1", DataDo = new DateTime(2111, 3, 7), Pozycje = new List<P88XMLKasaBank.PozycjaRaportu> {
+                    new P88XMLKasaBank.PozycjaRaportu { Lp = 1, NrDokKas = "KP 9", Kwota = 50m, Konto = "201", Strona = 0, Kontrahent = new P88XMLNabywca { ID = 11101 } } } } } } };
+            Importuj(new F_TransKasaBankXML(Guid.Empty, -1, "", ""), TransImportXMLTests.Xml(plik), "KasaBank XML").Dispose();
+            Assert.Equal(new[] { "201 Ma 50.00", "100 Wn 50.00" }, TransmisjeDane.Dekrety("KasaBank XML"));
+            Assert.Equal(11101, TransmisjeDane.Wartosc("SELECT IDKontrahenta FROM fktDowodyKsSzcz WHERE Tresc = 'KP 9' AND Kwota = 50 AND NOT Strona"));
+        }
+
+        [Fact]
+        public void KaPla_payroll_distribution_and_components_are_posted()
+        {
+            TransmisjeDane.Zaloguj();
+            Importuj(new F_TransPlaceRozdz(Guid.Empty, -1, "", ""), "402;Wn;800,00;płace\n130;Ma;800\n", "Rozdzielnik").Dispose();
+            Assert.Equal(new[] { "402 Wn 800.00", "130 Ma 800.00" }, TransmisjeDane.Dekrety("Rozdzielnik"));
+            // The components by the payroll unit's rules of kdsAlgorytmyTransSkl.
+            TransmisjeDane.Sql(@"DELETE FROM kdsAlgorytmyTransSkl WHERE JK = 111;
+                INSERT INTO kdsAlgorytmyTransSkl (JK, Typ, Lp, Skladnik, Konto, Strona, OE, KontoS, StronaS) VALUES (111, 1, 1, 'ZAS', '402', 1, 'ADM', '130', 0)");
+            Importuj(new F_TransPlaceSkl(Guid.Empty, -1, "", ""), "ZAS;1000\n", "Składniki").Dispose();
+            Assert.Equal(new[] { "402 Wn 1000.00", "130 Ma 1000.00" }, TransmisjeDane.Dekrety("Składniki"));
+        }
+
+        [Fact]
+        public void RENRONEX_Czynsze_charges_and_payments_are_posted_by_the_rules_linked_and_marked_taken()
+        {
+            TransmisjeDane.Zaloguj();
+            Guid rejon = Guid.NewGuid(), budynek = Guid.NewGuid(), lokal = Guid.NewGuid(), decyzja = Guid.NewGuid(), paczka = Guid.NewGuid();
+            TransmisjeDane.Sql($@"DELETE FROM cztWymiary WHERE OkrSpr = '2111/03'; DELETE FROM cztWplaty WHERE UID_Paczki IN (SELECT UID FROM cztPaczkiWplat WHERE OkrSpr = '2111/03');
+                DELETE FROM cztPaczkiWplat WHERE OkrSpr = '2111/03'; DELETE FROM cztDecyzje WHERE NrEwid = 'D112'; DELETE FROM fktTransmisjaCzynsze_alg WHERE JK = 111;
+                INSERT INTO cztRejony (UID, NrEwid, Nazwa) VALUES ('{rejon}', 'R112', 'Rejon 112');
+                INSERT INTO cztBudynki (UID, NrEwid, UID_Rejonu) VALUES ('{budynek}', 'B112', '{rejon}');
+                INSERT INTO cztLokale (UID, UID_Budynku) VALUES ('{lokal}', '{budynek}');
+                INSERT INTO cztDecyzje (UID, UID_Lokalu, NrEwid, IDKontrahenta) VALUES ('{decyzja}', '{lokal}', 'D112', 11101);
+                INSERT INTO cztWymiary (UID_Decyzji, OkrSpr, Skladnik, Kwota) VALUES ('{decyzja}', '2111/03', 'CZYNSZ', 300), ('{decyzja}', '2111/03', 'WODA', 40);
+                INSERT INTO cztPaczkiWplat (UID, UID_Rejonu, OkrSpr) VALUES ('{paczka}', '{rejon}', '2111/03');
+                INSERT INTO cztWplaty (UID_Paczki, UID_Decyzji, DataWplaty, Kwota) VALUES ('{paczka}', '{decyzja}', '21110310', 250);
+                INSERT INTO fktTransmisjaCzynsze_alg (JK, Lp, Typ, Skladnik, Konto, Strona, KontoS, StronaS, Tresc) VALUES
+                  (111, 1, 1, 'CZYNSZ', '201', 1, '700', 0, 'czynsz'), (111, 2, 2, NULL, '130', 1, '201', 0, 'wpłata')");
+            using (F_TransCz f = DokumentyDane.Otworz(new F_TransCz(Guid.Empty, -1, "", "")))
+            {
+                Pole<ComboBox>(f, "cbTypD").SelectedValue = "TR";
+                Pole<TextBox>(f, "tbNazwa").Text = "Czynsze";
+                Pole<TextBox>(f, "tbDzien").Text = "10";
+                Pole<CheckBox>(f, "xPP").Checked = true;
+                foreach (string x in new[] { "chDokR", "chDokW", "x54" }) Pole<CheckBox>(f, x).Checked = false;
+                TransmisjeDane.Wykonaj(f, "SaveData");
+                Assert.DoesNotContain(Komunikaty.Teksty, t => t.Contains("Brak danych"));
+                // Run again, nothing is left to take: the charge without a rule stays in the rents.
+                TransmisjeDane.Wykonaj(f, "SaveData");
+                Assert.Contains(Komunikaty.Teksty, t => t.Contains("Brak danych do transmisji"));
+                f.Close();
+            }
+            Assert.Equal(new[] { "201 Wn 300.00", "700 Ma 300.00", "130 Wn 250.00", "201 Ma 250.00" }, TransmisjeDane.Dekrety("Czynsze"));
+            // The payment and the tenant's charge, due on the 10th, are linked.
+            Assert.Equal(new DateTime(2111, 3, 10), TransmisjeDane.Wartosc(@"SELECT coalesce(s.TerminZaplaty, n.TerminZaplaty) FROM fktDowodyKsSzcz s
+                INNER JOIN fktDowodyKsSzcz n ON s.UID_ROR = n.UID WHERE s.Faktura = 'D112' AND s.IDKontrahenta = 11101"));
+            Assert.Equal("CZYNSZ True|WODA False|True", string.Join("|", new[] { "CZYNSZ", "WODA" }.Select(s =>
+                s + " " + TransmisjeDane.Wartosc($"SELECT FK FROM cztWymiary WHERE Skladnik = '{s}' AND OkrSpr = '2111/03'"))) + "|" + TransmisjeDane.Wartosc("SELECT FK FROM cztWplaty WHERE Kwota = 250"));
+        }
+
+        [Fact]
+        public void RENRONEX_STW_posts_the_months_depreciation_of_the_assets_per_OE()
+        {
+            TransmisjeDane.Zaloguj();
+            // 12000 at 20% a year: 200 a month; 100 at 70% from October 2109: 5.83 a month, 0.89 left in March 2111;
+            // one taken out in February and one taken into use in March are not depreciated.
+            TransmisjeDane.Sql(@"DELETE FROM stSrodkiTrwale WHERE JK = 111;
+                INSERT INTO stSrodkiTrwale (JK, NrInw, DataPrzyjecia, DataLikwidacji, Wartosc, StawkaAm, KontoAmortyzacji, KontoUmorzenia, OE) VALUES
+                  (111, 'ST/1', '21100115', NULL, 12000, 20, '402', '071', 'ADM'), (111, 'ST/2', '21090915', NULL, 100, 70, '402', '071', 'IT'),
+                  (111, 'ST/3', '21100115', '21110210', 5000, 20, '402', '071', 'IT'), (111, 'ST/4', '21110305', NULL, 5000, 20, '402', '071', 'IT')");
+            using (F_TransSTW f = DokumentyDane.Otworz(new F_TransSTW(Guid.Empty, -1, "", "")))
+            {
+                Pole<TextBox>(f, "tbMod").Text = "3";
+                Pole<TextBox>(f, "tbRod").Text = "2111";
+                Pole<ComboBox>(f, "cbTypD").SelectedValue = "TR";
+                Pole<ComboBox>(f, "cbPaczki").SelectedItem = null;
+                Pole<TextBox>(f, "tbNazwaPaczki").Text = "STW";
+                Pole<CheckBox>(f, "x54").Checked = false;
+                Pole<CheckBox>(f, "chOE").Checked = true;
+                Pole<TextBox>(f, "tbTrescDekretuOE").Text = "amortyzacja OE";
+                TransmisjeDane.Wykonaj(f, "SaveData", false);
+                f.Close();
+            }
+            Assert.Equal(new[] { "402 Wn 200.00", "402 Wn 0.89", "071 Ma 200.89" }, TransmisjeDane.Dekrety("STW"));
+            Assert.Equal("IT amortyzacja OE", TransmisjeDane.Wiersz("SELECT OE, Tresc FROM fktDowodyKsSzcz WHERE Kwota = 0.89"));
+            Assert.Contains(Komunikaty.Teksty, t => t.Contains("Dow.ksiegowy: TR-"));
         }
 
         /// <summary>A cash desk with a report of two cash documents: a receipt from the customer and a payment on an account outside the plan.</summary>
