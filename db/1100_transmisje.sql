@@ -200,10 +200,10 @@ BEGIN
 END $$;
 
 -- "Łącz należności i zobowiązania": a posting of the package on a settlement account, with a
--- counterparty and not yet linked, gets the open item it settles (UID_ROR): the oldest unlinked
--- posting with an invoice on the other side of the same account and counterparty, in another
--- document, one of the same invoice first; fk_NalZob_PPf ("tylko z tą samą fakturą") takes only
--- an item of the same invoice.
+-- counterparty and not yet linked (to an item, or as one by a posting before it), gets the open
+-- item it settles (UID_ROR): the oldest unlinked posting with an invoice on the other side of the
+-- same account and counterparty, in another document, one of the same invoice first;
+-- fk_NalZob_PPf ("tylko z tą samą fakturą") takes only an item of the same invoice.
 CREATE OR REPLACE FUNCTION fk_NalZob_PP(p_uidp text, p_faktura integer DEFAULT 0) RETURNS void LANGUAGE plpgsql AS $$
 DECLARE
   r record;
@@ -214,6 +214,7 @@ BEGIN
            INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont = k.UID
            WHERE d.UID_fktPaczki = p_uidp::uuid AND coalesce(k.Rozrachunki, 0) > 0 AND ds.UID_ROR IS NULL AND ds.IDKontrahenta IS NOT NULL
            ORDER BY d.NrEwid, ds.Lp LOOP
+    CONTINUE WHEN EXISTS (SELECT 1 FROM fktDowodyKsSzcz z WHERE z.UID_ROR = r.UID);
     it := NULL;
     SELECT i.UID INTO it FROM fktDowodyKsSzcz i INNER JOIN fktDowodyKs di ON i.UID_fktDowodyKs = di.UID
       WHERE i.UID_fktPlanKont = r.UID_fktPlanKont AND i.IDKontrahenta = r.IDKontrahenta AND i.Strona <> r.Strona AND i.UID_ROR IS NULL
