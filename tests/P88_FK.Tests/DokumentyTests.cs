@@ -325,10 +325,10 @@ namespace P88_FK.Tests
             Assert.Empty(Komunikaty.Teksty);
         }
 
-        /// <summary>F_RoznKursowe in mode 0 (receivables and payables) or 1 (the settlements of one account), posting to a new package.</summary>
-        static string RoznicePrzez(byte tryb, short jk, string konto)
+        /// <summary>F_RoznKursowe as the menu opens it, in mode 0 (receivables and payables) or 1 (the settlements of one account), posting to a new package.</summary>
+        static string RoznicePrzez(byte tryb, string konto)
         {
-            using (F_RoznKursowe f = DokumentyDane.Otworz(new F_RoznKursowe(jk, DokumentyDane.Rok, DokumentyDane.Okres, tryb, "")))
+            using (F_RoznKursowe f = DokumentyDane.Otworz(new F_RoznKursowe(-1, string.Empty, string.Empty, tryb, string.Empty)))
             {
                 DokumentyDane.Pole<TextBox>(f, "tbKontoWn").Text = "751";
                 DokumentyDane.Pole<TextBox>(f, "tbKontoMa").Text = "750";
@@ -359,11 +359,11 @@ namespace P88_FK.Tests
             // Half of FV/2 is paid: not settled, so no difference without partial payments.
             Guid fv2 = DokumentyDane.Dekret(d, 63, "200", true, 840m, 200m, "FV/2");
             DokumentyDane.Dekret(d, 63, "200", false, 440m, 100m, "FV/2", fv2);
-            Assert.Contains("Powstał dowód", RoznicePrzez(0, 63, ""));
+            Assert.Contains("Powstał dowód", RoznicePrzez(0, ""));
             Assert.Equal(-10m, Saldo(63, "750"));
             Assert.Equal(0m, Convert.ToDecimal(DokumentyDane.Wartosc($"SELECT SUM(CASE WHEN Strona=1 THEN Kwota ELSE -Kwota END) FROM fktDowodyKsSzcz WHERE UID_ROR='{fv}' OR UID='{fv}'")));
             Komunikaty.Start();
-            Assert.Contains("Brak danych", RoznicePrzez(0, 63, ""));
+            Assert.Contains("Brak danych", RoznicePrzez(0, ""));
         }
 
         [Fact]
@@ -375,7 +375,7 @@ namespace P88_FK.Tests
             // A payable of 200 EUR at 4.20, half paid at 4.10: 10 zł less went out than the half held, a gain.
             Guid fz = DokumentyDane.Dekret(d, 68, "201", false, 840m, 200m, "FZ/7");
             DokumentyDane.Dekret(d, 68, "201", true, 410m, 100m, "FZ/7", fz);
-            Assert.Contains("Powstał dowód", RoznicePrzez(1, 68, "201"));
+            Assert.Contains("Powstał dowód", RoznicePrzez(1, "201"));
             Assert.Equal(-10m, Saldo(68, "750"));
             Assert.Equal(-420m, Saldo(68, "201"));
         }
@@ -435,26 +435,55 @@ namespace P88_FK.Tests
         }
 
         [Fact]
-        public void A_document_gets_its_VAT_register_entry_with_the_amounts_by_rate()
+        public void A_document_gets_its_VAT_register_entry_with_the_amounts_by_rate_and_the_next_one_its_counterparty()
         {
             DokumentyDane.Zaloguj(69);
-            DokumentyDane.Sql("DELETE FROM fksWykazRej WHERE NRej=6901; INSERT INTO fksWykazRej (NRej, Nazwa) VALUES (6901, 'Sprzedaż 69')");
-            var (_, d) = DokumentyDane.Paczka(69);
-            Guid ds = DokumentyDane.Dekret(d, 69, "200", true, 123m, null, "FV/9");
-            // As F_Dokumenty opens it for the document's posting: the invoice, the counterparty and the VAT period come from them.
-            // Without F_Main open there is no last counterparty to offer.
-            F_RejestrVAT okno = new F_RejestrVAT(Guid.Empty, d, 6901, -1, 69, DokumentyDane.Rok, DokumentyDane.Okres) { CurrUIDds = ds };
-            DokumentyDane.Pole<ToolStripMenuItem>(okno, "cmsUstawienia_ZapIDKontr").Checked = false;
-            using (F_RejestrVAT f = DokumentyDane.Otworz(okno))
+            DokumentyDane.Sql(@"DELETE FROM fksWykazRej WHERE NRej=6901; INSERT INTO fksWykazRej (NRej, Nazwa) VALUES (6901, 'Sprzedaż 69');
+                DELETE FROM fksTypyDow WHERE Typ='F69'; INSERT INTO fksTypyDow (Typ, Nazwa, NRej) VALUES ('F69', 'Faktura 69', 6901)");
+            var (p, d) = DokumentyDane.Paczka(69);
+            var (_, d2) = DokumentyDane.Paczka(69, "PK-2-1");
+            DokumentyDane.Sql($"UPDATE fktDowodyKs SET Typ='F69' WHERE UID='{d}'");
+            DokumentyDane.Dekret(d, 69, "200", true, 123m, null, "FV/9");
+            Guid ds2 = DokumentyDane.Dekret(d2, 69, "401", true, 50m);
+            // The register entry is opened from the document's menu and from a posting, with the
+            // main window open (login cancelled, the connection kept): the first entry takes the
+            // posting's invoice and counterparty, the next one offers that counterparty.
+            List<string> wpisy = new List<string>();
+            Queue<Action<F_RejestrVAT>> naOkno = new Queue<Action<F_RejestrVAT>>(new Action<F_RejestrVAT>[]
             {
-                DokumentyDane.Pole<Button>(f, "btnSave1").PerformClick();
-                DokumentyDane.Wywolaj(f, "DodajStawke");
-                DataRowView r = (DataRowView)DokumentyDane.Pole<BindingSource>(f, "bsDetail").Current;
-                r["Kwota"] = 100m;
-                DataGridView g = DokumentyDane.Pole<DataGridView>(f, "dgDetail");
-                DokumentyDane.Wywolaj(g, "OnCellEndEdit", new DataGridViewCellEventArgs(g.Columns["dgcKwota"].Index, 0));
-                f.Close();
+                f =>
+                {
+                    DokumentyDane.Pole<Button>(f, "btnSave1").PerformClick();
+                    DokumentyDane.Wywolaj(f, "DodajStawke");
+                    ((DataRowView)DokumentyDane.Pole<BindingSource>(f, "bsDetail").Current)["Kwota"] = 100m;
+                    DataGridView g = DokumentyDane.Pole<DataGridView>(f, "dgDetail");
+                    DokumentyDane.Wywolaj(g, "OnCellEndEdit", new DataGridViewCellEventArgs(g.Columns["dgcKwota"].Index, 0));
+                },
+                f => wpisy.Add($"{((DataRowView)DokumentyDane.Pole<BindingSource>(f, "bs").Current)["IDKontrahenta"]}"),
+            });
+            Timer okna = new Timer { Interval = 100 };
+            okna.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal).ToList())
+                    if (f is F_Login) f.DialogResult = DialogResult.Cancel;
+                    else if (f is F_RejestrVAT r && naOkno.Count > 0)
+                    {
+                        try { naOkno.Dequeue()(r); } catch (Exception ex) { wpisy.Add(ex.ToString()); }
+                        r.DialogResult = DialogResult.Cancel;
+                    }
+            };
+            okna.Start();
+            using (F_Main main = new F_Main(new string[0]))
+            {
+                main.Show();
+                Application.DoEvents();
+                using (F_Dokumenty f = DokumentyDane.Otworz(new F_Dokumenty(false, p)))
+                    DokumentyDane.Wywolaj(f, "cmsOpcje_Rej_Click", null, EventArgs.Empty);
+                using (F_Dekret_Edit f = DokumentyDane.Otworz(new F_Dekret_Edit(d2, ds2, 69, DokumentyDane.Rok, false)))
+                    DokumentyDane.Wywolaj(f, "btnRej_Click", null, EventArgs.Empty);
             }
+            okna.Dispose();
+            Assert.Equal(new[] { "6101" }, wpisy);
             using (F_RejestryVAT f = DokumentyDane.Otworz(new F_RejestryVAT()))
             {
                 DataRow r = Assert.Single(DokumentyDane.Pole<DataTable>(f, "dt").Rows.Cast<DataRow>());
