@@ -104,6 +104,38 @@ namespace P88_FK.Tests
         public static object Wywolaj(object o, string name, params object[] args) =>
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
 
+        /// <summary>
+        /// Runs the job with the main window open (its login cancelled, the connection kept), as the
+        /// register entry window needs it; each entry window the job opens gets the next steps, then is closed.
+        /// </summary>
+        public static void ZOknemGlownym(Action praca, params Action<F_RejestrVAT>[] wOknie)
+        {
+            List<string> bledy = new List<string>();
+            Queue<Action<F_RejestrVAT>> kolejka = new Queue<Action<F_RejestrVAT>>(wOknie);
+            using (Timer okna = new Timer { Interval = 100 })
+            {
+                okna.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal).ToList())
+                        if (f is F_Login) f.DialogResult = DialogResult.Cancel;
+                        else if (f is F_RejestrVAT r && kolejka.Count > 0)
+                        {
+                            try { kolejka.Dequeue()(r); } catch (Exception ex) { bledy.Add(ex.ToString()); }
+                            if (r.Visible) r.DialogResult = DialogResult.Cancel;
+                        }
+                };
+                okna.Start();
+                using (F_Main main = new F_Main(new string[0]))
+                {
+                    main.Show();
+                    Application.DoEvents();
+                    praca();
+                }
+            }
+            Assert.Empty(bledy);
+            Assert.Empty(kolejka);
+        }
+
         /// <summary>Shows the window and lets it load, as the menu does.</summary>
         public static T Otworz<T>(T f) where T : Form
         {
@@ -445,44 +477,23 @@ namespace P88_FK.Tests
             DokumentyDane.Sql($"UPDATE fktDowodyKs SET Typ='F69' WHERE UID='{d}'");
             DokumentyDane.Dekret(d, 69, "200", true, 123m, null, "FV/9");
             Guid ds2 = DokumentyDane.Dekret(d2, 69, "401", true, 50m);
-            // The register entry is opened from the document's menu and from a posting, with the
-            // main window open (login cancelled, the connection kept): the first entry takes the
-            // posting's invoice and counterparty, the next one offers that counterparty.
+            // The register entry is opened from the document's menu and from a posting: the first
+            // entry takes the posting's invoice and counterparty, the next one offers that counterparty.
             List<string> wpisy = new List<string>();
-            Queue<Action<F_RejestrVAT>> naOkno = new Queue<Action<F_RejestrVAT>>(new Action<F_RejestrVAT>[]
+            DokumentyDane.ZOknemGlownym(() =>
             {
-                f =>
-                {
-                    DokumentyDane.Pole<Button>(f, "btnSave1").PerformClick();
-                    DokumentyDane.Wywolaj(f, "DodajStawke");
-                    ((DataRowView)DokumentyDane.Pole<BindingSource>(f, "bsDetail").Current)["Kwota"] = 100m;
-                    DataGridView g = DokumentyDane.Pole<DataGridView>(f, "dgDetail");
-                    DokumentyDane.Wywolaj(g, "OnCellEndEdit", new DataGridViewCellEventArgs(g.Columns["dgcKwota"].Index, 0));
-                },
-                f => wpisy.Add($"{((DataRowView)DokumentyDane.Pole<BindingSource>(f, "bs").Current)["IDKontrahenta"]}"),
-            });
-            Timer okna = new Timer { Interval = 100 };
-            okna.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal).ToList())
-                    if (f is F_Login) f.DialogResult = DialogResult.Cancel;
-                    else if (f is F_RejestrVAT r && naOkno.Count > 0)
-                    {
-                        try { naOkno.Dequeue()(r); } catch (Exception ex) { wpisy.Add(ex.ToString()); }
-                        r.DialogResult = DialogResult.Cancel;
-                    }
-            };
-            okna.Start();
-            using (F_Main main = new F_Main(new string[0]))
-            {
-                main.Show();
-                Application.DoEvents();
                 using (F_Dokumenty f = DokumentyDane.Otworz(new F_Dokumenty(false, p)))
                     DokumentyDane.Wywolaj(f, "cmsOpcje_Rej_Click", null, EventArgs.Empty);
                 using (F_Dekret_Edit f = DokumentyDane.Otworz(new F_Dekret_Edit(d2, ds2, 69, DokumentyDane.Rok, false)))
                     DokumentyDane.Wywolaj(f, "btnRej_Click", null, EventArgs.Empty);
-            }
-            okna.Dispose();
+            }, f =>
+            {
+                DokumentyDane.Pole<Button>(f, "btnSave1").PerformClick();
+                DokumentyDane.Wywolaj(f, "DodajStawke");
+                ((DataRowView)DokumentyDane.Pole<BindingSource>(f, "bsDetail").Current)["Kwota"] = 100m;
+                DataGridView g = DokumentyDane.Pole<DataGridView>(f, "dgDetail");
+                DokumentyDane.Wywolaj(g, "OnCellEndEdit", new DataGridViewCellEventArgs(g.Columns["dgcKwota"].Index, 0));
+            }, f => wpisy.Add($"{((DataRowView)DokumentyDane.Pole<BindingSource>(f, "bs").Current)["IDKontrahenta"]}"));
             Assert.Equal(new[] { "6101" }, wpisy);
             using (F_RejestryVAT f = DokumentyDane.Otworz(new F_RejestryVAT()))
             {
@@ -516,16 +527,23 @@ namespace P88_FK.Tests
         }
 
         [Fact]
-        public void Secretariat_documents_wait_until_taken()
+        public void Secretariat_documents_wait_until_taken_into_the_register_or_marked_taken()
         {
             DokumentyDane.Zaloguj(67);
-            DokumentyDane.Sql("INSERT INTO tblSekretariat (JK, NrKancelaryjny, Faktura, IDKontrahenta, Kwota, Pobrany) VALUES (67, 'K/1', 'FZ/1', 6101, 123, false), (67, 'K/2', 'FZ/2', 6101, 5, true)");
+            DokumentyDane.Sql(@"DELETE FROM fksWykazRej WHERE NRej=6701; INSERT INTO fksWykazRej (NRej, Nazwa) VALUES (6701, 'Zakup 67');
+                INSERT INTO tblSekretariat (JK, NrKancelaryjny, Faktura, IDKontrahenta, Kwota, NRej, DataWystawienia, Pobrany) VALUES
+                (67, 'K/1', 'FZ/1', 6101, 123, 6701, '20610112', false), (67, 'K/2', 'FZ/2', 6101, 5, NULL, NULL, true), (67, 'K/3', 'FZ/3', 6101, 7, NULL, NULL, false)");
             using (F_RejestrVATkp f = DokumentyDane.Otworz(new F_RejestrVATkp(-1)))
             {
-                DataTable t = DokumentyDane.Pole<DataTable>(f, "dt");
-                Assert.Equal("FZ/1", (string)((DataRow)Assert.Single(t.Rows))["Faktura"]);
+                Func<string> lista = () => string.Join(" ", DokumentyDane.Pole<DataTable>(f, "dt").Rows.Cast<DataRow>().Select(r => r["Faktura"]));
+                Assert.Equal("FZ/1 FZ/3", lista());
+                DokumentyDane.ZOknemGlownym(() => DokumentyDane.Pole<ToolStrip>(f, "tsMain").Items["btnPobierz"].PerformClick(),
+                    r => DokumentyDane.Pole<Button>(r, "btnSave").PerformClick());
+                Assert.Equal("FZ/1 6101 6701 2061/01", Convert.ToString(DokumentyDane.Wartosc(@"SELECT r.Faktura+' '+CAST(r.IDKontrahenta AS varchar(10))+' '+CAST(r.NRej AS varchar(10))+' '+r.VatOkrSpr
+                    FROM fktRejestr r INNER JOIN tblSekretariat s ON r.IDSekr=s.ID WHERE s.NrKancelaryjny='K/1' AND s.JK=67 AND s.Pobrany=true")));
+                Assert.Equal("FZ/3", lista());
                 DokumentyDane.Wywolaj(f, "OznaczPobrany");
-                Assert.Empty(DokumentyDane.Pole<DataTable>(f, "dt").Rows);
+                Assert.Equal("", lista());
                 f.Close();
             }
         }
