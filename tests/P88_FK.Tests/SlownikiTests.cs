@@ -130,6 +130,23 @@ namespace P88_FK.Tests
             popups.Clear();
         }
 
+        /// <summary>Does act once on the first form of type T that a screen shows (modally).</summary>
+        static void When<T>(Action<T> act) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f == null) return;
+                timer.Dispose();
+                Pump();
+                act(f);
+                if (f.Visible)
+                    f.DialogResult = DialogResult.Cancel;
+            };
+            timer.Start();
+        }
+
         static DataGridView Grid(Form form)
         {
             return Ctl<DataGridView>(form, "dgMain");
@@ -409,6 +426,24 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Kontrahenci_a_document_added_on_the_card_is_listed_under_its_customer()
+        {
+            int id = Convert.ToInt32(Sql("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Miasto, IDKraju, Rodzaj, Aktualny, LiczTermOd, UID) VALUES (0, 'Dokumenty', 'DOK', 'Kraków', 'PL', 'F', true, 0, @p0); SELECT MAX(IDOdbiorcy) FROM tblKlienci", "{" + Guid.NewGuid() + "}"));
+            var card = Open(new F_Klienci_Add(id));
+            var tabs = Ctl<TabControl>(card, "tabCtrl");
+            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(t => t.Name == "tabPg_Docs");
+            When<F_Klienci_Dok_Add>(dok =>
+            {
+                Ctl<Control>(dok, "tbNazwa").Text = "Umowa ramowa";
+                Ctl<Button>(dok, "btnSave").PerformClick();
+            });
+            Ctl<BindingNavigator>(card, "bindingNaviDocs").Items["btnAddDocs"].PerformClick();
+            Pump();
+            Assert.Equal(id, Sql("SELECT IDOdbiorcy FROM tblKlienciDok WHERE Nazwa='Umowa ramowa' AND IDOdbiorcy=@p0", id));
+            Assert.Equal("Umowa ramowa", Current(Ctl<DataGridView>(card, "dgDocs"), "Nazwa"));
+        }
+
+        [Fact]
         public void Pracownicy_an_employee_of_the_unit_is_saved_and_listed()
         {
             int nr = new Random().Next(10000, 99999);
@@ -466,6 +501,83 @@ namespace P88_FK.Tests
             Assert.Equal(uid, Current(Grid(list), "UID"));
             var invoices = Ctl<DataGridView>(list, "dgDetail");
             Assert.Equal("FV 7/2024", ((DataRowView)invoices.Rows[0].DataBoundItem)["Faktura"]);
+        }
+
+        [Fact]
+        public void NotyKor_a_note_to_the_invoice_of_a_customer_is_saved_listed_and_printed()
+        {
+            Sql("IF NOT EXISTS (SELECT * FROM tblOkresySpraw WHERE Symbol='2024') INSERT INTO tblOkresySpraw (Symbol, DataOd, DataDo) VALUES ('2024', '20240101', '20241231')");
+            Sql("IF NOT EXISTS (SELECT * FROM fksOkresySpraw WHERE Symbol='2024-06') INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('2024-06', '20240601', '20240630')");
+            int klient = Convert.ToInt32(Sql("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Miasto, IDKraju, Rodzaj, Aktualny, UID) VALUES (0, 'Nota sp. z o.o.', 'NOTA', 'Gdańsk', 'PL', 'F', true, @p0); SELECT MAX(IDOdbiorcy) FROM tblKlienci", "{" + Guid.NewGuid() + "}"));
+            Guid paczka = Guid.NewGuid(), dowod = Guid.NewGuid();
+            Sql("INSERT INTO fktPaczki (UID, JK, OkrSpr) VALUES (@p0, 1, '2024-06')", paczka);
+            Sql("INSERT INTO fktDowodyKs (UID, UID_fktPaczki, NrDow, Typ, DataDow) VALUES (@p0, @p1, 'SP/6/2024', 'FS', '20240610')", dowod, paczka);
+            Sql("INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont, Kwota, IDKontrahenta, Faktura, DataWystawienia) VALUES (@p0, @p1, 100, @p2, 'FV 6/2024', '20240610')", dowod, Guid.NewGuid(), klient);
+
+            var list = Open(new F_Noty());
+            When<F_Noty_Add>(nota =>
+            {
+                Ctl<Control>(nota, "tbIDOdbiorcy").Text = klient.ToString();
+                When<F_SearchForm>(szukaj =>
+                {
+                    Ctl<Button>(szukaj, "btnSearch").PerformClick();
+                    // The rows come to the grid once the search's worker has finished.
+                    for (int i = 0; i < 100 && !Ctl<Button>(szukaj, "btnChoose").Enabled; i++)
+                        Pump();
+                    Ctl<Button>(szukaj, "btnChoose").PerformClick();
+                });
+                Ctl<Button>(nota, "btnZnajdz").PerformClick();
+                Ctl<Control>(nota, "tbTrescPrzed").Text = "Nabywca: Nota";
+                Ctl<Control>(nota, "tbTrescPo").Text = "Nabywca: Nota sp. z o.o.";
+                Ctl<Button>(nota, "btnSave").PerformClick();
+            });
+            var tools = Ctl<BindingNavigator>(list, "bindingNavi").Items;
+            tools["btnAdd"].PerformClick();
+            Pump();
+
+            int id = Convert.ToInt32(Sql("SELECT ID FROM tblNoty WHERE IDOdbiorcy=@p0", klient));
+            Assert.Equal("SP/6/2024", Sql("SELECT NrKolejny FROM tblNoty WHERE ID=@p0", id));
+            Assert.Equal(id, Current(Grid(list), "ID"));
+            Assert.Equal("FV 6/2024", Current(Grid(list), "Faktura"));
+            Assert.Equal("Nabywca: Nota sp. z o.o.", Ctl<Control>(list, "tbPoZmianie").Text);
+
+            tools["btnPrint"].PerformClick();
+            Pump();
+            using (var druk = Application.OpenForms.OfType<FRPrintingForm.F_PrintFR>().Single())
+            using (FastReport.Report r = druk.PrzygotujRaport(druk.DaneRaportu().DefaultView, false))
+            {
+                r.Prepare();
+                var wiersze = r.PreparedPages.SelectMany(p => p).Select(l => string.Join("|", l)).ToList();
+                Assert.Contains(wiersze, l => l.StartsWith("NOTA KORYGUJĄCA nr SP/6/2024") && l.Contains("Nota sp. z o.o.") && l.Contains("Dotyczy: FV 6/2024")
+                    && l.Contains("Treść korygowana: Nabywca: Nota|Treść prawidłowa: Nabywca: Nota sp. z o.o."));
+            }
+        }
+
+        [Fact]
+        public void JpkVatSummary_sums_each_column_of_the_rows_and_prints_the_summary()
+        {
+            // As F_JPK_FK opens it for the file it has just written.
+            string xml = "<tns:JPK xmlns:tns=\"http://jpk.mf.gov.pl/wzor/2017/11/13/1113/\"><tns:Naglowek><tns:KodFormularza>JPK_VAT</tns:KodFormularza>"
+                + "<tns:WariantFormularza>3</tns:WariantFormularza><tns:CelZlozenia>0</tns:CelZlozenia><tns:DataOd>2022-07-01</tns:DataOd><tns:DataDo>2022-07-31</tns:DataDo></tns:Naglowek>"
+                + "<tns:Podmiot1><tns:PelnaNazwa>Firma JPK</tns:PelnaNazwa></tns:Podmiot1>"
+                + "<tns:SprzedazWiersz><tns:K_19>1000.00</tns:K_19><tns:K_20>230.00</tns:K_20></tns:SprzedazWiersz><tns:SprzedazWiersz><tns:K_19>500</tns:K_19></tns:SprzedazWiersz>"
+                + "<tns:SprzedazCtrl><tns:LiczbaWierszySprzedazy>2</tns:LiczbaWierszySprzedazy><tns:PodatekNalezny>230.00</tns:PodatekNalezny></tns:SprzedazCtrl></tns:JPK>";
+            var info = Open(new F_GetInfoAboutJPK_VAT(xml, ""));
+            Assert.Equal("złożenie JPK", Ctl<Label>(info, "lblCelZlozeniaInfo").Text);
+            Assert.Equal(230m.ToString("N2"), Ctl<Label>(info, "lblPodatekNalezny_Wartosc").Text);
+
+            Ctl<Button>(info, "btnPrint").PerformClick();
+            Pump();
+            using (var druk = Application.OpenForms.OfType<FRPrintingForm.F_PrintFR>().Single())
+            using (FastReport.Report r = druk.PrzygotujRaport(druk.DaneRaportu().DefaultView, false))
+            {
+                r.Prepare();
+                var wiersze = r.PreparedPages.SelectMany(p => p).Select(l => string.Join("|", l)).ToList();
+                Assert.Contains("Nazwa firmy|Firma JPK", wiersze);
+                Assert.Contains("K_19|" + 1500m.ToString("N2"), wiersze);
+                Assert.Contains("K_20|" + 230m.ToString("N2"), wiersze);
+                Assert.DoesNotContain(wiersze, l => l.StartsWith("K_21"));
+            }
         }
     }
 }
