@@ -25,9 +25,9 @@ namespace P88_FK.Tests
             using (F_NalZob f = new F_NalZob("", -1))
             {
                 f.Show(); Application.DoEvents();
-                AnalizyZestawieniaJobsTests.Pole<norneVia.gnDateTimePicker>(f, "dtpNaDzien").Value = new DateTime(2001, 3, 31);
+                DokumentyDane.Pole<norneVia.gnDateTimePicker>(f, "dtpNaDzien").Value = new DateTime(2001, 3, 31);
                 f.LoadData();
-                DataTable dt = (DataTable)AnalizyZestawieniaJobsTests.Pole<BindingSource>(f, "bs").DataSource;
+                DataTable dt = (DataTable)DokumentyDane.Pole<BindingSource>(f, "bs").DataSource;
                 Assert.Equal(330m, (decimal)dt.Select("IDKontrahenta = 8101").Single()["PrzetermN"]);
                 Assert.Empty(dt.Select("IDKontrahenta = 8102"));
             }
@@ -40,21 +40,21 @@ namespace P88_FK.Tests
             using (F_PotwSaldK_Add add = new F_PotwSaldK_Add(-1, 81, 8101))
             {
                 add.Show(); Application.DoEvents();
-                AnalizyZestawieniaJobsTests.Pole<norneVia.gnTextBoxCtrl>(add, "tbKwotaP").Text = "330";
-                AnalizyZestawieniaJobsTests.Pole<Button>(add, "btnSave").PerformClick();
+                DokumentyDane.Pole<norneVia.gnTextBoxCtrl>(add, "tbKwotaP").Text = "330";
+                DokumentyDane.Pole<Button>(add, "btnSave").PerformClick();
                 Assert.Equal(DialogResult.OK, add.DialogResult);
             }
             using (F_NalZob f = new F_NalZob("", -1))
             {
                 f.Show(); Application.DoEvents();
-                AnalizyZestawieniaJobsTests.Pole<norneVia.gnDateTimePicker>(f, "dtpNaDzien").Value = new DateTime(2001, 3, 31);
+                DokumentyDane.Pole<norneVia.gnDateTimePicker>(f, "dtpNaDzien").Value = new DateTime(2001, 3, 31);
                 f.LoadData();
-                BindingSource bs = AnalizyZestawieniaJobsTests.Pole<BindingSource>(f, "bs");
+                BindingSource bs = DokumentyDane.Pole<BindingSource>(f, "bs");
                 bs.Position = bs.Find("IDKontrahenta", 8101);
                 typeof(F_NalZob).GetMethod("PotwierdzeniaSald", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, null);
                 Application.DoEvents();
                 using (F_PotwSaldK p = Application.OpenForms.OfType<F_PotwSaldK>().Single())
-                    Assert.Equal(330m, (decimal)((DataRowView)AnalizyZestawieniaJobsTests.Pole<BindingSource>(p, "bs").Current)["KwotaP"]);
+                    Assert.Equal(330m, (decimal)((DataRowView)DokumentyDane.Pole<BindingSource>(p, "bs").Current)["KwotaP"]);
             }
         }
 
@@ -71,7 +71,7 @@ namespace P88_FK.Tests
             using (F_KosztyPozab f = new F_KosztyPozab("", "", -1))
             {
                 f.Show(); Application.DoEvents();
-                DataRowView r = (DataRowView)AnalizyZestawieniaJobsTests.Pole<BindingSource>(f, "bs").Current;
+                DataRowView r = (DataRowView)DokumentyDane.Pole<BindingSource>(f, "bs").Current;
                 Assert.Equal("K8 500 FZ/7", $"{r["Koszt"]} {(decimal)r["Kwota"]:0} {r["NrDow"]}");
             }
             using (F_PrintFR f = new F_PrintFR(F_PrintFR.zest.fk_KosztyPozabK))

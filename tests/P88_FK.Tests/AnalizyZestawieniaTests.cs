@@ -15,6 +15,8 @@ using lanroVio;
 using LordaTo;
 using LordaTo_Helper;
 using P88_FK;
+using static P88_FK.Tests.SqlServerStandIn;
+using static P88_FK.Tests.DokumentyDane;
 using Xunit;
 
 namespace P88_FK.Tests
@@ -141,21 +143,6 @@ namespace P88_FK.Tests
         const short JK = 81;
         const string Rok = "2001", Okres1 = "01/2001", Okres2 = "02/2001";
         static readonly DateTime Dzien = new DateTime(2001, 3, 31);
-
-        static SqlCommand Cmd(string sql, object[] p)
-        {
-            SqlCommand c = new SqlCommand(sql, CommonInfo.Conn);
-            for (int i = 0; i < p.Length; i++) c.Parameters.AddWithValue("@p" + i, p[i] ?? DBNull.Value);
-            return c;
-        }
-
-        static void Sql(string sql, params object[] p) { using (var c = Cmd(sql, p)) c.ExecuteNonQuery(); }
-        static object Jeden(string sql, params object[] p) { using (var c = Cmd(sql, p)) return c.ExecuteScalar(); }
-
-        internal static T Pole<T>(object o, string nazwa)
-        {
-            return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
 
         static void Pokaz(Form f)
         {
@@ -596,7 +583,7 @@ namespace P88_FK.Tests
                 Control c = filtr == null ? null : raport.Controls.Find(filtr, true).Single();
                 if (c is ComboBox cb) cb.SelectedIndex = (int)wartosc;
                 else if (c != null) c.Text = (string)wartosc;
-                AnalizyZestawieniaJobsTests.Pole<Button>(raport, "btnPreview").PerformClick();
+                Pole<Button>(raport, "btnPreview").PerformClick();
                 Application.DoEvents();
                 Assert.Empty(komunikaty);
                 Assert.NotEmpty(pokazany.PreparedPages);

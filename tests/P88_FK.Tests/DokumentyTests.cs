@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using lanroVio;
 using P88_FK;
 using Xunit;
+using static P88_FK.Tests.SqlServerStandIn;
 
 namespace P88_FK.Tests
 {
@@ -63,9 +64,6 @@ namespace P88_FK.Tests
             Komunikaty.Start();
         }
 
-        public static void Sql(string sql) => new SqlCommand(sql, CommonInfo.Conn).ExecuteNonQuery();
-        public static object Wartosc(string sql) => new SqlCommand(sql, CommonInfo.Conn).ExecuteScalar();
-
         /// <summary>A package of the unit with one document, as (package, document).</summary>
         public static (Guid, Guid) Paczka(short jk, string nrDow = "PK-1-1", bool zatwierdzona = false)
         {
@@ -90,7 +88,7 @@ namespace P88_FK.Tests
                 c.Parameters.Add("@f", SqlDbType.NVarChar).Value = (object)faktura ?? DBNull.Value;
                 c.Parameters.Add("@kl", SqlDbType.Int).Value = faktura == null ? (object)DBNull.Value : 6101;
                 c.Parameters.Add("@r", SqlDbType.UniqueIdentifier).Value = (object)ror ?? DBNull.Value;
-                c.Parameters.Add("@w", SqlDbType.Int).Value = kwotaW == null ? DBNull.Value : Wartosc("SELECT MAX(ID) FROM tslKursyWalut WHERE Rok=2061");
+                c.Parameters.Add("@w", SqlDbType.Int).Value = kwotaW == null ? DBNull.Value : Jeden("SELECT MAX(ID) FROM tslKursyWalut WHERE Rok=2061");
                 c.Parameters.AddWithValue("@jk", jk);
                 c.Parameters.AddWithValue("@konto", konto);
                 c.ExecuteNonQuery();
@@ -252,7 +250,7 @@ namespace P88_FK.Tests
         public void A_package_gets_documents_and_balanced_postings()
         {
             DokumentyDane.Zaloguj(61);
-            DokumentyDane.Sql("DELETE FROM fksTypyDow WHERE Typ='PK'; INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+            Sql("DELETE FROM fksTypyDow WHERE Typ='PK'; INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
             using (F_Paczki paczki = DokumentyDane.Otworz(new F_Paczki()))
             {
                 using (F_Paczki_Add add = DokumentyDane.Otworz(new F_Paczki_Add(Guid.Empty, 61, DokumentyDane.Okres, DokumentyDane.Rok)))
@@ -302,7 +300,7 @@ namespace P88_FK.Tests
         public void Imported_postings_join_the_document_on_the_accounts_of_the_plan()
         {
             DokumentyDane.Zaloguj(62);
-            DokumentyDane.Sql(@"DELETE FROM fksTransTxt WHERE TT='D' AND Nr=161;
+            Sql(@"DELETE FROM fksTransTxt WHERE TT='D' AND Nr=161;
                 INSERT INTO fksTransTxt (TT, Nr, Lp, Typ, Sep) VALUES ('D', 161, 0, 'Test 161', ';');
                 INSERT INTO fksTransTxt (TT, Nr, Lp, Typ) VALUES ('D', 161, 1, 'Konto'), ('D', 161, 2, 'Strona'), ('D', 161, 3, 'Kwota'), ('D', 161, 4, 'Treść')");
             var (p, _) = DokumentyDane.Paczka(62, "PK-9-1");
@@ -313,7 +311,7 @@ namespace P88_FK.Tests
                 F_ImportDekret f = Application.OpenForms.OfType<F_ImportDekret>().FirstOrDefault(x => x.Visible);
                 if (f == null) return;
                 wypelnij.Stop();
-                DokumentyDane.Pole<ComboBox>(f, "cbSzablonImportu").SelectedValue = Convert.ToInt32(DokumentyDane.Wartosc("SELECT ID FROM fksTransTxt WHERE TT='D' AND Nr=161 AND Lp=0"));
+                DokumentyDane.Pole<ComboBox>(f, "cbSzablonImportu").SelectedValue = Convert.ToInt32(Jeden("SELECT ID FROM fksTransTxt WHERE TT='D' AND Nr=161 AND Lp=0"));
                 DokumentyDane.Wywolaj(f, "OpenTemplateDetail");
                 DataGridView g = DokumentyDane.Pole<DataGridView>(f, "dgMain");
                 foreach (string[] w in new[] { new[] { "401", "Wn", "12", "czynsz" }, new[] { "100", "Ma", "12", "czynsz" }, new[] { "999", "Wn", "30", "obce" } })
@@ -338,8 +336,8 @@ namespace P88_FK.Tests
             var (p, d) = DokumentyDane.Paczka(62);
             Guid ds = DokumentyDane.Dekret(d, 62, "401", true, 100m);
             Guid rmk = Guid.NewGuid(), rata = Guid.NewGuid();
-            DokumentyDane.Sql($"INSERT INTO fktKosztyCzas (UID, JK, Lp, Tresc, Kwota) VALUES ('{rmk}', 62, 1, 'ubezpieczenie', 1200)");
-            DokumentyDane.Sql($"INSERT INTO fktKosztyCzasR (UID, UID_fktKosztyCzas, nRaty, OkrSpr, Rata) VALUES ('{rata}', '{rmk}', 1, '{DokumentyDane.Okres}', 100)");
+            Sql($"INSERT INTO fktKosztyCzas (UID, JK, Lp, Tresc, Kwota) VALUES ('{rmk}', 62, 1, 'ubezpieczenie', 1200)");
+            Sql($"INSERT INTO fktKosztyCzasR (UID, UID_fktKosztyCzas, nRaty, OkrSpr, Rata) VALUES ('{rata}', '{rmk}', 1, '{DokumentyDane.Okres}', 100)");
             foreach (Func<Form> okno in new Func<Form>[]
             {
                 () => new F_Paczki(), () => new F_Paczki_Add(p, 62, DokumentyDane.Okres, DokumentyDane.Rok), () => new F_Dokumenty(false, p),
@@ -376,14 +374,14 @@ namespace P88_FK.Tests
             return string.Join(" ", Komunikaty.Teksty);
         }
 
-        static decimal Saldo(short jk, string konto) => Convert.ToDecimal(DokumentyDane.Wartosc($@"SELECT IsNull(SUM(CASE WHEN ds.Strona=1 THEN ds.Kwota ELSE -ds.Kwota END),0)
+        static decimal Saldo(short jk, string konto) => Convert.ToDecimal(Jeden($@"SELECT IsNull(SUM(CASE WHEN ds.Strona=1 THEN ds.Kwota ELSE -ds.Kwota END),0)
             FROM fktDowodyKsSzcz ds INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont=k.UID WHERE k.JK={jk} AND k.Konto='{konto}'"));
 
         [Fact]
         public void Exchange_difference_of_a_settled_currency_invoice_is_posted_as_a_gain()
         {
             DokumentyDane.Zaloguj(63);
-            DokumentyDane.Sql("DELETE FROM fksTypyDow WHERE Typ='PK'; INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+            Sql("DELETE FROM fksTypyDow WHERE Typ='PK'; INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
             var (_, d) = DokumentyDane.Paczka(63);
             // 100 EUR invoiced at 4.20 and paid at 4.30: 10 zł more came in than the receivable held.
             Guid fv = DokumentyDane.Dekret(d, 63, "200", true, 420m, 100m, "FV/1");
@@ -393,7 +391,7 @@ namespace P88_FK.Tests
             DokumentyDane.Dekret(d, 63, "200", false, 440m, 100m, "FV/2", fv2);
             Assert.Contains("Powstał dowód", RoznicePrzez(0, ""));
             Assert.Equal(-10m, Saldo(63, "750"));
-            Assert.Equal(0m, Convert.ToDecimal(DokumentyDane.Wartosc($"SELECT SUM(CASE WHEN Strona=1 THEN Kwota ELSE -Kwota END) FROM fktDowodyKsSzcz WHERE UID_ROR='{fv}' OR UID='{fv}'")));
+            Assert.Equal(0m, Convert.ToDecimal(Jeden($"SELECT SUM(CASE WHEN Strona=1 THEN Kwota ELSE -Kwota END) FROM fktDowodyKsSzcz WHERE UID_ROR='{fv}' OR UID='{fv}'")));
             Komunikaty.Start();
             Assert.Contains("Brak danych", RoznicePrzez(0, ""));
         }
@@ -402,7 +400,7 @@ namespace P88_FK.Tests
         public void Exchange_differences_of_an_account_count_its_partial_payments()
         {
             DokumentyDane.Zaloguj(68);
-            DokumentyDane.Sql("DELETE FROM fksTypyDow WHERE Typ='PK'; INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
+            Sql("DELETE FROM fksTypyDow WHERE Typ='PK'; INSERT INTO fksTypyDow (Typ, Nazwa) VALUES ('PK', 'Polecenie księgowania')");
             var (_, d) = DokumentyDane.Paczka(68);
             // A payable of 200 EUR at 4.20, half paid at 4.10: 10 zł less went out than the half held, a gain.
             Guid fz = DokumentyDane.Dekret(d, 68, "201", false, 840m, 200m, "FZ/7");
@@ -416,7 +414,7 @@ namespace P88_FK.Tests
         public void Accruals_are_spread_over_months_and_posted_in_their_month()
         {
             DokumentyDane.Zaloguj(64);
-            DokumentyDane.Sql("INSERT INTO fktKosztyCzas (JK, Lp, Tresc, Kwota, OkrSprOd, IleRat, KontoRMK, KontoKosztow) VALUES (64, 1, 'ubezpieczenie', 100, '2061/01', 3, '640', '401')");
+            Sql("INSERT INTO fktKosztyCzas (JK, Lp, Tresc, Kwota, OkrSprOd, IleRat, KontoRMK, KontoKosztow) VALUES (64, 1, 'ubezpieczenie', 100, '2061/01', 3, '640', '401')");
             using (F_KosztyOkr f = DokumentyDane.Otworz(new F_KosztyOkr()))
             {
                 DokumentyDane.Wywolaj(f, "RozlozNaRaty");
@@ -429,7 +427,7 @@ namespace P88_FK.Tests
             new SqlDataAdapter(new SqlCommand(@"SELECT k.Konto, ds.Strona, ds.Kwota FROM fktDowodyKsSzcz ds INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont=k.UID
                 WHERE k.JK=64 ORDER BY ds.Lp", CommonInfo.Conn)).Fill(dekrety);
             Assert.Equal(new[] { "401 True 33.33", "640 False 33.33" }, dekrety.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {r["Strona"]} {Convert.ToDecimal(r["Kwota"]):0.00}"));
-            Assert.Equal(1, Convert.ToInt32(DokumentyDane.Wartosc("SELECT COUNT(*) FROM fktKosztyCzasR r INNER JOIN fktKosztyCzas k ON r.UID_fktKosztyCzas=k.UID WHERE k.JK=64 AND r.UID_fktDowodyKsSzcz IS NOT NULL")));
+            Assert.Equal(1, Convert.ToInt32(Jeden("SELECT COUNT(*) FROM fktKosztyCzasR r INNER JOIN fktKosztyCzas k ON r.UID_fktKosztyCzas=k.UID WHERE k.JK=64 AND r.UID_fktDowodyKsSzcz IS NOT NULL")));
         }
 
         [Fact]
@@ -470,11 +468,11 @@ namespace P88_FK.Tests
         public void A_document_gets_its_VAT_register_entry_with_the_amounts_by_rate_and_the_next_one_its_counterparty()
         {
             DokumentyDane.Zaloguj(69);
-            DokumentyDane.Sql(@"DELETE FROM fksWykazRej WHERE NRej=6901; INSERT INTO fksWykazRej (NRej, Nazwa) VALUES (6901, 'Sprzedaż 69');
+            Sql(@"DELETE FROM fksWykazRej WHERE NRej=6901; INSERT INTO fksWykazRej (NRej, Nazwa) VALUES (6901, 'Sprzedaż 69');
                 DELETE FROM fksTypyDow WHERE Typ='F69'; INSERT INTO fksTypyDow (Typ, Nazwa, NRej) VALUES ('F69', 'Faktura 69', 6901)");
             var (p, d) = DokumentyDane.Paczka(69);
             var (_, d2) = DokumentyDane.Paczka(69, "PK-2-1");
-            DokumentyDane.Sql($"UPDATE fktDowodyKs SET Typ='F69' WHERE UID='{d}'");
+            Sql($"UPDATE fktDowodyKs SET Typ='F69' WHERE UID='{d}'");
             DokumentyDane.Dekret(d, 69, "200", true, 123m, null, "FV/9");
             Guid ds2 = DokumentyDane.Dekret(d2, 69, "401", true, 50m);
             // The register entry is opened from the document's menu and from a posting: the first
@@ -515,22 +513,22 @@ namespace P88_FK.Tests
             DokumentyDane.Dekret(d2, 66, "401", true, 7m);
             using (F_Dziennik f = DokumentyDane.Otworz(new F_Dziennik()))
             {
-                DokumentyDane.Sql("UPDATE fksJednKalk SET Operacja=1 WHERE JK=66");
+                Sql("UPDATE fksJednKalk SET Operacja=1 WHERE JK=66");
                 DokumentyDane.Wywolaj(f, "Numeruj");
                 Assert.Contains(Komunikaty.Teksty, t => t.Contains("ktoś inny nadaje numery"));
-                DokumentyDane.Sql("UPDATE fksJednKalk SET Operacja=0 WHERE JK=66");
+                Sql("UPDATE fksJednKalk SET Operacja=0 WHERE JK=66");
                 DokumentyDane.Wywolaj(f, "Numeruj");
                 Assert.Equal(new object[] { 1, 2 }, DokumentyDane.Pole<DataTable>(f, "dt").Rows.Cast<DataRow>().Select(r => r["PozDziennika"]));
                 f.Close();
             }
-            Assert.Equal(0, Convert.ToInt32(DokumentyDane.Wartosc("SELECT Operacja FROM fksJednKalk WHERE JK=66")));
+            Assert.Equal(0, Convert.ToInt32(Jeden("SELECT Operacja FROM fksJednKalk WHERE JK=66")));
         }
 
         [Fact]
         public void Secretariat_documents_wait_until_taken_into_the_register_or_marked_taken()
         {
             DokumentyDane.Zaloguj(67);
-            DokumentyDane.Sql(@"DELETE FROM fksWykazRej WHERE NRej=6701; INSERT INTO fksWykazRej (NRej, Nazwa) VALUES (6701, 'Zakup 67');
+            Sql(@"DELETE FROM fksWykazRej WHERE NRej=6701; INSERT INTO fksWykazRej (NRej, Nazwa) VALUES (6701, 'Zakup 67');
                 INSERT INTO tblSekretariat (JK, NrKancelaryjny, Faktura, IDKontrahenta, Kwota, NRej, DataWystawienia, Pobrany) VALUES
                 (67, 'K/1', 'FZ/1', 6101, 123, 6701, '20610112', false), (67, 'K/2', 'FZ/2', 6101, 5, NULL, NULL, true), (67, 'K/3', 'FZ/3', 6101, 7, NULL, NULL, false)");
             using (F_RejestrVATkp f = DokumentyDane.Otworz(new F_RejestrVATkp(-1)))
@@ -539,7 +537,7 @@ namespace P88_FK.Tests
                 Assert.Equal("FZ/1 FZ/3", lista());
                 DokumentyDane.ZOknemGlownym(() => DokumentyDane.Pole<ToolStrip>(f, "tsMain").Items["btnPobierz"].PerformClick(),
                     r => DokumentyDane.Pole<Button>(r, "btnSave").PerformClick());
-                Assert.Equal("FZ/1 6101 6701 2061/01", Convert.ToString(DokumentyDane.Wartosc(@"SELECT r.Faktura+' '+CAST(r.IDKontrahenta AS varchar(10))+' '+CAST(r.NRej AS varchar(10))+' '+r.VatOkrSpr
+                Assert.Equal("FZ/1 6101 6701 2061/01", Convert.ToString(Jeden(@"SELECT r.Faktura+' '+CAST(r.IDKontrahenta AS varchar(10))+' '+CAST(r.NRej AS varchar(10))+' '+r.VatOkrSpr
                     FROM fktRejestr r INNER JOIN tblSekretariat s ON r.IDSekr=s.ID WHERE s.NrKancelaryjny='K/1' AND s.JK=67 AND s.Pobrany=true")));
                 Assert.Equal("FZ/3", lista());
                 DokumentyDane.Wywolaj(f, "OznaczPobrany");

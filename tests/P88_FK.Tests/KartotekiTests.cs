@@ -12,6 +12,8 @@ using System.Windows.Forms;
 using FRPrintingForm;
 using lanroVio;
 using P88_FK;
+using static P88_FK.Tests.SqlServerStandIn;
+using static P88_FK.Tests.DokumentyDane;
 using Xunit;
 
 namespace P88_FK.Tests
@@ -102,20 +104,6 @@ namespace P88_FK.Tests
     {
         const string Rok = "2071", Okres = "01/2071";
 
-        static void Sql(string sql, params object[] p)
-        {
-            SqlCommand c = new SqlCommand(sql, CommonInfo.Conn);
-            for (int i = 0; i < p.Length; i++) c.Parameters.AddWithValue("@p" + i, p[i]);
-            c.ExecuteNonQuery();
-        }
-
-        static object Jeden(string sql, params object[] p)
-        {
-            SqlCommand c = new SqlCommand(sql, CommonInfo.Conn);
-            for (int i = 0; i < p.Length; i++) c.Parameters.AddWithValue("@p" + i, p[i]);
-            return c.ExecuteScalar();
-        }
-
         /// <summary>The logged-in state for the unit jk, its chart of the year and nothing posted.</summary>
         static void Jednostka(short jk, params string[] konta)
         {
@@ -143,11 +131,6 @@ namespace P88_FK.Tests
         {
             return Ksiegowanie.Salda(CommonInfo.Conn, jk, rok, "", false).Rows.Cast<DataRow>()
                 .Where(r => (string)r["Konto"] == konto).Select(r => (decimal)r["WnN"] - (decimal)r["MaN"]).Single();
-        }
-
-        static T Pole<T>(object o, string nazwa)
-        {
-            return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         static void Pokaz(Form f)

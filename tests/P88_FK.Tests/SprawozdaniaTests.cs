@@ -10,6 +10,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using lanroVio;
 using P88_FK;
+using static P88_FK.Tests.SqlServerStandIn;
+using static P88_FK.Tests.DokumentyDane;
 using Xunit;
 
 namespace P88_FK.Tests
@@ -63,30 +65,6 @@ namespace P88_FK.Tests
         const string Rok = "2091", RokP = "2090";
 
         public SprawozdaniaJobsTests(SqlServerStandIn standIn) { }
-
-        static void Sql(string sql, params object[] p)
-        {
-            SqlCommand c = new SqlCommand(sql, CommonInfo.Conn);
-            for (int i = 0; i < p.Length; i++) c.Parameters.AddWithValue("@p" + i, p[i]);
-            c.ExecuteNonQuery();
-        }
-
-        static object Jeden(string sql, params object[] p)
-        {
-            SqlCommand c = new SqlCommand(sql, CommonInfo.Conn);
-            for (int i = 0; i < p.Length; i++) c.Parameters.AddWithValue("@p" + i, p[i]);
-            return c.ExecuteScalar();
-        }
-
-        static T Pole<T>(object o, string nazwa)
-        {
-            return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Wywolaj(object o, string metoda)
-        {
-            o.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, null);
-        }
 
         static void Pokaz(Form f)
         {

@@ -14,6 +14,8 @@ using System.Xml.Linq;
 using System.Xml.Serialization;
 using lanroVio;
 using P88_FK;
+using static P88_FK.Tests.SqlServerStandIn;
+using static P88_FK.Tests.DokumentyDane;
 using Xunit;
 
 namespace P88_FK.Tests
@@ -22,23 +24,6 @@ namespace P88_FK.Tests
     public class SprawozdaniaXMLJobsTests
     {
         public SprawozdaniaXMLJobsTests(SqlServerStandIn standIn) { }
-
-        static void Sql(string sql, params object[] p)
-        {
-            SqlCommand c = new SqlCommand(sql, CommonInfo.Conn);
-            for (int i = 0; i < p.Length; i++) c.Parameters.AddWithValue("@p" + i, p[i]);
-            c.ExecuteNonQuery();
-        }
-
-        static T Pole<T>(object o, string nazwa)
-        {
-            return (T)o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Wywolaj(object o, string metoda, params object[] args)
-        {
-            o.GetType().GetMethod(metoda, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-        }
 
         static void Zaloguj(short jk)
         {

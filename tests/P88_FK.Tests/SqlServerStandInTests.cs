@@ -28,6 +28,25 @@ namespace P88_FK.Tests
                 start.WaitForExit(600000);
         }
 
+        /// <summary>Runs a statement of the test's setup on the program's connection, values as @p0, @p1, ...</summary>
+        public static void Sql(string sql, params object[] p)
+        {
+            using (SqlCommand c = Polecenie(sql, p)) c.ExecuteNonQuery();
+        }
+
+        /// <summary>The first value a query of the test gives, on the program's connection.</summary>
+        public static object Jeden(string sql, params object[] p)
+        {
+            using (SqlCommand c = Polecenie(sql, p)) return c.ExecuteScalar();
+        }
+
+        static SqlCommand Polecenie(string sql, object[] p)
+        {
+            SqlCommand c = new SqlCommand(sql, lanroVio.CommonInfo.Conn);
+            for (int i = 0; i < p.Length; i++) c.Parameters.AddWithValue("@p" + i, p[i] ?? DBNull.Value);
+            return c;
+        }
+
         static bool Answers()
         {
             try { using (var c = new TcpClient()) { c.Connect("127.0.0.1", Port); return true; } }

@@ -10,6 +10,7 @@ using lanroVio;
 using P88_FK;
 using TorsaTec;
 using Xunit;
+using static P88_FK.Tests.SqlServerStandIn;
 
 namespace P88_FK.Tests
 {
@@ -261,9 +262,6 @@ namespace P88_FK.Tests
             Komunikaty.Start();
         }
 
-        public static void Sql(string sql) => new System.Data.SqlClient.SqlCommand(sql, CommonInfo.Conn).ExecuteNonQuery();
-        public static object Wartosc(string sql) => new System.Data.SqlClient.SqlCommand(sql, CommonInfo.Conn).ExecuteScalar();
-
         /// <summary>The first row of a query, its values joined by spaces (amounts with two decimals).</summary>
         public static string Wiersz(string sql)
         {
@@ -330,7 +328,7 @@ namespace P88_FK.Tests
             cmd.ExecuteNonQuery();
             // The customer's invoice, open in another batch, that the payment settles.
             Guid faktura = Guid.NewGuid(), paczka = Guid.NewGuid(), dowod = Guid.NewGuid();
-            TransmisjeDane.Sql($@"INSERT INTO fktPaczki (UID, JK, OkrSpr, Opis) VALUES ('{paczka}', 111, '2111/03', 'Faktury');
+            Sql($@"INSERT INTO fktPaczki (UID, JK, OkrSpr, Opis) VALUES ('{paczka}', 111, '2111/03', 'Faktury');
                 INSERT INTO fktDowodyKs (UID, UID_fktPaczki, NrDow, Typ, DataKs) VALUES ('{dowod}', '{paczka}', 'FV-1', 'TR', '21110301');
                 INSERT INTO fktDowodyKsSzcz (UID, UID_fktDowodyKs, UID_fktPlanKont, Strona, Kwota, Faktura, IDKontrahenta)
                   SELECT '{faktura}', '{dowod}', UID, true, 250, 'FV/7', 11101 FROM fktPlanKont WHERE JK = 111 AND Konto = '201'");
@@ -345,7 +343,7 @@ namespace P88_FK.Tests
                 DokumentyDane.Wywolaj(f, "Wczytaj");
                 TransmisjeDane.Wykonaj(f, "SaveData", false);
                 Assert.Equal(new[] { "130 Wn 250.00", "201 Ma 250.00", "130 Ma 40.50", "402 Wn 40.50" }, TransmisjeDane.Dekrety("Wyciągi"));
-                Assert.Equal(11101, TransmisjeDane.Wartosc($"SELECT IDKontrahenta FROM fktDowodyKsSzcz WHERE UID_ROR = '{faktura}'"));
+                Assert.Equal(11101, Jeden($"SELECT IDKontrahenta FROM fktDowodyKsSzcz WHERE UID_ROR = '{faktura}'"));
                 // Read again, the statement's posted operations are marked and not posted twice.
                 DokumentyDane.Wywolaj(f, "Wczytaj");
                 Assert.Equal(new object[] { "już przeniesiona", "już przeniesiona", DBNull.Value },
@@ -396,7 +394,7 @@ namespace P88_FK.Tests
                     new P88XMLFakDekrety.PozycjaDekretu { Lp = 2, Konto = "700", Strona = "Ma", Kwota = 123m } } });
             Importuj(new F_TransDekrety(Guid.Empty, -1, "", ""), TransImportXMLTests.Xml(plik), "FakDekrety").Dispose();
             Assert.Equal(new[] { "201 Wn 123.00", "700 Ma 123.00" }, TransmisjeDane.Dekrety("FakDekrety"));
-            Assert.Equal(2L, Convert.ToInt64(TransmisjeDane.Wartosc("SELECT count(*) FROM fktDowodyKsSzcz WHERE Faktura = 'FD/1'")));
+            Assert.Equal(2L, Convert.ToInt64(Jeden("SELECT count(*) FROM fktDowodyKsSzcz WHERE Faktura = 'FD/1'")));
         }
 
         [Fact]
@@ -408,7 +406,7 @@ namespace P88_FK.Tests
                     new P88XMLKasaBank.PozycjaRaportu { Lp = 1, NrDokKas = "KP 9", Kwota = 50m, Konto = "201", Strona = 0, Kontrahent = new P88XMLNabywca { ID = 11101 } } } } } } };
             Importuj(new F_TransKasaBankXML(Guid.Empty, -1, "", ""), TransImportXMLTests.Xml(plik), "KasaBank XML").Dispose();
             Assert.Equal(new[] { "201 Ma 50.00", "100 Wn 50.00" }, TransmisjeDane.Dekrety("KasaBank XML"));
-            Assert.Equal(11101, TransmisjeDane.Wartosc("SELECT IDKontrahenta FROM fktDowodyKsSzcz WHERE Tresc = 'KP 9' AND Kwota = 50 AND NOT Strona"));
+            Assert.Equal(11101, Jeden("SELECT IDKontrahenta FROM fktDowodyKsSzcz WHERE Tresc = 'KP 9' AND Kwota = 50 AND NOT Strona"));
         }
 
         [Fact]
@@ -418,7 +416,7 @@ namespace P88_FK.Tests
             Importuj(new F_TransPlaceRozdz(Guid.Empty, -1, "", ""), "402;Wn;800,00;płace\n130;Ma;800\n", "Rozdzielnik").Dispose();
             Assert.Equal(new[] { "402 Wn 800.00", "130 Ma 800.00" }, TransmisjeDane.Dekrety("Rozdzielnik"));
             // The components by the payroll unit's rules of kdsAlgorytmyTransSkl.
-            TransmisjeDane.Sql(@"DELETE FROM kdsAlgorytmyTransSkl WHERE JK = 111;
+            Sql(@"DELETE FROM kdsAlgorytmyTransSkl WHERE JK = 111;
                 INSERT INTO kdsAlgorytmyTransSkl (JK, Typ, Lp, Skladnik, Konto, Strona, OE, KontoS, StronaS) VALUES (111, 1, 1, 'ZAS', '402', 1, 'ADM', '130', 0)");
             Importuj(new F_TransPlaceSkl(Guid.Empty, -1, "", ""), "ZAS;1000\n", "Składniki").Dispose();
             Assert.Equal(new[] { "402 Wn 1000.00", "130 Ma 1000.00" }, TransmisjeDane.Dekrety("Składniki"));
@@ -429,7 +427,7 @@ namespace P88_FK.Tests
         {
             TransmisjeDane.Zaloguj();
             Guid rejon = Guid.NewGuid(), budynek = Guid.NewGuid(), lokal = Guid.NewGuid(), decyzja = Guid.NewGuid(), paczka = Guid.NewGuid();
-            TransmisjeDane.Sql($@"DELETE FROM cztWymiary WHERE OkrSpr = '2111/03'; DELETE FROM cztWplaty WHERE UID_Paczki IN (SELECT UID FROM cztPaczkiWplat WHERE OkrSpr = '2111/03');
+            Sql($@"DELETE FROM cztWymiary WHERE OkrSpr = '2111/03'; DELETE FROM cztWplaty WHERE UID_Paczki IN (SELECT UID FROM cztPaczkiWplat WHERE OkrSpr = '2111/03');
                 DELETE FROM cztPaczkiWplat WHERE OkrSpr = '2111/03'; DELETE FROM cztDecyzje WHERE NrEwid = 'D112'; DELETE FROM fktTransmisjaCzynsze_alg WHERE JK = 111;
                 INSERT INTO cztRejony (UID, NrEwid, Nazwa) VALUES ('{rejon}', 'R112', 'Rejon 112');
                 INSERT INTO cztBudynki (UID, NrEwid, UID_Rejonu) VALUES ('{budynek}', 'B112', '{rejon}');
@@ -456,10 +454,10 @@ namespace P88_FK.Tests
             }
             Assert.Equal(new[] { "201 Wn 300.00", "700 Ma 300.00", "130 Wn 250.00", "201 Ma 250.00" }, TransmisjeDane.Dekrety("Czynsze"));
             // The payment and the tenant's charge, due on the 10th, are linked.
-            Assert.Equal(new DateTime(2111, 3, 10), TransmisjeDane.Wartosc(@"SELECT coalesce(s.TerminZaplaty, n.TerminZaplaty) FROM fktDowodyKsSzcz s
+            Assert.Equal(new DateTime(2111, 3, 10), Jeden(@"SELECT coalesce(s.TerminZaplaty, n.TerminZaplaty) FROM fktDowodyKsSzcz s
                 INNER JOIN fktDowodyKsSzcz n ON s.UID_ROR = n.UID WHERE s.Faktura = 'D112' AND s.IDKontrahenta = 11101"));
             Assert.Equal("CZYNSZ True|WODA False|True", string.Join("|", new[] { "CZYNSZ", "WODA" }.Select(s =>
-                s + " " + TransmisjeDane.Wartosc($"SELECT FK FROM cztWymiary WHERE Skladnik = '{s}' AND OkrSpr = '2111/03'"))) + "|" + TransmisjeDane.Wartosc("SELECT FK FROM cztWplaty WHERE Kwota = 250"));
+                s + " " + Jeden($"SELECT FK FROM cztWymiary WHERE Skladnik = '{s}' AND OkrSpr = '2111/03'"))) + "|" + Jeden("SELECT FK FROM cztWplaty WHERE Kwota = 250"));
         }
 
         [Fact]
@@ -468,7 +466,7 @@ namespace P88_FK.Tests
             TransmisjeDane.Zaloguj();
             // 12000 at 20% a year: 200 a month; 100 at 70% from October 2109: 5.83 a month, 0.89 left in March 2111;
             // one taken out in February and one taken into use in March are not depreciated.
-            TransmisjeDane.Sql(@"DELETE FROM stSrodkiTrwale WHERE JK = 111;
+            Sql(@"DELETE FROM stSrodkiTrwale WHERE JK = 111;
                 INSERT INTO stSrodkiTrwale (JK, NrInw, DataPrzyjecia, DataLikwidacji, Wartosc, StawkaAm, KontoAmortyzacji, KontoUmorzenia, OE) VALUES
                   (111, 'ST/1', '21100115', NULL, 12000, 20, '402', '071', 'ADM'), (111, 'ST/2', '21090915', NULL, 100, 70, '402', '071', 'IT'),
                   (111, 'ST/3', '21100115', '21110210', 5000, 20, '402', '071', 'IT'), (111, 'ST/4', '21110305', NULL, 5000, 20, '402', '071', 'IT')");
@@ -493,12 +491,12 @@ namespace P88_FK.Tests
         /// <summary>A cash desk with a report of two cash documents: a receipt from the customer and a payment on an account outside the plan.</summary>
         static int Kasa(string konto2)
         {
-            TransmisjeDane.Sql(@"DELETE FROM fktBankiWlasne_RejSzcz WHERE ID_Rej IN (SELECT r.ID FROM fktBankiWlasne_Rej r INNER JOIN fksBankiWlasne b ON r.ID_BankiWlasne = b.ID WHERE b.JK = 111);
+            Sql(@"DELETE FROM fktBankiWlasne_RejSzcz WHERE ID_Rej IN (SELECT r.ID FROM fktBankiWlasne_Rej r INNER JOIN fksBankiWlasne b ON r.ID_BankiWlasne = b.ID WHERE b.JK = 111);
                 DELETE FROM fktBankiWlasne_Rej WHERE ID_BankiWlasne IN (SELECT ID FROM fksBankiWlasne WHERE JK = 111); DELETE FROM fksBankiWlasne WHERE JK = 111 AND RK = 'K';
                 INSERT INTO fksBankiWlasne (JK, RK, Nazwa, Konto) VALUES (111, 'K', 'Kasa główna', '100')");
-            int kasa = Convert.ToInt32(TransmisjeDane.Wartosc("SELECT ID FROM fksBankiWlasne WHERE JK = 111 AND RK = 'K'"));
-            TransmisjeDane.Sql($"INSERT INTO fktBankiWlasne_Rej (ID_BankiWlasne, NrRej, DataR) VALUES ({kasa}, 'RK 5/2111', '21110310')");
-            TransmisjeDane.Sql($@"INSERT INTO fktBankiWlasne_RejSzcz (ID_Rej, Lp, DataOp, NrDokKas, NrDokum, Konto, Strona, Tresc, Kwota, IDPlatnika)
+            int kasa = Convert.ToInt32(Jeden("SELECT ID FROM fksBankiWlasne WHERE JK = 111 AND RK = 'K'"));
+            Sql($"INSERT INTO fktBankiWlasne_Rej (ID_BankiWlasne, NrRej, DataR) VALUES ({kasa}, 'RK 5/2111', '21110310')");
+            Sql($@"INSERT INTO fktBankiWlasne_RejSzcz (ID_Rej, Lp, DataOp, NrDokKas, NrDokum, Konto, Strona, Tresc, Kwota, IDPlatnika)
                 SELECT ID, 1, '21110310', 'KP 1', 'FVS/7', '201', false, 'wpłata', 123.45, 11101 FROM fktBankiWlasne_Rej WHERE ID_BankiWlasne = {kasa};
                 INSERT INTO fktBankiWlasne_RejSzcz (ID_Rej, Lp, DataOp, NrDokKas, Konto, Strona, Tresc, Kwota)
                 SELECT ID, 2, '21110310', 'KW 1', '{konto2}', true, 'zakup', 20 FROM fktBankiWlasne_Rej WHERE ID_BankiWlasne = {kasa}");
@@ -529,8 +527,8 @@ namespace P88_FK.Tests
                 f.Close();
             }
             Assert.Equal(new[] { "201 Ma 123.45", "100 Wn 123.45" }, TransmisjeDane.Dekrety("Kasa-bank"));
-            Assert.Equal("FVS/7", TransmisjeDane.Wartosc("SELECT Faktura FROM fktDowodyKsSzcz WHERE IDKontrahenta = 11101 AND Kwota = 123.45"));
-            Assert.Equal(new[] { "KP 1 True", "KW 1 False" }, new[] { "KP 1", "KW 1" }.Select(n => n + " " + TransmisjeDane.Wartosc($"SELECT s.FK FROM fktBankiWlasne_RejSzcz s INNER JOIN fktBankiWlasne_Rej r ON s.ID_Rej = r.ID WHERE s.NrDokKas = '{n}' AND r.ID_BankiWlasne = {kasa}")));
+            Assert.Equal("FVS/7", Jeden("SELECT Faktura FROM fktDowodyKsSzcz WHERE IDKontrahenta = 11101 AND Kwota = 123.45"));
+            Assert.Equal(new[] { "KP 1 True", "KW 1 False" }, new[] { "KP 1", "KW 1" }.Select(n => n + " " + Jeden($"SELECT s.FK FROM fktBankiWlasne_RejSzcz s INNER JOIN fktBankiWlasne_Rej r ON s.ID_Rej = r.ID WHERE s.NrDokKas = '{n}' AND r.ID_BankiWlasne = {kasa}")));
             Assert.Contains(Komunikaty.Teksty, t => t.Contains("Dow.ksiegowy: TR-"));
         }
 
@@ -540,7 +538,7 @@ namespace P88_FK.Tests
             TransmisjeDane.Zaloguj();
             Kasa("999");
             Guid paczka = Guid.NewGuid();
-            TransmisjeDane.Sql($@"UPDATE fksJednKalk SET NumDow = 1 WHERE JK = 111; DELETE FROM fksNumeracjaDow WHERE JK = 111;
+            Sql($@"UPDATE fksJednKalk SET NumDow = 1 WHERE JK = 111; DELETE FROM fksNumeracjaDow WHERE JK = 111;
                 INSERT INTO fksNumeracjaDow (UID, JK, OkrSpr, Typ, Numer) VALUES (gen_random_uuid(), 111, '2111/03', 'TR', 4);
                 INSERT INTO fktPaczki (UID, JK, OkrSpr, Opis) VALUES ('{paczka}', 111, '2111/03', 'Numeracja');
                 INSERT INTO fktDowodyKs (UID_fktPaczki, NrDow, Typ, DataKs) VALUES ('{paczka}', '03-TR-7', 'TR', '21110301')");
@@ -552,7 +550,7 @@ namespace P88_FK.Tests
                     f.Close();
                 }
             }
-            finally { TransmisjeDane.Sql("UPDATE fksJednKalk SET NumDow = 0 WHERE JK = 111"); }
+            finally { Sql("UPDATE fksJednKalk SET NumDow = 0 WHERE JK = 111"); }
             // The counter stood at 4 while 03-TR-7 was in use: the user is asked and the run goes on from 7.
             Assert.Contains(Komunikaty.Teksty, t => t.Contains("Błąd w numeracji - ostatni numer dowodu  TR:7"));
             Assert.Equal("03-TR-8 8", TransmisjeDane.Wiersz(@"SELECT d.NrDow, n.Numer FROM fktDowodyKs d INNER JOIN fktPaczki p ON d.UID_fktPaczki = p.UID
@@ -571,14 +569,14 @@ namespace P88_FK.Tests
                 f.Close();
             }
             Assert.Equal(new[] { "201 Ma 123.45", "100 Wn 123.45", "402 Wn 20.00", "100 Ma 20.00" }, TransmisjeDane.Dekrety("Kasa raport"));
-            Assert.Equal("RK 5/2111", TransmisjeDane.Wartosc("SELECT d.Symbol FROM fktDowodyKs d INNER JOIN fktPaczki p ON d.UID_fktPaczki = p.UID WHERE p.Opis = 'Kasa raport'"));
+            Assert.Equal("RK 5/2111", Jeden("SELECT d.Symbol FROM fktDowodyKs d INNER JOIN fktPaczki p ON d.UID_fktPaczki = p.UID WHERE p.Opis = 'Kasa raport'"));
         }
 
         [Fact]
         public void PEKAO_COLLECT_payments_go_to_the_ledger_and_to_the_rents_by_their_rules()
         {
             TransmisjeDane.Zaloguj();
-            TransmisjeDane.Sql(@"DELETE FROM fktTransmisjaBankCz_wykS WHERE UIDwyk IN (SELECT UID FROM fktTransmisjaBankCz_wyk WHERE JK = 111);
+            Sql(@"DELETE FROM fktTransmisjaBankCz_wykS WHERE UIDwyk IN (SELECT UID FROM fktTransmisjaBankCz_wyk WHERE JK = 111);
                 DELETE FROM fktTransmisjaBankCz_wyk WHERE JK = 111; DELETE FROM fktTransmisjaBankCz_Alg WHERE JK = 111;
                 DELETE FROM cztWplaty WHERE UID_Decyzji IN (SELECT UID FROM cztDecyzje WHERE NrEwid = 'D111');
                 DELETE FROM cztDecyzje WHERE NrEwid = 'D111'; DELETE FROM cztRejony WHERE NrEwid = 'R111'; DELETE FROM czsTypyWplat WHERE Opis = 'Czynsz 111';
@@ -603,13 +601,13 @@ namespace P88_FK.Tests
             }
             Assert.Equal(new[] { "201 Ma 250.00" }, TransmisjeDane.Dekrety("Collect"));
             Assert.Equal("2 350.50 250.00 100.50", TransmisjeDane.Wiersz("SELECT LiczbaTransakcji, KwotaB, KwotaFK, KwotaCz FROM fktTransmisjaBankCz_wyk WHERE JK = 111"));
-            Assert.Equal(100.50m, Convert.ToDecimal(TransmisjeDane.Wartosc("SELECT Kwota FROM cztWplaty w INNER JOIN cztDecyzje d ON w.UID_Decyzji = d.UID WHERE d.NrEwid = 'D111'")));
+            Assert.Equal(100.50m, Convert.ToDecimal(Jeden("SELECT Kwota FROM cztWplaty w INNER JOIN cztDecyzje d ON w.UID_Decyzji = d.UID WHERE d.NrEwid = 'D111'")));
         }
     
         /// <summary>The rules of kind typ for warehouse 111 posting an invoice: gross on the customer's 201, net on 700, VAT on 221.</summary>
         static void RegulyFaktur(int typ)
         {
-            TransmisjeDane.Sql($@"DELETE FROM fktTransObrot_alg WHERE JK = 111;
+            Sql($@"DELETE FROM fktTransObrot_alg WHERE JK = 111;
                 INSERT INTO fktTransObrot_alg (JK, Typ, Lp, NrMag, Pole, Konto, Strona, Rozrachunki) VALUES (111, {typ}, 1, 111, 'Brutto', '201', 1, 1),
                   (111, {typ}, 2, 111, 'Netto', '700', 0, 0), (111, {typ}, 3, 111, 'VAT', '221', 0, 0)");
         }
@@ -662,7 +660,7 @@ namespace P88_FK.Tests
         {
             TransmisjeDane.Zaloguj();
             RegulyFaktur(3);
-            TransmisjeDane.Sql(@"DELETE FROM fktTransObrot_wykS WHERE ID_wyk IN (SELECT ID FROM fktTransObrot_wyk WHERE JK = 111); DELETE FROM fktTransObrot_wyk WHERE JK = 111;
+            Sql(@"DELETE FROM fktTransObrot_wykS WHERE ID_wyk IN (SELECT ID FROM fktTransObrot_wyk WHERE JK = 111); DELETE FROM fktTransObrot_wyk WHERE JK = 111;
                 DELETE FROM tblDokSprzSzcz WHERE ID_DokSprz IN (SELECT ID FROM tblDokSprz WHERE Nr_Mag = 111); DELETE FROM tblDokSprz WHERE Nr_Mag = 111;
                 DELETE FROM tslMagazyn WHERE Nr_Mag = 111; DELETE FROM tblKartOp WHERE Indeks = 'T111';
                 INSERT INTO tslMagazyn (Nr_Mag, Nazwa) VALUES (111, 'Magazyn 111');
@@ -686,7 +684,7 @@ namespace P88_FK.Tests
                 INNER JOIN fktRejestrSzcz s ON s.UID_fktRejestr = r.UID WHERE r.JK = 111 AND r.Faktura = 'FVS/2/2111'"));
             // The invoice of the next year stays for a later run.
             Assert.Equal("FVS/2/2111 True|FVS/3/2112 False", string.Join("|", new[] { "FVS/2/2111", "FVS/3/2112" }.Select(n =>
-                n + " " + (TransmisjeDane.Wartosc($"SELECT ID_Trans FROM tblDokSprz WHERE NrDokum = '{n}'") is int))));
+                n + " " + (Jeden($"SELECT ID_Trans FROM tblDokSprz WHERE NrDokum = '{n}'") is int))));
         }
     }
 }
