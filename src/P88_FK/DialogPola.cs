@@ -128,30 +128,6 @@ namespace P88_FK
         }
 
         /// <summary>
-        /// Runs a query that takes its values as parameters (name, value, name, value, ...) and
-        /// gives the first column of its first row, or null.
-        /// </summary>
-        public static object Wartosc(string sql, params object[] parametry)
-        {
-            using (SqlCommand c = new SqlCommand(sql, CommonInfo.Conn))
-            {
-                for (int i = 0; i < parametry.Length; i += 2)
-                    c.Parameters.AddWithValue((string)parametry[i], parametry[i + 1] ?? DBNull.Value);
-                bool opened = c.Connection.State == ConnectionState.Closed;
-                if (opened) c.Connection.Open();
-                try
-                {
-                    object v = c.ExecuteScalar();
-                    return v == DBNull.Value ? null : v;
-                }
-                finally
-                {
-                    if (opened) c.Connection.Close();
-                }
-            }
-        }
-
-        /// <summary>
         /// Binds a box to a column; a text column also gives the box its MaxLength.
         /// </summary>
         public static void Wiaz(TextBox t, BindingSource bs, DataTable dt, string column, string format = null)

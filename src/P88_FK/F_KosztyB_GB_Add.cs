@@ -87,7 +87,7 @@ namespace P88_FK
                 F.ConnectionString = CommonInfo.ConnectionString;
                 if (F.ShowDialog() == DialogResult.OK && F.KeyValue != null)
                 {
-                    tbBud.Text = Convert.ToString(DialogPola.Wartosc("SELECT NrEwid FROM cztBudynki WHERE UID=@UID", "@UID", (Guid)F.KeyValue));
+                    tbBud.Text = Convert.ToString(SlownikiSql.Scalar("SELECT NrEwid FROM cztBudynki WHERE UID=@UID", "@UID", (Guid)F.KeyValue));
                     UstawBud();
                 }
             }
@@ -139,8 +139,8 @@ namespace P88_FK
                 if (bs.Current == null) return;
                 drv = (DataRowView)bs.Current;
                 drv.BeginEdit();
-                tbBud.Text = Convert.ToString(DialogPola.Wartosc("SELECT NrEwid FROM cztBudynki WHERE UID=@UID", "@UID", _UID));
-                lblBud.Text = Convert.ToString(DialogPola.Wartosc("SELECT Rtrim(IsNull(Miasto,''))+', '+Rtrim(IsNull(Ulica,''))+' '+IsNull(NrDomu,'') FROM cztBudynki WHERE UID=@UID", "@UID", _UID));
+                tbBud.Text = Convert.ToString(SlownikiSql.Scalar("SELECT NrEwid FROM cztBudynki WHERE UID=@UID", "@UID", _UID));
+                lblBud.Text = Convert.ToString(SlownikiSql.Scalar("SELECT Rtrim(IsNull(Miasto,''))+', '+Rtrim(IsNull(Ulica,''))+' '+IsNull(NrDomu,'') FROM cztBudynki WHERE UID=@UID", "@UID", _UID));
                 tbBud.ReadOnly = true;
                 btnBud.Enabled = false;
             }
@@ -153,7 +153,7 @@ namespace P88_FK
             tbBud.Validating += (s, e) =>
             {
                 UstawBud();
-                e.Cancel = drv["UID_Budynku"] == DBNull.Value || (_UID == Guid.Empty && DialogPola.Wartosc(
+                e.Cancel = drv["UID_Budynku"] == DBNull.Value || (_UID == Guid.Empty && SlownikiSql.Scalar(
                     "SELECT Grupa FROM fksRozksiegowanieB_GS WHERE Grupa=@Grupa AND UID_Budynku=@UID", "@Grupa", _Grupa, "@UID", drv["UID_Budynku"]) != null);
                 errorProv.SetError(tbBud, e.Cancel ? "Budynek musi być wybrany i jeszcze nie w grupie" : string.Empty);
             };

@@ -123,7 +123,7 @@ namespace P88_FK
             tbKosztB.Validating += (s, e) =>
             {
                 e.Cancel = tbKosztB.Text.Trim().Length == 0
-                    || (_Koszt.Length == 0 && DialogPola.Wartosc("SELECT KosztB FROM fksRozksiegowanieB WHERE KosztB=@KosztB", "@KosztB", tbKosztB.Text.Trim()) != null);
+                    || (_Koszt.Length == 0 && SlownikiSql.Scalar("SELECT KosztB FROM fksRozksiegowanieB WHERE KosztB=@KosztB", "@KosztB", tbKosztB.Text.Trim()) != null);
                 errorProv.SetError(tbKosztB, e.Cancel ? "Symbol kosztu musi być wpisany, inny niż istniejące" : string.Empty);
             };
             tbNazwa.Validating += (s, e) =>

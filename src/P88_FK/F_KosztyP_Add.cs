@@ -115,7 +115,7 @@ namespace P88_FK
         {
             int id;
             l.Text = int.TryParse(tb.Text, out id)
-                ? Convert.ToString(DialogPola.Wartosc("SELECT Nazwa_Firmy FROM tblKlienci WHERE IDOdbiorcy=@ID", "@ID", id) ?? "???")
+                ? Convert.ToString(SlownikiSql.Scalar("SELECT Nazwa_Firmy FROM tblKlienci WHERE IDOdbiorcy=@ID", "@ID", id) ?? "???")
                 : string.Empty;
         }
 
@@ -161,7 +161,7 @@ namespace P88_FK
                 drv["UID"] = _UID;
                 drv["UID_fktDowodyKsSzcz"] = _UIDp;
                 drv["JK"] = _JK;
-                drv["Kwota"] = DialogPola.Wartosc(@"SELECT IsNull(ds.Kwota,0)-IsNull((SELECT SUM(r.Kwota) FROM fktRozksiegowanie r WHERE r.UID_fktDowodyKsSzcz=ds.UID),0)
+                drv["Kwota"] = SlownikiSql.Scalar(@"SELECT IsNull(ds.Kwota,0)-IsNull((SELECT SUM(r.Kwota) FROM fktRozksiegowanie r WHERE r.UID_fktDowodyKsSzcz=ds.UID),0)
                     FROM fktDowodyKsSzcz ds WHERE ds.UID=@UID", "@UID", _UIDp) ?? 0m;
                 drv["Uzytkownik"] = CommonInfo.LoginName;
                 drv["Aktualizacja"] = DateTime.Now;

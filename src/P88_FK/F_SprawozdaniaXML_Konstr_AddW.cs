@@ -69,7 +69,7 @@ namespace P88_FK
 
         private void F_SprawozdaniaXML_Konstr_AddW_Load(object sender, EventArgs e)
         {
-            LNazwa.Text = Convert.ToString(DialogPola.Wartosc("SELECT CAST(Lp AS varchar(10))+'  '+Nazwa FROM fkrZest WHERE UID=@UID", "@UID", _UIDlp));
+            LNazwa.Text = Convert.ToString(SlownikiSql.Scalar("SELECT CAST(Lp AS varchar(10))+'  '+Nazwa FROM fkrZest WHERE UID=@UID", "@UID", _UIDlp));
         }
 
         private void OpenData()

@@ -43,14 +43,6 @@ namespace P88_FK
             frmSettings = new FormSettingStore(Name);
         }
 
-        SqlCommand Polecenie(string sql, params object[] para)
-        {
-            SqlCommand cmd = new SqlCommand(sql, CommonInfo.Conn);
-            for (int i = 0; i < para.Length; i += 2)
-                cmd.Parameters.AddWithValue((string)para[i], para[i + 1] ?? DBNull.Value);
-            return cmd;
-        }
-
         void OpenData()
         {
             tbSep.Text = CommonInfo.CSVSeparator;
@@ -58,7 +50,7 @@ namespace P88_FK
             cbKodowanie.SelectedIndex = 0;
             if (_ID == -1) return;
             DataTable dt = new DataTable();
-            new SqlDataAdapter(Polecenie("SELECT * FROM fksTransTxt WHERE ID=@ID", "@ID", _ID)).Fill(dt);
+            new SqlDataAdapter(SlownikiSql.Command("SELECT * FROM fksTransTxt WHERE ID=@ID", "@ID", _ID)).Fill(dt);
             if (dt.Rows.Count == 0) return;
             DataRow h = dt.Rows[0];
             _Nr = Convert.ToInt32(h["Nr"]);
@@ -71,7 +63,7 @@ namespace P88_FK
             int k = h["Kodowanie"] == DBNull.Value ? 0 : Convert.ToInt32(h["Kodowanie"]);
             cbKodowanie.SelectedIndex = k >= 0 && k < Kodowania.Length ? k : 0;
             dt = new DataTable();
-            new SqlDataAdapter(Polecenie("SELECT Lp, Typ FROM fksTransTxt WHERE TT=@TT AND Nr=@Nr AND Lp>0 ORDER BY Lp", "@TT", _TT, "@Nr", _Nr)).Fill(dt);
+            new SqlDataAdapter(SlownikiSql.Command("SELECT Lp, Typ FROM fksTransTxt WHERE TT=@TT AND Nr=@Nr AND Lp>0 ORDER BY Lp", "@TT", _TT, "@Nr", _Nr)).Fill(dt);
             foreach (DataRow r in dt.Rows)
             {
                 string nazwa = Convert.ToString(r["Typ"]);
@@ -98,16 +90,16 @@ namespace P88_FK
                     "@Akt", DateTime.Now, "@Uzytkownik", CommonInfo.LoginName, "@ID", _ID };
                 if (_Nr == -1)
                 {
-                    _Nr = Convert.ToInt32(Polecenie("SELECT IsNull(MAX(Nr),0)+1 FROM fksTransTxt WHERE TT=@TT AND Lp=0", "@TT", _TT).ExecuteScalar());
-                    Polecenie(@"INSERT INTO fksTransTxt (TT, Nr, Lp, Typ, Format, Ogr, LinieP, LinieK, Sep, Kodowanie, Aktualizacja, Uzytkownik)
+                    _Nr = Convert.ToInt32(SlownikiSql.Command("SELECT IsNull(MAX(Nr),0)+1 FROM fksTransTxt WHERE TT=@TT AND Lp=0", "@TT", _TT).ExecuteScalar());
+                    SlownikiSql.Command(@"INSERT INTO fksTransTxt (TT, Nr, Lp, Typ, Format, Ogr, LinieP, LinieK, Sep, Kodowanie, Aktualizacja, Uzytkownik)
                         VALUES (@TT, @Nr, 0, @Typ, @Format, @Ogr, @LinieP, @LinieK, @Sep, @Kodowanie, @Akt, @Uzytkownik)", naglowek.Concat(new object[] { "@Nr", _Nr }).ToArray()).ExecuteNonQuery();
                 }
                 else
-                    Polecenie(@"UPDATE fksTransTxt SET Typ=@Typ, Format=@Format, Ogr=@Ogr, LinieP=@LinieP, LinieK=@LinieK, Sep=@Sep, Kodowanie=@Kodowanie,
+                    SlownikiSql.Command(@"UPDATE fksTransTxt SET Typ=@Typ, Format=@Format, Ogr=@Ogr, LinieP=@LinieP, LinieK=@LinieK, Sep=@Sep, Kodowanie=@Kodowanie,
                         Aktualizacja=@Akt, Uzytkownik=@Uzytkownik WHERE ID=@ID", naglowek).ExecuteNonQuery();
-                Polecenie("DELETE FROM fksTransTxt WHERE TT=@TT AND Nr=@Nr AND Lp>0", "@TT", _TT, "@Nr", _Nr).ExecuteNonQuery();
+                SlownikiSql.Command("DELETE FROM fksTransTxt WHERE TT=@TT AND Nr=@Nr AND Lp>0", "@TT", _TT, "@Nr", _Nr).ExecuteNonQuery();
                 for (int i = 0; i < kolumny.Count; i++)
-                    Polecenie(@"INSERT INTO fksTransTxt (TT, Nr, Lp, Typ, Aktualizacja, Uzytkownik) VALUES (@TT, @Nr, @Lp, @Typ, @Akt, @Uzytkownik)",
+                    SlownikiSql.Command(@"INSERT INTO fksTransTxt (TT, Nr, Lp, Typ, Aktualizacja, Uzytkownik) VALUES (@TT, @Nr, @Lp, @Typ, @Akt, @Uzytkownik)",
                         "@TT", _TT, "@Nr", _Nr, "@Lp", i + 1, "@Typ", kolumny[i], "@Akt", DateTime.Now, "@Uzytkownik", CommonInfo.LoginName).ExecuteNonQuery();
                 DialogResult = DialogResult.OK;
                 Close();

@@ -234,14 +234,6 @@ namespace P88_FK
         #endregion Wczytanie
 
         #region Zapis
-        SqlCommand Polecenie(string sql, params object[] para)
-        {
-            SqlCommand cmd = new SqlCommand(sql, CommonInfo.Conn);
-            for (int i = 0; i < para.Length; i += 2)
-                cmd.Parameters.AddWithValue((string)para[i], para[i + 1] ?? DBNull.Value);
-            return cmd;
-        }
-
         void SaveData(bool Zamknij)
         {
             if (CommonInfo.LoginHasAppsRights("T", true, false)) return;
@@ -273,7 +265,7 @@ namespace P88_FK
                 if (cbPaczki.SelectedItem != null)
                 {
                     UIDp = (Guid)cbPaczki.SelectedValue;
-                    object o = Polecenie("SELECT NrPaczki FROM fktPaczki WHERE DataZatw Is Null AND UID=@UID", "@UID", UIDp).ExecuteScalar();
+                    object o = SlownikiSql.Command("SELECT NrPaczki FROM fktPaczki WHERE DataZatw Is Null AND UID=@UID", "@UID", UIDp).ExecuteScalar();
                     if (o == null)
                     {
                         MessageBox.Show("Nie ma takiej paczki lub jest już zatwierdzona ???", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -284,27 +276,27 @@ namespace P88_FK
                 else
                 {
                     UIDp = Guid.NewGuid();
-                    Polecenie(@"INSERT INTO fktPaczki (UID, JK, OkrSpr, DataOtwarcia, Opis, Uzytkownik) VALUES (@UID, @JK, @OkrSpr, @Data, @Opis, @Uzytkownik)",
+                    SlownikiSql.Command(@"INSERT INTO fktPaczki (UID, JK, OkrSpr, DataOtwarcia, Opis, Uzytkownik) VALUES (@UID, @JK, @OkrSpr, @Data, @Opis, @Uzytkownik)",
                         "@UID", UIDp, "@JK", _JK, "@OkrSpr", _OkrSpr, "@Data", DateTime.Today,
                         "@Opis", tbNazwaPaczki.Text.Trim().Length == 0 ? "Transmisja wyciągów bankowych" : tbNazwaPaczki.Text.Trim(),
                         "@Uzytkownik", CommonInfo.LoginName).ExecuteNonQuery();
-                    NrPaczki = Convert.ToInt32(Polecenie("SELECT NrPaczki FROM fktPaczki WHERE UID=@UID", "@UID", UIDp).ExecuteScalar());
+                    NrPaczki = Convert.ToInt32(SlownikiSql.Command("SELECT NrPaczki FROM fktPaczki WHERE UID=@UID", "@UID", UIDp).ExecuteScalar());
                 }
 
                 var wyciagi = doPrzeniesienia.GroupBy(r => new { R = (string)r["RachunekWl"], N = Convert.ToString(r["NumerWyc"]), D = (DateTime)r["DataWyc"] }).ToList();
-                int nr = NumDow(typDow, NrPaczki, UIDp, wyciagi.Count, cbPaczki.SelectedItem != null);
+                int nr = TransImportXML.NumDow(_JK, _OkrSpr, _DataOdO, typDow, NrPaczki, UIDp, wyciagi.Count, cbPaczki.SelectedItem != null, out string prefiks);
                 if (nr < 0) return;
                 string NrDow1 = null, NrDow = null;
                 int bezKonta = 0;
                 foreach (var w in wyciagi)
                 {
                     nr++;
-                    NrDow = Nr_Dow + nr;
+                    NrDow = prefiks + nr;
                     if (NrDow1 == null) NrDow1 = NrDow;
                     lblUwagi.Text = "paczka: " + NrPaczki + "   wyciąg: " + w.Key.N + "   " + NrDow;
                     Application.DoEvents();
                     Guid UIDd = Guid.NewGuid();
-                    Polecenie(@"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, NrDow, Typ, DataKs, DataOperacji, DataDow, Symbol, Aktualizacja, Uzytkownik)
+                    SlownikiSql.Command(@"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, NrDow, Typ, DataKs, DataOperacji, DataDow, Symbol, Aktualizacja, Uzytkownik)
                         VALUES (@UID, @UIDp, @NrDow, @Typ, @DataKs, @DataOp, @DataDow, @Symbol, @Akt, @Uzytkownik)",
                         "@UID", UIDd, "@UIDp", UIDp, "@NrDow", NrDow, "@Typ", typDow, "@DataKs", dtpDataKs.Value.Date, "@DataOp", w.Key.D,
                         "@DataDow", w.Key.D, "@Symbol", "WB " + w.Key.N, "@Akt", DateTime.Now, "@Uzytkownik", CommonInfo.LoginName).ExecuteNonQuery();
@@ -322,7 +314,7 @@ namespace P88_FK
                         if (tresc.Length > 250) tresc = tresc.Substring(0, 250);
                         Dekret(UIDd, kontoB, (byte)(1 - stronaK), r, tresc, false);
                         Dekret(UIDd, kontoK, stronaK, r, tresc, true);
-                        Polecenie(@"INSERT INTO fktTransmisjaWyc_wyk (JK, Rachunek, NumerWyc, DataWyc, Pozycja, Kwota, UID_fktDowodyKs, Aktualizacja, Uzytkownik)
+                        SlownikiSql.Command(@"INSERT INTO fktTransmisjaWyc_wyk (JK, Rachunek, NumerWyc, DataWyc, Pozycja, Kwota, UID_fktDowodyKs, Aktualizacja, Uzytkownik)
                             VALUES (@JK, @Rachunek, @NumerWyc, @DataWyc, @Pozycja, @Kwota, @UIDd, @Akt, @Uzytkownik)",
                             "@JK", _JK, "@Rachunek", r["RachunekWl"], "@NumerWyc", Convert.ToString(r["NumerWyc"]), "@DataWyc", r["DataWyc"],
                             "@Pozycja", r["Pozycja"], "@Kwota", r["Kwota"], "@UIDd", UIDd, "@Akt", DateTime.Now, "@Uzytkownik", CommonInfo.LoginName).ExecuteNonQuery();
@@ -342,12 +334,12 @@ namespace P88_FK
 
         object KontoUID(string konto)
         {
-            return Polecenie("SELECT UID FROM fktPlanKont WHERE JK=@JK AND RokObr=@RokObr AND Konto=@Konto", "@JK", _JK, "@RokObr", _RokObr, "@Konto", konto).ExecuteScalar();
+            return SlownikiSql.Command("SELECT UID FROM fktPlanKont WHERE JK=@JK AND RokObr=@RokObr AND Konto=@Konto", "@JK", _JK, "@RokObr", _RokObr, "@Konto", konto).ExecuteScalar();
         }
 
         void Dekret(Guid UIDd, object konto, byte strona, DataRow r, string tresc, bool zReguly)
         {
-            Polecenie(@"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont, Strona, Tresc, Kwota, ROR, IDKontrahenta, UID_tblPracownicy, IDUrzedu, Faktura, Rachunek, DataZaplaty, Aktualizacja, Uzytkownik)
+            SlownikiSql.Command(@"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont, Strona, Tresc, Kwota, ROR, IDKontrahenta, UID_tblPracownicy, IDUrzedu, Faktura, Rachunek, DataZaplaty, Aktualizacja, Uzytkownik)
                 VALUES (@UIDd, @Konto, @Strona, @Tresc, @Kwota, @ROR, @IDKontrahenta, @Pracownik, @IDUrzedu, @Faktura, @Rachunek, @DataZaplaty, @Akt, @Uzytkownik)",
                 "@UIDd", UIDd, "@Konto", konto, "@Strona", strona == 1, "@Tresc", tresc, "@Kwota", r["Kwota"],
                 "@ROR", zReguly ? r["ROR"] : DBNull.Value, "@IDKontrahenta", zReguly ? r["IDKontrahenta"] : DBNull.Value,
@@ -356,44 +348,6 @@ namespace P88_FK
                 "@DataZaplaty", r["DataOperacji"], "@Akt", DateTime.Now, "@Uzytkownik", CommonInfo.LoginName).ExecuteNonQuery();
         }
 
-        string Nr_Dow = string.Empty;
-
-        /// <summary>
-        /// The last number used before this run, and the prefix, as F_TransKasaBank numbers its
-        /// documents: per type and period (fksJednKalk.NumDow 1, the counter reserved for all
-        /// documents at once) or within the batch. -1 when the user stops at a numbering fault.
-        /// </summary>
-        int NumDow(string typDow, int NrPaczki, Guid UIDp, int ilosc, bool istniejaca)
-        {
-            DataTable dt;
-            int Lp_Dow = 0;
-            object o = Polecenie("SELECT IsNull(NumDow,0) FROM fksJednKalk WHERE JK=@JK", "@JK", _JK).ExecuteScalar();
-            if (o != null && Convert.ToByte(o) == 1)
-            {
-                Nr_Dow = _DataOdO.ToString("MM") + "-" + typDow.Trim() + "-";
-                CommonInfo.OpenSQLDataTable(string.Format("EXEC fk_NumDowTyp2 {0},'{1}','{2}',{3}", _JK, _OkrSpr.Replace("'", "''"), typDow.Replace("'", "''"), ilosc), out dt);
-                if ((int)dt.Rows[0]["Bl"] == 1)
-                {
-                    if (MessageBox.Show("Błąd w numeracji - ostatni numer dowodu  " + typDow + ":" + Convert.ToString(dt.Rows[0]["NrN"]) + "     Czy kontynuować ?",
-                        "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
-                        return -1;
-                    Lp_Dow = Convert.ToInt32(dt.Rows[0]["NrN"]);
-                }
-                else if (dt.Rows[0]["Numer"] != DBNull.Value) Lp_Dow = Convert.ToInt32(dt.Rows[0]["Numer"]);
-                Polecenie("UPDATE fksNumeracjaDow SET Numer=@Numer WHERE JK=@JK AND OkrSpr=@OkrSpr AND Typ=@Typ",
-                    "@Numer", Lp_Dow + ilosc, "@JK", _JK, "@OkrSpr", _OkrSpr, "@Typ", typDow).ExecuteNonQuery();
-            }
-            else
-            {
-                Nr_Dow = typDow.Trim() + "-" + NrPaczki + "-";
-                if (istniejaca)
-                {
-                    o = Polecenie("SELECT MAX(dbo.fk_KolejnyWNrDow(NrDow)) FROM fktDowodyKs WHERE UID_fktPaczki=@UID", "@UID", UIDp).ExecuteScalar();
-                    if (o != null && o != DBNull.Value) Lp_Dow = Convert.ToInt32(o);
-                }
-            }
-            return Lp_Dow;
-        }
         #endregion Zapis
 
         #region Formularz
@@ -401,7 +355,7 @@ namespace P88_FK
         {
             Guid UIDPacz = cbPaczki.SelectedItem != null ? (Guid)cbPaczki.SelectedValue : _UIDp;
             dtPaczki = new DataTable();
-            new SqlDataAdapter(Polecenie(@"SELECT NrPaczki, UID, Napis=convert(varchar(10),NrPaczki)+' - '+IsNull(Opis,'')
+            new SqlDataAdapter(SlownikiSql.Command(@"SELECT NrPaczki, UID, Napis=convert(varchar(10),NrPaczki)+' - '+IsNull(Opis,'')
                 FROM fktPaczki WHERE DataZatw Is Null AND JK=@JK AND OkrSpr=@OkrSpr ORDER BY NrPaczki DESC", "@JK", _JK, "@OkrSpr", _OkrSpr)).Fill(dtPaczki);
             cbPaczki.DisplayMember = "Napis";
             cbPaczki.ValueMember = "UID";
@@ -421,7 +375,7 @@ namespace P88_FK
             DataTable Tabela(string sql)
             {
                 DataTable dt = new DataTable();
-                new SqlDataAdapter(Polecenie(sql, "@JK", _JK)).Fill(dt);
+                new SqlDataAdapter(SlownikiSql.Command(sql, "@JK", _JK)).Fill(dt);
                 return dt;
             }
             dtSposob = Tabela("SELECT * FROM fktTransmisjaWyc_par WHERE JK=@JK ORDER BY Nazwa");
@@ -455,7 +409,7 @@ namespace P88_FK
             tbPlik.Text = frmSettings.GetSettingValue("Plik", string.Empty);
             if (CommonInfo.LoginHasAppsRights("T", true, false)) _Blokada = true;
             DataTable dt = new DataTable();
-            new SqlDataAdapter(Polecenie("SELECT DataOd, DataDo, DataBlokady FROM fksOkresySpraw WHERE Symbol=@S", "@S", _OkrSpr)).Fill(dt);
+            new SqlDataAdapter(SlownikiSql.Command("SELECT DataOd, DataDo, DataBlokady FROM fksOkresySpraw WHERE Symbol=@S", "@S", _OkrSpr)).Fill(dt);
             dtpDataKs.Value = DateTime.Today;
             if (dt.Rows.Count > 0)
             {

@@ -135,7 +135,7 @@ namespace P88_FK
                 bs.AddNew();
                 drv = (DataRowView)bs.Current;
                 drv["JK"] = _JK;
-                drv["Nr"] = Convert.ToInt16(DialogPola.Wartosc("SELECT IsNull(MAX(Nr),0)+1 FROM fktWspolnicy WHERE JK=@JK", "@JK", _JK));
+                drv["Nr"] = Convert.ToInt16(SlownikiSql.Scalar("SELECT IsNull(MAX(Nr),0)+1 FROM fktWspolnicy WHERE JK=@JK", "@JK", _JK));
                 drv["IDKraju"] = "PL";
                 drv["Uzytkownik"] = CommonInfo.LoginName;
                 drv["Aktualizacja"] = DateTime.Now;

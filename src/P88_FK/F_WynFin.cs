@@ -342,20 +342,20 @@ namespace P88_FK
                 using (SqlDataAdapter da = new SqlDataAdapter(ca))
                     da.Fill(alg);
 
-                object o = DialogPola.Wartosc("SELECT ID FROM fktPod WHERE JK=@JK AND RokObr=@RokObr AND OkrSpr=@OkrSpr", "@JK", _JK, "@RokObr", _RokObr, "@OkrSpr", okrSpr);
+                object o = SlownikiSql.Scalar("SELECT ID FROM fktPod WHERE JK=@JK AND RokObr=@RokObr AND OkrSpr=@OkrSpr", "@JK", _JK, "@RokObr", _RokObr, "@OkrSpr", okrSpr);
                 if (o == null)
                 {
-                    Wykonaj(@"INSERT INTO fktPod (JK,RokObr,OkrSpr,DataK,TylkoZatw,Aktualizacja,Uzytkownik)
+                    SlownikiSql.Execute(@"INSERT INTO fktPod (JK,RokObr,OkrSpr,DataK,TylkoZatw,Aktualizacja,Uzytkownik)
                         VALUES (@JK,@RokObr,@OkrSpr,@DataK,@TylkoZatw,@Aktualizacja,@Uzytkownik)",
                         "@JK", _JK, "@RokObr", _RokObr, "@OkrSpr", okrSpr, "@DataK", dataDo, "@TylkoZatw", chZatw.Checked,
                         "@Aktualizacja", DateTime.Now, "@Uzytkownik", CommonInfo.LoginName);
-                    o = DialogPola.Wartosc("SELECT ID FROM fktPod WHERE JK=@JK AND RokObr=@RokObr AND OkrSpr=@OkrSpr", "@JK", _JK, "@RokObr", _RokObr, "@OkrSpr", okrSpr);
+                    o = SlownikiSql.Scalar("SELECT ID FROM fktPod WHERE JK=@JK AND RokObr=@RokObr AND OkrSpr=@OkrSpr", "@JK", _JK, "@RokObr", _RokObr, "@OkrSpr", okrSpr);
                 }
                 else
                 {
-                    Wykonaj("UPDATE fktPod SET DataK=@DataK, TylkoZatw=@TylkoZatw, Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik WHERE ID=@ID",
+                    SlownikiSql.Execute("UPDATE fktPod SET DataK=@DataK, TylkoZatw=@TylkoZatw, Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik WHERE ID=@ID",
                         "@DataK", dataDo, "@TylkoZatw", chZatw.Checked, "@Aktualizacja", DateTime.Now, "@Uzytkownik", CommonInfo.LoginName, "@ID", o);
-                    Wykonaj("DELETE FROM fktPodN WHERE ID_fktPod=@ID AND Typ<3", "@ID", o);
+                    SlownikiSql.Execute("DELETE FROM fktPodN WHERE ID_fktPod=@ID AND Typ<3", "@ID", o);
                 }
                 ID = Convert.ToInt32(o);
                 foreach (DataRow a in alg.Rows)
@@ -370,7 +370,7 @@ namespace P88_FK
                         MessageBox.Show("Pozycja " + Convert.ToString(a["Lp"]) + ": " + ex.Message, "Błędny algorytm", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         kwota = 0m;
                     }
-                    Wykonaj(@"INSERT INTO fktPodN (ID_fktPod,Lp,Typ,TypPK,Nazwa,Kwota,Aktualizacja,Uzytkownik)
+                    SlownikiSql.Execute(@"INSERT INTO fktPodN (ID_fktPod,Lp,Typ,TypPK,Nazwa,Kwota,Aktualizacja,Uzytkownik)
                         VALUES (@ID,@Lp,@Typ,@TypPK,@Nazwa,@Kwota,@Aktualizacja,@Uzytkownik)",
                         "@ID", ID, "@Lp", a["Lp"], "@Typ", a["Typ"], "@TypPK", a["TypPK"], "@Nazwa", a["Nazwa"], "@Kwota", kwota,
                         "@Aktualizacja", DateTime.Now, "@Uzytkownik", CommonInfo.LoginName);
@@ -519,19 +519,6 @@ namespace P88_FK
             }
         }
 
-        private void Wykonaj(string sql, params object[] parametry)
-        {
-            using (SqlCommand c = new SqlCommand(sql, CommonInfo.Conn))
-            {
-                for (int i = 0; i < parametry.Length; i += 2)
-                    c.Parameters.AddWithValue((string)parametry[i], parametry[i + 1] ?? DBNull.Value);
-                bool opened = c.Connection.State == ConnectionState.Closed;
-                if (opened) c.Connection.Open();
-                try { c.ExecuteNonQuery(); }
-                finally { if (opened) c.Connection.Close(); }
-            }
-        }
-
         private void AddEditN(bool addNew)
         {
             if (CommonInfo.LoginHasAppsRights("C", true, false)) return;
@@ -577,8 +564,8 @@ namespace P88_FK
                 return;
             try
             {
-                Wykonaj("DELETE FROM fktPodN WHERE ID_fktPod=@ID", "@ID", CurrID(bs));
-                Wykonaj("DELETE FROM fktPod WHERE ID=@ID", "@ID", CurrID(bs));
+                SlownikiSql.Execute("DELETE FROM fktPodN WHERE ID_fktPod=@ID", "@ID", CurrID(bs));
+                SlownikiSql.Execute("DELETE FROM fktPod WHERE ID=@ID", "@ID", CurrID(bs));
             }
             catch (SqlException ex)
             {

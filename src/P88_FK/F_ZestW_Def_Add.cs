@@ -100,7 +100,7 @@ namespace P88_FK
                 drv["UID"] = Guid.NewGuid();
                 drv["UID_SprDef"] = _UIDzest;
                 drv["RokObr"] = _RokObr;
-                drv[_Pole] = Convert.ToInt16(DialogPola.Wartosc("SELECT IsNull(MAX(" + _Pole + "),0)+1 FROM " + _Tabela + " WHERE UID_SprDef=@UIDz AND RokObr=@RokObr",
+                drv[_Pole] = Convert.ToInt16(SlownikiSql.Scalar("SELECT IsNull(MAX(" + _Pole + "),0)+1 FROM " + _Tabela + " WHERE UID_SprDef=@UIDz AND RokObr=@RokObr",
                     "@UIDz", _UIDzest, "@RokObr", _RokObr));
                 drv["BezLiczenia"] = false;
                 drv["Kolor"] = false;
@@ -125,7 +125,7 @@ namespace P88_FK
             e.Cancel = !short.TryParse(tbNumer.Text, out nr) || nr <= 0;
             if (!e.Cancel)
             {
-                e.Cancel = Convert.ToInt32(DialogPola.Wartosc("SELECT COUNT(*) FROM " + _Tabela + " WHERE UID_SprDef=@UIDz AND RokObr=@RokObr AND " + _Pole + "=@Nr AND UID<>@UID",
+                e.Cancel = Convert.ToInt32(SlownikiSql.Scalar("SELECT COUNT(*) FROM " + _Tabela + " WHERE UID_SprDef=@UIDz AND RokObr=@RokObr AND " + _Pole + "=@Nr AND UID<>@UID",
                     "@UIDz", _UIDzest, "@RokObr", _RokObr, "@Nr", nr, "@UID", UIDins)) > 0;
             }
             errorProv.SetError(tbNumer, e.Cancel ? "Numer musi być podany i nie może się powtarzać" : string.Empty);

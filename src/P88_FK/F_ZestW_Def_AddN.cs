@@ -84,7 +84,7 @@ namespace P88_FK
                 drv = (DataRowView)bs.Current;
                 drv["UID"] = Guid.NewGuid();
                 drv["JK"] = _JK;
-                drv["NrSpr"] = Convert.ToInt32(DialogPola.Wartosc("SELECT IsNull(MAX(NrSpr),0)+1 FROM fkrSprDef_Nazwa WHERE JK=@JK", "@JK", _JK));
+                drv["NrSpr"] = Convert.ToInt32(SlownikiSql.Scalar("SELECT IsNull(MAX(NrSpr),0)+1 FROM fkrSprDef_Nazwa WHERE JK=@JK", "@JK", _JK));
                 drv["Uzytkownik"] = CommonInfo.LoginName;
                 drv["Aktualizacja"] = DateTime.Now;
             }
@@ -104,7 +104,7 @@ namespace P88_FK
             e.Cancel = !int.TryParse(tbNrSpr.Text, out nr) || nr <= 0;
             if (!e.Cancel)
             {
-                e.Cancel = Convert.ToInt32(DialogPola.Wartosc("SELECT COUNT(*) FROM fkrSprDef_Nazwa WHERE JK=@JK AND NrSpr=@NrSpr AND UID<>@UID",
+                e.Cancel = Convert.ToInt32(SlownikiSql.Scalar("SELECT COUNT(*) FROM fkrSprDef_Nazwa WHERE JK=@JK AND NrSpr=@NrSpr AND UID<>@UID",
                     "@JK", _JK, "@NrSpr", nr, "@UID", UIDins)) > 0;
             }
             errorProv.SetError(tbNrSpr, e.Cancel ? "Numer musi być podany i nie może się powtarzać" : string.Empty);

@@ -30,7 +30,7 @@ namespace P88_FK
             MinimizeBox = false;
             KeyPreview = true;
             Font = new Font("Microsoft Sans Serif", 9F);
-            Label lNazwa = DialogPola.Etykieta(this, Convert.ToString(DialogPola.Wartosc(
+            Label lNazwa = DialogPola.Etykieta(this, Convert.ToString(SlownikiSql.Scalar(
                 "SELECT CAST(NrSpr AS varchar(10))+' - '+Nazwa FROM fkrSprDef_Nazwa WHERE UID=@UID", "@UID", UID)), 10, 15, 480);
             lNazwa.Font = new Font(Font, FontStyle.Bold);
             rbRok = new RadioButton { Text = "Usuń definicję wierszy, kolumn i komórek z roku obrotowego " + RokObr, Location = new Point(20, 60), Size = new Size(480, 22), Checked = true };

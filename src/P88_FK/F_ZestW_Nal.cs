@@ -33,7 +33,7 @@ namespace P88_FK
             MinimizeBox = false;
             KeyPreview = true;
             Font = new Font("Microsoft Sans Serif", 9F);
-            Label lNazwa = DialogPola.Etykieta(this, Convert.ToString(DialogPola.Wartosc(
+            Label lNazwa = DialogPola.Etykieta(this, Convert.ToString(SlownikiSql.Scalar(
                 "SELECT CAST(NrSpr AS varchar(10))+' - '+Nazwa FROM fkrSprDef_Nazwa WHERE UID=@UID", "@UID", UIDzest)), 10, 15, 480);
             lNazwa.Font = new Font(Font, FontStyle.Bold);
             DialogPola.Etykieta(this, "Okres sprawozdawczy", 10, 55);

@@ -5,13 +5,13 @@ using lanroVio;
 namespace P88_FK
 {
     /// <summary>
-    /// Statements with parameters on the shared connection, for the dictionary and administration
-    /// screens written beside the first commit's (the CommonInfo helpers take only finished SQL
+    /// Statements with parameters on the shared connection, for the dictionary, administration and
+    /// transfer screens written beside the first commit's (the CommonInfo helpers take only finished SQL
     /// text). Values come in pairs: name, value, name, value...
     /// </summary>
     internal static class SlownikiSql
     {
-        private static SqlCommand Command(string sql, object[] parameters)
+        internal static SqlCommand Command(string sql, params object[] parameters)
         {
             SqlCommand cmd = new SqlCommand(sql, CommonInfo.Conn) { CommandTimeout = CommonInfo.SQLCommandTimeout };
             for (int i = 0; i + 1 < parameters.Length; i += 2)

@@ -140,14 +140,6 @@ namespace P88_FK
             lblUwagi.Text = string.Format("Dokumentów: {0}   dekretów: {1}", dtDekrety.Rows.Cast<DataRow>().Select(r => r["Dok"]).Distinct().Count(), dtDekrety.Rows.Count);
         }
 
-        SqlCommand Polecenie(string sql, params object[] para)
-        {
-            SqlCommand cmd = new SqlCommand(sql, CommonInfo.Conn);
-            for (int i = 0; i < para.Length; i += 2)
-                cmd.Parameters.AddWithValue((string)para[i], para[i + 1] ?? DBNull.Value);
-            return cmd;
-        }
-
         void SaveData(bool Zamknij)
         {
             if (CommonInfo.LoginHasAppsRights("T", true, false) || _Blokada) return;
@@ -171,7 +163,7 @@ namespace P88_FK
                 if (cbPaczki.SelectedItem != null)
                 {
                     UIDp = (Guid)cbPaczki.SelectedValue;
-                    object o = Polecenie("SELECT NrPaczki FROM fktPaczki WHERE DataZatw Is Null AND UID=@UID", "@UID", UIDp).ExecuteScalar();
+                    object o = SlownikiSql.Command("SELECT NrPaczki FROM fktPaczki WHERE DataZatw Is Null AND UID=@UID", "@UID", UIDp).ExecuteScalar();
                     if (o == null)
                     {
                         MessageBox.Show("Nie ma takiej paczki lub jest już zatwierdzona ???", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -182,13 +174,13 @@ namespace P88_FK
                 else
                 {
                     UIDp = Guid.NewGuid();
-                    Polecenie("INSERT INTO fktPaczki (UID, JK, OkrSpr, DataOtwarcia, Opis, Uzytkownik) VALUES (@UID, @JK, @OkrSpr, @Data, @Opis, @Uzytkownik)",
+                    SlownikiSql.Command("INSERT INTO fktPaczki (UID, JK, OkrSpr, DataOtwarcia, Opis, Uzytkownik) VALUES (@UID, @JK, @OkrSpr, @Data, @Opis, @Uzytkownik)",
                         "@UID", UIDp, "@JK", _JK, "@OkrSpr", _OkrSpr, "@Data", DateTime.Today,
                         "@Opis", tbNazwaPaczki.Text.Trim().Length == 0 ? Text : tbNazwaPaczki.Text.Trim(), "@Uzytkownik", CommonInfo.LoginName).ExecuteNonQuery();
-                    NrPaczki = Convert.ToInt32(Polecenie("SELECT NrPaczki FROM fktPaczki WHERE UID=@UID", "@UID", UIDp).ExecuteScalar());
+                    NrPaczki = Convert.ToInt32(SlownikiSql.Command("SELECT NrPaczki FROM fktPaczki WHERE UID=@UID", "@UID", UIDp).ExecuteScalar());
                 }
                 string prefiks;
-                int nr = NumDow(typDow, NrPaczki, UIDp, dokumenty.Count, cbPaczki.SelectedItem != null, out prefiks);
+                int nr = NumDow(_JK, _OkrSpr, _DataOdO, typDow, NrPaczki, UIDp, dokumenty.Count, cbPaczki.SelectedItem != null, out prefiks);
                 if (nr < 0) return;
                 string NrDow1 = null, NrDow = null;
                 int bezKonta = 0;
@@ -200,13 +192,13 @@ namespace P88_FK
                     Application.DoEvents();
                     Guid UIDd = Guid.NewGuid();
                     DateTime dataDok = (DateTime)dok.First()["DataDok"];
-                    Polecenie(@"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, NrDow, Typ, DataKs, DataOperacji, DataDow, Symbol, Aktualizacja, Uzytkownik)
+                    SlownikiSql.Command(@"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, NrDow, Typ, DataKs, DataOperacji, DataDow, Symbol, Aktualizacja, Uzytkownik)
                         VALUES (@UID, @UIDp, @NrDow, @Typ, @DataKs, @DataDok, @DataDok, @Symbol, @Akt, @Uzytkownik)",
                         "@UID", UIDd, "@UIDp", UIDp, "@NrDow", NrDow, "@Typ", typDow, "@DataKs", dtpDataKs.Value.Date, "@DataDok", dataDok,
                         "@Symbol", dok.Key.Length > 30 ? dok.Key.Substring(0, 30) : dok.Key, "@Akt", DateTime.Now, "@Uzytkownik", CommonInfo.LoginName).ExecuteNonQuery();
                     foreach (DataRow r in dok)
                     {
-                        object konto = Polecenie("SELECT UID FROM fktPlanKont WHERE JK=@JK AND RokObr=@RokObr AND Konto=@Konto",
+                        object konto = SlownikiSql.Command("SELECT UID FROM fktPlanKont WHERE JK=@JK AND RokObr=@RokObr AND Konto=@Konto",
                             "@JK", _JK, "@RokObr", _RokObr, "@Konto", ((string)r["Konto"]).Trim()).ExecuteScalar();
                         if (konto == null)
                         {
@@ -215,8 +207,8 @@ namespace P88_FK
                             continue;
                         }
                         object pracownik = r["NrETO"] == DBNull.Value ? null
-                            : Polecenie("SELECT UID FROM tblPracownicy WHERE NrEto=@NrEto", "@NrEto", r["NrETO"]).ExecuteScalar();
-                        Polecenie(@"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont, Strona, Tresc, Kwota, KwotaW, OE, ROR, IDKontrahenta, UID_tblPracownicy,
+                            : SlownikiSql.Command("SELECT UID FROM tblPracownicy WHERE NrEto=@NrEto", "@NrEto", r["NrETO"]).ExecuteScalar();
+                        SlownikiSql.Command(@"INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont, Strona, Tresc, Kwota, KwotaW, OE, ROR, IDKontrahenta, UID_tblPracownicy,
                             Faktura, DataWystawienia, DataSprzedazy, SposobZaplaty, TerminZaplaty, DataZaplaty, Aktualizacja, Uzytkownik)
                             VALUES (@UIDd, @Konto, @Strona, @Tresc, @Kwota, @KwotaW, @OE, @ROR, @IDKontrahenta, @Pracownik,
                             @Faktura, @DataWystawienia, @DataSprzedazy, @SposobZaplaty, @TerminZaplaty, @DataZaplaty, @Akt, @Uzytkownik)",
@@ -242,12 +234,12 @@ namespace P88_FK
         /// <summary>
         /// The last document number used and the prefix, as F_TransKasaBank numbers: per type and
         /// period (fksJednKalk.NumDow 1, the counter reserved for all documents at once) or within
-        /// the batch. -1 when the user stops at a numbering fault.
+        /// the batch. -1 when the user stops at a numbering fault. F_TransBank numbers so too.
         /// </summary>
-        int NumDow(string typDow, int NrPaczki, Guid UIDp, int ilosc, bool istniejaca, out string prefiks)
+        internal static int NumDow(short _JK, string _OkrSpr, DateTime _DataOdO, string typDow, int NrPaczki, Guid UIDp, int ilosc, bool istniejaca, out string prefiks)
         {
             int Lp_Dow = 0;
-            object o = Polecenie("SELECT IsNull(NumDow,0) FROM fksJednKalk WHERE JK=@JK", "@JK", _JK).ExecuteScalar();
+            object o = SlownikiSql.Command("SELECT IsNull(NumDow,0) FROM fksJednKalk WHERE JK=@JK", "@JK", _JK).ExecuteScalar();
             if (o != null && Convert.ToByte(o) == 1)
             {
                 prefiks = _DataOdO.ToString("MM") + "-" + typDow.Trim() + "-";
@@ -261,7 +253,7 @@ namespace P88_FK
                     Lp_Dow = Convert.ToInt32(dt.Rows[0]["NrN"]);
                 }
                 else if (dt.Rows[0]["Numer"] != DBNull.Value) Lp_Dow = Convert.ToInt32(dt.Rows[0]["Numer"]);
-                Polecenie("UPDATE fksNumeracjaDow SET Numer=@Numer WHERE JK=@JK AND OkrSpr=@OkrSpr AND Typ=@Typ",
+                SlownikiSql.Command("UPDATE fksNumeracjaDow SET Numer=@Numer WHERE JK=@JK AND OkrSpr=@OkrSpr AND Typ=@Typ",
                     "@Numer", Lp_Dow + ilosc, "@JK", _JK, "@OkrSpr", _OkrSpr, "@Typ", typDow).ExecuteNonQuery();
             }
             else
@@ -269,7 +261,7 @@ namespace P88_FK
                 prefiks = typDow.Trim() + "-" + NrPaczki + "-";
                 if (istniejaca)
                 {
-                    o = Polecenie("SELECT MAX(dbo.fk_KolejnyWNrDow(NrDow)) FROM fktDowodyKs WHERE UID_fktPaczki=@UID", "@UID", UIDp).ExecuteScalar();
+                    o = SlownikiSql.Command("SELECT MAX(dbo.fk_KolejnyWNrDow(NrDow)) FROM fktDowodyKs WHERE UID_fktPaczki=@UID", "@UID", UIDp).ExecuteScalar();
                     if (o != null && o != DBNull.Value) Lp_Dow = Convert.ToInt32(o);
                 }
             }
@@ -280,7 +272,7 @@ namespace P88_FK
         {
             Guid UIDPacz = cbPaczki.SelectedItem != null ? (Guid)cbPaczki.SelectedValue : _UIDp;
             dtPaczki = new DataTable();
-            new SqlDataAdapter(Polecenie(@"SELECT NrPaczki, UID, Napis=convert(varchar(10),NrPaczki)+' - '+IsNull(Opis,'')
+            new SqlDataAdapter(SlownikiSql.Command(@"SELECT NrPaczki, UID, Napis=convert(varchar(10),NrPaczki)+' - '+IsNull(Opis,'')
                 FROM fktPaczki WHERE DataZatw Is Null AND JK=@JK AND OkrSpr=@OkrSpr ORDER BY NrPaczki DESC", "@JK", _JK, "@OkrSpr", _OkrSpr)).Fill(dtPaczki);
             cbPaczki.DisplayMember = "Napis";
             cbPaczki.ValueMember = "UID";
@@ -300,7 +292,7 @@ namespace P88_FK
             try
             {
                 DataTable dt = new DataTable();
-                new SqlDataAdapter(Polecenie("SELECT DataOd, DataDo, DataBlokady FROM fksOkresySpraw WHERE Symbol=@S", "@S", _OkrSpr)).Fill(dt);
+                new SqlDataAdapter(SlownikiSql.Command("SELECT DataOd, DataDo, DataBlokady FROM fksOkresySpraw WHERE Symbol=@S", "@S", _OkrSpr)).Fill(dt);
                 dtpDataKs.Value = DateTime.Today;
                 if (dt.Rows.Count > 0)
                 {
@@ -320,7 +312,7 @@ namespace P88_FK
                 Paczki();
                 if (_UIDp != Guid.Empty && cbPaczki.SelectedItem != null) cbPaczki.Enabled = false;
                 dtTypD = new DataTable();
-                new SqlDataAdapter(Polecenie("SELECT Typ, Napis=Typ+' - '+Nazwa FROM fksTypyDow ORDER BY Typ")).Fill(dtTypD);
+                new SqlDataAdapter(SlownikiSql.Command("SELECT Typ, Napis=Typ+' - '+Nazwa FROM fksTypyDow ORDER BY Typ")).Fill(dtTypD);
                 cbTypD.DisplayMember = "Napis";
                 cbTypD.ValueMember = "Typ";
                 cbTypD.DataSource = dtTypD;
