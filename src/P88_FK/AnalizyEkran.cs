@@ -117,26 +117,13 @@ namespace P88_FK
         }
 
         /// <summary>
-        /// The units the login may use, as the neighbouring screens list them: a user only the
-        /// units his access rows open in this module, others all.
+        /// The units the login may use (Ekran.Jednostki) in a list that shows both the name and the
+        /// number.
         /// </summary>
         internal static void Jednostki(gnComboBoxCtrlEx cb, short jk)
         {
-            DataTable dt = CommonInfo.LoginType == TypesOfLogin.User
-                ? Otworz(@"SELECT MA.JK,MA.Nazwa FROM fksJednKalk MA
-                    LEFT JOIN (select SubModID, Dostep from toolSysAppsAccess SAA
-                    INNER JOIN toolsysLicencja LIC ON LIC.IDMod = SAA.IDMod
-                    INNER JOIN toolSysUzytkownicy UZ ON UZ.ID = SAA.IDLog
-                    WHERE UZ.Login= @p0 AND NazwaMod = @p1) A
-                    ON A.SubModID = MA.JK
-                    WHERE ISNULL(A.Dostep, 0)=1
-                    ORDER BY MA.Nazwa,Ma.JK", CommonInfo.LoginName ?? "", CommonInfo.ModuleName ?? "")
-                : Otworz("SELECT JK,Nazwa FROM fksJednKalk ORDER BY Nazwa,JK");
-            cb.DisplayMember = "Nazwa";
-            cb.ValueMember = "JK";
             cb.DisplayMemberColList = new[] { "Nazwa", "JK" };
-            cb.DataSource = dt;
-            cb.SelectedValue = jk;
+            Ekran.Jednostki(cb, jk);
         }
 
         /// <summary>The fiscal years, newest first.</summary>

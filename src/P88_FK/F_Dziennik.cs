@@ -38,19 +38,7 @@ namespace P88_FK
 
         private void Slowniki()
         {
-            DataTable dtJedn = CommonInfo.LoginType == TypesOfLogin.User
-                ? DokumentySql.Open(@"SELECT MA.JK,MA.Nazwa FROM fksJednKalk MA
-                    LEFT JOIN (select SubModID, Dostep from toolSysAppsAccess SAA
-                    INNER JOIN toolsysLicencja LIC ON LIC.IDMod = SAA.IDMod
-                    INNER JOIN toolSysUzytkownicy UZ ON UZ.ID = SAA.IDLog
-                    WHERE UZ.Login=@p0 AND NazwaMod=@p1) A ON A.SubModID = MA.JK
-                    WHERE ISNULL(A.Dostep, 0)=1 ORDER BY MA.Nazwa,Ma.JK", CommonInfo.LoginName, CommonInfo.ModuleName)
-                : DokumentySql.Open("SELECT JK,Nazwa FROM fksJednKalk ORDER BY Nazwa,JK");
-            cbJedn.DisplayMember = "Nazwa";
-            cbJedn.ValueMember = "JK";
-            cbJedn.DisplayMemberColList = new string[] { "Nazwa", "JK" };
-            cbJedn.DataSource = dtJedn;
-            cbJedn.SelectedValue = _JK;
+            AnalizyEkran.Jednostki(cbJedn, _JK);
             DataTable dtRok = DokumentySql.Open("SELECT Symbol FROM tblOkresySpraw ORDER BY DataOd DESC");
             cbRok.DisplayMember = "Symbol";
             cbRok.ValueMember = "Symbol";

@@ -19,7 +19,6 @@ namespace P88_FK
         private FormSettingStore frmSettings;
         private BindingSource bs = new BindingSource();
         private DataTable dt = new DataTable();
-        private DataTable dtJedn;
         private DataTable dtOkr;
         private short _JK = Convert.ToInt16(CommonInfo.CurrentIDContext);
         private string _OkrSpr = CommonInfo.CurrentStringContext ?? string.Empty;
@@ -59,27 +58,7 @@ namespace P88_FK
 
         private void Slowniki()
         {
-            if (CommonInfo.LoginType == TypesOfLogin.User)
-            {
-                dtJedn = DokumentySql.Open(
-                    @"SELECT MA.JK,MA.Nazwa FROM fksJednKalk MA
-                    LEFT JOIN (select SubModID, Dostep from toolSysAppsAccess SAA
-                    INNER JOIN toolsysLicencja LIC ON LIC.IDMod = SAA.IDMod
-                    INNER JOIN toolSysUzytkownicy UZ ON UZ.ID = SAA.IDLog
-                    WHERE UZ.Login=@p0 AND NazwaMod=@p1) A 
-                    ON A.SubModID = MA.JK
-                    WHERE ISNULL(A.Dostep, 0)=1
-                    ORDER BY MA.Nazwa,Ma.JK", CommonInfo.LoginName, CommonInfo.ModuleName);
-            }
-            else
-            {
-                dtJedn = DokumentySql.Open("SELECT JK,Nazwa FROM fksJednKalk ORDER BY Nazwa,JK");
-            }
-            cbJedn.DisplayMember = "Nazwa";
-            cbJedn.ValueMember = "JK";
-            cbJedn.DisplayMemberColList = new string[] { "Nazwa", "JK" };
-            cbJedn.DataSource = dtJedn;
-            cbJedn.SelectedValue = _JK;
+            AnalizyEkran.Jednostki(cbJedn, _JK);
 
             dtOkr = DokumentySql.Open("SELECT Symbol FROM fksOkresySpraw ORDER BY DataOd DESC");
             cbOkr.DisplayMember = "Symbol";
