@@ -96,7 +96,7 @@ namespace P88_FK
         internal static DataTable Otworz(string sql, params object[] wartosci)
         {
             DataTable dt = new DataTable();
-            using (SqlCommand cmd = Polecenie(sql, wartosci))
+            using (SqlCommand cmd = DokumentySql.Command(sql, wartosci))
             using (SqlDataAdapter da = new SqlDataAdapter(cmd))
                 da.Fill(dt);
             return dt;
@@ -104,16 +104,8 @@ namespace P88_FK
 
         internal static int Wykonaj(string sql, params object[] wartosci)
         {
-            using (SqlCommand cmd = Polecenie(sql, wartosci))
+            using (SqlCommand cmd = DokumentySql.Command(sql, wartosci))
                 return cmd.ExecuteNonQuery();
-        }
-
-        internal static SqlCommand Polecenie(string sql, params object[] wartosci)
-        {
-            SqlCommand cmd = new SqlCommand(sql, CommonInfo.Conn) { CommandTimeout = CommonInfo.SQLCommandTimeout };
-            for (int i = 0; i < wartosci.Length; i++)
-                cmd.Parameters.AddWithValue("@p" + i, wartosci[i] ?? DBNull.Value);
-            return cmd;
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace P88_FK
     /// </summary>
     internal static class DokumentySql
     {
-        private static SqlCommand Command(string sql, object[] values)
+        internal static SqlCommand Command(string sql, params object[] values)
         {
             SqlCommand cmd = new SqlCommand(sql, CommonInfo.Conn) { CommandTimeout = CommonInfo.SQLCommandTimeout };
             for (int i = 0; i < values.Length; i++)

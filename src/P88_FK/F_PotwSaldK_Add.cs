@@ -66,7 +66,7 @@ namespace P88_FK
         private void OpenData()
         {
             AnalizyEkran.Lata(cbRok, CommonInfo.CurrentStringContext2);
-            da = new SqlDataAdapter(AnalizyEkran.Polecenie("SELECT * FROM fktPotwSald WHERE ID = @p0", _ID)) { MissingSchemaAction = MissingSchemaAction.AddWithKey };
+            da = new SqlDataAdapter(DokumentySql.Command("SELECT * FROM fktPotwSald WHERE ID = @p0", _ID)) { MissingSchemaAction = MissingSchemaAction.AddWithKey };
             SqlCommand ins = new SqlCommand(@"INSERT INTO fktPotwSald (JK, IDKontrahenta, RokObr, DataP, KwotaP, KwotaR, Uwagi, Aktualizacja, Uzytkownik)
                 VALUES (@JK, @IDKontrahenta, @RokObr, @DataP, @KwotaP, @KwotaR, @Uwagi, @Aktualizacja, @Uzytkownik)", CommonInfo.Conn);
             SqlCommand upd = new SqlCommand(@"UPDATE fktPotwSald SET RokObr = @RokObr, DataP = @DataP, KwotaP = @KwotaP, KwotaR = @KwotaR, Uwagi = @Uwagi,
