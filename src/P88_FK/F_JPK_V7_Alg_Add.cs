@@ -1109,6 +1109,7 @@ namespace P88_FK
       this.x1.Text = "podatku naleźnego";
       this.x1.UseVisualStyleBackColor = true;
       this.x1.Click += new EventHandler(this.x1_Click);
+      this.x2.Click += new EventHandler(this.x1_Click);
       this.label15.AutoSize = true;
       this.label15.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, (byte) 238);
       this.label15.Location = new Point(5, 104);

@@ -300,9 +300,20 @@ namespace P88_FK.Tests
         public void JpkV7_MadeFromTheVatRegisterByTheV7Rules()
         {
             Lipiec2022(1012);
+            // The purchase rule is made in the Alg tab's dialog by clicking "podatku naliczonego".
+            CommonInfo.ExecuteNonQuerySQL("DELETE FROM fktVat7 WHERE JK=1012 AND TypD='V7' AND Lp=2");
             int id = -1;
             Assert.Empty(Run(() =>
             {
+                using (var a = new F_JPK_V7_Alg_Add(-1, 1012, "V7", 22))
+                {
+                    a.Show();
+                    DokumentyDane.Pole<RadioButton>(a, "x2").PerformClick();
+                    foreach (var (box, text) in new[] { ("tbLp", "2"), ("tbK", "P_42"), ("tbV", "P_43"), ("tbNazwa", "Zakup pozostały"), ("tbGrupyRej", "TZ") })
+                        DokumentyDane.Pole<Control>(a, box).Text = text;
+                    Call(a, "SaveData");
+                }
+                Assert.Equal((byte)2, CommonInfo.ReturnSingleValueFromSQL("SELECT Typ FROM fktVat7 WHERE JK=1012 AND TypD='V7' AND Lp=2"));
                 using (var f = new F_JPK_V7_Add(1012))
                 {
                     f.Show();
@@ -317,7 +328,10 @@ namespace P88_FK.Tests
             Assert.Equal(ns + "JPK", root.Name);
             XElement poz = root.Element(ns + "Deklaracja").Element(ns + "PozycjeSzczegolowe");
             Assert.Equal(("230", "92", "138"), ((string)poz.Element(ns + "P_38"), (string)poz.Element(ns + "P_48"), (string)poz.Element(ns + "P_51")));
-            Assert.Equal(230m, (decimal)root.Element(ns + "Ewidencja").Element(ns + "SprzedazCtrl").Element(ns + "PodatekNalezny"));
+            XElement ewid = root.Element(ns + "Ewidencja");
+            Assert.Equal(230m, (decimal)ewid.Element(ns + "SprzedazCtrl").Element(ns + "PodatekNalezny"));
+            Assert.Equal((400m, 92m), ((decimal)ewid.Element(ns + "ZakupWiersz").Element(ns + "K_42"), (decimal)ewid.Element(ns + "ZakupWiersz").Element(ns + "K_43")));
+            Assert.Equal((1, 92m), ((int)ewid.Element(ns + "ZakupCtrl").Element(ns + "LiczbaWierszyZakupow"), (decimal)ewid.Element(ns + "ZakupCtrl").Element(ns + "PodatekNaliczony")));
             Assert.True(Validate(xml, out var errors), string.Join("\n", errors));
         }
     }
