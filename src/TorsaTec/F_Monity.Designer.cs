@@ -21,6 +21,7 @@ namespace TorsaTec
             this.btnDelete = new System.Windows.Forms.ToolStripButton();
             this.btnFilter = new System.Windows.Forms.ToolStripButton();
             this.btnRefresh = new System.Windows.Forms.ToolStripButton();
+            this.btnPrint = new System.Windows.Forms.ToolStripButton();
             this.btnExportToCSV = new System.Windows.Forms.ToolStripButton();
             this.btnExit = new System.Windows.Forms.ToolStripButton();
             this.splitContainer = new System.Windows.Forms.SplitContainer();
@@ -62,6 +63,7 @@ namespace TorsaTec
             this.btnDelete,
             this.btnFilter,
             this.btnRefresh,
+            this.btnPrint,
             this.btnExportToCSV,
             this.btnExit});
             this.bindingNavi.Name = "bindingNavi";
@@ -81,6 +83,10 @@ namespace TorsaTec
             this.btnRefresh.Text = "Odśwież";
             this.btnRefresh.ToolTipText = "F6 - Odśwież";
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Text = "Drukuj";
+            this.btnPrint.ToolTipText = "F5 - Drukuj monit";
+            this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
             this.btnExportToCSV.Name = "btnExportToCSV";
             this.btnExportToCSV.Text = "CSV";
             this.btnExportToCSV.ToolTipText = "Eksportuj dane do CSV";
@@ -235,6 +241,7 @@ namespace TorsaTec
         private System.Windows.Forms.ToolStripButton btnDelete;
         private System.Windows.Forms.ToolStripButton btnFilter;
         private System.Windows.Forms.ToolStripButton btnRefresh;
+        private System.Windows.Forms.ToolStripButton btnPrint;
         private System.Windows.Forms.ToolStripButton btnExportToCSV;
         private System.Windows.Forms.ToolStripButton btnExit;
         private System.Windows.Forms.SplitContainer splitContainer;

@@ -10,7 +10,8 @@ namespace TorsaTec
 {
     /// <summary>
     /// Payment reminders (fktMonity) of a unit and financial year with the invoices each names
-    /// (fktMonitySzcz). New reminders are made by F_Monity_AddAuto from the unpaid sales invoices.
+    /// (fktMonitySzcz). New reminders are made by F_Monity_AddAuto from the unpaid sales invoices;
+    /// the current one is printed through F_PrintFR.
     /// An empty year and -1 for the customer or unit mean the current year, every customer and the
     /// current unit.
     /// </summary>
@@ -142,6 +143,39 @@ namespace TorsaTec
             }
         }
 
+        /// <summary>
+        /// Prints the current reminder with its invoices: in złoty (fk_MonitN) when it has no
+        /// currency or PLN, else in its currency (fk_MonitW).
+        /// </summary>
+        private void PrintIt()
+        {
+            if (bs.Current == null)
+                return;
+            DataTable dane;
+            try
+            {
+                dane = P88_FK.SlownikiSql.Table(@"SELECT M.NrMonitu, M.DataMonitu, M.Kwota, M.IDWaluty, M.IDKontrahenta,
+                    KL.Nazwa_Firmy, KL.Ulica, KL.Kod_Pocztowy, KL.Miasto, KL.NIP, S.Faktura, S.DataWystawienia, S.TerminZaplaty, S.KwotaFaktury, S.DoZaplaty
+                    FROM fktMonity M INNER JOIN fktMonitySzcz S ON S.UID_fktMonity = M.UID LEFT JOIN tblKlienci KL ON KL.IDOdbiorcy = M.IDKontrahenta
+                    WHERE M.UID=@UID ORDER BY S.TerminZaplaty, S.Faktura", "@UID", CurrUID);
+            }
+            catch (SqlException ex)
+            {
+                CommonInfo.SQLErrorHandlerMsg(ex);
+                return;
+            }
+            Form open = CommonInfo.FindFormOpen("F_PrintFR");
+            if (open != null) open.Close();
+            string waluta = Convert.ToString(((DataRowView)bs.Current)["IDWaluty"]);
+            FRPrintingForm.F_PrintFR frm = new FRPrintingForm.F_PrintFR(waluta.Length == 0 || waluta == "PLN"
+                ? FRPrintingForm.F_PrintFR.zest.fk_MonitN : FRPrintingForm.F_PrintFR.zest.fk_MonitW);
+            frm.CurrJK = _JK;
+            frm.CurrRokObr = _rokObr;
+            frm.DaneSzczegolowe = dane;
+            frm.MdiParent = MdiParent;
+            frm.Show();
+        }
+
         private void FilterIt()
         {
             F_FilterBuilderForm frm = new F_FilterBuilderForm();
@@ -186,6 +220,7 @@ namespace TorsaTec
                     case Accelerators.Filter: FilterIt(); break;
                     case Accelerators.Refresh: LoadData(CurrUID); break;
                     case Accelerators.Delete: DeleteIt(); break;
+                    case Accelerators.Print: PrintIt(); break;
                 }
                 e.Handled = true;
             }
@@ -209,6 +244,11 @@ namespace TorsaTec
         private void btnRefresh_Click(object sender, EventArgs e)
         {
             LoadData(CurrUID);
+        }
+
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            PrintIt();
         }
 
         private void btnExportToCSV_Click(object sender, EventArgs e)

@@ -491,16 +491,47 @@ namespace P88_FK.Tests
         }
 
         [Fact]
-        public void Monity_the_reminders_of_the_year_are_listed_with_their_invoices()
+        public void Monity_the_overdue_unpaid_invoices_of_a_customer_give_a_reminder_that_is_listed_and_printed()
         {
-            Guid uid = Guid.NewGuid();
-            Sql("INSERT INTO fktMonity (UID, JK, RokObr, IDKontrahenta, Typ, DataMonitu, NrMonitu, Kwota) VALUES (@p0, 1, '2024', 5, 'M', '20240301', 1, 150)", uid);
-            Sql("INSERT INTO fktMonitySzcz (UID_fktMonity, Faktura, DataWystawienia, TerminZaplaty, KwotaFaktury, DoZaplaty) VALUES (@p0, 'FV 7/2024', '20240101', '20240115', 200, 150)", uid);
+            int klient = Convert.ToInt32(Sql("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Rodzaj, Nal_EMAIL, UID) VALUES (0, 'Dłużnik sp. z o.o.', 'DLUZ', 'F', 'dluznik@example.com', @p0); SELECT MAX(IDOdbiorcy) FROM tblKlienci", "{" + Guid.NewGuid() + "}"));
+            // Two overdue invoices, one partly paid, and one paid in full, in the sales VAT register.
+            string faktury = "INSERT INTO tblRejestrVATsp (JK, RokObr, IDPlatnika, NrDokumentu, DataWystawienia, TerminZaplaty, Kwota) VALUES (1, '2024', @p0, @p1, '20240110', @p2, @p3); SELECT MAX(ID) FROM tblRejestrVATsp";
+            object a = Sql(faktury, klient, "FV 1/2024", new DateTime(2024, 1, 24), 500m);
+            Sql(faktury, klient, "FV 2/2024", new DateTime(2024, 2, 9), 120m);
+            object c = Sql(faktury, klient, "FV 3/2024", new DateTime(2024, 1, 20), 80m);
+            Sql("INSERT INTO tblRejestrVATspWplaty (ID_RejestrVATsp, Kwota) VALUES (@p0, 200), (@p1, 80)", a, c);
+
             var list = Open(new F_Monity(string.Empty, -1, -1));
-            list.LoadData(uid);
-            Assert.Equal(uid, Current(Grid(list), "UID"));
-            var invoices = Ctl<DataGridView>(list, "dgDetail");
-            Assert.Equal("FV 7/2024", ((DataRowView)invoices.Rows[0].DataBoundItem)["Faktura"]);
+            When<F_Monity_AddAuto>(auto =>
+            {
+                Ctl<norneVia.gnDateTimePicker>(auto, "dtpDataMonitu").Value = new DateTime(2024, 3, 1);
+                Ctl<Control>(auto, "tbKlienci").Text = klient.ToString();
+                Ctl<Button>(auto, "btnSave").PerformClick();
+            });
+            var tools = Ctl<BindingNavigator>(list, "bindingNavi").Items;
+            tools["btnAddAuto"].PerformClick();
+            Pump();
+
+            var bs = (BindingSource)Grid(list).DataSource;
+            bs.Position = bs.Find("IDKontrahenta", klient);
+            Assert.Equal(420m, Convert.ToDecimal(Current(Grid(list), "Kwota")));
+            var invoices = Ctl<DataGridView>(list, "dgDetail").Rows.Cast<DataGridViewRow>()
+                .Select(r => (DataRowView)r.DataBoundItem).Select(r => r["Faktura"] + "=" + Convert.ToDecimal(r["DoZaplaty"]).ToString("0.00")).ToList();
+            Assert.Equal(new[] { "FV 1/2024=300.00", "FV 2/2024=120.00" }, invoices);
+
+            tools["btnPrint"].PerformClick();
+            Pump();
+            using (var druk = Application.OpenForms.OfType<FRPrintingForm.F_PrintFR>().Single())
+            using (FastReport.Report r = druk.PrzygotujRaport(druk.DaneRaportu().DefaultView, false))
+            {
+                Assert.Equal("fk_MonitN", druk.Controls.Find("cbSzablon", true).Single().Text);
+                r.Prepare();
+                var wiersze = r.PreparedPages.SelectMany(p => p).Select(l => string.Join("|", l)).ToList();
+                Assert.Contains(wiersze, l => l.Contains("MONIT nr 1") && l.Contains("Dłużnik sp. z o.o.") && l.Contains("Do zapłaty razem: " + Convert.ToString(420.0000m)));
+                Assert.Contains(wiersze, l => l.StartsWith("FV 1/2024|") && l.EndsWith("|" + Convert.ToString(500.0000m) + "|" + Convert.ToString(300.0000m)));
+                Assert.Contains(wiersze, l => l.StartsWith("FV 2/2024|") && l.EndsWith("|" + Convert.ToString(120.0000m) + "|" + Convert.ToString(120.0000m)));
+                Assert.DoesNotContain(wiersze, l => l.Contains("FV 3/2024"));
+            }
         }
 
         [Fact]
