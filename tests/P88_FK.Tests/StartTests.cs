@@ -221,13 +221,17 @@ namespace P88_FK.Tests
         }
 
         [Fact]
-        public void Plug_in_registration_says_the_manager_is_missing_and_is_refused_to_a_user()
+        public void Plug_in_registration_opens_the_manager_with_the_session_and_is_refused_to_a_user()
         {
             Start(TypesOfLogin.Admin);
+            string pokazane = null;
+            naDialog.Enqueue(f => { pokazane = f.GetType().FullName + ": " + K<Label>(f, "lblInfo").Text; K<Button>(f, "btnZamknij").PerformClick(); });
             Klik("mnuAdministracja_RejestracjaWtyczek");
+            var cs = new SqlConnectionStringBuilder(SqlServerStandIn.ConnectionString);
+            Assert.StartsWith($"P88_PlugInMgr.F_PlugIns: Moduł: P88-FK\nUżytkownik: T13_U\nSerwer: {cs.DataSource}\nBaza danych: {cs.InitialCatalog}\n", pokazane);
             CommonInfo.LoginType = TypesOfLogin.User;
             Klik("mnuAdministracja_RejestracjaWtyczek");
-            Assert.Equal(new[] { "Uwaga: Brak biblioteki P88-PlugInMgr.dll", ": Do tej funckcji mają dostęp tylko administratorzy i serwis" }, komunikaty);
+            Assert.Equal(new[] { ": Do tej funckcji mają dostęp tylko administratorzy i serwis" }, komunikaty);
         }
 
         [Fact]
@@ -370,29 +374,29 @@ namespace P88_FK.Tests
         }
 
         [Fact]
-        public void Zmiany_w_programie_shows_the_change_list_and_Dokumentacja_and_remote_help_say_what_is_missing()
+        public void Zmiany_w_programie_shows_the_change_list_and_Dokumentacja_the_document_beside_the_program()
         {
             Start(TypesOfLogin.Admin);
             Klik("mnuPomoc_ZmianyWProgramie");
             Form zmiany = main.MdiChildren.Single(f => f.Text == "Zmiany w programie");
             Assert.StartsWith("P88-FK - zmiany w programie", zmiany.Controls.OfType<TextBox>().Single().Text);
             Klik("mnuPomoc_Dokumentacja");
-            Klik("mnuPomoc_PomocRENRONEX");
-            Assert.StartsWith("Uwaga: Brak pliku dokumentacji ", komunikaty[0]);
-            Assert.Equal(": Brak pliku pomocy zdalnej", komunikaty[1]);
+            Form dokumentacja = main.MdiChildren.Single(f => f.Text == "Dokumentacja");
+            Assert.Equal("Dokumentacja.pdf", dokumentacja.Controls.OfType<PdfiumViewer.PdfViewer>().Single().Document.Name);
+            Assert.Empty(komunikaty);
         }
 
         // Every job of the menus that opens a screen: an administrator with a unit and period set
         // clicks each item; a window must open (a dialog is cancelled) or a message say why not,
         // and no error may escape. Left out: exit, change of connection, Windows' remote-help
-        // program and the copy of the multi-column definitions, which opens no window (its own test
-        // follows).
+        // program and the remote-help program, which start programs of their own, and the copy of
+        // the multi-column definitions, which opens no window (its own test follows).
         [Fact]
         public void Every_menu_item_opens_its_window_or_says_why_not()
         {
             Start(TypesOfLogin.Admin);
             Sql("UPDATE fksJednKalk SET KB = 1 WHERE JK = 1313");
-            string[] pominiete = { "mnuProgram_Zakoncz", "mnuProgram_ChangeConnection", "mnuPomoc_PomocWindows", "mnuInne_SprDef" };
+            string[] pominiete = { "mnuProgram_Zakoncz", "mnuProgram_ChangeConnection", "mnuPomoc_PomocWindows", "mnuPomoc_PomocRENRONEX", "mnuInne_SprDef" };
             var bledy = new List<string>();
             string biezacy = null;
             System.Threading.ThreadExceptionEventHandler wyjatek = (s, e) => bledy.Add(biezacy + ": " + e.Exception);
