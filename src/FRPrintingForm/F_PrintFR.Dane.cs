@@ -288,9 +288,7 @@ namespace FRPrintingForm
             if (panData1.Parent == panAktualne && Data(dtpDataOd1).HasValue)
                 q.W("d.DataKs >= " + q.P(Data(dtpDataOd1).Value));
             string konto = syntetyczne ? "s.Konto" : "k.Konto", nazwa = syntetyczne ? "s.Nazwa" : "k.Nazwa";
-            string from = ZapisyFrom + (syntetyczne
-                ? " INNER JOIN fktPlanKont s ON s.JK = k.JK AND s.RokObr = k.RokObr AND s.Syntetyka = 1 AND (k.Konto = s.Konto OR k.Konto LIKE s.Konto + '-%')"
-                : "");
+            string from = ZapisyFrom + (syntetyczne ? Syntetyczne : "");
             string waluta = panZero.Parent == panAktualne && chZero.Checked ? ", w.IDWaluty" : ", IDWaluty = ''";
             string sql = "SELECT Konto = " + konto + ", Nazwa = " + nazwa + (oe ? ", ds.OE" : "") + waluta + @",
                 WnB = SUM(CASE WHEN p.BO = 1 AND ds.Strona = 1 THEN ds.Kwota ELSE 0 END),
@@ -312,6 +310,9 @@ namespace FRPrintingForm
             return DoPoziomu(dt);
         }
 
+        /// <summary>The synthetic account s of each posting's account k (201 of 201-01).</summary>
+        private const string Syntetyczne = " INNER JOIN fktPlanKont s ON s.JK = k.JK AND s.RokObr = k.RokObr AND s.Syntetyka = 1 AND (k.Konto = s.Konto OR k.Konto LIKE s.Konto + '-%')";
+
         /// <summary>Adds the closing balance on the side where it falls.</summary>
         private static void Salda(DataTable dt, string wn, string ma, string wnS, string maS)
         {
@@ -331,12 +332,11 @@ namespace FRPrintingForm
             WarunkiPodstawowe(q, cbPokaz1);
             q.W("p.BO = 1");
             q.W(Sprawozdawczosc(cbPokaz3.SelectedIndex));
-            if (cbPokaz2.SelectedIndex == 1)
-                q.W("k.Syntetyka = 1");
-            DataTable dt = q.Otworz(@"SELECT k.Konto, k.Nazwa,
+            string k = cbPokaz2.SelectedIndex == 1 ? "s" : "k";
+            DataTable dt = q.Otworz("SELECT Konto = " + k + ".Konto, Nazwa = " + k + @".Nazwa,
                 WnB = SUM(CASE WHEN ds.Strona = 1 THEN ds.Kwota ELSE 0 END),
-                MaB = SUM(CASE WHEN ds.Strona = 0 THEN ds.Kwota ELSE 0 END)" + ZapisyFrom + q.Where +
-                " GROUP BY k.Konto, k.Nazwa ORDER BY k.Konto");
+                MaB = SUM(CASE WHEN ds.Strona = 0 THEN ds.Kwota ELSE 0 END)" + ZapisyFrom + (k == "s" ? Syntetyczne : "") + q.Where +
+                " GROUP BY " + k + ".Konto, " + k + ".Nazwa ORDER BY " + k + ".Konto");
             Salda(dt, "WnB", "MaB", "WnS", "MaS");
             return dt;
         }
@@ -458,11 +458,12 @@ namespace FRPrintingForm
                 " ORDER BY ds.IDKontrahenta, k.Konto, d.DataKs, p.NrPaczki, d.NrDow");
         }
 
-        /// <summary>The journal of the period: postings of approved packages in journal order.</summary>
+        /// <summary>The journal of the period: postings of approved packages on balance sheet accounts in journal order.</summary>
         private DataTable Dziennik()
         {
             Zapytanie q = new Zapytanie();
             WarunkiPodstawowe(q, null);
+            q.W("p.DataZatw IS NOT NULL AND k.Sprawozd = 0");
             string okres = Wybrane(cbOkres);
             if (okres != null && okres != "ROK OBROTOWY")
                 q.W("p.OkrSpr = " + q.P(okres));

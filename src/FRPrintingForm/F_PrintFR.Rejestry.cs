@@ -291,15 +291,21 @@ namespace FRPrintingForm
                 return qk.Otworz(@"SELECT Zespol = SUBSTRING(k.Konto, 1, 1), k.Konto, k.Nazwa,
                     Wn = SUM(CASE WHEN ds.Strona = 1 THEN ds.Kwota ELSE 0 END), Ma = SUM(CASE WHEN ds.Strona = 0 THEN ds.Kwota ELSE 0 END)"
                     + ZapisyFrom + qk.Where + " GROUP BY SUBSTRING(k.Konto, 1, 1), k.Konto, k.Nazwa ORDER BY k.Konto");
+            // As F_Dowody45: Wn of class 5 against Wn of class 4, and against Ma of the unit's 490 account if it has one.
+            Zapytanie qj = new Zapytanie();
+            string k490 = Convert.ToString(qj.Otworz("SELECT konto490 FROM fksJednKalk WHERE JK = " + qj.P(JK)).Rows.Cast<DataRow>().Select(r => r[0]).FirstOrDefault());
             DataTable dtN = qk.Otworz(@"SELECT p.NrPaczki, d.NrDow, d.DataKs, d.DataDow,
-                Wn4 = SUM(CASE WHEN ds.Strona = 1 AND k.Konto LIKE '4%' THEN ds.Kwota WHEN ds.Strona = 0 AND k.Konto LIKE '4%' THEN -ds.Kwota ELSE 0 END),
-                Wn5 = SUM(CASE WHEN ds.Strona = 1 AND k.Konto LIKE '5%' THEN ds.Kwota WHEN ds.Strona = 0 AND k.Konto LIKE '5%' THEN -ds.Kwota ELSE 0 END)"
+                Wn4 = SUM(CASE WHEN ds.Strona = 1 AND k.Konto LIKE '4%' THEN ds.Kwota ELSE 0 END),
+                Wn5 = SUM(CASE WHEN ds.Strona = 1 AND k.Konto LIKE '5%' THEN ds.Kwota ELSE 0 END),
+                Ma490 = SUM(CASE WHEN ds.Strona = 0 AND k.Konto LIKE " + qk.P(k490.Length == 0 ? "" : k490 + "%") + @" THEN ds.Kwota ELSE 0 END)"
                 + ZapisyFrom + qk.Where + " GROUP BY p.NrPaczki, d.NrDow, d.DataKs, d.DataDow ORDER BY p.NrPaczki, d.NrDow");
             dtN.Columns.Add("Roznica", typeof(decimal));
+            dtN.Columns.Add("Roznica490", typeof(decimal));
             foreach (DataRow r in dtN.Rows)
             {
                 r["Roznica"] = Convert.ToDecimal(r["Wn5"]) - Convert.ToDecimal(r["Wn4"]);
-                if (Convert.ToDecimal(r["Roznica"]) == 0)
+                r["Roznica490"] = k490.Length == 0 ? 0m : Convert.ToDecimal(r["Wn5"]) - Convert.ToDecimal(r["Ma490"]);
+                if (Convert.ToDecimal(r["Roznica"]) == 0 && Convert.ToDecimal(r["Roznica490"]) == 0)
                     r.Delete();
             }
             dtN.AcceptChanges();

@@ -372,7 +372,24 @@ namespace FRPrintingForm
                     continue;
                 WierszFaktury(dt, f, naDzien, wplatyDo);
             }
-            return dt;
+            return _iNrZest == zest.fk_PozRoz && cbPokaz2.SelectedIndex >= 2 ? SumyFaktur(dt, cbPokaz2.SelectedIndex == 3) : dt;
+        }
+
+        /// <summary>
+        /// "Jak drukować" of 5: only the sums of the receivables and of the payables ("tylko
+        /// podsumowanie"), or one line of them for each partner ("ogólnie kontrahentami").
+        /// </summary>
+        private static DataTable SumyFaktur(DataTable dt, bool kontrahentami)
+        {
+            DataTable sumy = dt.Clone();
+            foreach (var g in dt.Rows.Cast<DataRow>().GroupBy(r => (kontrahentami ? r["IDKontrahenta"] + "|" : "") + r["Rodzaj"]))
+            {
+                DataRow p = g.First(), s = sumy.Rows.Add(kontrahentami ? p["IDKontrahenta"] : DBNull.Value, kontrahentami ? p["Kontrahent"] : "Razem");
+                s["Rodzaj"] = p["Rodzaj"];
+                foreach (string c in new[] { "Kwota", "Zaplacono", "Saldo", "KwotaW", "SaldoW" })
+                    s[c] = g.Sum(r => (decimal)r[c]);
+            }
+            return sumy;
         }
 
         /// <summary>4.7 Partners with both receivables and payables: the amount that can be offset.</summary>
@@ -511,7 +528,7 @@ namespace FRPrintingForm
             var stopy = qs.Otworz("SELECT DataOd, Stopa FROM fksTabOdsStopy WHERE Symbol = " + qs.P(tabela)).Rows.Cast<DataRow>()
                 .Select(r => new KeyValuePair<DateTime, decimal>((DateTime)r["DataOd"], Convert.ToDecimal(r["Stopa"]))).ToList();
             DateTime naDzien = NaDzien();
-            DateTime? odDnia = Data(dtpDataOd1);
+            DateTime? odDnia = Data(dtpDataOd1), wystOd = Data(dtpDataOd2), wystDo = Data(dtpDataDo2);
             decimal powyzej = Liczba(tbKwota.Text);
             int dniPowyzej = (int)Liczba(tbPoziom.Text);
             DataTable dt = Tabela(KolumnyFaktury.Concat(new[] { "Odsetki:d" }).ToArray());
@@ -519,7 +536,7 @@ namespace FRPrintingForm
             foreach (Faktura f in FakturyRaportu(naDzien).Where(f => f.TerminZaplaty.HasValue))
             {
                 decimal saldo = f.Saldo(null);
-                if (co == 1 && saldo == 0 || co == 2 && saldo != 0)
+                if (co == 1 && saldo == 0 || co == 2 && saldo != 0 || wystOd.HasValue && !(f.DataWystawienia >= wystOd) || wystDo.HasValue && !(f.DataWystawienia <= wystDo))
                     continue;
                 DateTime od = f.TerminZaplaty.Value;
                 if (odDnia.HasValue && odDnia.Value.AddDays(-1) > od)

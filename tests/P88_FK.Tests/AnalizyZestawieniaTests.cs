@@ -276,6 +276,57 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void BO_of_synthetic_accounts_sums_their_analytics()
+        {
+            using (F_PrintFR f = Raport(F_PrintFR.zest.fk_BO))
+            {
+                Pole<ComboBox>(f, "cbPokaz2").SelectedIndex = 1;
+                DataRow r = f.DaneRaportu().Rows.Cast<DataRow>().Single();
+                Assert.Equal("201 Konto 201 100 0", $"{r["Konto"]} {r["Nazwa"]} {(decimal)r["WnS"]:0} {(decimal)r["MaS"]:0}");
+            }
+        }
+
+        [Fact]
+        public void PozRoz_prints_all_lines_only_the_sums_or_a_line_per_partner()
+        {
+            using (F_PrintFR f = Raport(F_PrintFR.zest.fk_PozRoz))
+            {
+                ComboBox jak = Pole<ComboBox>(f, "cbPokaz2");
+                Func<IEnumerable<string>> wiersze = () => f.DaneRaportu().Rows.Cast<DataRow>().Select(r => $"{r["Kontrahent"]} {r["Faktura"]} {r["Rodzaj"]} {(decimal)r["Kwota"]:0} {(decimal)r["Saldo"]:0}");
+                jak.SelectedIndex = 1;
+                Assert.Equal(new[] { "Odbiorca A BO/1 N 100 100", "Odbiorca A FV/1 N 1230 230", "Dostawca B FZ/7 Z 615 0" }, wiersze());
+                jak.SelectedIndex = 2;
+                Assert.Equal(new[] { "Razem  N 1330 330", "Razem  Z 615 0" }, wiersze());
+                Assert.Contains(Wiersze(f, f.DaneRaportu()), l => l.StartsWith("|Razem|||N|||1330"));
+                jak.SelectedIndex = 3;
+                Assert.Equal(new[] { "Odbiorca A  N 1330 330", "Dostawca B  Z 615 0" }, wiersze());
+            }
+        }
+
+        [Fact]
+        public void Niezg45_lists_documents_whose_class_5_differs_from_class_4_or_from_the_490_account()
+        {
+            Guid p = Guid.NewGuid();
+            Sql(@"UPDATE fksJednKalk SET konto490 = '490' WHERE JK = @p0; INSERT INTO fktPlanKont (JK, RokObr, Konto, Nazwa) VALUES (@p0, @p1, '490', 'Rozliczenie kosztów');
+                INSERT INTO fktPaczki (UID, JK, OkrSpr, BO, DataZatw) VALUES (@p2, @p0, '01/2001', 0, '20010131')", JK, Rok, p);
+            // PK/1 is right; PK/2 settles 60 of its 100 through 490.
+            Guid d = Dowod(p, "PK/1", new DateTime(2001, 1, 31));
+            Dekret(d, "401", true, 200m);
+            Dekret(d, "501", true, 200m);
+            Dekret(d, "490", false, 200m);
+            d = Dowod(p, "PK/2", new DateTime(2001, 1, 31));
+            Dekret(d, "401", true, 100m);
+            Dekret(d, "501", true, 100m);
+            Dekret(d, "490", false, 60m);
+            using (F_PrintFR f = Raport(F_PrintFR.zest.fk_Niezg45))
+            {
+                Pole<ComboBox>(f, "cbOkres").SelectedValue = Okres1;
+                Assert.Equal(new[] { "FZ/7 500 115 -385 0 115", "PK/2 100 100 0 60 40" }, f.DaneRaportu().Rows.Cast<DataRow>()
+                    .Select(r => $"{r["NrDow"]} {(decimal)r["Wn4"]:0} {(decimal)r["Wn5"]:0} {(decimal)r["Roznica"]:0} {Convert.ToDecimal(r["Ma490"]):0} {(decimal)r["Roznica490"]:0}").OrderBy(x => x));
+            }
+        }
+
+        [Fact]
         public void NalZobS_lists_the_invoices_of_the_day_and_keeps_a_template_per_currency_choice()
         {
             using (F_PrintFR f = Raport(F_PrintFR.zest.fk_NalZobS))
@@ -320,6 +371,10 @@ namespace P88_FK.Tests
                 var dt = f.DaneRaportu().Rows.Cast<DataRow>().ToDictionary(r => (string)r["Faktura"]);
                 Assert.Equal(27.18m, (decimal)dt["FV/1"]["Odsetki"]);
                 Assert.Equal(9m, (decimal)dt["BO/1"]["Odsetki"]);
+                // Issued in January only: BO/1 of December is left out.
+                Pole<norneVia.gnDateTimePicker>(f, "dtpDataOd2").Value = new DateTime(2001, 1, 1);
+                Pole<norneVia.gnDateTimePicker>(f, "dtpDataDo2").Value = new DateTime(2001, 1, 31);
+                Assert.Equal(new[] { "FV/1", "FZ/7" }, f.DaneRaportu().Rows.Cast<DataRow>().Select(r => (string)r["Faktura"]).OrderBy(x => x));
             }
             using (F_PrintFR f = Raport(F_PrintFR.zest.fk_NalZobWpl))
             {
@@ -352,8 +407,14 @@ namespace P88_FK.Tests
                 Assert.Equal(new[] { "BO/1 100 0", "FV/1 1230 0", "WB/1 0 1000" },
                     f.DaneRaportu().Rows.Cast<DataRow>().Select(r => $"{r["NrDow"]} {(decimal)r["Wn"]:0} {(decimal)r["Ma"]:0}").OrderBy(x => x));
             }
+            // The journal takes approved packages on balance sheet accounts only: February's package is not approved.
             using (F_PrintFR f = Raport(F_PrintFR.zest.fk_Dziennik))
-                Assert.Equal(6, f.DaneRaportu().Rows.Count);
+            {
+                Assert.Empty(f.DaneRaportu().Rows);
+                Sql("UPDATE fktPlanKont SET Sprawozd = 1 WHERE JK = @p0 AND Konto = '731'", JK);
+                Pole<ComboBox>(f, "cbOkres").SelectedValue = Okres1;
+                Assert.Equal(8, f.DaneRaportu().Rows.Count);
+            }
             using (F_PrintFR f = Raport(F_PrintFR.zest.fk_KosztyK))
             {
                 DataRow r = f.DaneRaportu().Rows.Cast<DataRow>().Single();
