@@ -134,6 +134,11 @@ namespace FRPrintingForm
                 case zest.fk_BudzetKartaWyd:
                 case zest.fk_BudzetWykDoch:
                 case zest.fk_BudzetWykWyd: return Budzet();
+                case zest.fk_BudzetPlan: return BudzetPlan();
+                case zest.fk_Rb_27s:
+                case zest.fk_Rb_27zz:
+                case zest.fk_Rb_28s:
+                case zest.fk_Rb_50w: return BudzetRb();
 
                 case zest.fk_NieTransCz: return NieTransCz();
                 case zest.fk_FifoS:

@@ -365,9 +365,7 @@ namespace FRPrintingForm
             q.W("b.JK = " + q.P(JK));
             q.W("b.RokObr = " + q.P(RokObr));
             q.W("b.DW = " + (wydatki ? "1" : "0"));
-            if (cbPokaz2.SelectedIndex == 0) q.W("ISNULL(b.SP, 0) = 0");
-            if (cbPokaz2.SelectedIndex == 1) q.W("b.SP = 1");
-            if (tbZadanie.Text.Trim().Length > 0) q.W("b.Zadanie = " + q.P(tbZadanie.Text.Trim()));
+            SrodkiIZadanie(q);
             DataTable plan = q.Otworz(@"SELECT b.UID, b.Dzial, b.Rozdzial, b.Paragraf, b.Nazwa, Plan = b.Kwota, b.Zadanie, bk.Konto, Strona = CASE WHEN bk.Strona = 1 THEN 1 ELSE 0 END, bk.Znak
                 FROM fktBudzet_Plan b LEFT OUTER JOIN fktBudzet_Konta bk ON bk.UID_fktBudzet_Plan = b.UID AND ISNULL(bk.Typ, 1) = 1" + q.Where + " ORDER BY b.Dzial, b.Rozdzial, b.Paragraf, bk.Konto");
             Zapytanie qo = new Zapytanie();

@@ -2,6 +2,7 @@
 // Rb reports worked out from the plan lines and the ledger, the controlling plan and execution,
 // the cost trees and the costs on buildings.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -21,6 +22,49 @@ namespace P88_FK.Tests
                 Application.DoEvents();
                 return Wiersze(f, "dgMain").Select(r => string.Join(" ", kolumny.Select(k => r[k] is decimal d ? d.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) : r[k].ToString()))).ToArray();
             }
+        }
+
+        /// <summary>The main window at its start (the login cancelled) on the unit and the period, as StartApplication leaves it.</summary>
+        F_Main Glowne(string okres)
+        {
+            Odpowiadaj();
+            var main = new F_Main(new string[0]);
+            main.Show();
+            Application.DoEvents();
+            Assert.True(main.UstawJednostke(JK) && main.UstawOkres(okres));
+            return main;
+        }
+
+        /// <summary>The screen that the main window's menu handler opens (in the main window or, as the dictionaries of 25, beside it).</summary>
+        static Form Otworz(F_Main main, string menu)
+        {
+            var przed = Application.OpenForms.Cast<Form>().ToArray();
+            typeof(F_Main).GetMethod(menu, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+            Application.DoEvents();
+            return Application.OpenForms.Cast<Form>().Except(przed).Single();
+        }
+
+        static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection items) =>
+            items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? Pozycje(d.DropDownItems) : new ToolStripItem[0]));
+
+        /// <summary>Clicks the screen's toolbar button (or an item of its drop-down), by name or text.</summary>
+        static void Klik(Form f, string przycisk)
+        {
+            Wszystkie(f).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(i => i.Name == przycisk || i.Text == przycisk).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>The screen's print button, then the preview of the report window it opens: the lines shown, columns joined by |.</summary>
+        string[] Wydruk(Form f, string przycisk)
+        {
+            Klik(f, przycisk);
+            pokazany = null;
+            using (Form raport = CommonInfo.FindFormOpen("F_PrintFR"))
+            {
+                K<Button>(raport, "btnPreview").PerformClick();
+                Application.DoEvents();
+            }
+            return pokazany.PreparedPages.SelectMany(p => p).Select(l => string.Join("|", l)).ToArray();
         }
 
         /// <summary>The plan's context menu (copy from the year before, update from the ledger).</summary>
@@ -103,6 +147,28 @@ namespace P88_FK.Tests
             Budzet2031();
             Assert.Equal(new[] { "750 500 480 480 450 0 30" },
                 Raport(new F_Budzet_Rb28s(string.Empty, string.Empty, -1), "Dzial", "P4", "P5", "P6", "P7", "P9", "MM"));
+        }
+
+        [Fact]
+        public void Budzet_plan_and_Rb_screens_print_their_lines_from_their_print_buttons()
+        {
+            Budzet2031();
+            var wydruki = new List<string>();
+            using (var main = Glowne("2031/02"))
+            {
+                wydruki.AddRange(Wydruk(Otworz(main, "mnuBudzet_Plan_Click"), "btnPrint").Skip(2));
+                foreach (var (menu, przyciski) in new[] { ("mnuBudzet_Spr1_Click", new[] { "btnPrint" }), ("mnuBudzet_Spr2_Click", new[] { "btnPrint" }), ("mnuBudzet_Spr3_Click", new[] { "btnPrint28", "btnPrint50" }) })
+                {
+                    Form f = Otworz(main, menu);
+                    Klik(f, "btnNal");
+                    foreach (string p in przyciski) wydruki.AddRange(Wydruk(f, p).Skip(2));
+                }
+            }
+            // The plan's lines, then the lines the Rb screens worked out (Rb-27S of 2031 without column 8).
+            Assert.Equal(new[] { "Dochody|756|75615|0310|Pozycja||1000.0000||", "Wydatki|750|75023|4210|Pozycja||500.0000||",
+                "756|75615|0310|1000.00|1200.00|300.00|800.00|400.00|0.00|0.00|0.00|0.00|0.00|0.00|100.00",
+                "756|75615|0310|1000.00|1200.00|800.00|500.00|300.00|400.00|0.00|0.00|100.00",
+                "750|75023|4210|500.00|480.00|480.00|450.00|0.00|0.00|0.00|0.00|30.00", "750|75023|4210|500.00|480.00" }, wydruki);
         }
 
         [Fact]

@@ -31,9 +31,11 @@ namespace P88_FK.Tests
         }
 
         // Message boxes are answered Yes (or closed) and their texts kept: a question before a
-        // removal is expected, any other fails the test unless the test takes it out.
+        // removal is expected, any other fails the test unless the test takes it out. The main
+        // window's login is cancelled, a report's preview kept and closed.
         readonly List<string> komunikaty = new List<string>();
         Timer odpowiadacz;
+        FastReport.Report pokazany;
 
         public void Dispose()
         {
@@ -47,6 +49,12 @@ namespace P88_FK.Tests
             odpowiadacz = new Timer { Interval = 50 };
             odpowiadacz.Tick += (s, e) =>
             {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.Modal).ToArray())
+                {
+                    var podglad = f.Controls.OfType<FastReport.Preview.PreviewControl>().FirstOrDefault();
+                    if (podglad != null) pokazany = podglad.Report;
+                    if (podglad != null || f is F_Login) f.Close();
+                }
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name == "MessageBoxForm").ToArray())
                 {
                     komunikaty.Add(f.Text + ": " + f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f));
