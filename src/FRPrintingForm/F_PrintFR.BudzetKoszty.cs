@@ -53,5 +53,37 @@ namespace FRPrintingForm
             SrodkiIZadanie(q);
             return q.Otworz("SELECT b.* FROM " + tabela + " b" + q.Where + " ORDER BY b.Dzial, b.Rozdzial, b.Paragraf");
         }
+
+        /// <summary>
+        /// The lines of controlling statement CurrID in the year with each period's plan, correction,
+        /// execution and its percentage of plan and correction (the n-th period of the year is
+        /// column n of fkrZest_p); fk_ControllingWO only the chosen period.
+        /// </summary>
+        private DataTable Controlling()
+        {
+            string wybrany = Wybrane(cbOkres);
+            if (_iNrZest == zest.fk_ControllingWO && wybrany == null)
+            {
+                Brak("Wybierz okres sprawozdawczy.");
+                return null;
+            }
+            Zapytanie q = new Zapytanie();
+            var okresy = q.Otworz("SELECT Symbol FROM fksOkresySpraw WHERE dbo.FK_OkrRokObr(Symbol) = " + q.P(RokObr) + " ORDER BY DataOd")
+                .Rows.Cast<DataRow>().Select(r => Convert.ToString(r["Symbol"])).Take(18).ToList();
+            q = new Zapytanie();
+            DataTable linie = q.Otworz("SELECT z.Lp, z.Nazwa, p.* FROM fkrZest z LEFT OUTER JOIN fkrZest_p p ON p.UID_fkrZest = z.UID WHERE z.JK = "
+                + q.P(JK) + " AND z.Zestawienie = " + q.P(CurrID) + " AND z.RokObr = " + q.P(RokObr) + " ORDER BY z.Lp");
+            Func<object, decimal> kwota = v => v == DBNull.Value ? 0m : Convert.ToDecimal(v);
+            DataTable dt = Tabela("Lp", "Nazwa", "Okres", "Plan:d", "Korekta:d", "Wykonanie:d", "Procent:d");
+            foreach (DataRow l in linie.Rows)
+                for (int n = 1; n <= okresy.Count; n++)
+                {
+                    if (_iNrZest == zest.fk_ControllingWO && okresy[n - 1] != wybrany)
+                        continue;
+                    decimal plan = kwota(l["P" + n]) + kwota(l["K" + n]), wykonanie = kwota(l["W" + n]);
+                    dt.Rows.Add(l["Lp"], l["Nazwa"], okresy[n - 1], kwota(l["P" + n]), kwota(l["K" + n]), wykonanie, plan != 0 ? Math.Round(wykonanie * 100m / plan, 2) : 0m);
+                }
+            return dt;
+        }
     }
 }

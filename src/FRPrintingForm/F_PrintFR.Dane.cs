@@ -139,6 +139,9 @@ namespace FRPrintingForm
                 case zest.fk_Rb_27zz:
                 case zest.fk_Rb_28s:
                 case zest.fk_Rb_50w: return BudzetRb();
+                case zest.fk_ControllingP:
+                case zest.fk_ControllingWO:
+                case zest.fk_ControllingWC: return Controlling();
 
                 case zest.fk_NieTransCz: return NieTransCz();
                 case zest.fk_FifoS:

@@ -172,16 +172,26 @@ namespace P88_FK.Tests
         }
 
         [Fact]
-        public void ContrP_and_ContrW_show_the_plan_of_the_year_and_the_execution_against_it()
+        public void ContrP_and_ContrW_show_and_print_the_plan_of_the_year_and_the_execution_against_it()
         {
             Controlling();
             Zapis("2031/02", "401", true, 45m);
             Sql(@"EXEC fk_zest_Nal 1012, @JK, '2031', '2031/02', 0;
                   UPDATE fkrZest_p SET P2=50, K2=10 WHERE UID_fkrZest IN (SELECT UID FROM fkrZest WHERE JK=@JK AND Zestawienie=1012 AND RokObr='2031' AND Lp=1)", "@JK", JK);
-            using (var f = Pokaz(new F_ContrP()))
+            using (var main = Glowne("2031/02"))
+            {
+                var f = Otworz(main, "mnuSpr_ContrP_Click");
                 Assert.Equal(new[] { "1 50 10", "2 0 0" }, Wiersze(f, "dgMain").Select(r => r["Lp"] + " " + ((decimal)r["PR"]).ToString("0") + " " + ((decimal)r["KR"]).ToString("0")));
-            using (var f = Pokaz(new F_ContrW()))
+                // The plan and its correction of each line in each period of the year.
+                Assert.Equal(new[] { "1|Materiały w miesiącu|2031/01|0|0", "1|Materiały w miesiącu|2031/02|50.00|10.00", "2|Narastająco bez miesiąca|2031/01|0|0",
+                    "2|Narastająco bez miesiąca|2031/02|0|0" }, Wydruk(f, "btnPrint").Skip(2));
+                f = Otworz(main, "mnuSpr_ContrW_Click");
                 Assert.Equal(new[] { "1 45 75" }, Wiersze(f, "dgMain").Take(1).Select(r => r["Lp"] + " " + ((decimal)r["W2"]).ToString("0") + " " + ((decimal)r["pr2"]).ToString("0")));
+                // With the execution and its percentage of plan and correction: the period chosen, then the whole year.
+                Assert.Equal(new[] { "1|Materiały w miesiącu|2031/02|50.00|10.00|45.00|75", "2|Narastająco bez miesiąca|2031/02|0|0|0.00|0" }, Wydruk(f, "btnPrint1").Skip(2));
+                Assert.Equal(new[] { "1|Materiały w miesiącu|2031/01|0|0|0|0", "1|Materiały w miesiącu|2031/02|50.00|10.00|45.00|75", "2|Narastająco bez miesiąca|2031/01|0|0|0|0",
+                    "2|Narastająco bez miesiąca|2031/02|0|0|0.00|0" }, Wydruk(f, "btnPrint2").Skip(2));
+            }
             // The lines, then the plan, copied to 2032: the plan goes to the line of the same number.
             foreach (string co in new[] { "A", "P" })
                 using (var kopia = Pokaz(new F_ContrA_Kopia(1012, "2032", JK, co)))
