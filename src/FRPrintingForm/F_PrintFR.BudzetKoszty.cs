@@ -85,5 +85,95 @@ namespace FRPrintingForm
                 }
             return dt;
         }
+
+        /// <summary>
+        /// The costs on buildings of the unit (F_KosztyBud's list) in the chosen period and booking
+        /// dates, of the accounts, cost symbol and building asked for: each in the chosen order
+        /// (fk_KosztyBud_Szcz) or summed by building or by cost (fk_KosztyBud_Sum).
+        /// </summary>
+        private DataTable KosztyBud()
+        {
+            Zapytanie q = new Zapytanie();
+            WarunkiPodstawowe(q, cbPokaz1);
+            string okres = Wybrane(cbOkres);
+            if (okres != null) q.W("p.OkrSpr = " + q.P(okres));
+            if (Data(dtpDataOd1).HasValue) q.W("d.DataKs >= " + q.P(Data(dtpDataOd1).Value));
+            if (Data(dtpDataDo1).HasValue) q.W("d.DataKs <= " + q.P(Data(dtpDataDo1).Value));
+            q.W(Maski(q, "k.Konto", tbKontoOd.Text));
+            q.W(Maski(q, "r.KosztB", tbKosztBud.Text));
+            if (tbBud.Text.Trim().Length > 0) q.W("b.NrEwid = " + q.P(tbBud.Text.Trim()));
+            string sql = P88_FK.F_KosztyBud.Koszty + q.Where;
+            if (_iNrZest == zest.fk_KosztyBud_Szcz)
+                return q.Otworz(sql + " ORDER BY " + new[] { "b.NrEwid, r.KosztB", "r.KosztB, b.NrEwid", "b.NrEwid, k.Konto, r.KosztB", "k.Konto, b.NrEwid, r.KosztB" }[Math.Max(cbPokaz2.SelectedIndex, 0)] + ", d.DataKs");
+            string[] grupa = cbPokaz2.SelectedIndex == 1 ? new[] { "x.KosztB", "x.Nazwa" } : new[] { "x.NrEwid", "x.Adres" };
+            return q.Otworz("SELECT Symbol = " + grupa[0] + ", Nazwa = " + grupa[1] + ", KwotaNetto = SUM(x.KwotaNetto), KwotaVat = SUM(x.KwotaVat) FROM (" + sql + ") x GROUP BY "
+                + grupa[0] + ", " + grupa[1] + " ORDER BY " + grupa[0]);
+        }
+
+        /// <summary>
+        /// The postings of the period on accounts with a cost on buildings, or split over buildings,
+        /// whose amount the split does not make up: net postings (SposobB) against the net parts,
+        /// the others against net and VAT.
+        /// </summary>
+        private DataTable KosztyBudKontrola()
+        {
+            Zapytanie q = new Zapytanie();
+            WarunkiPodstawowe(q, null);
+            string okres = Wybrane(cbOkres);
+            if (okres != null) q.W("p.OkrSpr = " + q.P(okres));
+            q.W("ISNULL(k.KosztB, '') <> '' OR r.UID IS NOT NULL");
+            DataTable dt = q.Otworz(@"SELECT k.Konto, k.KosztB, p.OkrSpr, d.NrDow, d.DataKs, ds.Tresc, KwotaDekretu = ds.Kwota,
+                Rozksiegowano = SUM(CASE WHEN r.UID IS NULL THEN 0 WHEN k.SposobB = 1 THEN r.KwotaNetto ELSE r.KwotaNetto + ISNULL(r.KwotaVat, 0) END)"
+                + ZapisyFrom + " LEFT OUTER JOIN fktRozksiegowanieB r ON r.UID_fktDowodyKsSzcz = ds.UID" + q.Where
+                + " GROUP BY ds.UID, k.Konto, k.KosztB, p.OkrSpr, d.NrDow, d.DataKs, ds.Tresc, ds.Kwota ORDER BY k.Konto, d.DataKs, d.NrDow");
+            dt.Columns.Add("Roznica", typeof(decimal));
+            foreach (DataRow r in dt.Rows)
+            {
+                r["Roznica"] = Convert.ToDecimal(r["KwotaDekretu"]) - Convert.ToDecimal(r["Rozksiegowano"]);
+                if ((decimal)r["Roznica"] == 0)
+                    r.Delete();
+            }
+            dt.AcceptChanges();
+            return dt;
+        }
+
+        /// <summary>
+        /// The groups of buildings with the measures of their buildings summed (fk_KosztyB_G, and
+        /// fk_KosztyB_BG with "Tylko podsumowanie"), or each building of the chosen group, all
+        /// groups when none is chosen (fk_KosztyB_BG); the areas only when asked (chPuste).
+        /// </summary>
+        private DataTable KosztyBGrupy()
+        {
+            Zapytanie q = new Zapytanie();
+            string grupa = _iNrZest == zest.fk_KosztyB_BG ? Wybrane(cbWyb1) : null;
+            if (grupa != null) q.W("gr.Grupa = " + q.P(grupa));
+            const string from = @" FROM fksRozksiegowanieB_G gr LEFT OUTER JOIN fksRozksiegowanieB_GS g ON g.Grupa = gr.Grupa
+                LEFT OUTER JOIN cztBudynki b ON b.UID = g.UID_Budynku";
+            DataTable dt = _iNrZest == zest.fk_KosztyB_G || chTak1.Checked
+                ? q.Otworz(@"SELECT gr.Grupa, NazwaGrupy = gr.Nazwa, NrEwid = '', Adres = '', PowUzytkowa = SUM(g.PowUzytkowa), PowUzGm = SUM(g.PowUzGm),
+                    PowMieszkalna = SUM(g.PowMieszkalna), PowOgrzewcza = SUM(g.PowOgrzewcza), IleMieszkancow = SUM(g.IleMieszkancow)" + from + q.Where
+                    + " GROUP BY gr.Grupa, gr.Nazwa ORDER BY gr.Grupa")
+                : q.Otworz(@"SELECT gr.Grupa, NazwaGrupy = gr.Nazwa, b.NrEwid, Adres = RTRIM(ISNULL(b.Miasto, '')) + ', ' + RTRIM(ISNULL(b.Ulica, '')) + ' ' + ISNULL(b.NrDomu, ''),
+                    g.PowUzytkowa, g.PowUzGm, g.PowMieszkalna, g.PowOgrzewcza, g.IleMieszkancow" + from + q.Where + " ORDER BY gr.Grupa, b.NrEwid");
+            if (!chPuste.Checked)
+                foreach (DataRow r in dt.Rows)
+                    foreach (string pow in new[] { "PowUzytkowa", "PowUzGm", "PowMieszkalna", "PowOgrzewcza" })
+                        r[pow] = DBNull.Value;
+            return dt;
+        }
+
+        /// <summary>The cost symbols on buildings with the way each is split and by what measure (as F_KosztyB_K_Add names them).</summary>
+        private DataTable KosztyBKoszty()
+        {
+            DataTable dt = new Zapytanie().Otworz("SELECT KosztB, Nazwa, Typ, Typ1, Vat, Aktualny = CASE WHEN ISNULL(Aktualny, 1) = 1 THEN 'T' ELSE 'N' END FROM fksRozksiegowanieB ORDER BY KosztB");
+            dt.Columns.Add("Rozksiegowanie");
+            dt.Columns.Add("Miara");
+            foreach (DataRow r in dt.Rows)
+            {
+                r["Rozksiegowanie"] = P88_FK.F_KosztyB_K_Add.Sposoby[r["Typ"] == DBNull.Value ? 0 : Convert.ToInt32(r["Typ"])];
+                r["Miara"] = P88_FK.F_KosztyB_K_Add.Miary[r["Typ1"] == DBNull.Value ? 0 : Convert.ToInt32(r["Typ1"]) + 1];
+            }
+            return dt;
+        }
     }
 }

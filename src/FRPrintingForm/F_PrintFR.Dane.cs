@@ -142,6 +142,12 @@ namespace FRPrintingForm
                 case zest.fk_ControllingP:
                 case zest.fk_ControllingWO:
                 case zest.fk_ControllingWC: return Controlling();
+                case zest.fk_KosztyBud_Szcz:
+                case zest.fk_KosztyBud_Sum: return KosztyBud();
+                case zest.fk_KosztyBud_Kontr: return KosztyBudKontrola();
+                case zest.fk_KosztyB_G:
+                case zest.fk_KosztyB_BG: return KosztyBGrupy();
+                case zest.fk_KosztyB_K: return KosztyBKoszty();
 
                 case zest.fk_NieTransCz: return NieTransCz();
                 case zest.fk_FifoS:

@@ -17,8 +17,8 @@ namespace P88_FK
     /// </summary>
     public class F_KosztyB_K_Add : Form
     {
-        private static readonly string[] Sposoby = { "na jeden budynek", "1 - budynki rejonu", "2 - budynki typu własności", "3 - budynki grupy" };
-        private static readonly string[] Miary = { "", "0 - ilość osób", "1 - pow.użytkowa", "2 - pow.mieszkalna", "3 - pow.ogrzewcza", "4 - pow.użytkowa gminy" };
+        internal static readonly string[] Sposoby = { "na jeden budynek", "1 - budynki rejonu", "2 - budynki typu własności", "3 - budynki grupy" };
+        internal static readonly string[] Miary = { "", "0 - ilość osób", "1 - pow.użytkowa", "2 - pow.mieszkalna", "3 - pow.ogrzewcza", "4 - pow.użytkowa gminy" };
 
         private readonly string _Koszt;
         private readonly BindingSource bs = new BindingSource();

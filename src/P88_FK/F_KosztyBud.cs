@@ -36,12 +36,8 @@ namespace P88_FK
             frmSettings = new FormSettingStore(this.Name);
         }
 
-        public void LoadData()
-        {
-            bs = new BindingSource();
-            try
-            {
-                bs.DataSource = SlownikiSql.Table(@"SELECT r.UID, b.NrEwid, Adres=Rtrim(IsNull(b.Miasto,''))+', '+Rtrim(IsNull(b.Ulica,''))+' '+IsNull(b.NrDomu,''),
+        /// <summary>The costs on buildings with their building, cost symbol and posting (this list and F_PrintFR's reports of it).</summary>
+        internal const string Koszty = @"SELECT r.UID, b.NrEwid, Adres=Rtrim(IsNull(b.Miasto,''))+', '+Rtrim(IsNull(b.Ulica,''))+' '+IsNull(b.NrDomu,''),
                     r.KosztB, s.Nazwa, r.KwotaNetto, r.KwotaVat, r.Vat, p.OkrSpr, d.NrDow, d.DataKs, k.Konto, ds.Tresc, KwotaDekretu=ds.Kwota
                     FROM fktRozksiegowanieB r
                     INNER JOIN fktDowodyKsSzcz ds ON ds.UID=r.UID_fktDowodyKsSzcz
@@ -49,7 +45,14 @@ namespace P88_FK
                     INNER JOIN fktPaczki p ON p.UID=d.UID_fktPaczki
                     INNER JOIN fktPlanKont k ON k.UID=ds.UID_fktPlanKont
                     LEFT OUTER JOIN cztBudynki b ON b.UID=r.UID_Budynku
-                    LEFT OUTER JOIN fksRozksiegowanieB s ON s.KosztB=r.KosztB
+                    LEFT OUTER JOIN fksRozksiegowanieB s ON s.KosztB=r.KosztB";
+
+        public void LoadData()
+        {
+            bs = new BindingSource();
+            try
+            {
+                bs.DataSource = SlownikiSql.Table(Koszty + @"
                     WHERE p.JK=@JK AND k.RokObr=@RokObr AND (@OkrSpr='' OR p.OkrSpr=@OkrSpr) AND (@Zatw=0 OR p.DataZatw Is Not Null)
                     ORDER BY b.NrEwid, r.KosztB, d.DataKs", "@JK", _JK, "@RokObr", _RokObr ?? string.Empty, "@OkrSpr", _OkrSpr ?? string.Empty, "@Zatw", chZatw.Checked ? 1 : 0);
             }

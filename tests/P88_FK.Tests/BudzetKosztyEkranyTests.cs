@@ -232,10 +232,11 @@ namespace P88_FK.Tests
         }
 
         [Fact]
-        public void KosztyBud_lists_the_costs_on_buildings_of_the_unit_in_the_period()
+        public void KosztyBud_lists_and_prints_the_costs_on_buildings_and_the_cost_and_group_dictionaries_print_theirs()
         {
             Lata();
-            Sql("DELETE FROM fktRozksiegowanieB; DELETE FROM cztBudynki WHERE NrEwid='T12K'");
+            Sql(@"DELETE FROM fktRozksiegowanieB; DELETE FROM cztBudynki WHERE NrEwid='T12K';
+                  DELETE FROM fktDowodyKsSzcz WHERE UID_fktPlanKont IN (SELECT UID FROM fktPlanKont WHERE JK=@JK AND RokObr='2031')", "@JK", JK);
             Guid b = Budynek("T12K", Guid.Empty, null);
             foreach (var (okres, kwota) in new[] { ("2031/01", 10m), ("2031/02", 20m) })
             {
@@ -247,6 +248,27 @@ namespace P88_FK.Tests
             }
             using (var f = Pokaz(new F_KosztyBud("2031", "2031/02", JK)))
                 Assert.Equal("T12K 20 405", Wiersze(f, "dgMain").Select(r => r["NrEwid"] + " " + ((decimal)r["KwotaNetto"]).ToString("0") + " " + r["Konto"]).Single());
+            // A posting of February on an account with a cost on buildings that nobody split.
+            Zapis("2031/02", "406", true, 7m);
+            Sql(@"UPDATE fktPlanKont SET KosztB='B1' WHERE JK=@JK AND RokObr='2031' AND Konto='406'; UPDATE fksJednKalk SET KB=1 WHERE JK=@JK;
+                  DELETE FROM fksRozksiegowanieB WHERE KosztB='B1'; INSERT INTO fksRozksiegowanieB (KosztB, Nazwa, Aktualny) VALUES ('B1', 'Remonty', 1)", "@JK", JK);
+            KosztyB_K_Add_symbol_keeps_its_split_and_its_level_under_the_symbols_that_begin_it();
+            KosztyB_G_group_takes_a_building_once_with_its_measures();
+            using (var main = Glowne("2031/02"))
+            {
+                var f = Otworz(main, "mnuAnalizy_KosztyBud_Click");
+                Assert.Equal(new[] { "T12K|Gmina, Polna |B1|Remonty|20.0000|0.0000||2031/02|||405|" }, Wydruk(f, "Wydruk szczegółowy").Skip(2));
+                Assert.Equal(new[] { "T12K|Gmina, Polna |20.0000|0.0000" }, Wydruk(f, "Wydruk sum").Skip(2));
+                Assert.Equal(new[] { "406|B1|2031/02||||7.0000|0.0000|7.0000" }, Wydruk(f, "Kontrola").Skip(2));
+                using (var k = Otworz(main, "mnuSlownik_KB1_Click"))
+                    Assert.Contains("W12|Koszt W12|3 - budynki grupy|1 - pow.użytkowa|8|T", Wydruk(k, "btnPrint"));
+                // The groups with their buildings' measures summed, then each building of the groups.
+                using (var g = Otworz(main, "mnuSlownik_KB2_Click"))
+                {
+                    Assert.Contains("G7|Kamienice|||120.00||||4", Wydruk(g, "btnPrint1"));
+                    Assert.Contains("G7|Kamienice|T12G|Gmina, Polna |120.00||||4", Wydruk(g, "btnPrint2"));
+                }
+            }
         }
     }
 }
