@@ -134,6 +134,20 @@ namespace FRPrintingForm
                 case zest.fk_BudzetKartaWyd:
                 case zest.fk_BudzetWykDoch:
                 case zest.fk_BudzetWykWyd: return Budzet();
+                case zest.fk_BudzetPlan: return BudzetPlan();
+                case zest.fk_Rb_27s:
+                case zest.fk_Rb_27zz:
+                case zest.fk_Rb_28s:
+                case zest.fk_Rb_50w: return BudzetRb();
+                case zest.fk_ControllingP:
+                case zest.fk_ControllingWO:
+                case zest.fk_ControllingWC: return Controlling();
+                case zest.fk_KosztyBud_Szcz:
+                case zest.fk_KosztyBud_Sum: return KosztyBud();
+                case zest.fk_KosztyBud_Kontr: return KosztyBudKontrola();
+                case zest.fk_KosztyB_G:
+                case zest.fk_KosztyB_BG: return KosztyBGrupy();
+                case zest.fk_KosztyB_K: return KosztyBKoszty();
 
                 case zest.fk_NieTransCz: return NieTransCz();
                 case zest.fk_FifoS:

@@ -2,6 +2,7 @@
 // Rb reports worked out from the plan lines and the ledger, the controlling plan and execution,
 // the cost trees and the costs on buildings.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -21,6 +22,49 @@ namespace P88_FK.Tests
                 Application.DoEvents();
                 return Wiersze(f, "dgMain").Select(r => string.Join(" ", kolumny.Select(k => r[k] is decimal d ? d.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture) : r[k].ToString()))).ToArray();
             }
+        }
+
+        /// <summary>The main window at its start (the login cancelled) on the unit and the period, as StartApplication leaves it.</summary>
+        F_Main Glowne(string okres)
+        {
+            Odpowiadaj();
+            var main = new F_Main(new string[0]);
+            main.Show();
+            Application.DoEvents();
+            Assert.True(main.UstawJednostke(JK) && main.UstawOkres(okres));
+            return main;
+        }
+
+        /// <summary>The screen that the main window's menu handler opens (in the main window or, as the dictionaries of 25, beside it).</summary>
+        static Form Otworz(F_Main main, string menu)
+        {
+            var przed = Application.OpenForms.Cast<Form>().ToArray();
+            typeof(F_Main).GetMethod(menu, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
+            Application.DoEvents();
+            return Application.OpenForms.Cast<Form>().Except(przed).Single();
+        }
+
+        static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection items) =>
+            items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? Pozycje(d.DropDownItems) : new ToolStripItem[0]));
+
+        /// <summary>Clicks the screen's toolbar button (or an item of its drop-down), by name or text.</summary>
+        static void Klik(Form f, string przycisk)
+        {
+            Wszystkie(f).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(i => i.Name == przycisk || i.Text == przycisk).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>The screen's print button, then the preview of the report window it opens: the lines shown, columns joined by |.</summary>
+        string[] Wydruk(Form f, string przycisk)
+        {
+            Klik(f, przycisk);
+            pokazany = null;
+            using (Form raport = CommonInfo.FindFormOpen("F_PrintFR"))
+            {
+                K<Button>(raport, "btnPreview").PerformClick();
+                Application.DoEvents();
+            }
+            return pokazany.PreparedPages.SelectMany(p => p).Select(l => string.Join("|", l)).ToArray();
         }
 
         /// <summary>The plan's context menu (copy from the year before, update from the ledger).</summary>
@@ -106,16 +150,48 @@ namespace P88_FK.Tests
         }
 
         [Fact]
-        public void ContrP_and_ContrW_show_the_plan_of_the_year_and_the_execution_against_it()
+        public void Budzet_plan_and_Rb_screens_print_their_lines_from_their_print_buttons()
+        {
+            Budzet2031();
+            var wydruki = new List<string>();
+            using (var main = Glowne("2031/02"))
+            {
+                wydruki.AddRange(Wydruk(Otworz(main, "mnuBudzet_Plan_Click"), "btnPrint").Skip(2));
+                foreach (var (menu, przyciski) in new[] { ("mnuBudzet_Spr1_Click", new[] { "btnPrint" }), ("mnuBudzet_Spr2_Click", new[] { "btnPrint" }), ("mnuBudzet_Spr3_Click", new[] { "btnPrint28", "btnPrint50" }) })
+                {
+                    Form f = Otworz(main, menu);
+                    Klik(f, "btnNal");
+                    foreach (string p in przyciski) wydruki.AddRange(Wydruk(f, p).Skip(2));
+                }
+            }
+            // The plan's lines, then the lines the Rb screens worked out (Rb-27S of 2031 without column 8).
+            Assert.Equal(new[] { "Dochody|756|75615|0310|Pozycja||1000.0000||", "Wydatki|750|75023|4210|Pozycja||500.0000||",
+                "756|75615|0310|1000.00|1200.00|300.00|800.00|400.00|0.00|0.00|0.00|0.00|0.00|0.00|100.00",
+                "756|75615|0310|1000.00|1200.00|800.00|500.00|300.00|400.00|0.00|0.00|100.00",
+                "750|75023|4210|500.00|480.00|480.00|450.00|0.00|0.00|0.00|0.00|30.00", "750|75023|4210|500.00|480.00" }, wydruki);
+        }
+
+        [Fact]
+        public void ContrP_and_ContrW_show_and_print_the_plan_of_the_year_and_the_execution_against_it()
         {
             Controlling();
             Zapis("2031/02", "401", true, 45m);
             Sql(@"EXEC fk_zest_Nal 1012, @JK, '2031', '2031/02', 0;
                   UPDATE fkrZest_p SET P2=50, K2=10 WHERE UID_fkrZest IN (SELECT UID FROM fkrZest WHERE JK=@JK AND Zestawienie=1012 AND RokObr='2031' AND Lp=1)", "@JK", JK);
-            using (var f = Pokaz(new F_ContrP()))
+            using (var main = Glowne("2031/02"))
+            {
+                var f = Otworz(main, "mnuSpr_ContrP_Click");
                 Assert.Equal(new[] { "1 50 10", "2 0 0" }, Wiersze(f, "dgMain").Select(r => r["Lp"] + " " + ((decimal)r["PR"]).ToString("0") + " " + ((decimal)r["KR"]).ToString("0")));
-            using (var f = Pokaz(new F_ContrW()))
+                // The plan and its correction of each line in each period of the year.
+                Assert.Equal(new[] { "1|Materiały w miesiącu|2031/01|0|0", "1|Materiały w miesiącu|2031/02|50.00|10.00", "2|Narastająco bez miesiąca|2031/01|0|0",
+                    "2|Narastająco bez miesiąca|2031/02|0|0" }, Wydruk(f, "btnPrint").Skip(2));
+                f = Otworz(main, "mnuSpr_ContrW_Click");
                 Assert.Equal(new[] { "1 45 75" }, Wiersze(f, "dgMain").Take(1).Select(r => r["Lp"] + " " + ((decimal)r["W2"]).ToString("0") + " " + ((decimal)r["pr2"]).ToString("0")));
+                // With the execution and its percentage of plan and correction: the period chosen, then the whole year.
+                Assert.Equal(new[] { "1|Materiały w miesiącu|2031/02|50.00|10.00|45.00|75", "2|Narastająco bez miesiąca|2031/02|0|0|0.00|0" }, Wydruk(f, "btnPrint1").Skip(2));
+                Assert.Equal(new[] { "1|Materiały w miesiącu|2031/01|0|0|0|0", "1|Materiały w miesiącu|2031/02|50.00|10.00|45.00|75", "2|Narastająco bez miesiąca|2031/01|0|0|0|0",
+                    "2|Narastająco bez miesiąca|2031/02|0|0|0.00|0" }, Wydruk(f, "btnPrint2").Skip(2));
+            }
             // The lines, then the plan, copied to 2032: the plan goes to the line of the same number.
             foreach (string co in new[] { "A", "P" })
                 using (var kopia = Pokaz(new F_ContrA_Kopia(1012, "2032", JK, co)))
@@ -156,10 +232,11 @@ namespace P88_FK.Tests
         }
 
         [Fact]
-        public void KosztyBud_lists_the_costs_on_buildings_of_the_unit_in_the_period()
+        public void KosztyBud_lists_and_prints_the_costs_on_buildings_and_the_cost_and_group_dictionaries_print_theirs()
         {
             Lata();
-            Sql("DELETE FROM fktRozksiegowanieB; DELETE FROM cztBudynki WHERE NrEwid='T12K'");
+            Sql(@"DELETE FROM fktRozksiegowanieB; DELETE FROM cztBudynki WHERE NrEwid='T12K';
+                  DELETE FROM fktDowodyKsSzcz WHERE UID_fktPlanKont IN (SELECT UID FROM fktPlanKont WHERE JK=@JK AND RokObr='2031')", "@JK", JK);
             Guid b = Budynek("T12K", Guid.Empty, null);
             foreach (var (okres, kwota) in new[] { ("2031/01", 10m), ("2031/02", 20m) })
             {
@@ -171,6 +248,27 @@ namespace P88_FK.Tests
             }
             using (var f = Pokaz(new F_KosztyBud("2031", "2031/02", JK)))
                 Assert.Equal("T12K 20 405", Wiersze(f, "dgMain").Select(r => r["NrEwid"] + " " + ((decimal)r["KwotaNetto"]).ToString("0") + " " + r["Konto"]).Single());
+            // A posting of February on an account with a cost on buildings that nobody split.
+            Zapis("2031/02", "406", true, 7m);
+            Sql(@"UPDATE fktPlanKont SET KosztB='B1' WHERE JK=@JK AND RokObr='2031' AND Konto='406'; UPDATE fksJednKalk SET KB=1 WHERE JK=@JK;
+                  DELETE FROM fksRozksiegowanieB WHERE KosztB='B1'; INSERT INTO fksRozksiegowanieB (KosztB, Nazwa, Aktualny) VALUES ('B1', 'Remonty', 1)", "@JK", JK);
+            KosztyB_K_Add_symbol_keeps_its_split_and_its_level_under_the_symbols_that_begin_it();
+            KosztyB_G_group_takes_a_building_once_with_its_measures();
+            using (var main = Glowne("2031/02"))
+            {
+                var f = Otworz(main, "mnuAnalizy_KosztyBud_Click");
+                Assert.Equal(new[] { "T12K|Gmina, Polna |B1|Remonty|20.0000|0.0000||2031/02|||405|" }, Wydruk(f, "Wydruk szczegółowy").Skip(2));
+                Assert.Equal(new[] { "T12K|Gmina, Polna |20.0000|0.0000" }, Wydruk(f, "Wydruk sum").Skip(2));
+                Assert.Equal(new[] { "406|B1|2031/02||||7.0000|0.0000|7.0000" }, Wydruk(f, "Kontrola").Skip(2));
+                using (var k = Otworz(main, "mnuSlownik_KB1_Click"))
+                    Assert.Contains("W12|Koszt W12|3 - budynki grupy|1 - pow.użytkowa|8|T", Wydruk(k, "btnPrint"));
+                // The groups with their buildings' measures summed, then each building of the groups.
+                using (var g = Otworz(main, "mnuSlownik_KB2_Click"))
+                {
+                    Assert.Contains("G7|Kamienice|||120.00||||4", Wydruk(g, "btnPrint1"));
+                    Assert.Contains("G7|Kamienice|T12G|Gmina, Polna |120.00||||4", Wydruk(g, "btnPrint2"));
+                }
+            }
         }
     }
 }
