@@ -44,6 +44,18 @@ ALTER TABLE fktPlanKont ADD COLUMN IF NOT EXISTS Syntetyka boolean NOT NULL DEFA
   ADD COLUMN IF NOT EXISTS Aktualizacja timestamp,
   ADD COLUMN IF NOT EXISTS Uzytkownik varchar(50);
 
+-- An account that postings use is not deleted: the refusal of a foreign key from the postings
+-- (SQL Server's error 547).
+CREATE OR REPLACE FUNCTION fk_plankont_usun() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN
+  IF EXISTS (SELECT 1 FROM fktDowodyKsSzcz WHERE UID_fktPlanKont = OLD.UID) THEN
+    RAISE foreign_key_violation USING MESSAGE = format('Konto %s ma księgowania - nie można go usunąć', OLD.Konto);
+  END IF;
+  RETURN OLD;
+END $$;
+DROP TRIGGER IF EXISTS fktPlanKont_usun ON fktPlanKont;
+CREATE TRIGGER fktPlanKont_usun BEFORE DELETE ON fktPlanKont FOR EACH ROW EXECUTE FUNCTION fk_plankont_usun();
+
 CREATE TABLE IF NOT EXISTS tslKraje (
   IDKraju varchar(3) PRIMARY KEY,
   Nazwa varchar(100)

@@ -11,7 +11,8 @@ namespace P88_FK
     /// Kartoteki - Plan kont: the chart of accounts of a unit (JK) and fiscal year. The arguments
     /// replace the context values when given (a JK of 0 or more, a non-empty year); Konto is the
     /// account to stand on after the first load. "Sprawozdania" opens F_PlanKont_Spr for the
-    /// current account.
+    /// current account; Dodaj, Edycja and Usuń add and edit accounts in F_JK_PlanKont_Add and
+    /// delete them, as F_OE does its objects.
     /// </summary>
     public class F_JK_PlanKont : Form
     {
@@ -56,6 +57,9 @@ namespace P88_FK
                 "ObiektEwid|OE|50|X", "Zlecenia|Zlecenia|60|X", "TypJN|JN|50");
             dgMain.DoubleClick += (s, e) => Sprawozdania();
             bindingNavi = Ekran.Nawigator(this);
+            Ekran.Przycisk(bindingNavi, "Dodaj", (s, e) => AddEdit(true));
+            Ekran.Przycisk(bindingNavi, "Edycja", (s, e) => AddEdit(false));
+            Ekran.Przycisk(bindingNavi, "Usuń", (s, e) => DeleteIt());
             Ekran.Przycisk(bindingNavi, "Sprawozdania", (s, e) => Sprawozdania());
             btnFilter = Ekran.Przycisk(bindingNavi, "Filtruj", (s, e) => FilterIt());
             Ekran.Przycisk(bindingNavi, "Eksport CSV", (s, e) => CommonInfo.ExtractDatagridToCSV(dgMain));
@@ -72,7 +76,10 @@ namespace P88_FK
             FormClosed += (s, e) => frmSettings.SaveSettings(this);
             KeyDown += (s, e) => Ekran.Klawisz(this, e, a =>
             {
-                if (a == Accelerators.Filter) FilterIt();
+                if (a == Accelerators.Insert) AddEdit(true);
+                else if (a == Accelerators.Edit) AddEdit(false);
+                else if (a == Accelerators.Delete) DeleteIt();
+                else if (a == Accelerators.Filter) FilterIt();
                 else if (a == Accelerators.Refresh) RefreshIt();
             });
         }
@@ -141,6 +148,38 @@ namespace P88_FK
         private void RefreshIt()
         {
             LoadData(bs.Current != null ? (Guid)((DataRowView)bs.Current)["UID"] : Guid.Empty);
+        }
+
+        /// <summary>Editing takes the current account, adding a new one of the list's unit and year.</summary>
+        private void AddEdit(bool addNew)
+        {
+            if (!addNew && bs.Current == null)
+            {
+                return;
+            }
+            using (F_JK_PlanKont_Add frmAdd = new F_JK_PlanKont_Add(_JK, _RokObr, addNew ? Guid.Empty : (Guid)((DataRowView)bs.Current)["UID"]))
+            {
+                frmAdd.ShowDialog();
+                if (frmAdd.CurrUID != Guid.Empty)
+                {
+                    LoadData(frmAdd.CurrUID);
+                }
+            }
+        }
+
+        /// <summary>The database refuses an account that postings use; its refusal is shown.</summary>
+        private void DeleteIt()
+        {
+            if (bs.Current == null)
+            {
+                return;
+            }
+            DataRowView drv = (DataRowView)bs.Current;
+            if (MessageBox.Show("Czy na pewno chcesz usunąć konto:  " + drv["Konto"], "Uwaga!!!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                Guid uid = (Guid)drv["UID"];
+                LoadData(DokumentySql.Execute("DELETE FROM fktPlanKont WHERE UID=@p0", uid) < 0 ? uid : Guid.Empty);
+            }
         }
 
         private void Sprawozdania()

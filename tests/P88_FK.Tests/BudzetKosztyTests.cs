@@ -482,7 +482,7 @@ namespace P88_FK.Tests
         static Guid Dekret(string konto = "402", decimal kwota = 1000m)
         {
             Guid konta = Guid.NewGuid(), uid = Guid.NewGuid();
-            Sql("DELETE FROM fktPlanKont WHERE JK=@JK AND RokObr='2024' AND Konto=@Konto; INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa) VALUES (@P, @JK, '2024', @Konto, 'Konto ' + @Konto)",
+            Sql("DELETE FROM fktDowodyKsSzcz WHERE UID_fktPlanKont IN (SELECT UID FROM fktPlanKont WHERE JK=@JK AND RokObr='2024' AND Konto=@Konto); DELETE FROM fktPlanKont WHERE JK=@JK AND RokObr='2024' AND Konto=@Konto; INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa) VALUES (@P, @JK, '2024', @Konto, 'Konto ' + @Konto)",
                 "@P", konta, "@JK", JK, "@Konto", konto);
             Sql(@"INSERT INTO fktDowodyKs (UID, UID_fktPaczki, DataOperacji) VALUES (@D, NEWID(), '2024-05-15');
                   INSERT INTO fktDowodyKsSzcz (UID, UID_fktDowodyKs, UID_fktPlanKont, Tresc, Kwota) VALUES (@U, @D, @P, 'Usługi obce', @K)", "@D", Guid.NewGuid(), "@U", uid, "@P", konta, "@K", kwota);

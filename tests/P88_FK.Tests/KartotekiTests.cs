@@ -173,16 +173,87 @@ namespace P88_FK.Tests
         }
 
         [Fact]
-        public void PlanKont_loads_the_chart_of_the_unit_and_year()
+        public void PlanKont_from_the_menu_adds_renames_and_deletes_accounts_and_the_posting_dialog_adds_one_to_post_on()
         {
             Jednostka(72, "100", "201", "400S");
-            using (F_JK_PlanKont f = new F_JK_PlanKont(72, Rok, "201"))
+            Ksiegowanie.Zaksieguj(CommonInfo.Conn, 72, Rok, Okres, "test", "PK", new DateTime(2071, 1, 15), false,
+                new[] { new Dekret("100", true, 10m, "a"), new Dekret("201", false, 10m, "b") });
+            Guid dok = (Guid)Jeden("SELECT d.UID FROM fktDowodyKs d INNER JOIN fktPaczki p ON d.UID_fktPaczki=p.UID WHERE p.JK=72");
+            Action<Form, string> klik = (f, tekst) => Pole<BindingNavigator>(f, "bindingNavi").Items.Cast<ToolStripItem>().Single(i => i.Text == tekst).PerformClick();
+            Action<Form, string, string> zapisz = (f, konto, nazwa) =>
             {
-                Pokaz(f);
-                BindingSource bs = Pole<BindingSource>(f, "bs");
-                Assert.Equal(3, bs.Count);
-                Assert.Equal("201", ((DataRowView)bs.Current)["Konto"]);
+                Pole<TextBox>(f, "tbKonto").Text = konto;
+                Pole<TextBox>(f, "tbNazwa").Text = nazwa;
+                ((Button)f.Controls.Find("btnSave", false).Single()).PerformClick();
+            };
+            // Each dialog the job opens gets the next step from the message loop; message boxes are answered Yes.
+            Queue<Action<Form>> kroki = new Queue<Action<Form>>();
+            Komunikaty.Start();
+            using (Timer t = new Timer { Interval = 100 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && (x is F_JK_PlanKont || x is F_JK_PlanKont_Add) && x.Tag == null);
+                    if (f == null || kroki.Count == 0) return;
+                    f.Tag = kroki.Dequeue();
+                    f.BeginInvoke((Action)(() => ((Action<Form>)f.Tag)(f)));
+                };
+                t.Start();
+                ZOknemGlownym(() =>
+                {
+                    F_Main main = Application.OpenForms.OfType<F_Main>().Single();
+                    Wywolaj(main, "mnuKartoteki_PlanKont_Click", null, EventArgs.Empty);
+                    F_JK_PlanKont lista = main.MdiChildren.OfType<F_JK_PlanKont>().Single();
+                    Application.DoEvents();
+                    BindingSource bs() => Pole<BindingSource>(lista, "bs");
+                    Func<string, DataRowView> konto = k => bs().Cast<DataRowView>().SingleOrDefault(r => (string)r["Konto"] == k);
+                    // Two accounts in one go, then an empty and a repeated number are refused.
+                    kroki.Enqueue(f =>
+                    {
+                        zapisz(f, "202", "Konto 202");
+                        Pole<CheckBox>(f, "chSprawozd").Checked = true;
+                        zapisz(f, "203", "Konto 203");
+                        zapisz(f, "", "Bez numeru");
+                        zapisz(f, "201", "Powtórzony");
+                        ((Button)f.CancelButton).PerformClick();
+                    });
+                    klik(lista, "Dodaj");
+                    Assert.Equal(new[] { "100", "201", "202", "203", "400" }, bs().Cast<DataRowView>().Select(r => (string)r["Konto"]));
+                    Assert.Equal("203 1", $"{((DataRowView)bs().Current)["Konto"]} {((DataRowView)bs().Current)["Sprawozd"]}");
+                    bs().Position = bs().IndexOf(konto("202"));
+                    kroki.Enqueue(f => zapisz(f, "202", "Kasa 202"));
+                    klik(lista, "Edycja");
+                    Assert.Equal("Kasa 202", konto("202")["Nazwa"]);
+                    bs().Position = bs().IndexOf(konto("203"));
+                    klik(lista, "Usuń");
+                    Assert.Null(konto("203"));
+
+                    // The posting dialog's add-account button opens the chart, which adds the account typed.
+                    using (F_Dekret_Edit dekret = DokumentyDane.Otworz(new F_Dekret_Edit(dok, Guid.Empty, 72, Rok, false)))
+                    {
+                        Pole<TextBox>(dekret, "tbKonto").Text = "204";
+                        kroki.Enqueue(f => { klik(f, "Dodaj"); f.Close(); });
+                        kroki.Enqueue(f => { zapisz(f, "204", "Konto 204"); ((Button)f.CancelButton).PerformClick(); });
+                        Pole<Button>(dekret, "btnAddKonto").PerformClick();
+                        Pole<ComboBox>(dekret, "tbStrona").SelectedIndex = 0;
+                        Pole<TextBox>(dekret, "tbKwota").Text = "12";
+                        Pole<TextBox>(dekret, "tbTresc").Text = "nowe konto";
+                        Wywolaj(dekret, "SaveData");
+                        Assert.Equal(DialogResult.OK, dekret.DialogResult);
+                    }
+                    Assert.Equal(12m, Jeden("SELECT ds.Kwota FROM fktDowodyKsSzcz ds INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont=k.UID WHERE k.JK=72 AND k.Konto='204'"));
+                    // An account with postings: the database refuses its deletion and the list says so.
+                    lista.LoadData(Guid.Empty);
+                    bs().Position = bs().IndexOf(konto("204"));
+                    klik(lista, "Usuń");
+                    Assert.NotNull(konto("204"));
+                    lista.Close();
+                });
             }
+            Komunikaty.Stop();
+            Assert.Empty(kroki);
+            Assert.Collection(Komunikaty.Teksty, x => Assert.Contains("Nie wszystkie pola", x), x => Assert.Contains("Nie wszystkie pola", x),
+                x => Assert.Contains("usunąć konto:  203", x), x => Assert.Contains("usunąć konto:  204", x), x => Assert.Contains("Konto 204 ma księgowania", x));
         }
 
         [Fact]
