@@ -143,6 +143,20 @@ namespace FRPrintingForm
                 case zest.fk_KPIR:
                 case zest.fk_DochKPIR: return KsiegaPrzychodow();
                 case zest.NotaKor1: return NotaKorygujaca();
+
+                // Prints opened from the screens (F_PrintFR.Ekrany.cs).
+                case zest.fk_DowKs: return ZapisyDowodu(false);
+                case zest.fk_DowPa: return ZapisyDowodu(true);
+                case zest.fk_TrObrP88: return TransmisjaObrot();
+                case zest.fk_TrObrP88_XML: return TransmisjaObrotXML();
+                case zest.fk_TranCzCollect: return TransmisjaCollect();
+                case zest.SprFin: return PozycjeObiektu(ObjectToPrint);
+                case zest.Wsp_PozSprFin:
+                case zest.Wsp_KontaSprFin: return PozycjeSprawozdania(_iNrZest == zest.Wsp_KontaSprFin);
+                case zest.Wsp_ZgodnoscBilansu: return ZgodnoscBilansu();
+                case zest.fk_KonstrSprFin: return KonstrukcjaSprawozdania();
+                case zest.fk_SprDefK:
+                case zest.fk_SprDefN: return KomorkiSprDef(_iNrZest == zest.fk_SprDefN);
             }
             if (DaneSzczegolowe != null)
                 return DaneSzczegolowe;

@@ -289,6 +289,13 @@ namespace P88_FK.Tests
                     Assert.Equal("PK-1-1 250.50 0.00", $"{d["NrDow"]} {Convert.ToDecimal(d["Wn"]):0.00} {Convert.ToDecimal(d["Saldo"]):0.00}");
                     Assert.Equal(new object[] { 1, 2 }, DokumentyDane.Pole<DataTable>(dok, "dtDetail").Rows.Cast<DataRow>().Select(r => r["LpD"]));
                     Assert.Equal("materiały", dok.Tresc);
+                    // The print buttons: the document, then its package.
+                    DokumentyDane.Pole<ToolStripButton>(dok, "btnPrint").PerformClick();
+                    using (var druk = Application.OpenForms.OfType<FRPrintingForm.F_PrintFR>().Single())
+                        Assert.Contains(KartotekiJobsTests.Wydruk(druk), l => l.StartsWith("PK-1-1|") && l.EndsWith("|401|Konto 401|materiały|250.5000|0.0000"));
+                    DokumentyDane.Wywolaj(dok, "cmsOpcje_WydrDokP_Click", null, EventArgs.Empty);
+                    using (var druk = Application.OpenForms.OfType<FRPrintingForm.F_PrintFR>().Single())
+                        Assert.Contains(KartotekiJobsTests.Wydruk(druk), l => l.StartsWith("1|PK-1-1|") && l.EndsWith("|100|Konto 100|materiały|0.0000|250.5000"));
                     dok.Close();
                 }
                 paczki.Close();

@@ -267,7 +267,8 @@ namespace P88_FK.Tests
             return CommonInfo.FindFormOpen(okno);
         }
 
-        static List<string> Wydruk(F_PrintFR p)
+        /// <summary>The print of the report window as its Podgląd prepares it: each line the texts of one band, joined by |.</summary>
+        internal static List<string> Wydruk(F_PrintFR p)
         {
             DataTable dane = p.DaneRaportu();
             using (FastReport.Report r = p.PrzygotujRaport(dane.DefaultView, false))
