@@ -144,12 +144,15 @@ namespace P88_FK.Tests
     }
 
     /// <summary>
-    /// Answers the message boxes the screens show with Yes, keeping their texts, so that a test goes
-    /// on and can check what the user was told.
+    /// Answers the message boxes the screens show with Yes, keeping their texts, and closes the
+    /// print previews, keeping their lines, so that a test goes on and can check what the user was
+    /// told and shown.
     /// </summary>
     public static class Komunikaty
     {
         public static readonly List<string> Teksty = new List<string>();
+        /// <summary>The lines of the previews shown, each the texts of one band joined by |.</summary>
+        public static readonly List<string> Wydruki = new List<string>();
         static readonly Timer timer = new Timer { Interval = 100 };
 
         static Komunikaty()
@@ -163,12 +166,18 @@ namespace P88_FK.Tests
                             .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
                         f.DialogResult = DialogResult.Yes;
                     }
+                    else if (f.Controls.OfType<FastReport.Preview.PreviewControl>().FirstOrDefault() is FastReport.Preview.PreviewControl podglad)
+                    {
+                        Wydruki.AddRange(podglad.Report.PreparedPages.SelectMany(p => p).Select(l => string.Join("|", l)));
+                        f.Close();
+                    }
             };
         }
 
         public static void Start()
         {
             Teksty.Clear();
+            Wydruki.Clear();
             timer.Start();
         }
 

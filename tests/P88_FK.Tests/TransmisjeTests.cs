@@ -280,13 +280,21 @@ namespace P88_FK.Tests
             return dt.Rows.Cast<DataRow>().Select(r => $"{r["Konto"]} {((bool)r["Strona"] ? "Wn" : "Ma")} {Convert.ToDecimal(r["Kwota"]):0.00}").ToArray();
         }
 
-        /// <summary>Runs a screen's job as its Wykonaj button does, then closes the report windows it opened.</summary>
+        /// <summary>
+        /// Runs a screen's job as its Wykonaj button does, then previews each report window it
+        /// opened (its lines go to Komunikaty.Wydruki) and closes it.
+        /// </summary>
         public static void Wykonaj(Form f, string metoda, params object[] args)
         {
             Type t = f.GetType();
             while (t.GetMethod(metoda, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) == null) t = t.BaseType;
             t.GetMethod(metoda, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, args);
-            foreach (Form r in Application.OpenForms.Cast<Form>().Where(x => x.Name == "F_PrintFR").ToList()) r.Close();
+            Application.DoEvents();
+            foreach (Form r in Application.OpenForms.Cast<Form>().Where(x => x.Name == "F_PrintFR").ToList())
+            {
+                ((Button)r.Controls.Find("btnPreview", true).Single()).PerformClick();
+                r.Close();
+            }
         }
     }
 
@@ -527,6 +535,8 @@ namespace P88_FK.Tests
                 f.Close();
             }
             Assert.Equal(new[] { "201 Ma 123.45", "100 Wn 123.45" }, TransmisjeDane.Dekrety("Kasa-bank"));
+            // The report's line on an account outside the plan is printed as not taken.
+            Assert.Contains(Komunikaty.Wydruki, l => l.StartsWith("RK 5/2111|") && l.EndsWith("|KW 1||999|zakup|20.0000"));
             Assert.Equal("FVS/7", Jeden("SELECT Faktura FROM fktDowodyKsSzcz WHERE IDKontrahenta = 11101 AND Kwota = 123.45"));
             Assert.Equal(new[] { "KP 1 True", "KW 1 False" }, new[] { "KP 1", "KW 1" }.Select(n => n + " " + Jeden($"SELECT s.FK FROM fktBankiWlasne_RejSzcz s INNER JOIN fktBankiWlasne_Rej r ON s.ID_Rej = r.ID WHERE s.NrDokKas = '{n}' AND r.ID_BankiWlasne = {kasa}")));
             Assert.Contains(Komunikaty.Teksty, t => t.Contains("Dow.ksiegowy: TR-"));
@@ -600,6 +610,7 @@ namespace P88_FK.Tests
                 f.Close();
             }
             Assert.Equal(new[] { "201 Ma 250.00" }, TransmisjeDane.Dekrety("Collect"));
+            Assert.Contains(Komunikaty.Wydruki, l => l.StartsWith("2|") && l.EndsWith("|ANNA NOWAK|1002|100.5000|0.0000|100.5000"));
             Assert.Equal("2 350.50 250.00 100.50", TransmisjeDane.Wiersz("SELECT LiczbaTransakcji, KwotaB, KwotaFK, KwotaCz FROM fktTransmisjaBankCz_wyk WHERE JK = 111"));
             Assert.Equal(100.50m, Convert.ToDecimal(Jeden("SELECT Kwota FROM cztWplaty w INNER JOIN cztDecyzje d ON w.UID_Decyzji = d.UID WHERE d.NrEwid = 'D111'")));
         }
@@ -650,6 +661,7 @@ namespace P88_FK.Tests
             zamknij.Stop();
             Assert.Empty(Komunikaty.Teksty);
             Assert.Equal(new[] { "201 Wn 123.00", "700 Ma 100.00", "221 Ma 23.00" }, TransmisjeDane.Dekrety("Transmisja z XML"));
+            Assert.Contains(Komunikaty.Wydruki, l => l.StartsWith("111|FVS|FVS/1/2111|") && l.Contains("|Odbiorca|123.0000|TR-"));
             Assert.Equal("11101 FVS/1/2111", TransmisjeDane.Wiersz("SELECT IDKontrahenta, Faktura FROM fktDowodyKsSzcz WHERE Kwota = 123 AND Faktura = 'FVS/1/2111'"));
             Assert.Equal("111 123.00 23 100.00 23.00", TransmisjeDane.Wiersz(@"SELECT r.NRej, r.Kwota, s.VAT, s.Kwota, s.KwotaVAT FROM fktRejestr r
                 INNER JOIN fktRejestrSzcz s ON s.UID_fktRejestr = r.UID WHERE r.JK = 111 AND r.Faktura = 'FVS/1/2111'"));
@@ -680,6 +692,8 @@ namespace P88_FK.Tests
                 f.Close();
             }
             Assert.Equal(new[] { "201 Wn 246.00", "700 Ma 200.00", "221 Ma 46.00" }, TransmisjeDane.Dekrety("Transmisja z P88 - Obrót"));
+            // The run's print: the invoice it took and the document it became.
+            Assert.Contains(Komunikaty.Wydruki, l => l.StartsWith("111|faktura|FVS/2/2111|TR-") && l.EndsWith("|246.0000"));
             Assert.Equal("111 246.00 True 23 46.00", TransmisjeDane.Wiersz(@"SELECT r.NRej, r.Kwota, r.GTU_06, s.VAT, s.KwotaVAT FROM fktRejestr r
                 INNER JOIN fktRejestrSzcz s ON s.UID_fktRejestr = r.UID WHERE r.JK = 111 AND r.Faktura = 'FVS/2/2111'"));
             // The invoice of the next year stays for a later run.
