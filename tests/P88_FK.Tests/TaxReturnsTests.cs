@@ -253,6 +253,7 @@ namespace P88_FK.Tests
                     CASE WHEN p.BO=1 THEN NULL WHEN k.Konto='201-01' THEN 1 ELSE 2 END, 'test'
                   FROM fktPaczki p JOIN fktDowodyKs d ON d.UID_fktPaczki=p.UID JOIN fktPlanKont k ON k.JK=1010 AND k.Konto IN ('201-01', '700-01') WHERE p.JK=1010");
             int id = -1;
+            List<string> wydruk = null;
             Assert.Empty(Run(() =>
             {
                 using (var f = new F_JPK_KR_Add(1010))
@@ -261,8 +262,11 @@ namespace P88_FK.Tests
                     Call(f, "SaveData");
                     id = f.ID;
                 }
-                foreach (Form p in Application.OpenForms.Cast<Form>().Where(x => x.Name == "F_PrintFR").ToArray()) p.Close();
+                using (var druk = Application.OpenForms.OfType<FRPrintingForm.F_PrintFR>().Single())
+                    wydruk = KartotekiJobsTests.Wydruk(druk);
             }));
+            // The print the job opens: the sums of each team of accounts.
+            Assert.Contains("2|500.0000|0.0000|1230.0000|0.0000|1230.0000|0.0000|1730.0000|0.0000", wydruk);
 
             XNamespace ns = "http://jpk.mf.gov.pl/wzor/2016/03/09/03091/";
             XElement root = Stored(id, out string xml);
