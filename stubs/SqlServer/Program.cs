@@ -19,9 +19,11 @@ static class Program
     /// <summary>Names as db/*.sql writes them (PostgreSQL keeps them lowercase).</summary>
     public static readonly Dictionary<string, string> Names = new(StringComparer.OrdinalIgnoreCase);
 
+    /// <summary>DateStyle MDY: a date string such as '12/25/2024 00:00:00' is read month first, as SQL Server's
+    /// default language (us_english) reads it; 'yyyyMMdd' and ISO forms are read alike either way.</summary>
     public static string PgConnectionString(string db) =>
         $"Host=127.0.0.1;Port={Env("SQLSTANDIN_PGPORT", "15432")};Username={Env("SQLSTANDIN_PGUSER", "postgres")};Database={db};" +
-        "Pooling=false;Timeout=15;Command Timeout=0;Options=-c DateStyle=ISO,DMY";
+        "Pooling=false;Timeout=15;Command Timeout=0;Options=-c DateStyle=ISO,MDY";
 
     static void Main()
     {
@@ -32,7 +34,7 @@ static class Program
             {
                 var names = new Dictionary<string, string>();
                 TSql.CollectNames(TSql.Tokenize(File.ReadAllText(f)), names);
-                foreach (var (k, v) in names) Names.TryAdd(k, v);
+                foreach (var (k, v) in names) if (!Names.TryGetValue(k, out var o) || o == "") Names[k] = v; // a table's column keeps its name where a function shares it (format)
             }
         var listener = new TcpListener(IPAddress.Loopback, int.Parse(Env("SQLSTANDIN_PORT", "11433")));
         listener.Start();

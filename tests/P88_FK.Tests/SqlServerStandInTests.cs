@@ -136,6 +136,33 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Date_literals_are_read_month_first_as_SQL_Server_reads_them()
+        {
+            using (var c = Open())
+            using (var tx = c.BeginTransaction())
+            {
+                new SqlCommand("DELETE FROM fksDniSw WHERE YEAR(Dzien)=2024; INSERT INTO fksDniSw (Dzien, Opis) VALUES ('20241225', 'Boże Narodzenie'), ('2024-11-01', 'Wszystkich Świętych')", c, tx).ExecuteNonQuery();
+                // F_DniSW_Add's duplicate-day check puts the picker's value into the SQL text
+                Assert.Equal(1, new SqlCommand("SELECT COUNT(*) FROM fksDniSw WHERE Dzien = '12/25/2024 00:00:00'", c, tx).ExecuteScalar());
+                Assert.Equal("Wszystkich Świętych", new SqlCommand("SELECT Opis FROM fksDniSw WHERE Dzien = '11/01/2024'", c, tx).ExecuteScalar());
+                tx.Rollback();
+            }
+        }
+
+        [Fact]
+        public void A_table_column_keeps_its_name_that_a_function_shares()
+        {
+            using (var c = Open())
+            {
+                // db/ calls format(...) too; F_PrzelewyFormat and F_Przelewy read ["Format"]
+                using (var r = new SqlCommand("SELECT * FROM kdsTransBanki WHERE 1=0", c).ExecuteReader())
+                    Assert.Contains("Format", Enumerable.Range(0, r.FieldCount).Select(r.GetName));
+                using (var r = new SqlCommand("SELECT format('%s', 'x')", c).ExecuteReader())
+                    Assert.Equal("", r.GetName(0));
+            }
+        }
+
+        [Fact]
         public void Screen_insert_through_an_adapter_is_rolled_back()
         {
             using (var c = Open())
