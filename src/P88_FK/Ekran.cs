@@ -197,4 +197,20 @@ namespace P88_FK
             return null;
         }
     }
+
+    /// <summary>
+    /// The cell of a grid's list column over a DataTable: it stores the value (ValueMember) of the
+    /// item whose text (DisplayMember) was picked. Mono's own list cell stores the text.
+    /// </summary>
+    internal class ListaKomorka : DataGridViewComboBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+        {
+            if (DataSource is DataTable lista)
+                foreach (DataRow r in lista.Rows)
+                    if (Convert.ToString(r[DisplayMember]) == Convert.ToString(formattedValue)) return r[ValueMember];
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+    }
 }

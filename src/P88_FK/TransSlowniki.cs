@@ -174,11 +174,11 @@ namespace P88_FK
         {
             Name = nazwa;
             _Tabela = tabela; _Warunek = warunek; _Stale = stale; _Pola = pola;
-            dgMain = new DataGridView { Name = "dgMain", Dock = DockStyle.Fill, AutoGenerateColumns = false, DataSource = bs };
+            dgMain = new DataGridView { Name = "dgMain", Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false };
             foreach (TransPole p in pola)
             {
                 DataGridViewColumn c = p.Rodzaj == 'S'
-                    ? new DataGridViewComboBoxColumn { ValueMember = "V", DisplayMember = "N" }
+                    ? new DataGridViewComboBoxColumn { CellTemplate = new ListaKomorka(), ValueMember = "V", DisplayMember = "N" }
                     : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                 c.Name = "dgc" + p.Kolumna; c.DataPropertyName = p.Kolumna; c.HeaderText = p.Opis; c.Width = Math.Min(p.Szerokosc, 250);
                 dgMain.Columns.Add(c);
@@ -186,7 +186,7 @@ namespace P88_FK
             dgMain.DataError += (s, e) => { MessageBox.Show(e.Exception.Message, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning); e.Cancel = true; };
             CommonInfo.DataGridDoubleBuffered(dgMain, true);
             tsMain = new ToolStrip { Name = "tsMain", Dock = DockStyle.Top };
-            tsMain.Items.Add(new ToolStripButton("Dodaj", null, (s, e) => bs.AddNew()) { Name = "btnAdd" });
+            tsMain.Items.Add(new ToolStripButton("Dodaj", null, (s, e) => { DataRowView drv = (DataRowView)bs.AddNew(); bs.Position = bs.IndexOf(drv); }) { Name = "btnAdd" });
             tsMain.Items.Add(new ToolStripButton("Usuń", null, (s, e) => { if (bs.Current != null) bs.RemoveCurrent(); }) { Name = "btnDelete" });
             tsMain.Items.Add(new ToolStripButton("Zapisz", null, (s, e) => SaveData()) { Name = "btnSave" });
             tsMain.Items.Add(new ToolStripButton("Eksport do CSV", null, (s, e) => CommonInfo.ExtractDatagridToCSV(dgMain)) { Name = "btnExportToCSV" });
@@ -248,11 +248,13 @@ namespace P88_FK
                 ((DataGridViewComboBoxColumn)dgMain.Columns["dgc" + p.Kolumna]).DataSource = strony;
             }
             bs.DataSource = dt;
+            dgMain.DataSource = bs;
         }
 
         protected void SaveData()
         {
             Validate();
+            dgMain.EndEdit();
             bs.EndEdit();
             string[] kolumny = _Pola.Select(p => p.Kolumna).Concat(_Stale.Keys).Concat(new[] { "Aktualizacja", "Uzytkownik" }).ToArray();
             try

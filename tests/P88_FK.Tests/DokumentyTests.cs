@@ -134,6 +134,16 @@ namespace P88_FK.Tests
             Assert.Empty(kolejka);
         }
 
+        /// <summary>Types into the cell of the grid's current row as the user does: its editor takes the text or, in a list, the item shown so.</summary>
+        public static void WpiszWSiatce(DataGridView g, string kolumna, string tekst)
+        {
+            g.CurrentCell = g.Rows[((BindingSource)g.DataSource).Position].Cells[kolumna];
+            g.BeginEdit(true);
+            if (g.EditingControl is ComboBox cb) cb.SelectedIndex = cb.FindStringExact(tekst);
+            else g.EditingControl.Text = tekst;
+            Application.DoEvents();
+        }
+
         /// <summary>Shows the window and lets it load, as the menu does.</summary>
         public static T Otworz<T>(T f) where T : Form
         {

@@ -604,6 +604,35 @@ namespace P88_FK.Tests
             Assert.Equal(100.50m, Convert.ToDecimal(Jeden("SELECT Kwota FROM cztWplaty w INNER JOIN cztDecyzje d ON w.UID_Decyzji = d.UID WHERE d.NrEwid = 'D111'")));
         }
     
+        [Fact]
+        public void RENRONEX_Obrot_rules_added_with_Dodaj_are_saved_and_an_untouched_list_closes_without_a_question()
+        {
+            TransmisjeDane.Zaloguj();
+            Sql("DELETE FROM fktTransObrot_alg WHERE JK = 111");
+            using (F_TransObrot f = DokumentyDane.Otworz(new F_TransObrot(Guid.Empty, -1, "", "")))
+            {
+                F_TransObrot_Alg Lista()
+                {
+                    DokumentyDane.Wywolaj(f, "btnAlg_Click", null, EventArgs.Empty);
+                    Application.DoEvents();
+                    return Application.OpenForms.OfType<F_TransObrot_Alg>().Single();
+                }
+                F_TransObrot_Alg lista = Lista();
+                foreach (var (lp, konto, strona) in new[] { ("1", "201", "Wn"), ("2", "700", "Ma") })
+                {
+                    Pole<ToolStrip>(lista, "tsMain").Items["btnAdd"].PerformClick();
+                    foreach (var (kolumna, tekst) in new[] { ("dgcLp", lp), ("dgcTyp", "3"), ("dgcPole", "Brutto"), ("dgcKonto", konto), ("dgcStrona", strona) })
+                        DokumentyDane.WpiszWSiatce(Pole<DataGridView>(lista, "dgMain"), kolumna, tekst);
+                }
+                Pole<ToolStrip>(lista, "tsMain").Items["btnSave"].PerformClick();
+                lista.Close();
+                Lista().Close();
+                f.Close();
+            }
+            Assert.Empty(Komunikaty.Teksty);
+            Assert.Equal("1 3 201 1 2 3 700 0", string.Join(" ", Enumerable.Range(1, 2).Select(lp => TransmisjeDane.Wiersz($"SELECT Lp, Typ, Konto, Strona FROM fktTransObrot_alg WHERE JK = 111 AND Lp = {lp}"))));
+        }
+
         /// <summary>The rules of kind typ for warehouse 111 posting an invoice: gross on the customer's 201, net on 700, VAT on 221.</summary>
         static void RegulyFaktur(int typ)
         {
