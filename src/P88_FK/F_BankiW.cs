@@ -124,6 +124,7 @@ namespace P88_FK
         public bool SaveData()
         {
             if (!Validate()) return false;
+            dgMain.EndEdit();
             SlownikiSql.EndEdits(bs);
             foreach (DataRow r in dt.Rows)
             {
@@ -154,7 +155,8 @@ namespace P88_FK
         private void AddIt()
         {
             if (CommonInfo.LoginHasAppsRights("S", true, false)) return;
-            bs.AddNew();
+            DataRowView drv = (DataRowView)bs.AddNew();
+            bs.Position = bs.IndexOf(drv);
             dgMain.Focus();
         }
 
@@ -281,7 +283,7 @@ namespace P88_FK
             splitContainer = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, Name = "splitContainer" };
             dgMain = new DataGridView { Name = "dgMain", Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false };
             dgPar = new DataGridView { Name = "dgPar", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
-            dgcRK = (DataGridViewComboBoxColumn)Column(new DataGridViewComboBoxColumn(), "RK", "Rodzaj", 170);
+            dgcRK = (DataGridViewComboBoxColumn)Column(new DataGridViewComboBoxColumn { CellTemplate = new ListaKomorka() }, "RK", "Rodzaj", 170);
             bindingNavi = new BindingNavigator(true) { Name = "bindingNavi" };
             tsPar = new ToolStrip { Name = "tsPar", GripStyle = ToolStripGripStyle.Hidden };
             btnAdd = new ToolStripButton("Dodaj", null, (s, e) => AddIt()) { Name = "btnAdd", ToolTipText = "F2 - Dodaj" };

@@ -216,6 +216,25 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void BankiW_an_account_and_a_cash_desk_picked_in_the_kind_list_are_saved_and_listed()
+        {
+            Sql("DELETE FROM fksBankiWlasne WHERE JK=@JK", "@JK", JK);
+            using (var f = Pokaz(new F_BankiW()))
+            {
+                foreach (var (rodzaj, nazwa) in new[] { ("R - rachunek bankowy", "PKO BP"), ("K - kasa", "Kasa główna") })
+                {
+                    Klik(f, "btnAdd");
+                    DokumentyDane.WpiszWSiatce(K<DataGridView>(f, "dgMain"), "dgcRK", rodzaj);
+                    DokumentyDane.WpiszWSiatce(K<DataGridView>(f, "dgMain"), "dgcNazwa", nazwa);
+                }
+                Klik(f, "btnSave");
+                Assert.Equal(new[] { "R PKO BP", "K Kasa główna" }, Wiersze(f, "dgMain").Select(r => r["RK"] + " " + r["Nazwa"]));
+                f.Close();
+                Assert.True(f.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void Odsetki_table_keeps_its_rates_newest_first()
         {
             Sql("DELETE FROM fksTabOdsStopy WHERE Symbol='T5'; DELETE FROM fksTabOdsWykaz WHERE Symbol='T5'");
