@@ -214,6 +214,7 @@ namespace P88_FK
         {
             if (CommonInfo.LoginHasAppsRights("D", true, false)) return;
             DataRowView r = (DataRowView)bs.AddNew();
+            bs.Position = bs.IndexOf(r);
             r["UID"] = Guid.NewGuid();
             r["JK"] = _JK;
             r["MM"] = Miesiac();
@@ -240,6 +241,7 @@ namespace P88_FK
             foreach (DataRow x in dtDetail.Rows)
                 if (x.RowState != DataRowState.Deleted && x["Lp"] != DBNull.Value) lp = Math.Max(lp, Convert.ToInt32(x["Lp"]));
             DataRowView r = (DataRowView)bsDetail.AddNew();
+            bsDetail.Position = bsDetail.IndexOf(r);
             r["UID"] = Guid.NewGuid();
             r["UID_fktWW"] = w["UID"];
             r["Lp"] = lp + 1;
@@ -295,9 +297,10 @@ namespace P88_FK
         private void bs_CurrentChanged(object sender, EventArgs e)
         {
             if (_Start) return;
+            dgDetail.EndEdit();
+            bsDetail.EndEdit();
             if (dtDetail.GetChanges() != null)
             {
-                bsDetail.EndEdit();
                 try
                 {
                     daDetail.Update(dtDetail);

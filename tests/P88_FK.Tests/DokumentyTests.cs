@@ -475,6 +475,44 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Intrastat_two_goods_under_one_transaction_and_a_second_transaction_typed_in_the_grids_are_all_saved()
+        {
+            DokumentyDane.Zaloguj(65);
+            using (F_RejestryWW f = DokumentyDane.Otworz(new F_RejestryWW()))
+            {
+                DokumentyDane.Pole<TextBox>(f, "tbMies").Text = "2";
+                DokumentyDane.Pole<TextBox>(f, "tbRok").Text = "2061";
+                f.LoadData();
+                DataGridView g = DokumentyDane.Pole<DataGridView>(f, "dgMain"), d = DokumentyDane.Pole<DataGridView>(f, "dgDetail");
+                foreach (var (kraj, towary) in new[] { ("DE", new[] { "śruby", "nakrętki" }), ("CZ", new[] { "podkładki" }) })
+                {
+                    DokumentyDane.Pole<ToolStripButton>(f, "btnAdd").PerformClick();
+                    DokumentyDane.WpiszWSiatce(g, "IDKraju", kraj);
+                    DokumentyDane.WpiszWSiatce(g, "IDKontrahenta", "6101");
+                    foreach (string towar in towary)
+                    {
+                        DokumentyDane.Pole<ToolStripButton>(f, "btnAdd1").PerformClick();
+                        DokumentyDane.WpiszWSiatce(d, "Opis", towar);
+                        DokumentyDane.WpiszWSiatce(d, "KodPCN", "73181500");
+                    }
+                    if (kraj != "DE") continue;
+                    DokumentyDane.Pole<ToolStripButton>(f, "btnSave").PerformClick();
+                    // The saved line still current is corrected before the next transaction is added.
+                    DokumentyDane.WpiszWSiatce(d, "IloscKg", "12");
+                }
+                // The goods typed under the second transaction are kept when the user picks the first.
+                g.CurrentCell = g.Rows[0].Cells["IDKraju"];
+                DokumentyDane.Pole<ToolStripButton>(f, "btnSave").PerformClick();
+                f.Close();
+            }
+            DataTable t = new DataTable();
+            new SqlDataAdapter(@"SELECT w.IDKraju, w.IDKontrahenta, s.Lp, s.Opis, s.KodPCN, s.IloscKg FROM fktWW w INNER JOIN fktWWszcz s ON s.UID_fktWW = w.UID
+                WHERE w.JK = 65 AND w.MM = 2 ORDER BY w.IDKraju DESC, s.Lp", CommonInfo.Conn).Fill(t);
+            Assert.Equal(new[] { "DE 6101 1 śruby 73181500 ", "DE 6101 2 nakrętki 73181500 12.000", "CZ 6101 1 podkładki 73181500 " }, t.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+            Assert.Empty(Komunikaty.Teksty);
+        }
+
+        [Fact]
         public void A_document_gets_its_VAT_register_entry_with_the_amounts_by_rate_and_the_next_one_its_counterparty()
         {
             DokumentyDane.Zaloguj(69);
