@@ -134,6 +134,16 @@ namespace P88_FK.Tests
             Assert.Empty(kolejka);
         }
 
+        /// <summary>Types into the cell of the grid's current row as the user does: its editor takes the text or, in a list, the item shown so.</summary>
+        public static void WpiszWSiatce(DataGridView g, string kolumna, string tekst)
+        {
+            g.CurrentCell = g.Rows[((BindingSource)g.DataSource).Position].Cells[kolumna];
+            g.BeginEdit(true);
+            if (g.EditingControl is ComboBox cb) cb.SelectedIndex = cb.FindStringExact(tekst);
+            else g.EditingControl.Text = tekst;
+            Application.DoEvents();
+        }
+
         /// <summary>Shows the window and lets it load, as the menu does.</summary>
         public static T Otworz<T>(T f) where T : Form
         {
@@ -478,6 +488,44 @@ namespace P88_FK.Tests
                 Assert.Equal("73181500 DE 10 1001", $"{r["KodPCN"]} {r["KodKraju"]} {r["IloscKg"]} {r["WartoscF"]}");
                 f.Close();
             }
+        }
+
+        [Fact]
+        public void Intrastat_two_goods_under_one_transaction_and_a_second_transaction_typed_in_the_grids_are_all_saved()
+        {
+            DokumentyDane.Zaloguj(65);
+            using (F_RejestryWW f = DokumentyDane.Otworz(new F_RejestryWW()))
+            {
+                DokumentyDane.Pole<TextBox>(f, "tbMies").Text = "2";
+                DokumentyDane.Pole<TextBox>(f, "tbRok").Text = "2061";
+                f.LoadData();
+                DataGridView g = DokumentyDane.Pole<DataGridView>(f, "dgMain"), d = DokumentyDane.Pole<DataGridView>(f, "dgDetail");
+                foreach (var (kraj, towary) in new[] { ("DE", new[] { "śruby", "nakrętki" }), ("CZ", new[] { "podkładki" }) })
+                {
+                    DokumentyDane.Pole<ToolStripButton>(f, "btnAdd").PerformClick();
+                    DokumentyDane.WpiszWSiatce(g, "IDKraju", kraj);
+                    DokumentyDane.WpiszWSiatce(g, "IDKontrahenta", "6101");
+                    foreach (string towar in towary)
+                    {
+                        DokumentyDane.Pole<ToolStripButton>(f, "btnAdd1").PerformClick();
+                        DokumentyDane.WpiszWSiatce(d, "Opis", towar);
+                        DokumentyDane.WpiszWSiatce(d, "KodPCN", "73181500");
+                    }
+                    if (kraj != "DE") continue;
+                    DokumentyDane.Pole<ToolStripButton>(f, "btnSave").PerformClick();
+                    // The saved line still current is corrected before the next transaction is added.
+                    DokumentyDane.WpiszWSiatce(d, "IloscKg", "12");
+                }
+                // The goods typed under the second transaction are kept when the user picks the first.
+                g.CurrentCell = g.Rows[0].Cells["IDKraju"];
+                DokumentyDane.Pole<ToolStripButton>(f, "btnSave").PerformClick();
+                f.Close();
+            }
+            DataTable t = new DataTable();
+            new SqlDataAdapter(@"SELECT w.IDKraju, w.IDKontrahenta, s.Lp, s.Opis, s.KodPCN, s.IloscKg FROM fktWW w INNER JOIN fktWWszcz s ON s.UID_fktWW = w.UID
+                WHERE w.JK = 65 AND w.MM = 2 ORDER BY w.IDKraju DESC, s.Lp", CommonInfo.Conn).Fill(t);
+            Assert.Equal(new[] { "DE 6101 1 śruby 73181500 ", "DE 6101 2 nakrętki 73181500 12.000", "CZ 6101 1 podkładki 73181500 " }, t.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+            Assert.Empty(Komunikaty.Teksty);
         }
 
         [Fact]
