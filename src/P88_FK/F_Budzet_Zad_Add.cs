@@ -68,8 +68,8 @@ namespace P88_FK
                         // Update sends INSERT for the added row and UPDATE for an edited one; any
                         // database error is shown and leaves the dialog open.
                         da.Update(fksBudzet_Zad);
-                        this.Close();
                         this.DialogResult = DialogResult.OK;
+                        this.Close();
                     }
                     catch (Exception ex)
                     { MessageBox.Show(ex.Message, "Błąd"); }
@@ -182,7 +182,10 @@ namespace P88_FK
                 bs.DataSource = fksBudzet_Zad;
 
                 tbSymbol.DataBindings.Add("Text", bs, "Symbol");
+                // The checks come after the bindings: under Mono a binding's own check would clear them.
+                this.tbSymbol.Validating += new System.ComponentModel.CancelEventHandler(this.tbTypKlienta_Validating);
                 tbNazwa.DataBindings.Add("Text", bs, "Nazwa");
+                this.tbNazwa.Validating += new System.ComponentModel.CancelEventHandler(this.tbNazwa_Validating);
                 tbSymbol.MaxLength = fksBudzet_Zad.Columns["Symbol"].MaxLength;
                 tbNazwa.MaxLength = fksBudzet_Zad.Columns["Nazwa"].MaxLength;
                 // An empty symbol means add mode: a new row is stamped with the login name and
@@ -320,7 +323,6 @@ namespace P88_FK
             this.tbSymbol.Name = "tbSymbol";
             this.tbSymbol.Size = new System.Drawing.Size(59, 21);
             this.tbSymbol.TabIndex = 3;
-            this.tbSymbol.Validating += new System.ComponentModel.CancelEventHandler(this.tbTypKlienta_Validating);
             this.tbSymbol.Validated += new System.EventHandler(this.tbTypKlienta_Validated);
             // 
             // tbNazwa
@@ -332,7 +334,6 @@ namespace P88_FK
             this.tbNazwa.Name = "tbNazwa";
             this.tbNazwa.Size = new System.Drawing.Size(372, 21);
             this.tbNazwa.TabIndex = 4;
-            this.tbNazwa.Validating += new System.ComponentModel.CancelEventHandler(this.tbNazwa_Validating);
             this.tbNazwa.Validated += new System.EventHandler(this.tbNazwa_Validated);
             // 
             // errorProv

@@ -54,11 +54,6 @@ namespace P88_FK
             CancelButton = btnExit;
             errorProv.ContainerControl = this;
             btnSave.Click += (s, e) => SaveData();
-            tbKwotaP.Validating += (s, e) =>
-            {
-                e.Cancel = tbKwotaP.TextLength == 0;
-                errorProv.SetError(tbKwotaP, e.Cancel ? "Podaj saldo" : "");
-            };
             Load += (s, e) => OpenData();
             KeyDown += (s, e) => AnalizyEkran.Klawisze(e, Close);
         }
@@ -98,6 +93,12 @@ namespace P88_FK
             cbRok.DataBindings.Add("SelectedValue", bs, "RokObr", true, DataSourceUpdateMode.OnPropertyChanged);
             dtpDataP.DataBindings.Add("Value", bs, "DataP", true, DataSourceUpdateMode.OnPropertyChanged);
             tbKwotaP.DataBindings.Add("Text", bs, "KwotaP", true, DataSourceUpdateMode.OnValidation, "", "N2");
+            // The check comes after the binding: under Mono a binding's own check would clear it.
+            tbKwotaP.Validating += (s, e) =>
+            {
+                e.Cancel = tbKwotaP.TextLength == 0;
+                errorProv.SetError(tbKwotaP, e.Cancel ? "Podaj saldo" : "");
+            };
             tbKwotaR.DataBindings.Add("Text", bs, "KwotaR", true, DataSourceUpdateMode.OnValidation, "", "N2");
             // An empty amount is no amount (Mono's binding does not parse "" by the null value and
             // would keep the dialog from saving).

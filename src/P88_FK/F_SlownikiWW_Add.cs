@@ -213,7 +213,10 @@ conn.Open();
                   }
   
                 tbSymbol.DataBindings.Add("Text", bs, "Kod");
+                // The checks come after the bindings: under Mono a binding's own check would clear them.
+                this.tbSymbol.Validating += new System.ComponentModel.CancelEventHandler(this.tbSymbol_Validating);
                 tbOpis.DataBindings.Add("Text", bs, "Nazwa");
+                this.tbOpis.Validating += new System.ComponentModel.CancelEventHandler(this.tbOpis_Validating);
                 if (_TakJm)
                 {
                     chJm.DataBindings.Add("Checked", bs, "IloscWJm"); 
@@ -396,7 +399,6 @@ conn.Open();
             this.tbOpis.Name = "tbOpis";
             this.tbOpis.Size = new System.Drawing.Size(519, 23);
             this.tbOpis.TabIndex = 4;
-            this.tbOpis.Validating += new System.ComponentModel.CancelEventHandler(this.tbOpis_Validating);
             this.tbOpis.Validated += new System.EventHandler(this.tbOpis_Validated);
             // 
             // tbSymbol
@@ -408,7 +410,6 @@ conn.Open();
             this.tbSymbol.Name = "tbSymbol";
             this.tbSymbol.Size = new System.Drawing.Size(94, 23);
             this.tbSymbol.TabIndex = 3;
-            this.tbSymbol.Validating += new System.ComponentModel.CancelEventHandler(this.tbSymbol_Validating);
             this.tbSymbol.Validated += new System.EventHandler(this.tbSymbol_Validated);
             // 
             // F_SlownikiWW_Add

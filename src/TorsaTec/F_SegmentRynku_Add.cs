@@ -156,7 +156,10 @@ namespace TorsaTec
             {
                 bs.DataSource = tslSegmentRynku;
                 tbSymbol.DataBindings.Add("Text", bs, "SymbolRynku");
+                // The checks come after the bindings: under Mono a binding's own check would clear them.
+                this.tbSymbol.Validating += new System.ComponentModel.CancelEventHandler(this.tbSymbol_Validating);
                 tbOpis.DataBindings.Add("Text", bs, "Nazwa");
+                this.tbOpis.Validating += new System.ComponentModel.CancelEventHandler(this.tbOpis_Validating);
                 // Matching MaxLength to the column size stops input that the database column could
                 // not hold.
                 tbSymbol.MaxLength=tslSegmentRynku.Columns["SymbolRynku"].MaxLength;
@@ -348,7 +351,6 @@ namespace TorsaTec
             this.tbSymbol.Size = new System.Drawing.Size(42, 21);
             this.tbSymbol.TabIndex = 3;
             this.tbSymbol.Validated += new System.EventHandler(this.tbSymbol_Validated);
-            this.tbSymbol.Validating += new System.ComponentModel.CancelEventHandler(this.tbSymbol_Validating);
             // 
             // tbOpis
             // 
@@ -360,7 +362,6 @@ namespace TorsaTec
             this.tbOpis.Size = new System.Drawing.Size(304, 21);
             this.tbOpis.TabIndex = 4;
             this.tbOpis.Validated += new System.EventHandler(this.tbOpis_Validated);
-            this.tbOpis.Validating += new System.ComponentModel.CancelEventHandler(this.tbOpis_Validating);
             // 
             // errorProv
             // 

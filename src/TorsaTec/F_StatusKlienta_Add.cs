@@ -192,7 +192,10 @@ namespace TorsaTec
                 // Przypisanie Do dataBindings
                 this.bs.DataSource = this.tslStatusKlienta;
                 this.tbSymbol.DataBindings.Add("Text", this.bs, "Symbol");
+                // The checks come after the bindings: under Mono a binding's own check would clear them.
+                this.tbSymbol.Validating += new System.ComponentModel.CancelEventHandler(this.tbSymbol_Validating);
                 this.tbOpis.DataBindings.Add("Text", this.bs, "Opis");
+                this.tbOpis.Validating += new System.ComponentModel.CancelEventHandler(this.tbOpis_Validating);
                 this.tbSymbol.MaxLength = tslStatusKlienta.Columns["Symbol"].MaxLength;
                 this.tbOpis.MaxLength = tslStatusKlienta.Columns["Opis"].MaxLength;
 
@@ -305,7 +308,6 @@ namespace TorsaTec
 			this.tbSymbol.Name = "tbSymbol";
 			this.tbSymbol.Size = new System.Drawing.Size(42, 21);
 			this.tbSymbol.TabIndex = 3;
-			this.tbSymbol.Validating += new System.ComponentModel.CancelEventHandler(this.tbSymbol_Validating);
 			this.tbSymbol.Validated += new System.EventHandler(this.tbSymbol_Validated);
 			// 
 			// tbOpis
@@ -314,7 +316,6 @@ namespace TorsaTec
 			this.tbOpis.Name = "tbOpis";
 			this.tbOpis.Size = new System.Drawing.Size(304, 21);
 			this.tbOpis.TabIndex = 4;
-			this.tbOpis.Validating += new System.ComponentModel.CancelEventHandler(this.tbOpis_Validating);
 			this.tbOpis.Validated += new System.EventHandler(this.tbOpis_Validated);
 			// 
 			// errorProv

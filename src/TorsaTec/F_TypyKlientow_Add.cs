@@ -62,8 +62,8 @@ public class F_TypyKlientow_Add : System.Windows.Forms.Form
                     // without it Update would not see the latest typed values.
                     this.bs.EndEdit();
                     this.da.Update(this.tslTypyKlientow);
-                    this.Close();
                     this.DialogResult = DialogResult.OK;
+                    this.Close();
                 }
                 catch (Exception ex)
                 {
@@ -178,7 +178,10 @@ public class F_TypyKlientow_Add : System.Windows.Forms.Form
         {
             this.bs.DataSource = this.tslTypyKlientow;
             tbTypKlienta.DataBindings.Add("Text", bs,"Typ_Klienta");
+            // The checks come after the bindings: under Mono a binding's own check would clear them.
+            this.tbTypKlienta.Validating += new System.ComponentModel.CancelEventHandler(this.tbTypKlienta_Validating);
             tbNazwa.DataBindings.Add("Text", bs, "Nazwa");
+            this.tbNazwa.Validating += new System.ComponentModel.CancelEventHandler(this.tbNazwa_Validating);
             tbTypKlienta.MaxLength = tslTypyKlientow.Columns["Typ_Klienta"].MaxLength;
             tbNazwa.MaxLength = tslTypyKlientow.Columns["Nazwa"].MaxLength;
             // An empty code means add mode: a new row is created and stamped with the current
@@ -346,7 +349,6 @@ public class F_TypyKlientow_Add : System.Windows.Forms.Form
          this.tbTypKlienta.Name = "tbTypKlienta";
          this.tbTypKlienta.Size = new System.Drawing.Size(51, 21);
          this.tbTypKlienta.TabIndex = 3;
-         this.tbTypKlienta.Validating += new System.ComponentModel.CancelEventHandler(this.tbTypKlienta_Validating);
          this.tbTypKlienta.Validated += new System.EventHandler(this.tbTypKlienta_Validated);
          // 
          // tbNazwa
@@ -355,7 +357,6 @@ public class F_TypyKlientow_Add : System.Windows.Forms.Form
          this.tbNazwa.Name = "tbNazwa";
          this.tbNazwa.Size = new System.Drawing.Size(229, 21);
          this.tbNazwa.TabIndex = 4;
-         this.tbNazwa.Validating += new System.ComponentModel.CancelEventHandler(this.tbNazwa_Validating);
          this.tbNazwa.Validated += new System.EventHandler(this.tbNazwa_Validated);
          // 
          // errorProv

@@ -130,13 +130,13 @@ namespace P88_FK.Tests
             popups.Clear();
         }
 
-        /// <summary>Does act once on the first form of type T that a screen shows (modally).</summary>
-        static void When<T>(Action<T> act) where T : Form
+        /// <summary>Does act once on the first form of type T (and which) that a screen shows (modally).</summary>
+        static void When<T>(Action<T> act, Func<T, bool> which = null) where T : Form
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (which == null || which(x)));
                 if (f == null) return;
                 timer.Dispose();
                 Pump();
@@ -170,34 +170,43 @@ namespace P88_FK.Tests
             Assert.Equal("Kraj testowy", Sql("SELECT Nazwa FROM tslKraje WHERE IDKraju=@p0", kod));
         }
 
-        [Fact]
-        public void TypyKlientow_a_type_typed_in_the_dialog_is_listed()
+        // Under Mono a binding's own Validating handler, attached after the dialog's check, cleared
+        // its Cancel: a dialog opened by the list's Dodaj saved an empty code or name. A dialog
+        // closed before it set OK came back Cancel, and the list did not show the new row.
+        [Theory]
+        [InlineData("TorsaTec.F_TypyKlientow", "tbTypKlienta", "tbNazwa", "tslTypyKlientow", "Typ_Klienta")]
+        [InlineData("TorsaTec.F_StatusKlienta", "tbSymbol", "tbOpis", "tslStatusKlienta", "Symbol")]
+        [InlineData("TorsaTec.F_SegmentRynku", "tbSymbol", "tbOpis", "tslSegmenty", "SymbolRynku")]
+        [InlineData("P88_FK.F_SlownikiWW", "tbSymbol", "tbOpis", "fksKodPCN", "Kod")]
+        [InlineData("P88_FK.F_Budzet_Zad", "tbSymbol", "tbNazwa", "fksBudzet_Zad", "Symbol")]
+        public void Dictionary_dialogs_refuse_an_empty_code_or_name_and_save_two_entries_as_two_rows(string list, string code, string name, string table, string column)
         {
-            string typ = Key(6);
-            Saved(new F_TypyKlientow_Add(string.Empty), "tbTypKlienta", typ, "tbNazwa", "hurtownia");
-            var list = Open(new F_TypyKlientow());
-            list.LoadData(typ);
-            Assert.Equal(typ, list.CurrTypKlienta);
-        }
-
-        [Fact]
-        public void StatusyKlientow_a_status_typed_in_the_dialog_is_listed()
-        {
-            string symbol = Key(6);
-            Saved(new F_StatusKlienta_Add(string.Empty), "tbSymbol", symbol, "tbOpis", "stały klient");
-            var list = Open(new F_StatusKlienta());
-            list.LoadData(symbol);
-            Assert.Equal(symbol, list.CurrSymbol);
-        }
-
-        [Fact]
-        public void SegmentyRynku_a_segment_typed_in_the_dialog_is_listed()
-        {
-            string symbol = Key(6);
-            Saved(new F_SegmentRynku_Add(string.Empty), "tbSymbol", symbol, "tbOpis", "detal");
-            var list = Open(new F_SegmentRynku());
-            list.LoadData(symbol);
-            Assert.Equal(symbol, list.CurrSymbol);
+            Type type = typeof(F_Main).Assembly.GetType(list);
+            var form = Open((Form)(type == typeof(F_SlownikiWW) ? new F_SlownikiWW(1) : Activator.CreateInstance(type)));
+            string[] keys = { Key(6), Key(6) };
+            var refused = new List<string>();
+            foreach (string key in keys)
+            {
+                When<Form>(dialog =>
+                {
+                    foreach (string empty in new[] { code, name })
+                    {
+                        Ctl<Control>(dialog, code).Text = empty == code ? "" : key;
+                        Ctl<Control>(dialog, name).Text = empty == name ? "" : "Nazwa testowa";
+                        Ctl<Button>(dialog, "btnSave").PerformClick();
+                        if (dialog.Visible)
+                            refused.AddRange(popups);
+                        popups.Clear();
+                    }
+                    Ctl<Control>(dialog, name).Text = "Nazwa testowa";
+                    Ctl<Button>(dialog, "btnSave").PerformClick();
+                }, dialog => dialog.Modal);
+                Ctl<BindingNavigator>(form, "bindingNavi").Items.Cast<ToolStripItem>().First(i => i.Text?.StartsWith("Dodaj") == true).PerformClick();
+                Pump();
+            }
+            Assert.Equal(4, refused.Count(p => p.Contains("Nie wszystkie pola zostały prawidłowo wypełnione")));
+            Assert.Equal(2, Convert.ToInt32(Sql("SELECT COUNT(*) FROM " + table + " WHERE " + column + " IN (@p0, @p1)", keys[0], keys[1])));
+            Assert.Equal(keys[1], Current(Grid(form), column));
         }
 
         [Fact]
