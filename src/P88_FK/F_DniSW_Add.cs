@@ -165,23 +165,14 @@ namespace P88_FK
             if (fOpened)
             {
                 bs.DataSource = dt;
-                // OnPropertyChanged pushes each change into the row at once, so the values are
-                // already there when SaveData stamps and commits them.
-                dtpDzien.DataBindings.Add("Value", bs, "Dzien", true, DataSourceUpdateMode.OnPropertyChanged);
-                tbNazwa.DataBindings.Add("Text", bs, "Opis", true, DataSourceUpdateMode.OnPropertyChanged);
-                tbNazwa.MaxLength = dt.Columns["Opis"].MaxLength;
-                tbUzytkownik.DataBindings.Add("Text", bs, "Uzytkownik");
-                tbAktualizacja.DataBindings.Add("Text", bs, "Aktualizacja");
                 if (_Dzien == System.DateTime.MinValue)
                 {
-                    bs.AddNew();
-                    drv = (DataRowView)bs.Current;
+                    drv = (DataRowView)bs.AddNew();
+                    bs.Position = bs.IndexOf(drv);
                     // Defaults for a new holiday: today as the day, the current user and time.
-                    // ResetCurrentItem refreshes the bound controls with these values.
                     drv["Dzien"] = System.DateTime.Now;
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = System.DateTime.Now;
-                    bs.ResetCurrentItem();
                 }
                 else
                 {
@@ -191,6 +182,15 @@ namespace P88_FK
                     drv = (DataRowView)bs.Current;
                     drv.BeginEdit();
                 }
+                // The controls are bound once the row is current: under Mono a move of the
+                // position after binding writes them into the row left, which Update would save.
+                // OnPropertyChanged pushes each change into the row at once, so the values are
+                // already there when SaveData stamps and commits them.
+                dtpDzien.DataBindings.Add("Value", bs, "Dzien", true, DataSourceUpdateMode.OnPropertyChanged);
+                tbNazwa.DataBindings.Add("Text", bs, "Opis", true, DataSourceUpdateMode.OnPropertyChanged);
+                tbNazwa.MaxLength = dt.Columns["Opis"].MaxLength;
+                tbUzytkownik.DataBindings.Add("Text", bs, "Uzytkownik");
+                tbAktualizacja.DataBindings.Add("Text", bs, "Aktualizacja");
 
             }
         }

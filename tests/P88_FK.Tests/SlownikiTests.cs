@@ -210,6 +210,32 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void DniSwiateczne_each_holiday_added_is_a_new_row_and_the_others_keep_their_days()
+        {
+            // The dialog loads the whole table: under Mono the new row did not become current.
+            Sql("DELETE FROM fksDniSw WHERE YEAR(Dzien)=2091; INSERT INTO fksDniSw (Dzien, Opis) VALUES ('20910101', 'Nowy Rok')");
+            int przed = Convert.ToInt32(Sql("SELECT COUNT(*) FROM fksDniSw"));
+            var list = Open(new F_DniSw());
+            var dzisiaj = new List<DateTime>();
+            foreach (var (dzien, opis) in new[] { (new DateTime(2091, 2, 2), "Święto drugie"), (new DateTime(2091, 3, 3), "Święto trzecie") })
+            {
+                When<F_DniSw_Add>(add =>
+                {
+                    dzisiaj.Add(((DateTime)Ctl<norneVia.gnDateTimePicker>(add, "dtpDzien").Value).Date);
+                    Ctl<norneVia.gnDateTimePicker>(add, "dtpDzien").Value = dzien;
+                    Ctl<Control>(add, "tbNazwa").Text = opis;
+                    Ctl<Button>(add, "btnSave").PerformClick();
+                });
+                Ctl<BindingNavigator>(list, "bindingNavi").Items["btnAdd"].PerformClick();
+                Pump();
+                Assert.Equal(dzien, Current(Grid(list), "Dzien"));
+            }
+            Assert.Equal(new[] { DateTime.Today, DateTime.Today }, dzisiaj);
+            Assert.Equal(przed + 2, Convert.ToInt32(Sql("SELECT COUNT(*) FROM fksDniSw")));
+            Assert.Equal("Nowy Rok", Sql("SELECT Opis FROM fksDniSw WHERE Dzien='20910101'"));
+        }
+
+        [Fact]
         public void FormyPrawne_a_short_code_is_padded_to_three_digits_and_a_repeated_one_refused()
         {
             Sql("DELETE FROM tslFormyPrawne WHERE Kod='007'");
