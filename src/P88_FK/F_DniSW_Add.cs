@@ -236,10 +236,11 @@ namespace P88_FK
 
         private void tbSymbol_Validating(object sender, CancelEventArgs e)
         {
-            // A day is rejected if it is empty or already in fksDniSw. The comparison uses the
-            // picker's full value, time included, formatted into the SQL text.
+            // A day is rejected if it is empty or, for a new holiday, already in fksDniSw (an edited
+            // one keeps its day, which is its key). The comparison uses the picker's full value, time
+            // included, formatted into the SQL text.
             e.Cancel = (dtpDzien.Text.Length == 0);
-            if (!e.Cancel)
+            if (!e.Cancel && _Dzien == System.DateTime.MinValue)
                 e.Cancel = ((int)lanroVio.CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT COUNT(*) FROM fksDniSw WHERE Dzien = '{0}'", dtpDzien.Value))) > 0;
             if (e.Cancel)
                 errorProv.SetError(dtpDzien, "Błędny lub potwórzony dzień świąteczny");

@@ -210,7 +210,7 @@ namespace P88_FK.Tests
         }
 
         [Fact]
-        public void DniSwiateczne_each_holiday_added_is_a_new_row_and_the_others_keep_their_days()
+        public void DniSwiateczne_each_holiday_added_is_a_new_row_a_repeated_day_is_refused_and_an_edited_one_keeps_its_day()
         {
             // The dialog loads the whole table: under Mono the new row did not become current.
             Sql("DELETE FROM fksDniSw WHERE YEAR(Dzien)=2091; INSERT INTO fksDniSw (Dzien, Opis) VALUES ('20910101', 'Nowy Rok')");
@@ -233,6 +233,24 @@ namespace P88_FK.Tests
             Assert.Equal(new[] { DateTime.Today, DateTime.Today }, dzisiaj);
             Assert.Equal(przed + 2, Convert.ToInt32(Sql("SELECT COUNT(*) FROM fksDniSw")));
             Assert.Equal("Nowy Rok", Sql("SELECT Opis FROM fksDniSw WHERE Dzien='20910101'"));
+
+            // A day already in the list is refused by the dialog's own check, which puts the day into
+            // its SQL as m/d/y; an edited holiday keeps its day and takes the new name.
+            foreach (var (przycisk, dzien, opis) in new[] { ("btnAdd", new DateTime(2091, 3, 3), "Powtórzone"), ("btnEdit", (DateTime?)null, "Nowy Rok 2091") })
+            {
+                When<F_DniSw_Add>(add =>
+                {
+                    if (dzien != null) Ctl<norneVia.gnDateTimePicker>(add, "dtpDzien").Value = dzien.Value;
+                    Ctl<Control>(add, "tbNazwa").Text = opis;
+                    Ctl<Button>(add, "btnSave").PerformClick();
+                });
+                list.LoadData(new DateTime(2091, 1, 1));
+                Ctl<BindingNavigator>(list, "bindingNavi").Items[przycisk].PerformClick();
+                Pump();
+            }
+            Assert.Equal(1, popups.RemoveAll(p => p.Contains("Nie wszystkie pola zostały prawidłowo wypełnione")));
+            Assert.Equal(przed + 2, Convert.ToInt32(Sql("SELECT COUNT(*) FROM fksDniSw")));
+            Assert.Equal("Nowy Rok 2091", Sql("SELECT Opis FROM fksDniSw WHERE Dzien='20910101'"));
         }
 
         [Fact]
