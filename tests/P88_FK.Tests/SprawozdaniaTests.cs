@@ -200,6 +200,14 @@ namespace P88_FK.Tests
                 dt.Rows.Cast<DataRow>().Select(r => ((decimal)r["NAL1"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + "/" +
                     ((decimal)r["NAL2"]).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture)));
             Assert.Equal(1, (int)dt.Rows[0]["LP"]);
+            // F_ZestW lists the run and prints its cells.
+            using (F_ZestW f = new F_ZestW(Rok, 93))
+            {
+                Pokaz(f);
+                Pole<ToolStripButton>(f, "btnPrint").PerformClick();
+                using (var p = Application.OpenForms.OfType<FRPrintingForm.F_PrintFR>().Single())
+                    Assert.Contains("2|Podwójnie|2|Narastająco|200.0000", KartotekiJobsTests.Wydruk(p));
+            }
         }
 
         [Fact]

@@ -85,6 +85,18 @@ namespace P88_FK.Tests
                 Assert.Equal("1234.50", el(aktywa, "KwotaA").Value);
                 Assert.Equal("1234.50", el(el(aktywa, "Aktywa_A"), "KwotaA").Value);
                 Assert.Equal("SprFinJednostkaInnaWZlotych", xml.Descendants().First(e => e.Name.LocalName == "KodSprawozdania").Value);
+                // The tab's print, then the prints of the statement's lines, of their accounts and the check of the balance sheet.
+                var wydruki = new List<string>();
+                foreach (string druk in new[] { null, "btnPrint1_2_Click", "btnPrint1_3_Click", "btnPrint1_4_Click" })
+                {
+                    if (druk != null) Wywolaj(f, druk, null, EventArgs.Empty);
+                    using (var p = Application.OpenForms.OfType<FRPrintingForm.F_PrintFR>().Single())
+                        wydruki.AddRange(KartotekiJobsTests.Wydruk(p));
+                }
+                Assert.Contains(wydruki, l => l.StartsWith("Aktywa_A|1234.5000|"));
+                Assert.Contains(wydruki, l => l.StartsWith("1|A. Aktywa trwałe|1234.5000|"));
+                Assert.Contains("1|A. Aktywa trwałe|1234.5000|010|Środki trwałe|1234.5000", wydruki);
+                Assert.Contains("010|Środki trwałe|1234.5000|1234.5000|0|0.0000", wydruki);
                 // The introduction is saved and read back before each statement is built; the
                 // other policies survive it.
                 Pole<DataRowView>(f, "drvW")["Pozostale"] = "Inne zasady";
@@ -111,6 +123,10 @@ namespace P88_FK.Tests
                 Application.DoEvents();
                 f.GetType().GetField("UID1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, u);
                 Wywolaj(f, "ZmAlgorytm");
+                // The layout's print lists the lines with their algorithms.
+                Pole<ToolStripButton>(f, "btnPrint1").PerformClick();
+                using (var p = Application.OpenForms.OfType<FRPrintingForm.F_PrintFR>().Single())
+                    Assert.Contains("1||A|+SaldoWn(010)-SaldoMa(020)+w(3)", KartotekiJobsTests.Wydruk(p));
             }
             Assert.Equal("+SaldoWn(010)-SaldoMa(020)+w(3)", CommonInfo.ReturnSingleValueFromSQL($"SELECT Algorytm FROM fkrZest WHERE UID='{u}'"));
         }
@@ -147,6 +163,10 @@ namespace P88_FK.Tests
                 f.Show();
                 Application.DoEvents();
                 Wywolaj(f, "ReadFromXML", plik);
+                // The definition's print: each cell with its algorithm.
+                Pole<ToolStripButton>(f, "btnPrint").PerformClick();
+                using (var p = Application.OpenForms.OfType<FRPrintingForm.F_PrintFR>().Single())
+                    Assert.Contains("2|Razem|1|Okres|W(1,1)", KartotekiJobsTests.Wydruk(p));
             }
             File.Delete(plik);
             Assert.Equal(2, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL($"SELECT COUNT(*) FROM fkrSprDef_Wiersz WHERE UID_SprDef='{uid}'")));
