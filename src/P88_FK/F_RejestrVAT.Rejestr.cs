@@ -358,7 +358,9 @@ namespace P88_FK
         private void DodajStawke()
         {
             if (_Blokada || _takIns) return;
+            dgDetail.EndEdit();
             DataRowView r = (DataRowView)bsDetail.AddNew();
+            bsDetail.Position = bsDetail.IndexOf(r);
             r["UID"] = Guid.NewGuid();
             r["UID_fktRejestr"] = _UIDr;
             r["VAT"] = "23";
@@ -381,10 +383,12 @@ namespace P88_FK
         private void Rozksieguj(decimal procent)
         {
             if (_Blokada || bsDetail == null || bsDetail.Current == null) return;
+            dgDetail.EndEdit();
             DataRowView r = (DataRowView)bsDetail.Current;
             decimal[] p = PodzialVat(r["KwotaVAT"] == DBNull.Value ? 0 : (decimal)r["KwotaVAT"], procent);
             decimal[] n = PodzialVat(r["Kwota"] == DBNull.Value ? 0 : (decimal)r["Kwota"], procent);
             DataRowView x = (DataRowView)bsDetail.AddNew();
+            bsDetail.Position = bsDetail.IndexOf(x);
             x["UID"] = Guid.NewGuid();
             x["UID_fktRejestr"] = _UIDr;
             x["VAT"] = r["VAT"];

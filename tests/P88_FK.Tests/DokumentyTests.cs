@@ -551,6 +551,45 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void A_register_entry_added_from_the_list_keeps_its_amounts_at_two_rates()
+        {
+            DokumentyDane.Zaloguj(68);
+            Sql("DELETE FROM fksWykazRej WHERE NRej=6801; INSERT INTO fksWykazRej (NRej, Nazwa) VALUES (6801, 'Zakup 68')");
+            using (F_RejestryVAT f = DokumentyDane.Otworz(new F_RejestryVAT()))
+            {
+                DokumentyDane.ZOknemGlownym(() =>
+                {
+                    DokumentyDane.Pole<ComboBox>(f, "cbRej").SelectedValue = 6801;
+                    DokumentyDane.Pole<ToolStripButton>(f, "btnAdd").PerformClick();
+                }, r =>
+                {
+                    DataRowView w = (DataRowView)DokumentyDane.Pole<BindingSource>(r, "bs").Current;
+                    DokumentyDane.Pole<Control>(r, "tbFaktura").Text = "FZ/68";
+                    w["IDKontrahenta"] = 6101;
+                    w["DataWystawienia"] = new DateTime(2061, 1, 10);
+                    w["VatOkrSpr"] = DokumentyDane.Okres;
+                    DokumentyDane.Pole<Button>(r, "btnSave1").PerformClick();
+                    foreach (var (vat, kwota) in new[] { ("23", "100"), ("8", "50") })
+                    {
+                        DokumentyDane.Pole<ToolStripButton>(r, "btnAdd").PerformClick();
+                        DokumentyDane.WpiszWSiatce(DokumentyDane.Pole<DataGridView>(r, "dgDetail"), "dgcVAT", vat);
+                        DokumentyDane.WpiszWSiatce(DokumentyDane.Pole<DataGridView>(r, "dgDetail"), "dgcKwota", kwota);
+                    }
+                    // Half the VAT of the line just typed is not deductible.
+                    DokumentyDane.Pole<ToolStripMenuItem>(r, "cmsOpcje_50").PerformClick();
+                    DokumentyDane.Pole<Button>(r, "btnSave").PerformClick();
+                });
+                DataRow p = Assert.Single(DokumentyDane.Pole<DataTable>(f, "dt").Rows.Cast<DataRow>());
+                Assert.Equal("FZ/68 150.00 27.00", $"{p["Faktura"]} {p["Netto"]:0.00} {p["VAT"]:0.00}");
+                f.Close();
+            }
+            DataTable stawki = new DataTable();
+            new SqlDataAdapter("SELECT s.VAT, s.GVat, s.Kwota, s.KwotaVAT FROM fktRejestrSzcz s INNER JOIN fktRejestr r ON s.UID_fktRejestr = r.UID WHERE r.JK = 68 ORDER BY s.VAT DESC, IsNull(s.GVat, '')", CommonInfo.Conn).Fill(stawki);
+            Assert.Equal(new[] { "8  25.00 2.00", "8 nie 25.00 2.00", "23  100.00 23.00" }, stawki.Rows.Cast<DataRow>().Select(x => $"{x["VAT"]} {x["GVat"]} {x["Kwota"]:0.00} {x["KwotaVAT"]:0.00}"));
+            Assert.Empty(Komunikaty.Teksty);
+        }
+
+        [Fact]
         public void Journal_numbers_approved_postings_after_the_last_position_unless_the_unit_is_busy()
         {
             DokumentyDane.Zaloguj(66);
