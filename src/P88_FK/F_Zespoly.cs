@@ -90,6 +90,7 @@ namespace P88_FK
         public bool SaveData()
         {
             if (!Validate()) return false;
+            dgMain.EndEdit();
             SlownikiSql.EndEdits(bs);
             foreach (DataRow r in dt.Rows)
             {
@@ -152,7 +153,7 @@ namespace P88_FK
                 switch ((Accelerators)Parametry.accelHash[e.KeyData])
                 {
                     case Accelerators.Exit: Close(); break;
-                    case Accelerators.Insert: if (btnAdd.Enabled) bs.AddNew(); break;
+                    case Accelerators.Insert: if (btnAdd.Enabled) btnAdd.PerformClick(); break;
                     case Accelerators.Delete: DeleteIt(); break;
                     case Accelerators.Save: SaveData(); break;
                     case Accelerators.Refresh: LoadData(string.Empty); break;
@@ -172,7 +173,7 @@ namespace P88_FK
             components = new Container();
             dgMain = new DataGridView { Name = "dgMain", Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false };
             bindingNavi = new BindingNavigator(true) { Name = "bindingNavi" };
-            btnAdd = new ToolStripButton("Dodaj", null, (s, e) => bs.AddNew()) { Name = "btnAdd", ToolTipText = "F2 - Dodaj" };
+            btnAdd = new ToolStripButton("Dodaj", null, (s, e) => { DataRowView drv = (DataRowView)bs.AddNew(); bs.Position = bs.IndexOf(drv); }) { Name = "btnAdd", ToolTipText = "F2 - Dodaj" };
             btnDelete = new ToolStripButton("Usuń", null, (s, e) => DeleteIt()) { Name = "btnDelete", ToolTipText = "F8 - Usuń" };
             btnSave = new ToolStripButton("Zapisz", null, (s, e) => SaveData()) { Name = "btnSave", ToolTipText = "Alt+Z - Zapisz" };
             btnExportToCSV = new ToolStripButton("CSV", null, (s, e) => CommonInfo.ExtractDatagridToCSV(dgMain, CommonInfo.CSVSeparator)) { Name = "btnExportToCSV" };

@@ -352,6 +352,23 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Zespoly_two_groups_added_with_Dodaj_and_typed_in_the_grid_are_saved_and_listed()
+        {
+            Sql("DELETE FROM toolSysVars WHERE VAR_Group='FK_ZESP'");
+            using (var f = Pokaz(new F_Zespoly()))
+            {
+                foreach (var (zespol, nazwa) in new[] { ("0", "Aktywa trwałe"), ("1", "Środki pieniężne") })
+                {
+                    Klik(f, "btnAdd");
+                    DokumentyDane.WpiszWSiatce(K<DataGridView>(f, "dgMain"), "dgcZespol", zespol);
+                    DokumentyDane.WpiszWSiatce(K<DataGridView>(f, "dgMain"), "dgcNazwa", nazwa);
+                }
+                Klik(f, "btnSave");
+                Assert.Equal(new[] { "0 Aktywa trwałe", "1 Środki pieniężne" }, Wiersze(f, "dgMain").Select(r => r["VAR_Name"] + " " + r["VAR_ValueT"]));
+            }
+        }
+
+        [Fact]
         public void ROR_symbol_is_added_under_its_settlement_kind_and_the_list_filters_by_kind()
         {
             Sql("DELETE FROM fksWykazROR WHERE ROR IN ('T5A', 'T5B')");
