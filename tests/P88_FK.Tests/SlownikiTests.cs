@@ -404,6 +404,18 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Kontrahenci_a_card_without_a_name_is_refused_with_the_list_of_its_faults()
+        {
+            var card = Open(new F_Klienci_Add(-1));
+            Ctl<ComboBox>(card, "cbIDKraju").SelectedValue = "PL";
+            Ctl<Control>(card, "tbAkronim").Text = "BEZNAZWY";
+            Ctl<Control>(card, "tbMiasto").Text = "Łódź";
+            Ctl<Button>(card, "btnSave").PerformClick();
+            Assert.StartsWith("Nie wszystkie pola zostały prawidłowo wypełnione:\n- Nazwa musi być wpisana", Assert.Single(popups));
+            popups.Clear();
+        }
+
+        [Fact]
         public void Kontrahenci_the_card_shows_the_banks_limits_and_notes_of_the_customer()
         {
             int id = Convert.ToInt32(Sql("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Miasto, IDKraju, Rodzaj, Aktualny, LiczTermOd, UID) VALUES (0, 'Karta', 'KARTA', 'Kraków', 'PL', 'F', true, 0, @p0); SELECT MAX(IDOdbiorcy) FROM tblKlienci", "{" + Guid.NewGuid() + "}"));
