@@ -143,7 +143,7 @@ namespace P88_FK
             DialogPola.Wiaz(tbKwota, bs, dt, "Kwota", "N2");
             DialogPola.Wiaz(tbKontoP, bs, dt, "KontoP");
             chSP.DataBindings.Add("Checked", bs, "SP", true, DataSourceUpdateMode.OnPropertyChanged, false);
-            cbZadanie.DataBindings.Add("Text", bs, "Zadanie", true, DataSourceUpdateMode.OnPropertyChanged);
+            cbZadanie.DataBindings.Add("SelectedValue", bs, "Zadanie", true, DataSourceUpdateMode.OnPropertyChanged);
             cbDW.SelectedIndex = Convert.ToInt32(drv["DW"]) == 1 ? 1 : 0;
             cbStronaP.SelectedIndex = drv["StronaP"] != DBNull.Value && !(bool)drv["StronaP"] ? 1 : 0;
             // The checks come after the bindings: under Mono a binding's own check would clear them.

@@ -73,6 +73,28 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Budzet_Plan_lines_keep_the_task_picked_in_the_list()
+        {
+            Budzet2031();
+            Sql("DELETE FROM fksBudzet_Zad WHERE Symbol IN ('Z12A', 'Z12B'); INSERT INTO fksBudzet_Zad (Symbol, Nazwa) VALUES ('Z12A', 'Drogi'), ('Z12B', 'Szkoły')");
+            // The first task of the list, which the list stands on when it opens, and the second.
+            var zadania = new System.Collections.Generic.List<string>();
+            foreach (int i in new[] { 0, 1 })
+                using (var add = Pokaz(new F_Budzet_Plan_Add(JK, "2031", Guid.Empty)))
+                {
+                    Wpisz(add, "tbDzial", "600");
+                    Wpisz(add, "tbRozdzial", "60016");
+                    Wpisz(add, "tbParagraf", "4270");
+                    Wpisz(add, "tbKwota", "10");
+                    ComboBox cb = K<ComboBox>(add, "cbZadanie");
+                    cb.SelectedIndex = i;
+                    zadania.Add(cb.GetItemText(cb.Items[i]));
+                    Zapisz(add);
+                }
+            Assert.Equal("2 " + string.Join(" ", zadania), Sql("SELECT CAST(COUNT(*) AS varchar(5)) + ' ' + MIN(Zadanie) + ' ' + MAX(Zadanie) FROM fktBudzet_Plan WHERE JK=@JK AND Dzial='600'", "@JK", JK));
+        }
+
+        [Fact]
         public void Budzet_Rb27s_income_report_is_worked_out_from_the_plan_and_a_line_is_corrected_by_hand()
         {
             Budzet2031();
