@@ -70,6 +70,7 @@ namespace P88_FK
         public bool SaveZest()
         {
             if (!Validate()) return false;
+            dgZest.EndEdit();
             SlownikiSql.EndEdits(bsZ);
             foreach (DataRow r in dtZ.Rows)
             {
@@ -147,7 +148,8 @@ namespace P88_FK
 
         private void AddEdit(bool addNew)
         {
-            if (Tylko || bsZ.Current == null || ((DataRowView)bsZ.Current).IsNew) return;
+            // Lines go only under a saved statement: one added (or refused) in the grid has no number yet.
+            if (Tylko || bsZ.Current == null || ((DataRowView)bsZ.Current).IsNew || ((DataRowView)bsZ.Current).Row.RowState == DataRowState.Added) return;
             Guid uid = Guid.Empty;
             if (!addNew)
             {
@@ -204,7 +206,7 @@ namespace P88_FK
             bindingNaviZ = Ekran.Nawigator(split.Panel1);
             bindingNaviZ.Name = "bindingNaviZ";
             bindingNaviZ.Items.Add(new ToolStripSeparator());
-            btnAddZ = Ekran.Przycisk(bindingNaviZ, "Dodaj zestawienie", (s, e) => bsZ.AddNew());
+            btnAddZ = Ekran.Przycisk(bindingNaviZ, "Dodaj zestawienie", (s, e) => { DataRowView drv = (DataRowView)bsZ.AddNew(); bsZ.Position = bsZ.IndexOf(drv); });
             btnDeleteZ = Ekran.Przycisk(bindingNaviZ, "Usuń zestawienie", (s, e) => DeleteZest());
             btnSaveZ = Ekran.Przycisk(bindingNaviZ, "Zapisz", (s, e) => SaveZest());
             btnSaveZ.Name = "btnSaveZ";

@@ -387,6 +387,46 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void ContrA_lines_are_added_only_under_a_saved_statement()
+        {
+            Controlling();
+            Sql(@"DELETE FROM fkrZest WHERE JK=@JK AND Zestawienie IN (-1, 1013); DELETE FROM fkrZest_Nazwa WHERE JK=@JK AND Zestawienie=1013", "@JK", JK);
+            // The line dialog, if Dodaj opens it, gets a line and is saved.
+            int dialogi = 0;
+            var linia = new Timer { Interval = 50 };
+            linia.Tick += (s, e) =>
+            {
+                foreach (var add in Application.OpenForms.OfType<F_ContrA_AddA>().Where(x => x.Visible).ToArray())
+                {
+                    dialogi++;
+                    Wpisz(add, "tbNazwa", "Usługi");
+                    Wpisz(add, "tbAlg", "WnO(402)");
+                    Zapisz(add);
+                }
+            };
+            linia.Start();
+            using (var f = Pokaz(new F_ContrA()))
+            {
+                DokumentyDane.Pole<ToolStripButton>(f, "btnAddZ").PerformClick();
+                DokumentyDane.WpiszWSiatce(K<DataGridView>(f, "dgZest"), "dgcZestawienie", "13");
+                DokumentyDane.WpiszWSiatce(K<DataGridView>(f, "dgZest"), "dgcNazwa", "Koszty usług");
+                DokumentyDane.Pole<ToolStripButton>(f, "btnSaveZ").PerformClick();
+                Assert.StartsWith("Uwaga: Numer zestawienia controllingu od 1000", Assert.Single(komunikaty));
+                komunikaty.Clear();
+                DokumentyDane.Pole<ToolStripButton>(f, "btnAdd").PerformClick();
+                Application.DoEvents();
+                Assert.Equal(0, dialogi);
+                DokumentyDane.WpiszWSiatce(K<DataGridView>(f, "dgZest"), "dgcZestawienie", "1013");
+                DokumentyDane.Pole<ToolStripButton>(f, "btnSaveZ").PerformClick();
+                DokumentyDane.Pole<ToolStripButton>(f, "btnAdd").PerformClick();
+                Assert.Equal(new[] { "1 Usługi" }, Wiersze(f, "dgMain").Select(r => r["Lp"] + " " + r["Nazwa"]));
+            }
+            linia.Dispose();
+            Assert.Equal("Koszty usług 1", Sql("SELECT n.Nazwa + ' ' + CAST(COUNT(z.UID) AS varchar(5)) FROM fkrZest_Nazwa n JOIN fkrZest z ON z.JK=n.JK AND z.Zestawienie=n.Zestawienie WHERE n.JK=@JK AND n.Zestawienie=1013 GROUP BY n.Nazwa", "@JK", JK));
+            Assert.Equal(0, Sql("SELECT COUNT(*) FROM fkrZest WHERE JK=@JK AND Zestawienie=-1", "@JK", JK));
+        }
+
+        [Fact]
         public void ContrW_execution_of_a_period_is_worked_out_from_the_algorithms_beside_the_plan()
         {
             Controlling();
