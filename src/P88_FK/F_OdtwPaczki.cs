@@ -95,8 +95,9 @@ namespace P88_FK
                 CommonInfo.SQLErrorHandlerMsg(ex);
                 return false;
             }
-            lblUwagi.Text = "Paczka " + ((DataRowView)cbPaczki.SelectedItem)["NrPaczki"] + " odtwierdzona";
+            string uwagi = "Paczka " + ((DataRowView)cbPaczki.SelectedItem)["NrPaczki"] + " odtwierdzona";
             Paczki();
+            lblUwagi.Text = uwagi;
             return true;
         }
 

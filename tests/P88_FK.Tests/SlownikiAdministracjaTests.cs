@@ -544,6 +544,24 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void OdtwPaczki_tells_which_package_it_opened_again()
+        {
+            UsunPaczki();
+            Okresy();
+            Guid[] paczki = { Paczka("2024/05", 1, true), Paczka("2024/05", 2, true), Paczka("2024/05", 3, true) };
+            using (var f = Pokaz(new F_OdtwPaczki(-1, string.Empty, Guid.Empty)))
+                foreach (int nr in new[] { 1, 2 })
+                {
+                    K<ComboBox>(f, "cbPaczki").SelectedValue = paczki[nr - 1];
+                    Zapisz(f);
+                    Assert.Equal("Uwaga: Czy odtwierdzić paczkę " + nr + "?", komunikaty.Single());
+                    komunikaty.Clear();
+                    Assert.Equal("Paczka " + nr + " odtwierdzona", K<Label>(f, "lblUwagi").Text);
+                }
+            Assert.Equal(1, Sql("SELECT COUNT(*) FROM fktPaczki WHERE JK=@JK AND DataZatw IS NOT NULL", "@JK", JK));
+        }
+
+        [Fact]
         public void KasowanieArch_removes_an_earlier_closed_year_with_its_vouchers_and_keeps_a_year_still_open()
         {
             UsunPaczki();
