@@ -1,7 +1,5 @@
-// The jobs of the screens that wait for F_PrintFR (issue 8) and F_ListaPlikow (issue 4) to build:
-// F_SprawozdaniaXML building the e-statement for a unit from its layout and ledger, F_ZestW_Def
-// importing a multi-column definition file, F_ZestW listing the unit's templates. This file stays
-// out of the build (tests/P88_FK.Tests/P88_FK.Tests.csproj) until those screens are in src's build.
+// The jobs of F_SprawozdaniaXML building the e-statement for a unit from its layout and ledger,
+// F_ZestW_Def importing a multi-column definition file, F_ZestW listing the unit's templates.
 using System;
 using System.Collections.Generic;
 using System.Data;
