@@ -440,15 +440,22 @@ namespace P88_FK.Tests
             Assert.Equal(1, Convert.ToInt32(Jeden("SELECT COUNT(*) FROM fktKosztyCzasR r INNER JOIN fktKosztyCzas k ON r.UID_fktKosztyCzas=k.UID WHERE k.JK=64 AND r.UID_fktDowodyKsSzcz IS NOT NULL")));
         }
 
+        /// <summary>The Intrastat list of unit 65 as the menu opens it, turned to the month of 2061.</summary>
+        static F_RejestryWW Intrastat(string miesiac)
+        {
+            DokumentyDane.Zaloguj(65);
+            F_RejestryWW f = DokumentyDane.Otworz(new F_RejestryWW());
+            DokumentyDane.Pole<TextBox>(f, "tbMies").Text = miesiac;
+            DokumentyDane.Pole<TextBox>(f, "tbRok").Text = "2061";
+            f.LoadData();
+            return f;
+        }
+
         [Fact]
         public void Intrastat_transactions_entered_in_the_list_make_the_declaration_rows()
         {
-            DokumentyDane.Zaloguj(65);
-            using (F_RejestryWW f = DokumentyDane.Otworz(new F_RejestryWW()))
+            using (F_RejestryWW f = Intrastat("1"))
             {
-                DokumentyDane.Pole<TextBox>(f, "tbMies").Text = "1";
-                DokumentyDane.Pole<TextBox>(f, "tbRok").Text = "2061";
-                f.LoadData();
                 DokumentyDane.Wywolaj(f, "AddWW");
                 DataRowView w = (DataRowView)DokumentyDane.Pole<BindingSource>(f, "bs").Current;
                 w["IDKraju"] = "DE";
@@ -477,12 +484,8 @@ namespace P88_FK.Tests
         [Fact]
         public void Intrastat_two_goods_under_one_transaction_and_a_second_transaction_typed_in_the_grids_are_all_saved()
         {
-            DokumentyDane.Zaloguj(65);
-            using (F_RejestryWW f = DokumentyDane.Otworz(new F_RejestryWW()))
+            using (F_RejestryWW f = Intrastat("2"))
             {
-                DokumentyDane.Pole<TextBox>(f, "tbMies").Text = "2";
-                DokumentyDane.Pole<TextBox>(f, "tbRok").Text = "2061";
-                f.LoadData();
                 DataGridView g = DokumentyDane.Pole<DataGridView>(f, "dgMain"), d = DokumentyDane.Pole<DataGridView>(f, "dgDetail");
                 foreach (var (kraj, towary) in new[] { ("DE", new[] { "śruby", "nakrętki" }), ("CZ", new[] { "podkładki" }) })
                 {

@@ -215,20 +215,29 @@ namespace P88_FK.Tests
             }
         }
 
+        /// <summary>
+        /// Adds a row with Dodaj for each of the rows, types its cells into the grid's columns, saves
+        /// with Zapisz and gives back the rows listed, the fields named joined by spaces.
+        /// </summary>
+        static string[] DodajWSiatce(Form f, string[] kolumny, string[] pola, params string[][] wiersze)
+        {
+            foreach (string[] w in wiersze)
+            {
+                Klik(f, "btnAdd");
+                for (int i = 0; i < kolumny.Length; i++) DokumentyDane.WpiszWSiatce(K<DataGridView>(f, "dgMain"), kolumny[i], w[i]);
+            }
+            Klik(f, "btnSave");
+            return Wiersze(f, "dgMain").Select(r => string.Join(" ", pola.Select(p => r[p]))).ToArray();
+        }
+
         [Fact]
         public void BankiW_an_account_and_a_cash_desk_picked_in_the_kind_list_are_saved_and_listed()
         {
             Sql("DELETE FROM fksBankiWlasne WHERE JK=@JK", "@JK", JK);
             using (var f = Pokaz(new F_BankiW()))
             {
-                foreach (var (rodzaj, nazwa) in new[] { ("R - rachunek bankowy", "PKO BP"), ("K - kasa", "Kasa główna") })
-                {
-                    Klik(f, "btnAdd");
-                    DokumentyDane.WpiszWSiatce(K<DataGridView>(f, "dgMain"), "dgcRK", rodzaj);
-                    DokumentyDane.WpiszWSiatce(K<DataGridView>(f, "dgMain"), "dgcNazwa", nazwa);
-                }
-                Klik(f, "btnSave");
-                Assert.Equal(new[] { "R PKO BP", "K Kasa główna" }, Wiersze(f, "dgMain").Select(r => r["RK"] + " " + r["Nazwa"]));
+                Assert.Equal(new[] { "R PKO BP", "K Kasa główna" }, DodajWSiatce(f, new[] { "dgcRK", "dgcNazwa" }, new[] { "RK", "Nazwa" },
+                    new[] { "R - rachunek bankowy", "PKO BP" }, new[] { "K - kasa", "Kasa główna" }));
                 f.Close();
                 Assert.True(f.IsDisposed);
             }
@@ -356,16 +365,8 @@ namespace P88_FK.Tests
         {
             Sql("DELETE FROM toolSysVars WHERE VAR_Group='FK_ZESP'");
             using (var f = Pokaz(new F_Zespoly()))
-            {
-                foreach (var (zespol, nazwa) in new[] { ("0", "Aktywa trwałe"), ("1", "Środki pieniężne") })
-                {
-                    Klik(f, "btnAdd");
-                    DokumentyDane.WpiszWSiatce(K<DataGridView>(f, "dgMain"), "dgcZespol", zespol);
-                    DokumentyDane.WpiszWSiatce(K<DataGridView>(f, "dgMain"), "dgcNazwa", nazwa);
-                }
-                Klik(f, "btnSave");
-                Assert.Equal(new[] { "0 Aktywa trwałe", "1 Środki pieniężne" }, Wiersze(f, "dgMain").Select(r => r["VAR_Name"] + " " + r["VAR_ValueT"]));
-            }
+                Assert.Equal(new[] { "0 Aktywa trwałe", "1 Środki pieniężne" }, DodajWSiatce(f, new[] { "dgcZespol", "dgcNazwa" }, new[] { "VAR_Name", "VAR_ValueT" },
+                    new[] { "0", "Aktywa trwałe" }, new[] { "1", "Środki pieniężne" }));
         }
 
         [Fact]
