@@ -456,15 +456,22 @@ namespace P88_FK.Tests
             Assert.Equal(1, Convert.ToInt32(Jeden("SELECT COUNT(*) FROM fktKosztyCzasR r INNER JOIN fktKosztyCzas k ON r.UID_fktKosztyCzas=k.UID WHERE k.JK=64 AND r.UID_fktDowodyKsSzcz IS NOT NULL")));
         }
 
+        /// <summary>The Intrastat list of unit 65 as the menu opens it, turned to the month of 2061.</summary>
+        static F_RejestryWW Intrastat(string miesiac)
+        {
+            DokumentyDane.Zaloguj(65);
+            F_RejestryWW f = DokumentyDane.Otworz(new F_RejestryWW());
+            DokumentyDane.Pole<TextBox>(f, "tbMies").Text = miesiac;
+            DokumentyDane.Pole<TextBox>(f, "tbRok").Text = "2061";
+            f.LoadData();
+            return f;
+        }
+
         [Fact]
         public void Intrastat_transactions_entered_in_the_list_make_the_declaration_rows()
         {
-            DokumentyDane.Zaloguj(65);
-            using (F_RejestryWW f = DokumentyDane.Otworz(new F_RejestryWW()))
+            using (F_RejestryWW f = Intrastat("1"))
             {
-                DokumentyDane.Pole<TextBox>(f, "tbMies").Text = "1";
-                DokumentyDane.Pole<TextBox>(f, "tbRok").Text = "2061";
-                f.LoadData();
                 DokumentyDane.Wywolaj(f, "AddWW");
                 DataRowView w = (DataRowView)DokumentyDane.Pole<BindingSource>(f, "bs").Current;
                 w["IDKraju"] = "DE";
@@ -493,12 +500,8 @@ namespace P88_FK.Tests
         [Fact]
         public void Intrastat_two_goods_under_one_transaction_and_a_second_transaction_typed_in_the_grids_are_all_saved()
         {
-            DokumentyDane.Zaloguj(65);
-            using (F_RejestryWW f = DokumentyDane.Otworz(new F_RejestryWW()))
+            using (F_RejestryWW f = Intrastat("2"))
             {
-                DokumentyDane.Pole<TextBox>(f, "tbMies").Text = "2";
-                DokumentyDane.Pole<TextBox>(f, "tbRok").Text = "2061";
-                f.LoadData();
                 DataGridView g = DokumentyDane.Pole<DataGridView>(f, "dgMain"), d = DokumentyDane.Pole<DataGridView>(f, "dgDetail");
                 foreach (var (kraj, towary) in new[] { ("DE", new[] { "śruby", "nakrętki" }), ("CZ", new[] { "podkładki" }) })
                 {
@@ -563,6 +566,45 @@ namespace P88_FK.Tests
                 Assert.Equal("FV/9 6101 100.00 23.00 123.00 PK-1-1", $"{r["Faktura"]} {r["IDKontrahenta"]} {r["Netto"]:0.00} {r["VAT"]:0.00} {r["Brutto"]:0.00} {r["NrDow"]}");
                 f.Close();
             }
+            Assert.Empty(Komunikaty.Teksty);
+        }
+
+        [Fact]
+        public void A_register_entry_added_from_the_list_keeps_its_amounts_at_two_rates()
+        {
+            DokumentyDane.Zaloguj(68);
+            Sql("DELETE FROM fksWykazRej WHERE NRej=6801; INSERT INTO fksWykazRej (NRej, Nazwa) VALUES (6801, 'Zakup 68')");
+            using (F_RejestryVAT f = DokumentyDane.Otworz(new F_RejestryVAT()))
+            {
+                DokumentyDane.ZOknemGlownym(() =>
+                {
+                    DokumentyDane.Pole<ComboBox>(f, "cbRej").SelectedValue = 6801;
+                    DokumentyDane.Pole<ToolStripButton>(f, "btnAdd").PerformClick();
+                }, r =>
+                {
+                    DataRowView w = (DataRowView)DokumentyDane.Pole<BindingSource>(r, "bs").Current;
+                    DokumentyDane.Pole<Control>(r, "tbFaktura").Text = "FZ/68";
+                    w["IDKontrahenta"] = 6101;
+                    w["DataWystawienia"] = new DateTime(2061, 1, 10);
+                    w["VatOkrSpr"] = DokumentyDane.Okres;
+                    DokumentyDane.Pole<Button>(r, "btnSave1").PerformClick();
+                    foreach (var (vat, kwota) in new[] { ("23", "100"), ("8", "50") })
+                    {
+                        DokumentyDane.Pole<ToolStripButton>(r, "btnAdd").PerformClick();
+                        DokumentyDane.WpiszWSiatce(DokumentyDane.Pole<DataGridView>(r, "dgDetail"), "dgcVAT", vat);
+                        DokumentyDane.WpiszWSiatce(DokumentyDane.Pole<DataGridView>(r, "dgDetail"), "dgcKwota", kwota);
+                    }
+                    // Half the VAT of the line just typed is not deductible.
+                    DokumentyDane.Pole<ToolStripMenuItem>(r, "cmsOpcje_50").PerformClick();
+                    DokumentyDane.Pole<Button>(r, "btnSave").PerformClick();
+                });
+                DataRow p = Assert.Single(DokumentyDane.Pole<DataTable>(f, "dt").Rows.Cast<DataRow>());
+                Assert.Equal("FZ/68 150.00 27.00", $"{p["Faktura"]} {p["Netto"]:0.00} {p["VAT"]:0.00}");
+                f.Close();
+            }
+            DataTable stawki = new DataTable();
+            new SqlDataAdapter("SELECT s.VAT, s.GVat, s.Kwota, s.KwotaVAT FROM fktRejestrSzcz s INNER JOIN fktRejestr r ON s.UID_fktRejestr = r.UID WHERE r.JK = 68 ORDER BY s.VAT DESC, IsNull(s.GVat, '')", CommonInfo.Conn).Fill(stawki);
+            Assert.Equal(new[] { "8  25.00 2.00", "8 nie 25.00 2.00", "23  100.00 23.00" }, stawki.Rows.Cast<DataRow>().Select(x => $"{x["VAT"]} {x["GVat"]} {x["Kwota"]:0.00} {x["KwotaVAT"]:0.00}"));
             Assert.Empty(Komunikaty.Teksty);
         }
 

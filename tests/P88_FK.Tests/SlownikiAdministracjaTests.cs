@@ -215,20 +215,29 @@ namespace P88_FK.Tests
             }
         }
 
+        /// <summary>
+        /// Adds a row with Dodaj for each of the rows, types its cells into the grid's columns, saves
+        /// with Zapisz and gives back the rows listed, the fields named joined by spaces.
+        /// </summary>
+        static string[] DodajWSiatce(Form f, string[] kolumny, string[] pola, params string[][] wiersze)
+        {
+            foreach (string[] w in wiersze)
+            {
+                Klik(f, "btnAdd");
+                for (int i = 0; i < kolumny.Length; i++) DokumentyDane.WpiszWSiatce(K<DataGridView>(f, "dgMain"), kolumny[i], w[i]);
+            }
+            Klik(f, "btnSave");
+            return Wiersze(f, "dgMain").Select(r => string.Join(" ", pola.Select(p => r[p]))).ToArray();
+        }
+
         [Fact]
         public void BankiW_an_account_and_a_cash_desk_picked_in_the_kind_list_are_saved_and_listed()
         {
             Sql("DELETE FROM fksBankiWlasne WHERE JK=@JK", "@JK", JK);
             using (var f = Pokaz(new F_BankiW()))
             {
-                foreach (var (rodzaj, nazwa) in new[] { ("R - rachunek bankowy", "PKO BP"), ("K - kasa", "Kasa główna") })
-                {
-                    Klik(f, "btnAdd");
-                    DokumentyDane.WpiszWSiatce(K<DataGridView>(f, "dgMain"), "dgcRK", rodzaj);
-                    DokumentyDane.WpiszWSiatce(K<DataGridView>(f, "dgMain"), "dgcNazwa", nazwa);
-                }
-                Klik(f, "btnSave");
-                Assert.Equal(new[] { "R PKO BP", "K Kasa główna" }, Wiersze(f, "dgMain").Select(r => r["RK"] + " " + r["Nazwa"]));
+                Assert.Equal(new[] { "R PKO BP", "K Kasa główna" }, DodajWSiatce(f, new[] { "dgcRK", "dgcNazwa" }, new[] { "RK", "Nazwa" },
+                    new[] { "R - rachunek bankowy", "PKO BP" }, new[] { "K - kasa", "Kasa główna" }));
                 f.Close();
                 Assert.True(f.IsDisposed);
             }
@@ -349,6 +358,15 @@ namespace P88_FK.Tests
             // F_JPK_KR_Add reads the level this way.
             Assert.Equal(2, Sql("SELECT Var_ValueI FROM toolSysVars WHERE (Var_Group ='FK_ZESP') AND (Substring(Var_Name,1,1)='S')"));
             Assert.Equal("Rozrachunki i roszczenia", Sql("SELECT VAR_ValueT FROM toolSysVars WHERE VAR_Group='FK_ZESP' AND VAR_Name='2'"));
+        }
+
+        [Fact]
+        public void Zespoly_two_groups_added_with_Dodaj_and_typed_in_the_grid_are_saved_and_listed()
+        {
+            Sql("DELETE FROM toolSysVars WHERE VAR_Group='FK_ZESP'");
+            using (var f = Pokaz(new F_Zespoly()))
+                Assert.Equal(new[] { "0 Aktywa trwałe", "1 Środki pieniężne" }, DodajWSiatce(f, new[] { "dgcZespol", "dgcNazwa" }, new[] { "VAR_Name", "VAR_ValueT" },
+                    new[] { "0", "Aktywa trwałe" }, new[] { "1", "Środki pieniężne" }));
         }
 
         [Fact]
@@ -524,6 +542,24 @@ namespace P88_FK.Tests
             }
             Assert.Equal(DBNull.Value, Sql("SELECT DataZatw FROM fktPaczki WHERE UID=@U", "@U", wolna));
             Assert.IsType<DateTime>(Sql("SELECT DataZatw FROM fktPaczki WHERE UID=@U", "@U", numerowana));
+        }
+
+        [Fact]
+        public void OdtwPaczki_tells_which_package_it_opened_again()
+        {
+            UsunPaczki();
+            Okresy();
+            Guid[] paczki = { Paczka("2024/05", 1, true), Paczka("2024/05", 2, true), Paczka("2024/05", 3, true) };
+            using (var f = Pokaz(new F_OdtwPaczki(-1, string.Empty, Guid.Empty)))
+                foreach (int nr in new[] { 1, 2 })
+                {
+                    K<ComboBox>(f, "cbPaczki").SelectedValue = paczki[nr - 1];
+                    Zapisz(f);
+                    Assert.Equal("Uwaga: Czy odtwierdzić paczkę " + nr + "?", komunikaty.Single());
+                    komunikaty.Clear();
+                    Assert.Equal("Paczka " + nr + " odtwierdzona", K<Label>(f, "lblUwagi").Text);
+                }
+            Assert.Equal(1, Sql("SELECT COUNT(*) FROM fktPaczki WHERE JK=@JK AND DataZatw IS NOT NULL", "@JK", JK));
         }
 
         [Fact]
