@@ -85,6 +85,7 @@ namespace P88_FK
         public bool SaveData()
         {
             if (!Validate()) return false;
+            dgMain.EndEdit();
             SlownikiSql.EndEdits(bs);
             foreach (DataRow r in dt.Rows)
             {

@@ -49,6 +49,7 @@ namespace P88_FK
         public bool SaveData()
         {
             if (!Validate()) return false;
+            dgMain.EndEdit();
             SlownikiSql.EndEdits(bs);
             try
             {

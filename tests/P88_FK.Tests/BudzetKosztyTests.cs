@@ -185,8 +185,10 @@ namespace P88_FK.Tests
                     r.EndEdit();
                 }
                 Assert.True(f.SaveData());
+                // Typed into the cell and saved from the toolbar while the cell is still edited.
                 bs = (BindingSource)K<DataGridView>(f, "dgMain").DataSource;
-                ((DataRowView)bs[bs.Find("Typ", "T12B")])["Typ"] = "T12C";
+                bs.Position = bs.Find("Typ", "T12B");
+                DokumentyDane.WpiszWSiatce(K<DataGridView>(f, "dgMain"), "dgcTyp", "T12C");
                 Assert.True(f.SaveData());
             }
             Assert.Equal("Prenumeraty", Sql("SELECT Nazwa FROM fksKosztyCzas WHERE Typ='T12C'"));

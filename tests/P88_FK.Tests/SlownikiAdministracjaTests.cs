@@ -403,9 +403,9 @@ namespace P88_FK.Tests
                 r["Nazwa"] = "Budynki";
                 r.EndEdit();
                 Assert.True(g.SaveData());
-                r = Wiersze(g, "dgMain").Single(x => (string)x["GrJN"] == "T5G");
-                r["GrJN"] = "T5H";
-                r.EndEdit();
+                // Typed into the cell and saved from the toolbar while the cell is still edited.
+                Zrodlo(g, "dgMain").Position = Zrodlo(g, "dgMain").Find("GrJN", "T5G");
+                DokumentyDane.WpiszWSiatce(K<DataGridView>(g, "dgMain"), "dgcGrJN", "T5H");
                 Assert.True(g.SaveData());
                 Assert.Equal("Budynki", Sql("SELECT Nazwa FROM fksJNGrupy WHERE GrJN='T5H'"));
                 Assert.Equal(0, Sql("SELECT COUNT(*) FROM fksJNGrupy WHERE GrJN='T5G'"));
