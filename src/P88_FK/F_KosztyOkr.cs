@@ -131,6 +131,7 @@ namespace P88_FK
         private bool Zapisz()
         {
             Validate();
+            dgMain.EndEdit();
             bs.EndEdit();
             if (dt.GetChanges() == null) return true;
             foreach (DataRow r in dt.Rows)

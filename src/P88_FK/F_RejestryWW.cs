@@ -180,6 +180,7 @@ namespace P88_FK
         private bool Zapisz()
         {
             Validate();
+            dgMain.EndEdit();
             bs.EndEdit();
             bsDetail.EndEdit();
             try

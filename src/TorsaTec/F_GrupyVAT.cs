@@ -124,6 +124,7 @@ namespace TorsaTec
         {
             if (Validate())
             {
+                dgMain.EndEdit();
                 Guid uid = bs.Current == null ? Guid.Empty : (Guid)((DataRowView)bs.Current)["UID"];
                 try
                 {

@@ -456,6 +456,24 @@ namespace P88_FK.Tests
             Assert.Equal(1, Convert.ToInt32(Jeden("SELECT COUNT(*) FROM fktKosztyCzasR r INNER JOIN fktKosztyCzas k ON r.UID_fktKosztyCzas=k.UID WHERE k.JK=64 AND r.UID_fktDowodyKsSzcz IS NOT NULL")));
         }
 
+        /// <summary>A row added in the grid gets the text typed into its cell when Zapisz is clicked on the toolbar while the cell is still edited.</summary>
+        [Theory]
+        [InlineData("F_KosztyOkr", "Tresc", "prenumerata", "SELECT COUNT(*) FROM fktKosztyCzas WHERE JK=63 AND Tresc='prenumerata'")]
+        [InlineData("F_RejestryWW", "IDKraju", "SK", "SELECT COUNT(*) FROM fktWW WHERE JK=65 AND MM=3 AND IDKraju='SK'")]
+        public void A_cell_typed_in_is_saved_from_the_toolbar(string ekran, string kolumna, string tekst, string zapisany)
+        {
+            DokumentyDane.Zaloguj(63);
+            using (Form f = ekran == "F_KosztyOkr" ? DokumentyDane.Otworz(new F_KosztyOkr()) : (Form)Intrastat("3"))
+            {
+                DokumentyDane.Pole<ToolStripButton>(f, "btnAdd").PerformClick();
+                DokumentyDane.WpiszWSiatce(DokumentyDane.Pole<DataGridView>(f, "dgMain"), kolumna, tekst);
+                DokumentyDane.Pole<ToolStripButton>(f, "btnSave").PerformClick();
+                Assert.Equal(1, Convert.ToInt32(Jeden(zapisany)));
+                f.Close();
+            }
+            Assert.Empty(Komunikaty.Teksty);
+        }
+
         /// <summary>The Intrastat list of unit 65 as the menu opens it, turned to the month of 2061.</summary>
         static F_RejestryWW Intrastat(string miesiac)
         {

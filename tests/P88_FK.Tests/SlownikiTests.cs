@@ -354,7 +354,8 @@ namespace P88_FK.Tests
             tools["btnAdd"].PerformClick();
             grid.EditingControl.Text = gvat;
             grid.EndEdit();
-            ((DataRowView)((BindingSource)grid.DataSource).Current)["Nazwa"] = "grupa testowa";
+            // Typed into the cell and saved from the toolbar while the cell is still edited.
+            DokumentyDane.WpiszWSiatce(grid, "dgcNazwa", "grupa testowa");
             tools["btnSave"].PerformClick();
             Pump();
             Assert.Equal("grupa testowa", Sql("SELECT Nazwa FROM fksGrupyVat WHERE GVat=@p0", gvat));
