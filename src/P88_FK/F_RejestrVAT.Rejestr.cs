@@ -425,6 +425,7 @@ namespace P88_FK
         {
             if (_Blokada || !btnSave.Enabled) return false;
             Validate();
+            dgDetailWVAT.EndEdit();
             bs.EndEdit();
             drv = (DataRowView)bs.Current;
             if (!Sprawdz())

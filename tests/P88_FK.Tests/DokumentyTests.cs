@@ -588,6 +588,33 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void A_currency_amount_typed_in_the_register_entry_grid_is_saved_with_Alt_Z()
+        {
+            DokumentyDane.Zaloguj(66);
+            Guid u = Guid.NewGuid();
+            Sql("DELETE FROM fksWykazRej WHERE NRej=6602; INSERT INTO fksWykazRej (NRej, Nazwa) VALUES (6602, 'Import 66')");
+            Sql($@"INSERT INTO fktRejestr (UID, JK, NRej, Faktura, IDKontrahenta, DataWystawienia, VatOkrSpr, IDWaluty, WskWaluty, KwotaW, Kwota)
+                SELECT '{u}', 66, 6602, 'FE/66', 6101, '20610110', '{DokumentyDane.Okres}', 'EUR', MAX(ID), 100, 420 FROM tslKursyWalut WHERE Rok=2061");
+            Sql($"INSERT INTO fktRejestrSzcz (UID, UID_fktRejestr, VAT, Kwota, KwotaVAT, KwotaW, KwotaWVAT) VALUES (NEWID(), '{u}', '23', 420, 96.6, 100, 23)");
+            using (F_RejestryVAT f = DokumentyDane.Otworz(new F_RejestryVAT()))
+            {
+                DokumentyDane.ZOknemGlownym(() =>
+                {
+                    DokumentyDane.Pole<ComboBox>(f, "cbRej").SelectedValue = 6602;
+                    DokumentyDane.Pole<ToolStripButton>(f, "btnEdit").PerformClick();
+                }, r =>
+                {
+                    // Typed into the cell of the amounts in the currency, then Alt+Z while the cell is still edited.
+                    DokumentyDane.WpiszWSiatce(DokumentyDane.Pole<DataGridView>(r, "dgDetailWVAT"), "dgcKwotaW", "110");
+                    DokumentyDane.Wywolaj(r, "OnKeyDown", new KeyEventArgs(Keys.Alt | Keys.Z));
+                });
+                f.Close();
+            }
+            Assert.Equal(110m, Convert.ToDecimal(Jeden($"SELECT KwotaW FROM fktRejestrSzcz WHERE UID_fktRejestr='{u}'")));
+            Assert.Empty(Komunikaty.Teksty);
+        }
+
+        [Fact]
         public void A_register_entry_added_from_the_list_keeps_its_amounts_at_two_rates()
         {
             DokumentyDane.Zaloguj(68);
