@@ -730,7 +730,9 @@ namespace P88_FK
           this.drv["Lp"] = (object) 1;
         this.drv["Uzytkownik"] = (object) CommonInfo.LoginName;
         this.drv["Aktualizacja"] = (object) DateTime.Now;
-        this.bs.ResetCurrentItem();
+        // Shown in the controls by ResetBindings (under Mono ResetCurrentItem does not refresh
+        // them).
+        this.bs.ResetBindings(false);
       }
       else
       {

@@ -387,7 +387,7 @@ namespace P88_FK
                 tbUzytkownik.DataBindings.Add("Text", bs, "Uzytkownik");
                 tbAktualizacja.DataBindings.Add("Text", bs, "Aktualizacja");
 
-                // New row. The defaults are set before the first ResetCurrentItem so the bound
+                // New row. The defaults are set before ResetBindings so the bound
                 // controls show them, and so the non-null bit and tinyint columns are filled
                 // before saving.
                 if (_ID == -1)
@@ -417,8 +417,9 @@ namespace P88_FK
                     else drv["Lp"] = 1;
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
-
-                    bs.ResetCurrentItem();
+                    // Shown in the controls by ResetBindings (under Mono ResetCurrentItem does
+                    // not refresh them).
+                    bs.ResetBindings(false);
                 }
                 else
                 {

@@ -313,7 +313,7 @@ namespace P88_FK.Tests
                 {
                     a.Show();
                     DokumentyDane.Pole<RadioButton>(a, "x2").PerformClick();
-                    foreach (var (box, text) in new[] { ("tbLp", "2"), ("tbK", "P_42"), ("tbV", "P_43"), ("tbNazwa", "Zakup pozostały"), ("tbGrupyRej", "TZ") })
+                    foreach (var (box, text) in new[] { ("tbK", "P_42"), ("tbV", "P_43"), ("tbNazwa", "Zakup pozostały"), ("tbGrupyRej", "TZ") })
                         DokumentyDane.Pole<Control>(a, box).Text = text;
                     Call(a, "SaveData");
                 }
