@@ -363,8 +363,9 @@ namespace TorsaTec
                     drv["Aktualizacja"] = DateTime.Now;
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     // Values were set through drv, not through the controls, so the bound controls
-                    // are refreshed to show them.
-                    bs.ResetCurrentItem();
+                    // are refreshed to show them (after a save the bindings already exist; under
+                    // Mono ResetCurrentItem does not refresh them).
+                    bs.ResetBindings(false);
                 }
                 else
                 {

@@ -544,6 +544,28 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void PrzelewyFormat_each_line_added_keeps_the_row_type_picked_for_it()
+        {
+            // The dialog stays open for the next line after a save; under Mono its type combo then
+            // showed a stale type while the new row held 1, so picking that type saved a transfer line.
+            int id = Convert.ToInt32(Sql("INSERT INTO kdsTransBanki (JK, Modul, Format) VALUES (1, 'P88FK', @p0); SELECT ID=SCOPE_IDENTITY()", Key(8)));
+            var list = Open(new F_PrzelewyFormatSzcz(id));
+            When<F_PrzelewyFormatSzcz_Add>(add =>
+            {
+                foreach (int typ in new[] { 2, 0 })
+                {
+                    Ctl<Control>(add, "tbLp").Text = "1";
+                    Ctl<Control>(add, "tbLp1").Text = "1";
+                    // As Mono's drop-down picks an item by keyboard: the index is set.
+                    Ctl<ComboBox>(add, "cbTyp").SelectedIndex = typ;
+                    Ctl<Button>(add, "btnSave").PerformClick();
+                }
+            });
+            Ctl<BindingNavigator>(list, "bindingNavi").Items["btnAdd"].PerformClick();
+            Assert.Equal("0,2", string.Join(",", Ctl<DataGridView>(list, "dgDetail").Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem)["Typ"])));
+        }
+
+        [Fact]
         public void Monity_the_overdue_unpaid_invoices_of_a_customer_give_a_reminder_that_is_listed_and_printed()
         {
             int klient = Convert.ToInt32(Sql("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Rodzaj, Nal_EMAIL, UID) VALUES (0, 'Dłużnik sp. z o.o.', 'DLUZ', 'F', 'dluznik@example.com', @p0); SELECT MAX(IDOdbiorcy) FROM tblKlienci", "{" + Guid.NewGuid() + "}"));
