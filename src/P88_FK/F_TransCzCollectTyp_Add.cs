@@ -208,8 +208,9 @@ namespace P88_FK
                     drv["Aktualizacja"] = DateTime.Now;
                     drv["Uzytkownik"] = lanroVio.CommonInfo.LoginName;
                     // The fields were set on the row view directly, so the bound controls must be
-                    // refreshed to show them.
-                    bs.ResetCurrentItem();
+                    // refreshed to show them (after a save the bindings already exist; under Mono
+                    // ResetCurrentItem does not refresh them).
+                    bs.ResetBindings(false);
                 }
                 else
                 {

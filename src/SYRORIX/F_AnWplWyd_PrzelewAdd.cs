@@ -250,7 +250,7 @@ namespace P88_FK
                 tbAktualizacja.DataBindings.Add("Text", bs, "Aktualizacja");
 
                 // The bindings already exist when AddNew runs, so the controls follow the new row.
-                // Values written straight into drv below appear only after ResetCurrentItem.
+                // Values written straight into drv below appear only after ResetBindings.
                 bs.AddNew();
                 drv = (DataRowView)bs.Current;
                 drv["Modul"] = "SYRORIX";
@@ -335,7 +335,9 @@ namespace P88_FK
                 drv["DataZakl"] = DateTime.Now;
                 drv["Uzytkownik"] = CommonInfo.LoginName;
                 drv["Aktualizacja"] = DateTime.Now;
-                bs.ResetCurrentItem();
+                // Shown in the controls by ResetBindings (under Mono ResetCurrentItem does not
+                // refresh them).
+                bs.ResetBindings(false);
             }
         }
 

@@ -250,8 +250,8 @@ namespace TorsaTec
                     drv["Aktualizacja"] = DateTime.Now;
 
                     // The fields of drv were set directly, so the bound controls must be refreshed
-                    // to show the new values.
-                    bs.ResetCurrentItem();
+                    // to show the new values (under Mono ResetCurrentItem does not refresh them).
+                    bs.ResetBindings(false);
                 }
                 else
                 {

@@ -565,6 +565,68 @@ namespace P88_FK.Tests
             Assert.Equal("0,2", string.Join(",", Ctl<DataGridView>(list, "dgDetail").Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem)["Typ"])));
         }
 
+        // Under Mono BindingSource.ResetCurrentItem does not refresh bound controls: what these
+        // dialogs propose in a new row after binding it (the next number, the next rule, the
+        // transfer's accounts) showed empty, and Zapisz was refused until it was typed.
+        [Theory]
+        [InlineData("Kartoteki > Pracownicy")]
+        [InlineData("Transmisje > PEKAO COLLECT > Typy")]
+        [InlineData("Sprawozdania > VAT-7 > Algorytm")]
+        [InlineData("Analizy > Analiza wpływów i wydatków > Przelew")]
+        public void Add_dialogs_save_the_values_they_propose(string job)
+        {
+            string key = Key(8);
+            switch (job)
+            {
+                case "Kartoteki > Pracownicy":
+                    int nr = Convert.ToInt32(Sql("SELECT COALESCE(MAX(NrEto), 0) + 1 FROM tblPracownicy WHERE JK=1"));
+                    When<F_Pracownicy_Add>(add =>
+                    {
+                        Ctl<Control>(add, "tbNazwisko").Text = key;
+                        Ctl<Control>(add, "tbImie").Text = "Anna";
+                        Ctl<Button>(add, "btnSave").PerformClick();
+                    });
+                    Ctl<BindingNavigator>(Open(new F_Pracownicy(string.Empty, -1)), "bindingNavi").Items["btnAdd"].PerformClick();
+                    Assert.Equal(nr, Sql("SELECT NrEto FROM tblPracownicy WHERE Nazwisko=@p0", key));
+                    break;
+                case "Transmisje > PEKAO COLLECT > Typy":
+                    // After a save the dialog proposes the next rule: Lp one more, the same text.
+                    When<F_TransCzCollectTyp_Add>(add =>
+                    {
+                        Ctl<Control>(add, "tbLp").Text = "1";
+                        Ctl<Control>(add, "tbZawarte").Text = key;
+                        Ctl<Button>(add, "btnSave").PerformClick();
+                        Ctl<Button>(add, "btnSave").PerformClick();
+                    });
+                    Ctl<BindingNavigator>(Open(new F_TransCzCollectTyp()), "bindingNavi").Items["btnAdd"].PerformClick();
+                    Assert.Equal(3, Convert.ToInt32(Sql("SELECT SUM(Lp) FROM fktTransmisjaBankCz_typCz WHERE Zawarte=@p0", key)));
+                    break;
+                case "Sprawozdania > VAT-7 > Algorytm":
+                    int lp = Convert.ToInt32(Sql("SELECT COALESCE(MAX(Lp), 0) + 1 FROM fktVat7 WHERE JK=1 AND TypD='7' AND Wersja=20"));
+                    Saved(new F_Vat7Alg_Add(-1, 1, "7", 20), "tbNazwa", key);
+                    Assert.Equal(lp, Convert.ToInt32(Sql("SELECT Lp FROM fktVat7 WHERE Nazwa=@p0", key)));
+                    break;
+                case "Analizy > Analiza wpływów i wydatków > Przelew":
+                    // FV/1 of unit 81 is due from 8101 on 24.01.2001; its account and the unit's are known.
+                    using (new AnalizyZestawieniaJobsTests(null))
+                    {
+                        Sql(@"DELETE FROM tblPrzelewy WHERE JK=81; DELETE FROM fksBankiWlasne WHERE JK=81;
+                            INSERT INTO fksBankiWlasne (JK, RK, Nazwa, Konto) VALUES (81, 'R', 'Bank 81', '81109010140000071219812874');
+                            UPDATE tblKlienci SET UID=@p1 WHERE IDOdbiorcy=8101; INSERT INTO tslBanki (Nazwa, Konto, UID_MainTab) VALUES ('Bank A', @p0, @p1)", key, "{" + Guid.NewGuid() + "}");
+                        Open(new F_AnWplWyd("", -1));
+                        var day = Open(new F_AnWplWyd_Szcz(2, new DateTime(2001, 1, 24), "2001", "", 81, "", "", "", ""));
+                        When<F_AnWplWyd_PrzelewAdd>(add =>
+                        {
+                            Ctl<Control>(add, "tbKwota").Text = "230";
+                            Ctl<Button>(add, "btnSave").PerformClick();
+                        });
+                        day.Controls.OfType<BindingNavigator>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Przelew").PerformClick();
+                        Assert.Equal("FV/1 230 " + key + " 81109010140000071219812874", Sql("SELECT Tresc1 + ' ' + CAST(CAST(Kwota AS int) AS varchar) + ' ' + Konto + ' ' + KontoZ FROM tblPrzelewy WHERE JK=81"));
+                    }
+                    break;
+            }
+        }
+
         [Fact]
         public void Monity_the_overdue_unpaid_invoices_of_a_customer_give_a_reminder_that_is_listed_and_printed()
         {
