@@ -244,8 +244,9 @@ namespace P88_FK
                     drv["Aktualizacja"] = System.DateTime.Now;
 
                     // Pushes the values set in code back to the bound controls, since they were
-                    // written through drv and not through the controls.
-                    bs.ResetCurrentItem();
+                    // written through drv and not through the controls (under Mono
+                    // ResetCurrentItem does not refresh them).
+                    bs.ResetBindings(false);
 
                     tbSymbol.Visible = false;
                     LNrPaczki.Text = "Nowa paczka";

@@ -248,9 +248,9 @@ namespace P88_FK
                     }
                     drv["Uzytkownik"] = lanroVio.CommonInfo.LoginName;
                     drv["Aktualizacja"] = System.DateTime.Now;
-                    // ResetCurrentItem refreshes the bound controls so they show the defaults that
-                    // were written directly into drv.
-                    bs.ResetCurrentItem();
+                    // The bound controls are refreshed to show the defaults that were written
+                    // directly into drv (under Mono ResetCurrentItem does not refresh them).
+                    bs.ResetBindings(false);
                 }
                 else
                 {

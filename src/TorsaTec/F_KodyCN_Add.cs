@@ -186,8 +186,8 @@ namespace TorsaTec
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
                     // The defaults are written straight to the row view, so the bound controls are
-                    // refreshed to show them.
-                    bs.ResetCurrentItem();
+                    // refreshed to show them (under Mono ResetCurrentItem does not refresh them).
+                    bs.ResetBindings(false);
                 }
                 else
                 {

@@ -241,8 +241,8 @@ namespace TorsaTec
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
                     // Values were written straight to the row view, so the bound controls are
-                    // refreshed to show them.
-                    bs.ResetCurrentItem();
+                    // refreshed to show them (under Mono ResetCurrentItem does not refresh them).
+                    bs.ResetBindings(false);
                 }
                 else
                 {

@@ -578,6 +578,22 @@ namespace P88_FK.Tests
             Assert.Equal("0,2", string.Join(",", Ctl<DataGridView>(list, "dgDetail").Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem)["Typ"])));
         }
 
+        // Under Mono ResetCurrentItem does not refresh bound controls: these add dialogs showed the
+        // flags and kinds they preset as unset, and a user who kept them as shown saved the other value.
+        [Fact]
+        public void Add_dialogs_show_the_flags_and_kinds_they_preset()
+        {
+            using (var kod = Open(new F_KodyCN_Add(string.Empty))) Assert.True(Ctl<CheckBox>(kod, "chbIloscWJM").Checked);
+            using (var vat = Open(new F_VAT_Add(string.Empty))) Assert.True(Ctl<CheckBox>(vat, "chbAktualny").Checked);
+            using (var ror = Open(new F_ROR_Add(string.Empty, 7, ""))) Assert.Equal(7, Convert.ToInt32(Ctl<ComboBox>(ror, "cbRozrachunki").SelectedValue));
+            Sql("UPDATE fksJednKalk SET K45=1 WHERE JK=1");
+            try
+            {
+                using (var paczka = Open(new F_Paczki_Add(Guid.Empty, 1, "2024/01", "2024"))) Assert.True(Ctl<CheckBox>(paczka, "ch45").Checked);
+            }
+            finally { Sql("UPDATE fksJednKalk SET K45=0 WHERE JK=1"); }
+        }
+
         // Under Mono BindingSource.ResetCurrentItem does not refresh bound controls: what these
         // dialogs propose in a new row after binding it (the next number, the next rule, the
         // transfer's accounts) showed empty, and Zapisz was refused until it was typed.
