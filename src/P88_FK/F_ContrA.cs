@@ -70,8 +70,7 @@ namespace P88_FK
         public bool SaveZest()
         {
             if (!Validate()) return false;
-            dgZest.EndEdit();
-            SlownikiSql.EndEdits(bsZ);
+            SlownikiSql.EndEdits(bsZ, dgZest);
             foreach (DataRow r in dtZ.Rows)
             {
                 if (r.RowState != DataRowState.Added && r.RowState != DataRowState.Modified) continue;

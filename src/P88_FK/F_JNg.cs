@@ -85,8 +85,7 @@ namespace P88_FK
         public bool SaveData()
         {
             if (!Validate()) return false;
-            dgMain.EndEdit();
-            SlownikiSql.EndEdits(bs);
+            SlownikiSql.EndEdits(bs, dgMain);
             foreach (DataRow r in dt.Rows)
             {
                 if (r.RowState != DataRowState.Added && r.RowState != DataRowState.Modified) continue;

@@ -49,8 +49,7 @@ namespace P88_FK
         public bool SaveData()
         {
             if (!Validate()) return false;
-            dgMain.EndEdit();
-            SlownikiSql.EndEdits(bs);
+            SlownikiSql.EndEdits(bs, dgMain);
             try
             {
                 foreach (DataRow r in dt.Rows)

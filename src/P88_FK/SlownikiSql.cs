@@ -37,10 +37,12 @@ namespace P88_FK
 
         /// <summary>
         /// Ends the edit of every row of the grid's list, the added one too: BindingSource.EndEdit
-        /// ends only the current row's, and the grid may have moved off a row added by AddNew.
+        /// ends only the current row's, and the grid may have moved off a row added by AddNew. A save
+        /// hands the grid too, whose cell edit is ended first: under Mono Validate() does not end it.
         /// </summary>
-        public static void EndEdits(System.Windows.Forms.BindingSource bs)
+        public static void EndEdits(System.Windows.Forms.BindingSource bs, System.Windows.Forms.DataGridView grid = null)
         {
+            grid?.EndEdit();
             bs.EndEdit();
             if (bs.List is DataView view)
                 foreach (DataRowView row in view)
