@@ -44,13 +44,10 @@ namespace P88_FK.Tests
             return Application.OpenForms.Cast<Form>().Except(przed).Single();
         }
 
-        static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection items) =>
-            items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? Pozycje(d.DropDownItems) : new ToolStripItem[0]));
-
         /// <summary>Clicks the screen's toolbar button (or an item of its drop-down), by name or text.</summary>
         static void Klik(Form f, string przycisk)
         {
-            Wszystkie(f).OfType<ToolStrip>().SelectMany(t => Pozycje(t.Items)).First(i => i.Name == przycisk || i.Text == przycisk).PerformClick();
+            Wszystkie(f).OfType<ToolStrip>().SelectMany(t => StartTests.Pozycje(t.Items)).First(i => i.Name == przycisk || i.Text == przycisk).PerformClick();
             Application.DoEvents();
         }
 

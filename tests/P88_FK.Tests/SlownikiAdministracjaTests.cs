@@ -120,12 +120,9 @@ namespace P88_FK.Tests
 
         static void Klik(Form f, string item)
         {
-            Wszystkie(f).OfType<ToolStrip>().SelectMany(ts => Pozycje(ts.Items)).Single(i => i.Name == item).PerformClick();
+            Wszystkie(f).OfType<ToolStrip>().SelectMany(ts => StartTests.Pozycje(ts.Items)).Single(i => i.Name == item).PerformClick();
             Application.DoEvents();
         }
-
-        static System.Collections.Generic.IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection items) =>
-            items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? Pozycje(d.DropDownItems) : new ToolStripItem[0]));
 
         static System.Collections.Generic.IEnumerable<Control> Wszystkie(Control c) =>
             c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Wszystkie(x)));

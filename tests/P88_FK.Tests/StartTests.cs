@@ -113,7 +113,8 @@ namespace P88_FK.Tests
 
         static IEnumerable<Control> Wszystkie(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Wszystkie(x)));
 
-        static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection items) =>
+        /// <summary>The items of a menu or toolbar with those of their drop-downs.</summary>
+        internal static IEnumerable<ToolStripItem> Pozycje(ToolStripItemCollection items) =>
             items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem d ? Pozycje(d.DropDownItems) : new ToolStripItem[0]));
 
         ToolStripItem Menu(string name) => Pozycje(main.Controls.OfType<MenuStrip>().Single().Items).Single(i => i.Name == name);
