@@ -468,7 +468,7 @@ namespace P88_FK
         }
         // K, V and Suma were written straight to the row, so the bound controls are refreshed from
         // it.
-        bs.ResetCurrentItem();
+        bs.ResetBindings(false);
         return true;
       }
       // Other versions accept any field numbers. At least one box must be filled, and a filled one
@@ -926,7 +926,7 @@ namespace P88_FK
         drv["Typ"] = (byte) 1;
       else
         drv["Typ"] = (byte) 2;
-      bs.ResetCurrentItem();
+      bs.ResetBindings(false);
     }
 
     protected override void Dispose(bool disposing)

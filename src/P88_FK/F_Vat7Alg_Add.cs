@@ -592,7 +592,7 @@ namespace P88_FK
             else
                 drv["Typ"] = (byte)0;
             // Refreshes the bound controls so they show the changed Typ.
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
     }
 }
