@@ -139,7 +139,7 @@ namespace P88_FK
             drv["Aktualizacja"] = DateTime.Now;
             drv["Uzytkownik"] = CommonInfo.LoginName;
             chSprawozd.Checked = false;
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
 
         private void SaveData()

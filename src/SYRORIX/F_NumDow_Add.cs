@@ -223,7 +223,7 @@ namespace P88_FK
                     this.drv["Aktualizacja"] = DateTime.Now;
                     // Pushes the values set directly on the row back to the bound controls, which
                     // otherwise would not show the prefilled user and timestamp.
-                    this.bs.ResetCurrentItem();
+                    this.bs.ResetBindings(false);
                 }
                 else
                 {

@@ -185,9 +185,9 @@ namespace P88_FK
                     }
                     drv["Aktualizacja"] = DateTime.Now;
                     drv["Uzytkownik"] = CommonInfo.LoginName;
-                    // ResetCurrentItem makes bound controls show values set directly on the row
-                    // view.
-                    bs.ResetCurrentItem();
+                    // ResetBindings makes bound controls show values set directly on the row
+                    // view (under Mono ResetCurrentItem does not).
+                    bs.ResetBindings(false);
                 }
                 else
                 {

@@ -238,7 +238,7 @@ namespace P88_FK
 
                     // Refreshes the bound user and date boxes, which were bound before these
                     // values were set.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
