@@ -31,15 +31,16 @@ namespace P88_FK
         /// </summary>
         public void LoadData(Guid UID)
         {
+            // BeginUpdate defers painting while the tree is cleared and refilled, and EndUpdate
+            // below repaints it once. The tree is cleared before the fresh source is made: under
+            // Mono Clear moves the selection, and AfterSelect looks the node up in bs.
+            tvMain.BeginUpdate();
+            tvMain.Nodes.Clear();
+
             // A fresh source and table are made on every load. This is why the navigator is
             // rebound below.
             bs = new BindingSource();
             dt = new DataTable();
-
-            // BeginUpdate defers painting while the tree is cleared and refilled, and EndUpdate
-            // below repaints it once.
-            tvMain.BeginUpdate();
-            tvMain.Nodes.Clear();
 
             try
             {

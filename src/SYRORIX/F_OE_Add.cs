@@ -169,10 +169,11 @@ namespace P88_FK
             {
                 bs.DataSource = dt;
                 // Guid.Empty means add mode. A new row gets a fresh UID and starts as active.
+                // It is made current by hand: under Mono AddNew leaves the position on the saved row.
                 if(_uid == Guid.Empty)   //dodajemy wiersz
                 {
-                    bs.AddNew();
-                    drv = (DataRowView)bs.Current;
+                    drv = (DataRowView)bs.AddNew();
+                    bs.Position = bs.IndexOf(drv);
                     _uid = Guid.NewGuid();
                     drv["UID"] = _uid;
                     drv["Aktualny"] = 1;

@@ -459,6 +459,58 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void OE_list_Dodaj_saves_two_objects_one_after_the_other_each_with_its_code_and_flag()
+        {
+            Sql("DELETE FROM fksObiektyEwidencyjne WHERE OE LIKE 'T6%' OR OE LIKE 'T7%'");
+            Sql("INSERT INTO fksObiektyEwidencyjne (UID, OE, Nazwa, Aktualny) VALUES (NEWID(), 'T6', 'Dział T6', 1), (NEWID(), 'T7', 'Dział T7', 1)");
+            Odpowiadaj();
+            string blad = null;
+            using (var t = new Timer { Interval = 100 })
+            {
+                // The dialog that Dodaj opens: an active object, Zapisz, an inactive one in the fresh row, Zapisz.
+                t.Tick += (s, e) =>
+                {
+                    var add = Application.OpenForms.OfType<F_OE_Add>().FirstOrDefault(x => x.Visible && x.Tag == null);
+                    if (add == null) return;
+                    add.Tag = "";
+                    add.BeginInvoke((Action)(() =>
+                    {
+                        try
+                        {
+                            Wpisz(add, "tbKonto", "T601");
+                            Wpisz(add, "tbNazwa", "Sekcja 1");
+                            Zapisz(add);
+                            Wpisz(add, "tbKonto", "T602");
+                            Wpisz(add, "tbNazwa", "Sekcja 2");
+                            K<CheckBox>(add, "chbAktualny").Checked = false;
+                            Zapisz(add);
+                        }
+                        catch (Exception ex) { blad = ex.ToString(); }
+                        Zapisz(add, "btnExit");
+                    }));
+                };
+                t.Start();
+                DokumentyDane.ZOknemGlownym(() =>
+                {
+                    F_Main main = Application.OpenForms.OfType<F_Main>().Single();
+                    DokumentyDane.Wywolaj(main, "mnuSlowniki_OE_Click", null, EventArgs.Empty);
+                    F_OE lista = main.MdiChildren.OfType<F_OE>().Single();
+                    Application.DoEvents();
+                    // A node with another after it: under Mono clearing the tree moves the selection onto that one.
+                    var tv = K<TreeView>(lista, "tvMain");
+                    tv.SelectedNode = tv.Nodes.Find("T6", false).Single();
+                    Klik(lista, "btnAdd");
+                    Assert.Null(blad);
+                    Assert.Equal(new[] { "T601 Sekcja 1", "T602 Sekcja 2  (nieaktualny)" }, K<TreeView>(lista, "tvMain").Nodes.Find("T6", false).Single().Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    lista.Close();
+                });
+            }
+            Assert.Equal(2, Sql("SELECT COUNT(*) FROM fksObiektyEwidencyjne WHERE OE LIKE 'T6_%'"));
+            Assert.Equal(true, Sql("SELECT Aktualny FROM fksObiektyEwidencyjne WHERE OE='T601' AND Nazwa='Sekcja 1'"));
+            Assert.Equal(false, Sql("SELECT Aktualny FROM fksObiektyEwidencyjne WHERE OE='T602' AND Nazwa='Sekcja 2'"));
+        }
+
+        [Fact]
         public void SlownikiWW_goods_codes_carry_the_unit_flag_and_the_other_lists_do_not()
         {
             Sql("DELETE FROM fksKodPCN WHERE Kod='T5'; DELETE FROM fksKodRodzajuTransportu WHERE Kod='T5'");
