@@ -72,7 +72,7 @@ namespace P88_FK
 						// Refreshes the bound controls so the read-only user and timestamp boxes
 						// show the values just written, then EndEdit commits the row before the
 						// adapter sends it.
-						bs.ResetCurrentItem();
+						bs.ResetBindings(false);
 						bs.EndEdit();
 						// Update runs InsertCommand for a row added by AddNew and UpdateCommand
 						// for a loaded row that was edited. The dialog closes only if this does
@@ -160,7 +160,7 @@ namespace P88_FK
 					drv["UID"] = _UID;
 					drv["Uzytkownik"] = lanroVio.CommonInfo.LoginName;
 					drv["Aktualizacja"] = DateTime.Now;
-					bs.ResetCurrentItem();
+					bs.ResetBindings(false);
 					cbOkrSpr.SelectedIndex = 0;
 				}
 				else

@@ -13,7 +13,7 @@ namespace P88_FK
             {
                 if (frm.ShowDialog() != DialogResult.OK || drv == null) return;
                 drv["IDKontrahenta"] = frm.CurrIDOdbiorcy;
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
                 Kontrahent();
             }
         }

@@ -118,7 +118,7 @@ namespace P88_FK
                 cbRok.SelectedValue = _RokObr;
                 Okresy();
             }
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
             SprOkr();
         }
 
@@ -565,7 +565,7 @@ namespace P88_FK
             if (frm.ShowDialog() == DialogResult.OK && frm.KeyValue != null)
             {
                 drv["IDKontrahenta"] = Convert.ToInt32(frm.KeyValue);
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
                 Kontrahent();
             }
         }
@@ -583,7 +583,7 @@ namespace P88_FK
             foreach (string c in new[] { "Faktura", "DataWystawienia", "DataSprzedazy", "TerminZaplaty", "IDKontrahenta", "Kwota", "IDWaluty" })
                 if (r[c] != DBNull.Value) drv[c] = r[c];
             if (r["NRej"] != DBNull.Value && _takIns) drv["NRej"] = r["NRej"];
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
             if (drv["DataWystawienia"] != DBNull.Value) OkresVat((DateTime)drv["DataWystawienia"]);
             Kontrahent();
         }
@@ -672,13 +672,13 @@ namespace P88_FK
                 if (drv["DataSprzedazy"] == DBNull.Value) drv["DataSprzedazy"] = drv["DataWystawienia"];
                 drv["TerminZaplaty"] = ((DateTime)drv["DataWystawienia"]).AddDays(tbDni.TextAsInt());
                 if (_takIns) OkresVat((DateTime)drv["DataWystawienia"]);
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
             };
             tbDni.Leave += (s, e) =>
             {
                 if (drv == null || drv["DataWystawienia"] == DBNull.Value) return;
                 drv["TerminZaplaty"] = ((DateTime)drv["DataWystawienia"]).AddDays(tbDni.TextAsInt());
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
             };
             tbWaluta.SelectedIndexChanged += (s, e) =>
             {
@@ -731,7 +731,7 @@ namespace P88_FK
                 drv["FakturaK"] = f["Faktura"];
                 drv["DataWystawieniaK"] = f["DataWystawienia"];
                 drv["DataSprzedazyK"] = f["DataSprzedazy"];
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
             };
             btnAdd.Click += (s, e) => DodajStawke();
             btnEdit.Click += (s, e) => { dgDetail.Focus(); if (dgDetail.CurrentCell != null) dgDetail.BeginEdit(true); };

@@ -572,7 +572,7 @@ namespace P88_FK
                 // Pressing Delete clears the linked register to NULL. A combo with a DataSource
                 // cannot express "no value" by itself.
                 drv["NRejP"] = DBNull.Value;
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
                 cbRejP.SelectedItem = null;
 
             }

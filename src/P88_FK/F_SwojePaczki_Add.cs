@@ -159,9 +159,9 @@ namespace P88_FK
                 this.drv["VAR_Name"] = "Swoje";
                 this.drv["Aktualizacja"] = DateTime.Now;
 
-                // The fields were set through drv and not through the controls, so
-                // ResetCurrentItem refreshes the bound boxes to show the new time.
-                this.bs.ResetCurrentItem();
+                // The fields were set through drv and not through the controls, so the bound
+                // boxes are refreshed to show the new time (under Mono ResetCurrentItem does not).
+                this.bs.ResetBindings(false);
             }
         }
 

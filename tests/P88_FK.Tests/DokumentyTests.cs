@@ -653,6 +653,58 @@ namespace P88_FK.Tests
             Assert.Empty(Komunikaty.Teksty);
         }
 
+        // Under Mono ResetCurrentItem does not refresh the controls of a new entry: the partner box
+        // and the sale and due date pickers stayed blank.
+        [Fact]
+        public void A_new_register_entry_shows_the_partner_picked_with_the_search_and_the_dates_worked_out_from_the_issue_date()
+        {
+            DokumentyDane.Zaloguj(64);
+            Sql("DELETE FROM fksWykazRej WHERE NRej=6401; INSERT INTO fksWykazRej (NRej, Nazwa) VALUES (6401, 'Sprzedaż 64')");
+            List<string> widac = new List<string>();
+            using (F_RejestryVAT f = DokumentyDane.Otworz(new F_RejestryVAT()))
+            {
+                DokumentyDane.ZOknemGlownym(() =>
+                {
+                    DokumentyDane.Pole<ComboBox>(f, "cbRej").SelectedValue = 6401;
+                    DokumentyDane.Pole<ToolStripButton>(f, "btnAdd").PerformClick();
+                }, r =>
+                {
+                    // The search is answered with partner 6101, found by its number.
+                    Timer szukaj = new Timer { Interval = 100 };
+                    szukaj.Tick += (s, e) =>
+                    {
+                        F_SearchForm sf = Application.OpenForms.OfType<F_SearchForm>().FirstOrDefault(x => x.Visible);
+                        if (sf == null) return;
+                        szukaj.Dispose();
+                        DokumentyDane.Pole<DataGridView>(sf, "dgMain")[2, 3].Value = "6101";
+                        DokumentyDane.Pole<Button>(sf, "btnSearch").PerformClick();
+                        // The rows come to the grid once the search's worker has finished.
+                        for (int i = 0; i < 100 && !DokumentyDane.Pole<Button>(sf, "btnChoose").Enabled; i++)
+                        {
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(20);
+                        }
+                        DokumentyDane.Pole<Button>(sf, "btnChoose").PerformClick();
+                        if (sf.Visible) sf.DialogResult = DialogResult.Cancel;
+                    };
+                    szukaj.Start();
+                    DokumentyDane.Pole<Button>(r, "btnKontrahent").PerformClick();
+                    DokumentyDane.Pole<Control>(r, "tbFaktura").Text = "FS/64";
+                    DokumentyDane.Pole<Control>(r, "tbDni").Text = "14";
+                    var wyst = DokumentyDane.Pole<norneVia.gnDateTimePicker>(r, "dtpDataWyst");
+                    wyst.Value = new DateTime(2061, 1, 10);
+                    DokumentyDane.Wywolaj(wyst, "OnLeave", EventArgs.Empty);
+                    widac.Add($"{DokumentyDane.Pole<Control>(r, "tbKontr").Text} {DokumentyDane.Pole<norneVia.gnDateTimePicker>(r, "dtpDataSprz").Value:yyyy-MM-dd} {DokumentyDane.Pole<norneVia.gnDateTimePicker>(r, "dtpTerminZapl").Value:yyyy-MM-dd}");
+                    DokumentyDane.Pole<Button>(r, "btnSave").PerformClick();
+                });
+                f.Close();
+            }
+            Assert.Equal(new[] { "6101 2061-01-10 2061-01-24" }, widac);
+            Assert.Equal("6101 2061-01-10 2061-01-24", Convert.ToString(Jeden(@"SELECT CAST(IDKontrahenta AS varchar(10))+' '+CONVERT(varchar(10),DataSprzedazy,120)+' '+CONVERT(varchar(10),TerminZaplaty,120)
+                FROM fktRejestr WHERE JK=64 AND Faktura='FS/64'")));
+            Assert.Empty(Komunikaty.Teksty);
+        }
+
         [Fact]
         public void Journal_numbers_approved_postings_after_the_last_position_unless_the_unit_is_busy()
         {
