@@ -253,7 +253,7 @@ namespace TorsaTec
 					// to it.
 					drv["IDKraju"] = fKraje.CurrIDKraju;
                     // Pushes the new value from the row to the bound combo.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
 				}
 			}
 		}
@@ -920,7 +920,7 @@ WHERE JK=@JKOryg", da.SelectCommand.Connection);
 						if (this.tbJK.Focused && tbJK.Enabled)
 						{
 							drv["JK"] = NewJKNumber();
-						    bs.ResetCurrentItem();
+						    bs.ResetBindings(false);
 						}
 						break;
 					// Opens the dictionary for whichever combo has focus. Other focus does
@@ -1156,7 +1156,7 @@ WHERE JK=@JKOryg", da.SelectCommand.Connection);
 					drv["PeselF"] = null;
 					drv["DataUrodzeniaF"] = DBNull.Value;
 			        // Refreshes the bound boxes so they show the cleared values.
-			        bs.ResetCurrentItem();
+			        bs.ResetBindings(false);
 				}
 			}			
 		}

@@ -473,9 +473,9 @@ namespace TorsaTec
                             // NIP_BEZ is given the NIP exactly as the service returns it, with no
                             // separators stripped here.
                             this.drv["NIP_BEZ"] = data.NIP;
-                            // ResetCurrentItem refreshes the bound controls after the row was
-                            // changed directly.
-                            this.tblKlienciBS.ResetCurrentItem();
+                            // ResetBindings refreshes the bound controls after the row was
+                            // changed directly (under Mono ResetCurrentItem does not refresh them).
+                            this.tblKlienciBS.ResetBindings(false);
                         }
                     }
                 }
@@ -521,7 +521,7 @@ namespace TorsaTec
                             this.drv["REGON"] = data.REGON;
                             this.drv["NIP"] = data.NIP;
                             this.drv["NIP_BEZ"] = data.NIP;
-                            this.tblKlienciBS.ResetCurrentItem();
+                            this.tblKlienciBS.ResetBindings(false);
                         }
                     }
                 }
@@ -593,7 +593,7 @@ namespace TorsaTec
                                 // PodatnikUE is true only when the status is exactly 1.
                                 drv["PodatnikUE"] = (VATStatus == 1);
                             }
-                            tblKlienciBS.ResetCurrentItem();
+                            tblKlienciBS.ResetBindings(false);
                         }
                     }
                 }

@@ -354,7 +354,7 @@ namespace TorsaTec
                 // discarded.
                 dtKlientInfo = new DataTable();
 
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
 
                 tbIDOdbiorcy.Focus();
             }
@@ -521,7 +521,7 @@ namespace TorsaTec
                 // The payer of the chosen sales document becomes the recipient of the note.
                 drv["IDOdbiorcy"] = frmSearch.CurrentRow()["IDPlatnika"];
 
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
 
                 //usuwamy error provider z pola IDPlatnika
                 errorProv.SetError(tbIDOdbiorcy, string.Empty);
@@ -534,7 +534,7 @@ namespace TorsaTec
                 dtpDataDostawy.Value = null;
                 tbNrDokum.Text = string.Empty;
 
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
             }
             dtKlientInfo = new DataTable();
         }
@@ -588,7 +588,7 @@ namespace TorsaTec
                 // The row was changed directly, so the bound controls are refreshed. The error
                 // mark on the recipient box is then cleared, because the ID came from the search
                 // rather than from typing.
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
 
                 //usuwamy error provider z pola IDPlatnika
                 errorProv.SetError(tbIDOdbiorcy, string.Empty);
@@ -601,7 +601,7 @@ namespace TorsaTec
                 dtpDataDostawy.Value = null;
                 tbNrDokum.Text = string.Empty;
 
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
             }
             // Dropping the cached client data makes the next opening of the insert menu reload it
             // for the new voucher.

@@ -589,10 +589,10 @@ namespace TorsaTec
             }
             else
             {
-                // Any row type other than a transfer resets TypP to 0. ResetCurrentItem then
-                // pushes that value back to cbTypP.
+                // Any row type other than a transfer resets TypP to 0. ResetBindings then
+                // pushes that value back to cbTypP (under Mono ResetCurrentItem does not).
                 drv["TypP"] = 0;
-                this.bs.ResetCurrentItem();
+                this.bs.ResetBindings(false);
                 cbTypP.Enabled = true;
             }
         }

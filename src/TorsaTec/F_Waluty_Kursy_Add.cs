@@ -90,7 +90,7 @@ namespace TorsaTec
 			if( drv != null) 
 			{
 				drv["IDwaluty"]=waluta;
-				bs.ResetCurrentItem();
+				bs.ResetBindings(false);
 			}
 				
 		}
@@ -409,7 +409,7 @@ namespace TorsaTec
 					// selected.
 					OpenDictionaries();
 					drv["IDWaluty"] = dlg.CurrID;
-					bs.ResetCurrentItem();
+					bs.ResetBindings(false);
 					cbSymbol.Focus();
 				}
 			}
