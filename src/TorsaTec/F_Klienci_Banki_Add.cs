@@ -196,7 +196,7 @@ namespace TorsaTec
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
                     // Refreshes the bound controls, which were bound before these values were set.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {

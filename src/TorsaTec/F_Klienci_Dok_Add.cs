@@ -165,7 +165,7 @@ namespace TorsaTec
                     drv["Aktualizacja"] = System.DateTime.Now;
                     // Values were set directly on drv, so the bound controls are refreshed to show
                     // them.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                     #endregion
                 }
                 else // edycja

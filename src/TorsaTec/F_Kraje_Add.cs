@@ -201,7 +201,7 @@ namespace TorsaTec
                     drv["Aktualizacja"] = DateTime.Now;
                     // The defaults were written directly to the row, so the bound controls are
                     // told to refresh and show them.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {

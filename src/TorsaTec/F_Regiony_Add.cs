@@ -148,15 +148,15 @@ namespace TorsaTec
         tbUzytkownik.DataBindings.Add("Text", bs, "Uzytkownik");
         
         // An ID of -1 means a new region. The select then returns no rows, so a new row is added
-        // and stamped. ResetCurrentItem makes the bound text boxes show those stamps straight
-        // away.
+        // and stamped. ResetBindings makes the bound text boxes show those stamps straight
+        // away (under Mono ResetCurrentItem does not).
         if (_ID == -1)
         {
           bs.AddNew();
           drv = (System.Data.DataRowView)bs.Current;
           drv["Uzytkownik"] = lanroVio.CommonInfo.LoginName;
           drv["Aktualizacja"] = DateTime.Now;
-          bs.ResetCurrentItem();
+          bs.ResetBindings(false);
         }
         else
         {

@@ -165,9 +165,9 @@ namespace TorsaTec
                 tbUzytkownik.DataBindings.Add("Text", bs, "Uzytkownik");
                 tbAktualizacja.DataBindings.Add("Text", bs, "Aktualizacja");
                 // An empty name means add mode. A new row is added through the BindingSource with
-                // defaults: not paid, the current user and the current time. ResetCurrentItem
-                // makes the bound controls show these values. _nazwa must not be null here, or
-                // Length throws.
+                // defaults: not paid, the current user and the current time. ResetBindings
+                // makes the bound controls show these values (under Mono ResetCurrentItem does
+                // not). _nazwa must not be null here, or Length throws.
                 if (_nazwa.Length == 0)
                 {
                     bs.AddNew();
@@ -175,7 +175,7 @@ namespace TorsaTec
                     drv["Zapl"] = false;
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = System.DateTime.Now;
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {

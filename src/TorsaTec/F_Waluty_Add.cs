@@ -193,7 +193,7 @@ namespace TorsaTec
 					drv["Uzytkownik"]=lanroVio.CommonInfo.LoginName;
 					drv["Aktualizacja"]=DateTime.Now;
 					// Refreshes the bound controls so the defaults set directly on drv show up.
-					bs.ResetCurrentItem();
+					bs.ResetBindings(false);
 				}
 				else
 				{

@@ -174,7 +174,7 @@ namespace TorsaTec
                     drv["Aktualizacja"] = DateTime.Now;
                     // The defaults were written to the row directly, so the bound boxes must be
                     // refreshed to show them.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else //edytujemy
                 {
