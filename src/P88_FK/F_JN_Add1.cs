@@ -56,11 +56,11 @@ namespace P88_FK
                         // The stamps are set again at save time, so the saved user and time are
                         // the moment of saving, not the moment the dialog opened.
                         drv["Aktualizacja"] = DateTime.Now;
-                        // ResetCurrentItem refreshes the bound read-only boxes with the new
-                        // stamps. EndEdit then commits the pending edit to the DataRow, so
-                        // da.Update sees an Added or Modified row. Without EndEdit, nothing would
-                        // be written.
-                        bs.ResetCurrentItem();
+                        // The bound read-only boxes are refreshed with the new stamps (under Mono
+                        // ResetCurrentItem does not refresh them). EndEdit then commits the
+                        // pending edit to the DataRow, so da.Update sees an Added or Modified row.
+                        // Without EndEdit, nothing would be written.
+                        bs.ResetBindings(false);
                         bs.EndEdit();
                         da.Update(dt);
 
@@ -178,7 +178,7 @@ namespace P88_FK
                         drv = (DataRowView)bs.Current;
                         drv["Uzytkownik"] = CommonInfo.LoginName;
                         drv["Aktualizacja"] = DateTime.Now;
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
                     }
                     else
                     {

@@ -315,7 +315,7 @@ namespace P88_FK
                     this.drvW["OkrSpr_P"] = this._OkrSprP;
                     this.drvW["OkrSod"] = (System.DateTime)this.dtpDataOd.Value;
                     this.drvW["OkrSdo"] = (System.DateTime)this.dtpDataDo.Value;
-                    this.bsW.ResetCurrentItem();
+                    this.bsW.ResetBindings(false);
                 }
             }
         }

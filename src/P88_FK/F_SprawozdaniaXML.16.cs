@@ -23,7 +23,7 @@ namespace P88_FK
         /// </summary>
         void SumaPD()
         {
-            bsW.ResetCurrentItem();
+            bsW.ResetBindings(false);
             decimal Su;
             Su = 0;
             if (drvW["KA0"] != DBNull.Value) { Su += (decimal)drvW["KA0"]; };
@@ -47,7 +47,7 @@ namespace P88_FK
             if (Su < 0) { Su = 0; };
             drvW["KK0"] = Su;
             // Refreshes the bound controls so the new KJ0 and KK0 show on screen.
-            bsW.ResetCurrentItem();
+            bsW.ResetBindings(false);
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace P88_FK
         /// </summary>
         void SumaPDp()
         {
-            bsW.ResetCurrentItem();
+            bsW.ResetBindings(false);
             decimal Su;
             Su = 0;
             if (drvW["KA0p"] != DBNull.Value) { Su += (decimal)drvW["KA0p"]; };
@@ -74,7 +74,7 @@ namespace P88_FK
             Su = Math.Round(Su, 2, MidpointRounding.AwayFromZero);
             if (Su < 0) { Su = 0; };
             drvW["KK0p"] = Su;
-            bsW.ResetCurrentItem();
+            bsW.ResetBindings(false);
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace P88_FK
         void PozPD(string x0, string x1, string x2, string xx)
         {
             drvW[x1] = KwotaPD(xx);
-            bsW.ResetCurrentItem();
+            bsW.ResetBindings(false);
 
             decimal Su;
             Su = 0;
@@ -300,7 +300,7 @@ namespace P88_FK
         /// </summary>
         private void J0_Leave(object sender, EventArgs e)
         {
-            bsW.ResetCurrentItem();
+            bsW.ResetBindings(false);
 
             decimal Su;
             Su = 0;
@@ -310,7 +310,7 @@ namespace P88_FK
             Su = Math.Round(Su, 2, MidpointRounding.AwayFromZero);
             if (Su < 0) { Su = 0; };
             drvW["KK0"] = Su;
-            bsW.ResetCurrentItem();
+            bsW.ResetBindings(false);
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace P88_FK
         /// </summary>
         private void J0p_Leave(object sender, EventArgs e)
         {
-            bsW.ResetCurrentItem();
+            bsW.ResetBindings(false);
 
             decimal Su;
             Su = 0;
@@ -328,7 +328,7 @@ namespace P88_FK
             Su = Math.Round(Su, 2, MidpointRounding.AwayFromZero);
             if (Su < 0) { Su = 0; };
             drvW["KK0p"] = Su;
-            bsW.ResetCurrentItem();
+            bsW.ResetBindings(false);
         }
         #endregion
 
@@ -408,7 +408,7 @@ namespace P88_FK
 
                                 // The item totals are already in place here, so both year sums see
                                 // the new values.
-                                bsW.ResetCurrentItem();
+                                bsW.ResetBindings(false);
 
                                 SumaPD();
                                 SumaPDp();
@@ -422,7 +422,7 @@ namespace P88_FK
                                 drvW["KC1p"] = Kw1p;
                                 drvW["KC2p"] = Kw2p;
 
-                                bsW.ResetCurrentItem();
+                                bsW.ResetBindings(false);
                                 SumaPD();
                                 SumaPDp();
 
@@ -435,7 +435,7 @@ namespace P88_FK
                                 drvW["KD1p"] = Kw1p;
                                 drvW["KD2p"] = Kw2p;
 
-                                bsW.ResetCurrentItem();
+                                bsW.ResetBindings(false);
                                 SumaPD();
                                 SumaPDp();
 
@@ -448,7 +448,7 @@ namespace P88_FK
                                 drvW["KE1p"] = Kw1p;
                                 drvW["KE2p"] = Kw2p;
 
-                                bsW.ResetCurrentItem();
+                                bsW.ResetBindings(false);
                                 SumaPD();
                                 SumaPDp();
 
@@ -461,7 +461,7 @@ namespace P88_FK
                                 drvW["KF1p"] = Kw1p;
                                 drvW["KF2p"] = Kw2p;
 
-                                bsW.ResetCurrentItem();
+                                bsW.ResetBindings(false);
                                 SumaPD();
                                 SumaPDp();
 
@@ -474,7 +474,7 @@ namespace P88_FK
                                 drvW["KG1p"] = Kw1p;
                                 drvW["KG2p"] = Kw2p;
 
-                                bsW.ResetCurrentItem();
+                                bsW.ResetBindings(false);
                                 SumaPD();
                                 SumaPDp();
 
@@ -487,7 +487,7 @@ namespace P88_FK
                                 drvW["KH1p"] = Kw1p;
                                 drvW["KH2p"] = Kw2p;
 
-                                bsW.ResetCurrentItem();
+                                bsW.ResetBindings(false);
                                 SumaPD();
                                 SumaPDp();
 
@@ -500,7 +500,7 @@ namespace P88_FK
                                 drvW["KI1p"] = Kw1p;
                                 drvW["KI2p"] = Kw2p;
 
-                                bsW.ResetCurrentItem();
+                                bsW.ResetBindings(false);
                                 SumaPD();
                                 SumaPDp();
 
@@ -619,7 +619,7 @@ namespace P88_FK
                         if (TabRO.Rows[0]["Pozostale"] != DBNull.Value) { drvW["Pozostale"] = (string)TabRO.Rows[0]["Pozostale"]; };
 
                         // Pushes the copied texts to the bound controls.
-                        bsW.ResetCurrentItem();
+                        bsW.ResetBindings(false);
                     }
                 }
             }

@@ -795,7 +795,7 @@ namespace P88_FK
                 {
                     drv["Konto"] = newKonto;
                     // The row is written directly, so the bound text box is refreshed from it.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
             }
         }

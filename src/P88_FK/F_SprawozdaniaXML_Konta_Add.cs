@@ -390,7 +390,7 @@ namespace P88_FK
 
             // The value was set on the row, not through the binding, so the bound controls must be
             // refreshed to show it.
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
 
         private void tbKwota2_Leave(object sender, EventArgs e)
@@ -411,7 +411,7 @@ namespace P88_FK
                 tbKwota2.Text = Convert.ToString(Kwota);
             }
 
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
 
         private void gnTextBoxCtrl1_TextChanged(object sender, EventArgs e)
@@ -456,9 +456,9 @@ namespace P88_FK
                     if (strKonto != string.Empty)
                     {
                         drv["Konto"] = (object)strKonto;
-                        bs.ResetCurrentItem();
-                        // The account text is refreshed into the box by ResetCurrentItem before
-                        // Konto() reads it.
+                        bs.ResetBindings(false);
+                        // The account text is refreshed into the box before Konto() reads it
+                        // (under Mono ResetCurrentItem does not refresh it).
                         Konto();
                     }
                 }
@@ -478,7 +478,7 @@ namespace P88_FK
             if (strKonto.Length == 0)
             {
                 drv["Nazwa"] = DBNull.Value;
-                bs.ResetCurrentItem();
+                bs.ResetBindings(false);
                 return;
             }
             DataTable dtPom;
@@ -497,7 +497,7 @@ namespace P88_FK
                 else
                     drv["Nazwa"] = DBNull.Value;
             }
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
 
         }
     }

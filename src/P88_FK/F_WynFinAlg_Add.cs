@@ -724,7 +724,7 @@ namespace P88_FK
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     // Refreshes the bound controls so they show the values just set on the new
                     // row.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
@@ -910,9 +910,9 @@ namespace P88_FK
                 tbAlgorytm.Text = Tresc;
             else
                 tbAlgorytm.Text = tbAlgorytm.Text + " " + Tresc;
-            // Text is set directly, so the current item is reset to push the new value through the
+            // Text is set directly, so the bindings are reset to push the new value through the
             // binding.
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
 
         #endregion

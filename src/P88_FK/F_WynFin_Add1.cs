@@ -234,9 +234,9 @@ namespace P88_FK
                     drv["TypPK"] = 0;
                     drv["Uzytkownik"] = lanroVio.CommonInfo.LoginName;
                     drv["Aktualizacja"] = DateTime.Now;
-                    // ResetCurrentItem refreshes the bound text boxes so they show the user and
-                    // time set here.
-                    bs.ResetCurrentItem();
+                    // The bound text boxes are refreshed so they show the user and time set here
+                    // (under Mono ResetCurrentItem does not refresh them).
+                    bs.ResetBindings(false);
                 }
                 else
                 { // MODYFIKACJA

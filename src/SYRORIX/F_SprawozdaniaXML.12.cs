@@ -469,8 +469,9 @@ namespace P88_FK
                     _OkrSprP = (string)cbOkr.SelectedValue;
                     drvW["OkrSpr_P"] = _OkrSprP;
                 }
-                // ResetCurrentItem pushes the changed row value back to the controls bound to bsW.
-                bsW.ResetCurrentItem();
+                // The changed row value is pushed back to the controls bound to bsW (under Mono
+                // ResetCurrentItem does not refresh them).
+                bsW.ResetBindings(false);
             }
         }
         /// <summary>
@@ -893,7 +894,7 @@ namespace P88_FK
                         SaveSJ();
                         OpenSJ();
                     } else {
-                        bsW.ResetCurrentItem();
+                        bsW.ResetBindings(false);
                         SaveSW();
                         OpenSW();
                     }
@@ -954,13 +955,13 @@ namespace P88_FK
         private void dtpOkrDod_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.Delete) {
                 drvW["OkrDod"] = DBNull.Value;
-                bsW.ResetCurrentItem();
+                bsW.ResetBindings(false);
             }
         }
         private void dtpOkrDdo_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.Delete) {
                 drvW["OkrDdo"] = DBNull.Value;
-                bsW.ResetCurrentItem();
+                bsW.ResetBindings(false);
             }
         }
 

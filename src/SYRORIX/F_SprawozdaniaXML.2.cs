@@ -697,7 +697,7 @@ namespace P88_FK
             if (okSW)
             {
                 // Start stays true while the row is seeded and the period fields are set, and goes
-                // back to false after ResetCurrentItem. Code elsewhere that reads Start can use it
+                // back to false after ResetBindings. Code elsewhere that reads Start can use it
                 // to tell these writes apart from the user's own edits.
                 Start = true;
 
@@ -834,8 +834,8 @@ namespace P88_FK
                 dgInfUzup.DataSource = bsListaDodInf;
                 bindingNaviInfUzup.BindingSource = bsListaDodInf;
                 //==============================================================================================================================================
-                bsW.ResetCurrentItem();
-                // Start is cleared only after ResetCurrentItem has refreshed the bound controls
+                bsW.ResetBindings(false);
+                // Start is cleared only after ResetBindings has refreshed the bound controls
                 // from the seeded row, so the updates that refresh triggers still happen while
                 // Start is true.
                 Start = false;

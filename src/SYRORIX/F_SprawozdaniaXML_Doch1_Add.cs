@@ -333,7 +333,7 @@ namespace P88_FK
                     drv["Uzytkownik"] = CommonInfo.LoginName;
                     drv["Aktualizacja"] = System.DateTime.Now;                    
                     // Values set through drv do not reach the bound boxes until this refresh.
-                    bs.ResetCurrentItem();
+                    bs.ResetBindings(false);
                 }
                 else
                 {
@@ -544,7 +544,7 @@ namespace P88_FK
             // Refreshes the bound boxes from the row so the N2 format replaces the raw text. For
             // example, 1234.5 shows again with two decimals and the current culture's group
             // separator.
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
 
         private void tbKwota1p_Leave(object sender, EventArgs e)
@@ -568,7 +568,7 @@ namespace P88_FK
                 drv["Kwota1p"] = val;
                 tbKwota1p.Text = Convert.ToString(val);
             }
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
 
         private void tbKwota2_Leave(object sender, EventArgs e)
@@ -592,7 +592,7 @@ namespace P88_FK
                 drv["Kwota2"] = val;
                 tbKwota2.Text = Convert.ToString(val);
             }
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
 
         private void tbKwota2p_Leave(object sender, EventArgs e)
@@ -616,7 +616,7 @@ namespace P88_FK
                 drv["Kwota2p"] = val;
                 tbKwota2p.Text = Convert.ToString(val);
             }
-            bs.ResetCurrentItem();
+            bs.ResetBindings(false);
         }
 
         #region Windows kod wygenerowany przez Win Form Designer

@@ -104,6 +104,47 @@ namespace P88_FK.Tests
             }
         }
 
+        // Under Mono ResetCurrentItem left a new line's account box empty after the search, so the
+        // name was read for an empty account and cleared instead of taken from the chart of accounts.
+        [Fact]
+        public void Konta_Add_an_account_picked_with_the_search_shows_with_its_name()
+        {
+            Zaloguj(97);
+            Guid linia = Guid.NewGuid();
+            Sql(@"DELETE FROM fkrZest_nsk WHERE UID_fkrZest_ns IN (SELECT s.UID FROM fkrZest_ns s JOIN fkrZest_n n ON n.UID=s.UID_fkrZest_n WHERE n.JK=97);
+                DELETE FROM fkrZest_ns WHERE UID_fkrZest_n IN (SELECT UID FROM fkrZest_n WHERE JK=97); DELETE FROM fkrZest_n WHERE JK=97; DELETE FROM fktPlanKont WHERE JK=97;
+                INSERT INTO fkrZest_n (UID, Zestawienie, JK, RokObr) VALUES (@p0, 1, 97, '2091');
+                INSERT INTO fkrZest_ns (UID, UID_fkrZest_n, Lp, Nazwa) VALUES (@p1, @p0, 1, 'A. Aktywa trwałe');
+                INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa, Wprow) VALUES (@p2, 97, '2091', '010', 'Środki trwałe', true)", Guid.NewGuid(), linia, Guid.NewGuid());
+            string pokazane = null;
+            // Opened as F_SprawozdaniaXML_Konta's Dodaj opens it; the account is picked with the search.
+            using (var d = new F_SprawozdaniaXML_Konta_Add(-1, linia, 1, "Rok bieżący", "Rok poprzedni"))
+            {
+                d.Shown += (s, e) => d.BeginInvoke((Action)(() =>
+                {
+                    var szukaj = new Timer { Interval = 50 };
+                    szukaj.Tick += (s2, e2) =>
+                    {
+                        F_SearchForm f = Application.OpenForms.OfType<F_SearchForm>().FirstOrDefault(x => x.Visible);
+                        if (f == null) return;
+                        szukaj.Dispose();
+                        // The account is typed in the search's Konto line, as a user looks it up.
+                        Pole<DataGridView>(f, "dgMain")[2, 0].Value = "010";
+                        Pole<Button>(f, "btnSearch").PerformClick();
+                        for (int i = 0; i < 100 && !Pole<Button>(f, "btnChoose").Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                        Pole<Button>(f, "btnChoose").PerformClick();
+                        if (f.Visible) f.DialogResult = DialogResult.Cancel;
+                    };
+                    szukaj.Start();
+                    Pole<Button>(d, "btnKonto").PerformClick();
+                    pokazane = Pole<Control>(d, "tbKonto").Text + "|" + Pole<Control>(d, "tbNazwa").Text;
+                    d.DialogResult = DialogResult.Cancel;
+                }));
+                d.ShowDialog();
+            }
+            Assert.Equal("010|Środki trwałe", pokazane);
+        }
+
         [Fact]
         public void Konstr_writes_a_line_algorithm_from_its_accounts_and_lines()
         {
