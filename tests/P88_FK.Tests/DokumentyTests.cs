@@ -103,6 +103,32 @@ namespace P88_FK.Tests
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
 
         /// <summary>
+        /// Answers the next search window: the value is typed in the given line of its conditions,
+        /// searched for, and the row found is chosen (or the search cancelled when none is).
+        /// </summary>
+        public static void OdpowiedzWyszukiwarce(int wiersz, string wartosc)
+        {
+            Timer szukaj = new Timer { Interval = 50 };
+            szukaj.Tick += (s, e) =>
+            {
+                F_SearchForm sf = Application.OpenForms.OfType<F_SearchForm>().FirstOrDefault(x => x.Visible);
+                if (sf == null) return;
+                szukaj.Dispose();
+                Pole<DataGridView>(sf, "dgMain")[2, wiersz].Value = wartosc;
+                Pole<Button>(sf, "btnSearch").PerformClick();
+                // The rows come to the grid once the search's worker has finished.
+                for (int i = 0; i < 100 && !Pole<Button>(sf, "btnChoose").Enabled; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Pole<Button>(sf, "btnChoose").PerformClick();
+                if (sf.Visible) sf.DialogResult = DialogResult.Cancel;
+            };
+            szukaj.Start();
+        }
+
+        /// <summary>
         /// Runs the job with the main window open (its login cancelled, the connection kept), as the
         /// register entry window needs it; each entry window the job opens gets the next steps, then is closed.
         /// </summary>
@@ -670,24 +696,7 @@ namespace P88_FK.Tests
                 }, r =>
                 {
                     // The search is answered with partner 6101, found by its number.
-                    Timer szukaj = new Timer { Interval = 100 };
-                    szukaj.Tick += (s, e) =>
-                    {
-                        F_SearchForm sf = Application.OpenForms.OfType<F_SearchForm>().FirstOrDefault(x => x.Visible);
-                        if (sf == null) return;
-                        szukaj.Dispose();
-                        DokumentyDane.Pole<DataGridView>(sf, "dgMain")[2, 3].Value = "6101";
-                        DokumentyDane.Pole<Button>(sf, "btnSearch").PerformClick();
-                        // The rows come to the grid once the search's worker has finished.
-                        for (int i = 0; i < 100 && !DokumentyDane.Pole<Button>(sf, "btnChoose").Enabled; i++)
-                        {
-                            Application.DoEvents();
-                            System.Threading.Thread.Sleep(20);
-                        }
-                        DokumentyDane.Pole<Button>(sf, "btnChoose").PerformClick();
-                        if (sf.Visible) sf.DialogResult = DialogResult.Cancel;
-                    };
-                    szukaj.Start();
+                    DokumentyDane.OdpowiedzWyszukiwarce(3, "6101");
                     DokumentyDane.Pole<Button>(r, "btnKontrahent").PerformClick();
                     DokumentyDane.Pole<Control>(r, "tbFaktura").Text = "FS/64";
                     DokumentyDane.Pole<Control>(r, "tbDni").Text = "14";

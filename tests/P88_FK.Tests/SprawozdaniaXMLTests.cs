@@ -122,20 +122,8 @@ namespace P88_FK.Tests
             {
                 d.Shown += (s, e) => d.BeginInvoke((Action)(() =>
                 {
-                    var szukaj = new Timer { Interval = 50 };
-                    szukaj.Tick += (s2, e2) =>
-                    {
-                        F_SearchForm f = Application.OpenForms.OfType<F_SearchForm>().FirstOrDefault(x => x.Visible);
-                        if (f == null) return;
-                        szukaj.Dispose();
-                        // The account is typed in the search's Konto line, as a user looks it up.
-                        Pole<DataGridView>(f, "dgMain")[2, 0].Value = "010";
-                        Pole<Button>(f, "btnSearch").PerformClick();
-                        for (int i = 0; i < 100 && !Pole<Button>(f, "btnChoose").Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-                        Pole<Button>(f, "btnChoose").PerformClick();
-                        if (f.Visible) f.DialogResult = DialogResult.Cancel;
-                    };
-                    szukaj.Start();
+                    // The account is typed in the search's Konto line, as a user looks it up.
+                    OdpowiedzWyszukiwarce(0, "010");
                     Pole<Button>(d, "btnKonto").PerformClick();
                     pokazane = Pole<Control>(d, "tbKonto").Text + "|" + Pole<Control>(d, "tbNazwa").Text;
                     d.DialogResult = DialogResult.Cancel;
