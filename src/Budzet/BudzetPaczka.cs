@@ -189,7 +189,7 @@ namespace Budzet
                 // its earlier value. On a fresh object that value is zero, and the XML does not
                 // report the bad value in any way.
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.PL = tmp;
                 else
                     return;
@@ -218,7 +218,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.NA = tmp;
                 else
                     return;
@@ -242,7 +242,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.PO = tmp;
                 else
                     return;
@@ -266,7 +266,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.DW = tmp;
                 else
                     return;
@@ -290,7 +290,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.DO = tmp;
                 else
                     return;
@@ -314,7 +314,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.NO = tmp;
                 else
                     return;
@@ -338,7 +338,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.NZ = tmp;
                 else
                     return;
@@ -362,7 +362,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.NP = tmp;
                 else
                     return;
@@ -386,7 +386,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.SO = tmp;
                 else
                     return;
@@ -410,7 +410,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.SU = tmp;
                 else
                     return;
@@ -434,7 +434,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.UZ = tmp;
                 else
                     return;
@@ -458,7 +458,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.OT = tmp;
                 else
                     return;
@@ -494,7 +494,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.PL = tmp;
                 else
                     return;
@@ -518,7 +518,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.NA = tmp;
                 else
                     return;
@@ -542,7 +542,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.DW = tmp;
                 else
                     return;
@@ -566,7 +566,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.DJ = tmp;
                 else
                     return;
@@ -595,7 +595,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.DP = tmp;
                 else
                     return;
@@ -623,7 +623,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.NO = tmp;
                 else
                     return;
@@ -647,7 +647,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.NZ = tmp;
                 else
                     return;
@@ -671,7 +671,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.NP = tmp;
                 else
                     return;
@@ -707,7 +707,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.PL = tmp;
                 else
                     return;
@@ -731,7 +731,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.ZA = tmp;
                 else
                     return;
@@ -755,7 +755,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.WW = tmp;
                 else
                     return;
@@ -779,7 +779,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.ZO = tmp;
                 else
                     return;
@@ -803,7 +803,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.WN = tmp;
                 else
                     return;
@@ -827,7 +827,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.LU = tmp;
                 else
                     return;
@@ -851,7 +851,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.RB = tmp;
                 else
                     return;
@@ -875,7 +875,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.WFS = tmp;
                 else
                     return;
@@ -913,7 +913,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.P = tmp;
                 else
                     return;
@@ -937,7 +937,7 @@ namespace Budzet
             set
             {
                 decimal tmp = 0;
-                if (decimal.TryParse(value, out tmp))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
                     this.W = tmp;
                 else
                     return;
