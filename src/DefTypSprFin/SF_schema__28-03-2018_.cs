@@ -167,9 +167,8 @@ namespace DefTypSprFin {
         {
             set
             {
-                // Parsing uses decimal.TryParse with its default culture settings, while writing
-                // uses the invariant culture.
-                if (decimal.TryParse(value, out decimal val))
+                // Parsing and writing both use the invariant culture.
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out decimal val))
                 {
                     kwotaAField = val;
                 }
@@ -203,7 +202,7 @@ namespace DefTypSprFin {
         {
             set
             {
-                if (decimal.TryParse(value, out decimal val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out decimal val))
                 {
                     kwotaBField = val;
                 }
@@ -238,7 +237,7 @@ namespace DefTypSprFin {
         {
             set
             {
-                if (decimal.TryParse(value, out decimal val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out decimal val))
                 {
                     kwotaB1Field = val;
                 }
@@ -458,7 +457,7 @@ namespace DefTypSprFin {
         {
             set
             {
-                if (decimal.TryParse(value, out decimal val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out decimal val))
                 {
                     rbField = val;
                 }
@@ -491,7 +490,7 @@ namespace DefTypSprFin {
             {
                 // RP is only ever assigned when parsing succeeds, so an unparsable or empty
                 // element leaves it null.
-                if (decimal.TryParse(value, out decimal val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out decimal val))
                 {
                     rpField = val;
                 }
@@ -592,7 +591,7 @@ namespace DefTypSprFin {
         {
             set
             {
-                if (decimal.TryParse(value, out decimal val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out decimal val))
                 {
                     kwotaaField = val;
                 }
@@ -622,7 +621,7 @@ namespace DefTypSprFin {
         {
             set
             {
-                if (decimal.TryParse(value, out decimal val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out decimal val))
                 {
                     kwotabField = val;
                 }
@@ -653,7 +652,7 @@ namespace DefTypSprFin {
         {
             set
             {
-                if (decimal.TryParse(value, out decimal val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out decimal val))
                 {
                     kwotacField = val;
                 }
