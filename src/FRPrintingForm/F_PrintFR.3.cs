@@ -713,26 +713,26 @@ namespace FRPrintingForm
                 }
                 else if (Co == 2)
                 {
-                    // The target is filled when empty; otherwise the new ID is appended with no
-                    // separator.
+                    // The target is filled when empty; otherwise the new ID is appended after a
+                    // comma separator.
                     if (tbKontrW.Text.Length == 0)
                         tbKontrW.Text = Convert.ToString(TB.Rows[0]["IDOdbiorcy"]);
                     else
-                        tbKontrW.Text += Convert.ToString(TB.Rows[0]["IDOdbiorcy"]);
+                        tbKontrW.Text += "," + Convert.ToString(TB.Rows[0]["IDOdbiorcy"]);
                 }
                 else if (Co == 3)
                 {
                     if (tbKontrW1.Text.Length == 0)
                         tbKontrW1.Text = Convert.ToString(TB.Rows[0]["IDOdbiorcy"]);
                     else
-                        tbKontrW1.Text += Convert.ToString(TB.Rows[0]["IDOdbiorcy"]);
+                        tbKontrW1.Text += "," + Convert.ToString(TB.Rows[0]["IDOdbiorcy"]);
                 }
                 else
                 {
                     if (tbKontrW2.Text.Length == 0)
                         tbKontrW2.Text = Convert.ToString(TB.Rows[0]["IDOdbiorcy"]);
                     else
-                        tbKontrW2.Text += Convert.ToString(TB.Rows[0]["IDOdbiorcy"]);
+                        tbKontrW2.Text += "," + Convert.ToString(TB.Rows[0]["IDOdbiorcy"]);
                 }
             }
             else
