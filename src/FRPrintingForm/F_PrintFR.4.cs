@@ -178,7 +178,7 @@ namespace FRPrintingForm
                     else
                     {
                         S += "Z";
-                        if (S == "S")
+                        if (S == "SZ")
                             Suf = "";
                         else
                             Suf = "Z";  //należności w walucie/zobowiązania w PLN-ie
