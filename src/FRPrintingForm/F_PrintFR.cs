@@ -340,7 +340,7 @@ namespace FRPrintingForm
 					// matching the three lists above.
 					if (_iNrZest == F_PrintFR.zest.fk_RejZZ)
 					{
-						lanroVio.CommonInfo.OpenSQLDataTable("select Napis=GRej+' - '+IsNull(Nazwa,''),GRej FROM fksGrupyRej WHERE (Typ < 2) OR (Typ = 4)  OR (Typ = 7) OR (Typ = 7) ORDER BY GRej", out dtWyb1);
+						lanroVio.CommonInfo.OpenSQLDataTable("select Napis=GRej+' - '+IsNull(Nazwa,''),GRej FROM fksGrupyRej WHERE (Typ < 2) OR (Typ = 4)  OR (Typ = 6) OR (Typ = 7) ORDER BY GRej", out dtWyb1);
 					}
 					else if (_iNrZest == F_PrintFR.zest.fk_RejZS)
 					{
