@@ -309,7 +309,7 @@ namespace GARRILIA
             Application.DoEvents();
             // Loaded again as XDocument because Validate is an XDocument extension; xDoc is an
             // XmlDocument.
-            XDocument doc = XDocument.Load(_fileToValidate);
+            XDocument doc = XDocument.Load(_fileToValidate, LoadOptions.SetLineInfo);
             // Schema violations are reported to this handler instead of being thrown. Only errors
             // set errorVal and fail the result; warnings are logged with the error flag but do not
             // fail.
