@@ -309,11 +309,11 @@ namespace JPK_KR
         {
             get
             {
-                // There is no ShouldSerializeSumaWinienString, so a zero total is written as an
-                // empty SumaWinien element, not omitted and not "0.00".
+                // There is no ShouldSerializeSumaWinienString, so a zero total is written as
+                // "0.00", not omitted.
                 if (SumaWinien == decimal.Zero)
                 {
-                    return String.Empty;
+                    return decimal.Zero.ToString("0.00", CultureInfo.InvariantCulture);
                 }
                 else
                 {
@@ -347,10 +347,10 @@ namespace JPK_KR
         {
             get
             {
-                // The same applies here: a zero credit total produces an empty SumaMa element.
+                // The same applies here: a zero credit total is written as "0.00".
                 if (SumaMa == decimal.Zero)
                 {
-                    return String.Empty;
+                    return decimal.Zero.ToString("0.00", CultureInfo.InvariantCulture);
                 }
                 else
                 {
