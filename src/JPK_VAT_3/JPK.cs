@@ -561,7 +561,7 @@ namespace JPK_VAT_3
                 // Unparsable text leaves the current amount unchanged. Parsing does not change
                 // K_10Specified.
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_10Field = result;
                 }
@@ -632,7 +632,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_11Field = result;
                 }
@@ -684,7 +684,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_12Field = result;
                 }
@@ -755,7 +755,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_13Field = result;
                 }
@@ -803,7 +803,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_14Field = result;
                 }
@@ -851,7 +851,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_15Field = result;
                 }
@@ -899,7 +899,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_16Field = result;
                 }
@@ -947,7 +947,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_17Field = result;
                 }
@@ -995,7 +995,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_18Field = result;
                 }
@@ -1043,7 +1043,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_19Field = result;
                 }
@@ -1091,7 +1091,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_20Field = result;
                 }
@@ -1139,7 +1139,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_21Field = result;
                 }
@@ -1187,7 +1187,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_22Field = result;
                 }
@@ -1236,7 +1236,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_23Field = result;
                 }
@@ -1284,7 +1284,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_24Field = result;
                 }
@@ -1333,7 +1333,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_25Field = result;
                 }
@@ -1385,7 +1385,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_26Field = result;
                 }
@@ -1433,7 +1433,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_27Field = result;
                 }
@@ -1481,7 +1481,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_28Field = result;
                 }
@@ -1529,7 +1529,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_29Field = result;
                 }
@@ -1577,7 +1577,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_30Field = result;
                 }
@@ -1625,7 +1625,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_31Field = result;
                 }
@@ -1673,7 +1673,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_32Field = result;
                 }
@@ -1721,7 +1721,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_33Field = result;
                 }
@@ -1769,7 +1769,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_34Field = result;
                 }
@@ -1817,7 +1817,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_35Field = result;
                 }
@@ -1865,7 +1865,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_36Field = result;
                 }
@@ -1913,7 +1913,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_37Field = result;
                 }
@@ -1961,7 +1961,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_38Field = result;
                 }
@@ -2014,7 +2014,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_39Field = result;
                 }
