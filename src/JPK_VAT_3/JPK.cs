@@ -558,12 +558,13 @@ namespace JPK_VAT_3
             }
             set
             {
-                // Unparsable text leaves the current amount unchanged. Parsing does not change
-                // K_10Specified.
+                // Unparsable text leaves the current amount unchanged. A parsed amount sets
+                // K_10Specified, so it is written again.
                 decimal result = new decimal();
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_10Field = result;
+                    this.k_10FieldSpecified = true;
                 }
             }
         }
@@ -635,6 +636,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_11Field = result;
+                    this.k_11FieldSpecified = true;
                 }
             }
            
@@ -687,6 +689,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_12Field = result;
+                    this.k_12FieldSpecified = true;
                 }
             }
         }
@@ -758,6 +761,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_13Field = result;
+                    this.k_13FieldSpecified = true;
                 }
             }
         }
@@ -806,6 +810,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_14Field = result;
+                    this.k_14FieldSpecified = true;
                 }
             }
         }
@@ -854,6 +859,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_15Field = result;
+                    this.k_15FieldSpecified = true;
                 }
             }
         }
@@ -902,6 +908,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_16Field = result;
+                    this.k_16FieldSpecified = true;
                 }
             }
         }
@@ -950,6 +957,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_17Field = result;
+                    this.k_17FieldSpecified = true;
                 }
             }
         }
@@ -998,6 +1006,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_18Field = result;
+                    this.k_18FieldSpecified = true;
                 }
             }
         }
@@ -1046,6 +1055,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_19Field = result;
+                    this.k_19FieldSpecified = true;
                 }
             }
         }
@@ -1094,6 +1104,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_20Field = result;
+                    this.k_20FieldSpecified = true;
                 }
             }
         }
@@ -1142,6 +1153,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_21Field = result;
+                    this.k_21FieldSpecified = true;
                 }
             }
         }
@@ -1190,6 +1202,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_22Field = result;
+                    this.k_22FieldSpecified = true;
                 }
             }
         }
@@ -1239,6 +1252,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_23Field = result;
+                    this.k_23FieldSpecified = true;
                 }
             }
         }
@@ -1287,6 +1301,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_24Field = result;
+                    this.k_24FieldSpecified = true;
                 }
             }
         }
@@ -1336,6 +1351,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_25Field = result;
+                    this.k_25FieldSpecified = true;
                 }
             }
         }
@@ -1388,6 +1404,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_26Field = result;
+                    this.k_26FieldSpecified = true;
                 }
             }
         }
@@ -1436,6 +1453,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_27Field = result;
+                    this.k_27FieldSpecified = true;
                 }
             }
         }
@@ -1484,6 +1502,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_28Field = result;
+                    this.k_28FieldSpecified = true;
                 }
             }
         }
@@ -1532,6 +1551,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_29Field = result;
+                    this.k_29FieldSpecified = true;
                 }
             }
         }
@@ -1580,6 +1600,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_30Field = result;
+                    this.k_30FieldSpecified = true;
                 }
             }
         }
@@ -1628,6 +1649,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_31Field = result;
+                    this.k_31FieldSpecified = true;
                 }
             }
         }
@@ -1676,6 +1698,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_32Field = result;
+                    this.k_32FieldSpecified = true;
                 }
             }
         }
@@ -1724,6 +1747,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_33Field = result;
+                    this.k_33FieldSpecified = true;
                 }
             }
         }
@@ -1772,6 +1796,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_34Field = result;
+                    this.k_34FieldSpecified = true;
                 }
             }
         }
@@ -1820,6 +1845,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_35Field = result;
+                    this.k_35FieldSpecified = true;
                 }
             }
         }
@@ -1868,6 +1894,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_36Field = result;
+                    this.k_36FieldSpecified = true;
                 }
             }
         }
@@ -1916,6 +1943,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_37Field = result;
+                    this.k_37FieldSpecified = true;
                 }
             }
         }
@@ -1964,6 +1992,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_38Field = result;
+                    this.k_38FieldSpecified = true;
                 }
             }
         }
@@ -2017,6 +2046,7 @@ namespace JPK_VAT_3
                 if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_39Field = result;
+                    this.k_39FieldSpecified = true;
                 }
             }
         }

@@ -61,10 +61,9 @@ namespace JPK_VAT_3
                 // A value that does not parse leaves the previous amount untouched instead of
                 // throwing or zeroing it.
                 decimal number;
-                // TryParse here uses the current culture, unlike the invariant getter, so under a
-                // culture with a comma separator "1234.50" may read differently from how it was
-                // written.
-                if (decimal.TryParse(value, out number))
+                // TryParse here uses the invariant culture, like the getter, so "1234.50" reads
+                // back as it was written whatever the thread culture.
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
                 {
                     this.podatekNaleznyField = number;
                 }
@@ -295,9 +294,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal number;
-                if (decimal.TryParse(value, out number))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
                 {
                     this.k_43Field = number;
+                    this.k_43FieldSpecified = true;
                 }
             }
         }
@@ -350,9 +350,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal number;
-                if (decimal.TryParse(value, out number))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
                 {
                     this.k_44Field = number;
+                    this.k_44FieldSpecified = true;
                 }
             }
         }
@@ -398,9 +399,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal number;
-                if (decimal.TryParse(value, out number))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
                 {
                     this.k_45Field = number;
+                    this.k_45FieldSpecified = true;
                 }
             }
         }
@@ -446,9 +448,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal number;
-                if (decimal.TryParse(value, out number))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
                 {
                     this.k_46Field = number;
+                    this.k_46FieldSpecified = true;
                 }
             }
         }
@@ -494,9 +497,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal number;
-                if (decimal.TryParse(value, out number))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
                 {
                     this.k_47Field = number;
+                    this.k_47FieldSpecified = true;
                 }
             }
         }
@@ -542,9 +546,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal number;
-                if (decimal.TryParse(value, out number))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
                 {
                     this.k_48Field = number;
+                    this.k_48FieldSpecified = true;
                 }
             }
         }
@@ -590,9 +595,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal number;
-                if (decimal.TryParse(value, out number))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
                 {
                     this.k_49Field = number;
+                    this.k_49FieldSpecified = true;
                 }
             }
         }
@@ -638,9 +644,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal number;
-                if (decimal.TryParse(value, out number))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
                 {
                     this.k_50Field = number;
+                    this.k_50FieldSpecified = true;
                 }
             }
         }
@@ -700,7 +707,7 @@ namespace JPK_VAT_3
             set
             {
                 decimal number;
-                if (decimal.TryParse(value, out number))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
                 {
                     this.podatekNaliczonyField = number;
                 }
