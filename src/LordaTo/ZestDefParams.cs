@@ -26,20 +26,20 @@ namespace LordaTo
         public bool ShouldSerializeParamControlListSource()
         {
             // Serialized only for a ComboBox control with a non-empty value; a null ParamControl
-            // throws here, while a null list source still passes the check.
-            return ParamControl.Equals(ParamControlType.ComboBox.ToString()) &&
+            // counts as no ComboBox, while a null list source still passes the check.
+            return ParamControlType.ComboBox.ToString().Equals(ParamControl) &&
                 ParamControlListSource != string.Empty;
         }
         public string ParamControlDisplayField { get; set; }
         public bool ShouldSerializeParamControlDisplayField()
         {
-            return ParamControl.Equals(ParamControlType.ComboBox.ToString()) &&
+            return ParamControlType.ComboBox.ToString().Equals(ParamControl) &&
                 ParamControlDisplayField != string.Empty;
         }
         public string ParamControlValueField { get; set; }
         public bool ShouldSerializeParamControlValueField()
         {
-            return ParamControl.Equals(ParamControlType.ComboBox.ToString()) &&
+            return ParamControlType.ComboBox.ToString().Equals(ParamControl) &&
                 ParamControlValueField != string.Empty;
         }
 
