@@ -108,7 +108,7 @@ namespace P88_FK
             lblKonto.Text = _Konto;
             lblKontr.Text = _Kontr;
 
-            cbOkres.SelectedValue = _OkrSpr;
+            Slowniki();
             LoadData();
         }
 
@@ -150,6 +150,13 @@ namespace P88_FK
             bs = new BindingSource();
             bs.CurrentChanged += new EventHandler(bs_CurrentChanged);
             dt = new DataTable();
+
+            if (cbOkres.SelectedIndex < 0)
+            {
+                dgMain.DataSource = bs;
+                bindingNavi.BindingSource = bs;
+                return;
+            }
 
             try
             {
