@@ -175,6 +175,10 @@ namespace P88_FK
             {
                 MessageBox.Show(ex.Message);
             }
+            finally
+            {
+                if (conn != null) conn.Close();
+            }
             // Binding and row setup are skipped when the connection or fill fails, leaving the
             // boxes empty.
             if (isDataOpen)
