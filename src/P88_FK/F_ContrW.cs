@@ -527,7 +527,7 @@ namespace P88_FK
                     switch (i1)
                     {
                         case 1:
-                            dgcP1.Visible = true; dgcK1.Visible = true;
+                            dgcP1.Visible = true; dgcK1.Visible = true; dgcW1.Visible = true; dgcpr1.Visible = true;
                             // Headers take the form "Plan- " followed by the period Symbol. Symbol
                             // is cast directly to string, so a NULL Symbol would throw here.
                             dgcP1.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
@@ -537,119 +537,119 @@ namespace P88_FK
 
                             break;
                         case 2:
-                            dgcP2.Visible = true; dgcK2.Visible = true;
+                            dgcP2.Visible = true; dgcK2.Visible = true; dgcW2.Visible = true; dgcpr2.Visible = true;
                             dgcP2.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcK2.HeaderText = @"Korekta- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcW2.HeaderText = @"Wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcpr2.HeaderText = @"%wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             break;
                         case 3:
-                            dgcP3.Visible = true; dgcK3.Visible = true;
+                            dgcP3.Visible = true; dgcK3.Visible = true; dgcW3.Visible = true; dgcpr3.Visible = true;
                             dgcP3.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcK3.HeaderText = @"Korekta- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcW3.HeaderText = @"Wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcpr3.HeaderText = @"%wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             break;
                         case 4:
-                            dgcP4.Visible = true; dgcK4.Visible = true;
+                            dgcP4.Visible = true; dgcK4.Visible = true; dgcW4.Visible = true; dgcpr4.Visible = true;
                             dgcP4.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcK4.HeaderText = @"Korekta- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcW4.HeaderText = @"Wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcpr4.HeaderText = @"%wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             break;
                         case 5:
-                            dgcP5.Visible = true; dgcK5.Visible = true;
+                            dgcP5.Visible = true; dgcK5.Visible = true; dgcW5.Visible = true; dgcpr5.Visible = true;
                             dgcP5.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcK5.HeaderText = @"Korekta- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcW5.HeaderText = @"Wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcpr5.HeaderText = @"%wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             break;
                         case 6:
-                            dgcP6.Visible = true; dgcK6.Visible = true;
+                            dgcP6.Visible = true; dgcK6.Visible = true; dgcW6.Visible = true; dgcpr6.Visible = true;
                             dgcP6.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcK6.HeaderText = @"Korekta- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcW6.HeaderText = @"Wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcpr6.HeaderText = @"%wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             break;
                         case 7:
-                            dgcP7.Visible = true; dgcK7.Visible = true;
+                            dgcP7.Visible = true; dgcK7.Visible = true; dgcW7.Visible = true; dgcpr7.Visible = true;
                             dgcP7.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcK7.HeaderText = @"Korekta- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcW7.HeaderText = @"Wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcpr7.HeaderText = @"%wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             break;
                         case 8:
-                            dgcP8.Visible = true; dgcK8.Visible = true;
+                            dgcP8.Visible = true; dgcK8.Visible = true; dgcW8.Visible = true; dgcpr8.Visible = true;
                             dgcP8.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcK8.HeaderText = @"Korekta- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcW8.HeaderText = @"Wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcpr8.HeaderText = @"%wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             break;
                         case 9:
-                            dgcP9.Visible = true; dgcK9.Visible = true;
+                            dgcP9.Visible = true; dgcK9.Visible = true; dgcW9.Visible = true; dgcpr9.Visible = true;
                             dgcP9.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcK9.HeaderText = @"Korekta- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcW9.HeaderText = @"Wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcpr9.HeaderText = @"%wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             break;
                         case 10:
-                            dgcP10.Visible = true; dgcK10.Visible = true;
+                            dgcP10.Visible = true; dgcK10.Visible = true; dgcW10.Visible = true; dgcpr10.Visible = true;
                             dgcP10.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcK10.HeaderText = @"Korekta- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcW10.HeaderText = @"Wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcpr10.HeaderText = @"%wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             break;
                         case 11:
-                            dgcP11.Visible = true; dgcK11.Visible = true;
+                            dgcP11.Visible = true; dgcK11.Visible = true; dgcW11.Visible = true; dgcpr11.Visible = true;
                             dgcP11.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcK11.HeaderText = @"Korekta- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcW11.HeaderText = @"Wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcpr11.HeaderText = @"%wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             break;
                         case 12:
-                            dgcP12.Visible = true; dgcK12.Visible = true;
+                            dgcP12.Visible = true; dgcK12.Visible = true; dgcW12.Visible = true; dgcpr12.Visible = true;
                             dgcP12.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcK12.HeaderText = @"Korekta- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcW12.HeaderText = @"Wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcpr12.HeaderText = @"%wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             break;
                         case 13:
-                            dgcP13.Visible = true; dgcK13.Visible = true;
+                            dgcP13.Visible = true; dgcK13.Visible = true; dgcW13.Visible = true; dgcpr13.Visible = true;
                             dgcP13.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcK13.HeaderText = @"Korekta- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcW13.HeaderText = @"Wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcpr13.HeaderText = @"%wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             break;
                         case 14:
-                            dgcP14.Visible = true; dgcK14.Visible = true;
+                            dgcP14.Visible = true; dgcK14.Visible = true; dgcW14.Visible = true; dgcpr14.Visible = true;
                             dgcP14.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcK14.HeaderText = @"Korekta- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcW14.HeaderText = @"Wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcpr14.HeaderText = @"%wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             break;
                         case 15:
-                            dgcP15.Visible = true; dgcK15.Visible = true;
+                            dgcP15.Visible = true; dgcK15.Visible = true; dgcW15.Visible = true; dgcpr15.Visible = true;
                             dgcP15.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcK15.HeaderText = @"Korekta- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcW15.HeaderText = @"Wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcpr15.HeaderText = @"%wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             break;
                         case 16:
-                            dgcP16.Visible = true; dgcK16.Visible = true;
+                            dgcP16.Visible = true; dgcK16.Visible = true; dgcW16.Visible = true; dgcpr16.Visible = true;
                             dgcP16.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcK16.HeaderText = @"Korekta- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcW16.HeaderText = @"Wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcpr16.HeaderText = @"%wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             break;
                         case 17:
-                            dgcP17.Visible = true; dgcK17.Visible = true;
+                            dgcP17.Visible = true; dgcK17.Visible = true; dgcW17.Visible = true; dgcpr17.Visible = true;
                             dgcP17.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcK17.HeaderText = @"Korekta- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcW17.HeaderText = @"Wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcpr17.HeaderText = @"%wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
                             break;
                         case 18:
-                            dgcP18.Visible = true; dgcK18.Visible = true;
+                            dgcP18.Visible = true; dgcK18.Visible = true; dgcW18.Visible = true; dgcpr18.Visible = true;
                             dgcP18.HeaderText = @"Plan- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcK18.HeaderText = @"Korekta- " + (string)dtOkr.Rows[i2]["Symbol"];
                             dgcW18.HeaderText = @"Wyk- " + (string)dtOkr.Rows[i2]["Symbol"];
@@ -890,8 +890,9 @@ namespace P88_FK
             if (_Start == true) return;
             if (cbJedn.Focused == true)
             {
+                _JK = (short)cbJedn.SelectedValue;
                 Zestawienia();
-                this.Nalicz(false);
+                this.Nalicz(true);
             }
         }
 
