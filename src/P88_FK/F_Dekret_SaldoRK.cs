@@ -66,8 +66,9 @@ namespace P88_FK
             {
                 if (this.Validate())
                 {
-                    // _UIDk is set only by Konto(), so an account typed but never looked up, or
-                    // one that failed the lookup, blocks the save silently.
+                    // _UIDk is set only by Konto(), so an account that fails the lookup blocks the
+                    // save silently.
+                    Konto(tbKonto.Text.Trim());
                     if (_UIDk == Guid.Empty)
                         return; // podane konto nie zostalo sprawdzone
 
