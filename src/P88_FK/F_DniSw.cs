@@ -115,7 +115,7 @@ namespace P88_FK
         #region ModifyDataSet
         private void DeleteIt()
         {
-            if (MessageBox.Show("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
+            if (bs.Current != null && MessageBox.Show("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
                    DialogResult.Yes)
             {
                 // RemoveCurrent only marks the row as deleted in dt. The database changes when
