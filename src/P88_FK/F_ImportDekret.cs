@@ -174,7 +174,7 @@ FROM fksTransTxt WHERE(TT = 'D') AND (Lp = 0) ORDER By Napis", out dtTemplates);
 
             string fldName;
             dtTemplateDetail = new DataTable();
-            CommonInfo.OpenSQLDataTable(String.Format("SELECT LP, Typ, Format, Ogr FROM fksTransTxt WHERE (Nr={0}) AND (Lp>0) ORDER By lp", nrTemplate), out dtTemplateDetail);
+            CommonInfo.OpenSQLDataTable(String.Format("SELECT LP, Typ, Format, Ogr FROM fksTransTxt WHERE (TT='D') AND (Nr={0}) AND (Lp>0) ORDER By lp", nrTemplate), out dtTemplateDetail);
             DataGridViewTextBoxColumn col;
             int idxSearch;
             for (int i = 0; i < dtTemplateDetail.Rows.Count; i++)
@@ -483,10 +483,9 @@ FROM fksTransTxt WHERE(TT = 'D') AND (Lp = 0) ORDER By Napis", out dtTemplates);
                                 }
                                 break;
                             default:
-                                // Text columns have no catch around them, so a null cell here
-                                // throws out of ValidateRows and through SaveIt instead of being
-                                // marked in the grid.
-                                drNew[s] = dgMain[j, i].Value.ToString();
+                                // Text columns have no catch around them; a null cell here
+                                // is stored as an empty string.
+                                drNew[s] = Convert.ToString(dgMain[j, i].Value);
                                 break;
                         }
                     }
@@ -710,6 +709,8 @@ VALUES ('D', {0},{1}, '{2}', GETDATE(),'{3}')", nrKonstrukcji,
                     serObj.LinieP = Convert.ToInt16(dtKonstrukcja.Rows[0]["LinieP"]);
                 if (dtKonstrukcja.Rows[0]["LinieK"] != DBNull.Value)
                     serObj.LinieK = Convert.ToInt16(dtKonstrukcja.Rows[0]["LinieK"]);
+                if (dtKonstrukcja.Rows[0]["Kodowanie"] != DBNull.Value)
+                    serObj.Kodowanie = Convert.ToByte(dtKonstrukcja.Rows[0]["Kodowanie"]);
 
                 //Szczegóły
                 Wiersz oWiersz;
