@@ -48,7 +48,7 @@ namespace P88_FK
             {
                 // Validate runs the validation of the focused control. ValidateChildren covers
                 // every enabled child, including the uniqueness query for TypJN.
-                if (this.Validate())
+                if (drv != null && this.Validate())
                     try
                     {
                         //Update MainTable
@@ -171,7 +171,7 @@ namespace P88_FK
                     // This is add mode. The new row gets a user and time right away so the
                     // read-only boxes show them before saving. If _Typ names a code that no longer
                     // exists, the table is empty and bs.Current is null, so drv stays null and
-                    // SaveData would fail.
+                    // SaveData saves nothing.
                     if (_Typ.Length == 0)
                     {
                         bs.AddNew();
@@ -183,7 +183,8 @@ namespace P88_FK
                     else
                     {
                         drv = (DataRowView)bs.Current;
-                        drv.BeginEdit();
+                        if (drv != null)
+                            drv.BeginEdit();
                     }                
                
             }

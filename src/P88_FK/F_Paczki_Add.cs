@@ -256,9 +256,10 @@ namespace P88_FK
                 //dla wybranego istniejącego wiersza
                 else
                 {
-                    // This assumes the SELECT returned the row. If the UID is not found,
-                    // bs.Current is null and reading drv fails.
+                    // If the UID is not found, bs.Current is null and a later save returns
+                    // without doing anything.
                     drv = (DataRowView)(bs.Current);
+                    if (drv == null) return;
 
                     // Once DataZatw is set the package counts as approved, and the 5-to-4 flag can
                     // no longer be changed here.

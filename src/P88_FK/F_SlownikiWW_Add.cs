@@ -58,7 +58,7 @@ namespace P88_FK
             if (this.ValidateChildren(ValidationConstraints.Enabled ))
             {
 
-                if (this.Validate())
+                if (drv != null && this.Validate())
                 {
                     try
                     {
@@ -180,7 +180,7 @@ conn.Open();
                 MessageBox.Show(ex.Message);
             }
             // Binding happens only when loading succeeded; after a failure drv stays null and
-            // CurrSymbol would throw.
+            // SaveData saves nothing.
             if (flag)
             {
                 bs.DataSource = tslZbior;
@@ -207,9 +207,10 @@ conn.Open();
                 else
                 {
                     // Editing an existing code: the one filled row becomes current. If no row
-                    // matched, bs.Current is null.
+                    // matched, bs.Current is null and SaveData saves nothing.
                     drv = (DataRowView)bs.Current;
-                    drv.BeginEdit();
+                    if (drv != null)
+                        drv.BeginEdit();
                   }
   
                 tbSymbol.DataBindings.Add("Text", bs, "Kod");

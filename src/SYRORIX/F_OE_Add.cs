@@ -193,6 +193,9 @@ namespace P88_FK
                 else
                 {
                     drv = (DataRowView)bs.Current;
+                    // A record deleted meanwhile leaves no row: drv stays null and SaveData saves
+                    // nothing.
+                    if (drv == null) return;
                     // BeginEdit opens the edit that bs.EndEdit in SaveData commits.
                     drv.BeginEdit();
                     bs.ResetCurrentItem();
@@ -207,7 +210,7 @@ namespace P88_FK
             // validated again here before saving.
             if(this.ValidateChildren(ValidationConstraints.Enabled))
             {
-                if ( this.Validate() )
+                if ( drv != null && this.Validate() )
                 {
                     try
                     {
