@@ -174,11 +174,13 @@ namespace P88_FK
                         MessageBox.Show(ex.Message, "Błąd",
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
-
-                    // The progress window is closed whether the calculation succeeded or failed
-                    // with an SqlException.
-                    this.Enabled = true;
-                    FPF.Close();
+                    finally
+                    {
+                        // The progress window is closed whether the calculation succeeded or
+                        // failed.
+                        this.Enabled = true;
+                        FPF.Close();
+                    }
                 }
             }
             else
