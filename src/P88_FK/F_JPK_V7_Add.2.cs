@@ -892,8 +892,8 @@ namespace P88_FK
                                 sprzWiersz.K_31 = 0;
                                 b = true;
                             }
-                            // P_33 to P_36 are tax-only fields and are all added to s1. Here P_35
-                            // and P_36 add to the total, whereas the return subtracts them.
+                            // P_33 to P_36 are tax-only fields. P_33 and P_34 are added to s1,
+                            // while P_35 and P_36 are subtracted, as in the return.
                             if (dt_Jpk.Rows[i]["P_33"] != DBNull.Value && ((decimal)dt_Jpk.Rows[i]["P_33"]) != 0)
                             {
                                 if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
@@ -916,7 +916,7 @@ namespace P88_FK
                             {
                                 if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                 {
-                                    s1 += (decimal)dt_Jpk.Rows[i]["P_35"];
+                                    s1 -= (decimal)dt_Jpk.Rows[i]["P_35"];
                                 }
                                 sprzWiersz.K_35 = (decimal)dt_Jpk.Rows[i]["P_35"];
                                 b = true;
@@ -925,7 +925,7 @@ namespace P88_FK
                             {
                                 if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                 {
-                                    s1 += (decimal)dt_Jpk.Rows[i]["P_36"];
+                                    s1 -= (decimal)dt_Jpk.Rows[i]["P_36"];
                                 }
                                 sprzWiersz.K_36 = (decimal)dt_Jpk.Rows[i]["P_36"];
                                 b = true;

@@ -867,7 +867,7 @@ namespace P88_FK
                             {
                                 if ((byte)JDR.Rows[i7]["TypJPK"] != 3)
                                 {
-                                    cvSpzeda += (decimal)JDR.Rows[i7]["P_35"];
+                                    cvSpzeda -= (decimal)JDR.Rows[i7]["P_35"];
                                 }
                                 wiersz1.K_35 = (decimal)JDR.Rows[i7]["P_35"];
                                 ok = true;
@@ -876,7 +876,7 @@ namespace P88_FK
                             {
                                 if ((byte)JDR.Rows[i7]["TypJPK"] != 3)
                                 {
-                                    cvSpzeda += (decimal)JDR.Rows[i7]["P_36"];
+                                    cvSpzeda -= (decimal)JDR.Rows[i7]["P_36"];
                                 }
                                 wiersz1.K_36 = (decimal)JDR.Rows[i7]["P_36"];
                                 ok = true;
