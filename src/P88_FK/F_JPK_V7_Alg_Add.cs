@@ -202,7 +202,7 @@ namespace P88_FK
       // Looks for a rule already using this Lp in the same JK, TypD and Wersja. Apostrophes in
       // TypD are doubled so the text literal stays intact.
       CommonInfo.OpenSQLDataTable(string.Format("SELECT ID FROM fktVat7 WHERE (JK={0}) AND (TypD='{1}') AND (Wersja={2}) AND (Lp={3})", (object) this._JK, (object) (this._TypD ?? string.Empty).Replace("'", "''"), (object) this._Wersja, (object) lp), out dataTable);
-      if (dataTable.Rows.Count > 0 && (int) this.drv["ID"] != this._ID)
+      if (dataTable.Rows.Count > 0 && Convert.ToInt32(dataTable.Rows[0]["ID"]) != this._ID)
         return false;
       // Version 21 has a fixed layout in which each Lp allows exactly one combination of field
       // names.
