@@ -69,6 +69,10 @@ namespace P88_FK
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
+            catch (ApplicationException)
+            {
+                // ZapiszV7 has already shown the database error; the form stays open.
+            }
             catch (Exception ex)
             {
                 MessageBox.Show("Błąd: " + ex.Message);
@@ -174,11 +178,13 @@ namespace P88_FK
                 catch (SqlException ex)
                 {
                     MessageBox.Show(ex.Message);
+                    throw new ApplicationException(ex.Message, ex);
                 }
             }
             catch (SqlException ex)
             {
                 MessageBox.Show(ex.Message, "Błąd", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                throw new ApplicationException(ex.Message, ex);
             }
         }
 
