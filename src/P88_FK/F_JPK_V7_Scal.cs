@@ -143,8 +143,9 @@ namespace P88_FK
                 {
                     DeklaracjaV7d = new JPK_V7M_1.JPK_V7M();
                     XmlSerializer xm = new XmlSerializer(typeof(JPK_V7M_1.JPK_V7M));
-                    XmlReader xr = XmlReader.Create(new FileStream(tbPlik.Text, FileMode.Open));
-                    DeklaracjaV7d = (JPK_V7M_1.JPK_V7M)xm.Deserialize(xr);
+                    using (FileStream fs = new FileStream(tbPlik.Text, FileMode.Open))
+                    using (XmlReader xr = XmlReader.Create(fs))
+                        DeklaracjaV7d = (JPK_V7M_1.JPK_V7M)xm.Deserialize(xr);
                     // The system code must match this schema set's monthly form exactly, so a file
                     // of the other schema set or of the quarterly form is refused here.
                     if (((JPK_V7M_1.JPK_V7M)DeklaracjaV7d).Naglowek.KodFormularza.kodSystemowy != "JPK_V7M (1)")
@@ -219,7 +220,11 @@ namespace P88_FK
                         }
                     }
                 }
-                catch { ; }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Błąd: " + ex.Message);
+                    return;
+                }
                 // The merged result takes Naglowek and Podmiot1 from the stored declaration, so
                 // header data in the file, including its CelZlozenia, is not carried into the
                 // saved XML.
@@ -272,8 +277,9 @@ namespace P88_FK
                 {
                     DeklaracjaV7Kd = new JPK_V7M_1.JPK_V7K();
                     XmlSerializer xm = new XmlSerializer(typeof(JPK_V7M_1.JPK_V7K));
-                    XmlReader xr = XmlReader.Create(new FileStream(tbPlik.Text, FileMode.Open));
-                    DeklaracjaV7Kd = (JPK_V7M_1.JPK_V7K)xm.Deserialize(xr);
+                    using (FileStream fs = new FileStream(tbPlik.Text, FileMode.Open))
+                    using (XmlReader xr = XmlReader.Create(fs))
+                        DeklaracjaV7Kd = (JPK_V7M_1.JPK_V7K)xm.Deserialize(xr);
                     if (((JPK_V7M_1.JPK_V7K)DeklaracjaV7Kd).Naglowek.KodFormularza.kodSystemowy != "JPK_V7K (1)")
                     {
                         MessageBox.Show("Błedny kod systemowy formularza pliku do wczytania: " + ((JPK_V7M_1.JPK_V7K)DeklaracjaV7Kd).Naglowek.KodFormularza.kodSystemowy);
@@ -336,7 +342,11 @@ namespace P88_FK
                         }
                     }
                 }
-                catch { ; }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Błąd: " + ex.Message);
+                    return;
+                }
                 DeklaracjaV7K = new JPK_V7M_1.JPK_V7K();
                 ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Naglowek = ((JPK_V7M_1.JPK_V7K)DeklaracjaV7Kp).Naglowek;
                 ((JPK_V7M_1.JPK_V7K)DeklaracjaV7K).Podmiot1 = ((JPK_V7M_1.JPK_V7K)DeklaracjaV7Kp).Podmiot1;
@@ -460,6 +470,7 @@ namespace P88_FK
                         TSprzedazWiersz3[i].LpSprzedazy += ileS;
                         TSprzedazWiersz1.Add(TSprzedazWiersz3[i]);
                         tsw = TSprzedazWiersz3[i];
+                        if (tsw.TypDokumentu == "FP") continue;
                         if (tsw.K_10 != null)
                             W10 += (decimal)tsw.K_10;
                         if (tsw.K_11 != null)
@@ -1256,8 +1267,9 @@ namespace P88_FK
                 {
                     DeklaracjaV7d = new JPK_V7M_2.JPK_V7M();
                     XmlSerializer xm = new XmlSerializer(typeof(JPK_V7M_2.JPK_V7M));
-                    XmlReader xr = XmlReader.Create(new FileStream(tbPlik.Text, FileMode.Open));
-                    DeklaracjaV7d = (JPK_V7M_2.JPK_V7M)xm.Deserialize(xr);
+                    using (FileStream fs = new FileStream(tbPlik.Text, FileMode.Open))
+                    using (XmlReader xr = XmlReader.Create(fs))
+                        DeklaracjaV7d = (JPK_V7M_2.JPK_V7M)xm.Deserialize(xr);
                     // Only this schema set's monthly system code is accepted, so a file of the
                     // first schema set is refused even for the same period.
                     if (((JPK_V7M_2.JPK_V7M)DeklaracjaV7d).Naglowek.KodFormularza.kodSystemowy != "JPK_V7M (2)")
@@ -1328,7 +1340,11 @@ namespace P88_FK
                         }
                     }
                 }
-                catch { ; }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Błąd: " + ex.Message);
+                    return;
+                }
                 // Naglowek and Podmiot1 of the result come from the stored declaration, not from
                 // the file.
                 DeklaracjaV7 = new JPK_V7M_2.JPK_V7M();
@@ -1373,8 +1389,9 @@ namespace P88_FK
                 {
                     DeklaracjaV7Kd = new JPK_V7M_2.JPK_V7K();
                     XmlSerializer xm = new XmlSerializer(typeof(JPK_V7M_2.JPK_V7K));
-                    XmlReader xr = XmlReader.Create(new FileStream(tbPlik.Text, FileMode.Open));
-                    DeklaracjaV7Kd = (JPK_V7M_2.JPK_V7K)xm.Deserialize(xr);
+                    using (FileStream fs = new FileStream(tbPlik.Text, FileMode.Open))
+                    using (XmlReader xr = XmlReader.Create(fs))
+                        DeklaracjaV7Kd = (JPK_V7M_2.JPK_V7K)xm.Deserialize(xr);
                     if (((JPK_V7M_2.JPK_V7K)DeklaracjaV7Kd).Naglowek.KodFormularza.kodSystemowy != "JPK_V7K (2)")
                     {
                         MessageBox.Show("Błedny kod systemowy formularza pliku do wczytania: " + ((JPK_V7M_2.JPK_V7K)DeklaracjaV7Kd).Naglowek.KodFormularza.kodSystemowy);
@@ -1437,7 +1454,11 @@ namespace P88_FK
                         }
                     }
                 }
-                catch { ; }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Błąd: " + ex.Message);
+                    return;
+                }
                 DeklaracjaV7K = new JPK_V7M_2.JPK_V7K();
                 ((JPK_V7M_2.JPK_V7K)DeklaracjaV7K).Naglowek = ((JPK_V7M_2.JPK_V7K)DeklaracjaV7Kp).Naglowek;
                 ((JPK_V7M_2.JPK_V7K)DeklaracjaV7K).Podmiot1 = ((JPK_V7M_2.JPK_V7K)DeklaracjaV7Kp).Podmiot1;
@@ -1558,6 +1579,7 @@ namespace P88_FK
                         TSprzedazWiersz3[i].LpSprzedazy += ileS;
                         TSprzedazWiersz1.Add(TSprzedazWiersz3[i]);
                         tsw = TSprzedazWiersz3[i];
+                        if (tsw.TypDokumentu == "FP") continue;
                         if (tsw.K_10 != null)
                             W10 += (decimal)tsw.K_10;
                         if (tsw.K_11 != null)
@@ -2146,7 +2168,8 @@ namespace P88_FK
                         if (w54 >= w60)
                         {
                             if (wierszDekl.P_55 != null || wierszDekl.P_56 != null || wierszDekl.P_57 != null || wierszDekl.P_58 != null ||
-                                wierszDecl1.P_55 != null || wierszDecl1.P_56 != null || wierszDecl1.P_57 != null || wierszDecl1.P_58 != null)
+                                wierszDecl1.P_55 != null || wierszDecl1.P_56 != null || wierszDecl1.P_57 != null || wierszDecl1.P_58 != null ||
+                                wierszDekl.P_540 != null || wierszDekl.P_560 != null || wierszDecl1.P_540 != null || wierszDecl1.P_560 != null)
                             {
                                 // At most one flag is set, and it is written as 1. The order of
                                 // preference is P_540, P_55, P_56, P_560, P_57, P_58, taking the
@@ -2195,7 +2218,7 @@ namespace P88_FK
                             // becomes the default.
                             if (w60 < w54)
                             {
-                                if (wierszDecl2.P_55 == null && wierszDecl2.P_56 == null && wierszDecl2.P_57 == null && wierszDecl2.P_58 == null)
+                                if (wierszDecl2.P_540 == null && wierszDecl2.P_55 == null && wierszDecl2.P_56 == null && wierszDecl2.P_560 == null && wierszDecl2.P_57 == null && wierszDecl2.P_58 == null)
                                 {
                                     wierszDecl2.P_55 = 1;
                                 }
