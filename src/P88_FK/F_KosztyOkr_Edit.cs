@@ -47,6 +47,10 @@ namespace P88_FK
 
         private void SaveData()
         {
+            if (drv == null)
+            {
+                return;
+            }
 
             try
             {
