@@ -40,7 +40,7 @@ namespace P88_FK
             try
             {
                 SqlCommand selectCommand = new SqlCommand(
-                    "select * from fksRozksiegowanie WHERE IsNull(Aktualny,1)=1 ORDER BY Koszt",
+                    "select * from fksRozksiegowanie" + (TylkoAktualne ? " WHERE IsNull(Aktualny,1)=1" : "") + " ORDER BY Koszt",
                     lanroVio.CommonInfo.Conn);
                 da = new SqlDataAdapter(selectCommand);
                     // AddWithKey also loads the table's key information into dt during Fill.
@@ -105,8 +105,8 @@ namespace P88_FK
                 string upperUID = UID;
                 int h = upperUID.Length-1;
                 // h = -2 marks the row as placed, so the root branch below is skipped. When the
-                // prefix shrinks with no match, h ends at -1 and the row becomes a root node.
-                while (h > -1)
+                // prefix shrinks with no match, h ends above -2 and the row becomes a root node.
+                while (h > 0)
                 {
                     upperUID = upperUID.Substring(0, h);
                     // Find matches on node Name, which is set to the code. This is why Name must
@@ -122,7 +122,7 @@ namespace P88_FK
                         // Tag holds the bare code. Lookups and the binding source sync read it,
                         // since Text also carries the name and the "(nieaktualny)" suffix.
                         node.Tag = (string)dt.Rows[i]["Koszt"];
-                        if (!(bool)dt.Rows[i]["Aktualny"]) node.Text = node.Text + "  (nieaktualny)";
+                        if (!(dt.Rows[i]["Aktualny"] as bool? ?? true)) node.Text = node.Text + "  (nieaktualny)";
                         foundNode.Nodes.Add(node);
                     }
                     else
@@ -130,13 +130,13 @@ namespace P88_FK
                         h = upperUID.Length - 1;
                     }
                 }
-                if (h == -1)
+                if (h > -2)
                 {
                     TreeNode node = new TreeNode();
                     node.Name = UID;
                     node.Text = UID + " " + (string)dt.Rows[i]["Nazwa"];
                     node.Tag = (string)dt.Rows[i]["Koszt"];
-                    if (!(bool)dt.Rows[i]["Aktualny"]) node.Text = node.Text + "  (nieaktualny)";
+                    if (!(dt.Rows[i]["Aktualny"] as bool? ?? true)) node.Text = node.Text + "  (nieaktualny)";
                     treeView.Nodes.Add(node);
                 }
 
@@ -494,7 +494,7 @@ namespace P88_FK
             if (rowV == null) return;
             lblNazwa.Text = (string)rowV["Koszt"] + "  " + (string)rowV["Nazwa"];
             lblRoz.Text = "";
-            if (!(bool)rowV["Aktualny"]) lblRoz.Text = "nieaktualny";
+            if (!(rowV["Aktualny"] as bool? ?? true)) lblRoz.Text = "nieaktualny";
         }
 
         /// <summary>

@@ -112,7 +112,7 @@ namespace P88_FK
                 // For "01-02" the loop tries "01-0", then "01-", then "01", and stops at the first
                 // of these that already has a node.
                 s = path;
-                for (i = s.Length - 1; i > -1; )
+                for (i = s.Length - 1; i > 0; )
                 {
                     s = s.Substring(0, i);
                     // Nodes.Find matches on node Name, which is set to the full OE code. The
@@ -121,7 +121,7 @@ namespace P88_FK
                     if (nodes.Length > 0)
                     {
                         // Setting i to -2 marks the row as placed and ends the loop. The root
-                        // branch below then sees that i is not -1 and skips the row.
+                        // branch below then sees that i is -2 and skips the row.
                         i = -2;
 
                         findedNode = nodes[0];
@@ -144,7 +144,7 @@ namespace P88_FK
                 }
 
                 // No shorter prefix had a node, so the row becomes a top-level node.
-                if (i == -1)
+                if (i > -2)
                 {
                     TreeNode newNode = new TreeNode();
 

@@ -134,7 +134,7 @@ namespace P88_FK {
                 Path = Value;
                 int q = Path.Length - 1;
 
-                while (q > -1) {
+                while (q > 0) {
                     // Cuts one character off the candidate path each pass, for example "1234" to
                     // "123", then "12", then "1".
                     Path = Path.Substring(0, q);
@@ -153,14 +153,14 @@ namespace P88_FK {
                         node.Nodes.Add(node0);
                     } else {
                         // Resetting q from the shortened path makes the next pass drop one more
-                        // character; once the path is empty q becomes -1 and the loop ends.
+                        // character; once the path is one character q becomes 0 and the loop ends.
                         q = Path.Length - 1;
                     }
                 }
 
-                // q is -1 only when every prefix was tried and none matched, so the row becomes a
-                // root.
-                if (q == -1) {
+                // q is above -2 only when every prefix was tried and none matched, so the row
+                // becomes a root.
+                if (q > -2) {
                     {
                         TreeNode node0 = new TreeNode();
                         node0.Name = Value;
