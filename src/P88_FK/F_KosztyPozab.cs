@@ -315,10 +315,11 @@ namespace P88_FK
             {
                 MessageBox.Show(err.Message,"Błąd",
                     MessageBoxButtons.OK,MessageBoxIcon.Error);
+                bs.DataSource = dt;
             }
             dgMain.DataSource = bs;
             bindingNavi.BindingSource = bs;
-            if (UIDp != Guid.Empty)
+            if (UIDp != Guid.Empty && dt.Columns.Contains("UID"))
             {
                 int pos = bs.Find("UID", UIDp);
                 if (pos >= 0)
@@ -942,7 +943,7 @@ namespace P88_FK
                 "Rejon", "Dystrybutor" , "Zlecenie" , "Dowód. księgowy" , "Data księgowania",
                 "Kwota dekretu" , "Okres sprawozdawczy" , "Konto" };
             frm.FieldsNames = new string[] { "Koszt","Nazwa" ,"Kwota",
-                "Faktura","Platnik" ,"Akwizytor","Rejon", "Dystrybutor","NrZlecenia",
+                "Faktura","Platnik" ,"Akwizytor","Region", "Dystrybutor","NrZlecenia",
                 "NrDow","DataKs", "KwotaDow","OkrSpr","Konto"};
             frm.Fields4FilterType = new string[] { "S", "s", "N", "S", "S", "S", "S", "S", "S", "S", "D", "N", "S","S"  };
             frm.DefaultField = "Nazwa";
