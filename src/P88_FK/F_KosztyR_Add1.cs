@@ -59,6 +59,8 @@ namespace P88_FK
 			{
 				// User and date are stamped on every save, for both new and edited rows, and
 				// overwrite whatever was loaded.
+				if (drv == null)
+					return;
 				drv["Uzytkownik"] =  lanroVio.CommonInfo.LoginName;
         		drv["Aktualizacja"] = System.DateTime.Now.Date;
 
