@@ -269,7 +269,8 @@ namespace P88_FK
                 // The dialog's filter values go back to the main form so the next search opens
                 // with them.
                 _defValues = f.DefaultValues;
-                ((F_Main)f1)._ParKontr = _defValues;
+                if (f1 != null)
+                    ((F_Main)f1)._ParKontr = _defValues;
             }
         }
         /// <summary>
