@@ -722,8 +722,9 @@ namespace P88_FK
             string _TRokObr;
             int _TNrZest;
 
-            // These direct casts throw if a combo has no selection. SelectedValue is null in that
-            // case.
+            // With no unit selected (none listed for the login) nothing is loaded. The statement
+            // cast throws if that combo has text but no selection.
+            if (cbJedn.SelectedValue == null) return;
             _TJK = (short)cbJedn.SelectedValue;
             _TRokObr = (string)cbRok.SelectedValue;
             _TNrZest = -1;

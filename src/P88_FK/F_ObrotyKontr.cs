@@ -149,6 +149,7 @@ namespace P88_FK
             string RokObr = (string)this.cbRok.SelectedValue;
             // Unboxing to short needs the JK column of dtJedn to come back as a short. A different
             // SQL type there throws an InvalidCastException here.
+            if (this.cbJedn.SelectedValue == null) return;
             short JK = (short)this.cbJedn.SelectedValue;
             int IDKontr = -1;
             if (this.tbKontr.Text.Length > 0) {
@@ -206,8 +207,8 @@ namespace P88_FK
         }
 
         private void PrintIt() {
-            // Nothing is printed when the grid is empty.
-            if (bs.Current == null) return;
+            // Nothing is printed when the grid is empty or no partner is entered.
+            if (bs.Current == null || this.tbKontr.Text.Length == 0) return;
             var fForm = (FRPrintingForm.F_PrintFR)CommonInfo.FindFormOpen("F_PrintFR");
             // Only one print form is kept, so a report window that is already open is closed and
             // replaced.

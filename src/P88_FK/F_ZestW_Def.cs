@@ -1262,7 +1262,8 @@ namespace P88_FK
             Slowniki();
             _Start = false;
             // The unit is read back from the combo, in case the requested unit is not among the
-            // units listed.
+            // units listed; with none selected nothing is loaded.
+            if (cbJedn.SelectedValue == null) return;
             _JK = (Int16)cbJedn.SelectedValue;
             LoadData(_UIDz);
             _UIDzestW = Guid.Empty;

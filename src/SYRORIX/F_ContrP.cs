@@ -502,8 +502,9 @@ namespace P88_FK
     /// </summary>
     private void Nalicz(bool Zawsze)
     {
-      // These direct casts assume that every combo has a selected item. With no selection,
-      // SelectedValue is null, and the casts throw.
+      // With no unit selected (none listed for the login) nothing is loaded. The statement cast
+      // assumes that its combo has a selected item whenever it shows text.
+      if (cbJedn.SelectedValue == null) return;
       short _JKn        = (short)cbJedn.SelectedValue;
       string _RokObrn   = (string)cbRok.SelectedValue;
       int _NrZestn      = -1;
