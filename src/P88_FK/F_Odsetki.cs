@@ -160,7 +160,7 @@ namespace P88_FK
         {
             F_FilterBuilderForm f = new F_FilterBuilderForm
             {
-                Fields4Filter = new string[] { "Symol", "Nazwa" },
+                Fields4Filter = new string[] { "Symbol", "Nazwa" },
                 FieldsNames = new string[] { "Symbol", "Nazwa" },
                 Fields4FilterType = new string[] { "S", "S" },
                 DefaultField = "Nazwa",
