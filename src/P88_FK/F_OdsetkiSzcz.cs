@@ -433,15 +433,18 @@ namespace P88_FK
                         break;
 
                     case Accelerators.Insert:
-                        AddEdit(true);
+                        if (btnAdd.Enabled)
+                            AddEdit(true);
                         break;
 
                     case Accelerators.Edit:
-                        AddEdit(false);
+                        if (btnEdit.Enabled)
+                            AddEdit(false);
                         break;
 
                     case Accelerators.Delete:
-                        DeleteIt();
+                        if (btnDelete.Enabled)
+                            DeleteIt();
                         break;
 
                     case Accelerators.Print:
