@@ -472,6 +472,8 @@ namespace P88_FK {
             this.tbStopa.Name = "tbStopa";
             this.tbStopa.Size = new Size(108, 0x15);
             this.tbStopa.TabIndex = 4;
+            this.tbStopa.Validating += new CancelEventHandler(this.tbStopa_Validating);
+            this.tbStopa.Validated += new EventHandler(this.tbNazwa_Validated);
             this.lblNazwa.AutoSize = true;
             this.lblNazwa.Location = new Point(0x98, 0x4d);
             this.lblNazwa.Name = "lblNazwa";
