@@ -55,11 +55,12 @@ namespace P88_FK
             try
             {
                 // By default every row of dtJedn is walked; with the checkbox cleared only the
-                // selected row is, so when nothing is selected (-1) the row index is out of range.
+                // selected row is, and when nothing is selected (-1) no row is walked.
                 int jedn_start =0; int jedn_stop = dtJedn.Rows.Count; short JK = _JK;
                 if (!chWszystkie.Checked)
                 {
                     jedn_start = cbJedn.SelectedIndex; jedn_stop = cbJedn.SelectedIndex + 1;
+                    if (jedn_start < 0) return;
                 }
                 DataTable dt = new DataTable();
                 DataTable dtP = new DataTable();
