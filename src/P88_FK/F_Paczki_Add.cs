@@ -35,6 +35,10 @@ namespace P88_FK
         #region SaveData
         private void SaveData()
         {
+            if (drv == null)
+            {
+                return;
+            }
             try
             {
                 // Only the date part is stored on save, while a new row starts with the full time
@@ -196,8 +200,7 @@ namespace P88_FK
             }
             #endregion
 
-            // If loading failed, drv is null and a later save throws a NullReferenceException.
-            // That exception is not caught by the SqlException handler.
+            // If loading failed, drv is null and a later save returns without doing anything.
             if (OK == true)
             {
                 #region Bind Data
