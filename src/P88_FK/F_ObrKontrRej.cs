@@ -274,9 +274,9 @@ namespace P88_FK
             }
         }
         /// <summary>
-        /// Fills the partner labels for number E1 when it is positive, otherwise uses S1. If no row
-        /// is found, it shows "???", sets _IDKontr to -1 and marks a change. It never reloads the
-        /// grid itself.
+        /// Fills the partner labels for number E1 when it is positive, otherwise uses a given S1 as
+        /// the start of the name. If no row is found (or neither is given), it shows "???", sets
+        /// _IDKontr to -1 and marks a change. It never reloads the grid itself.
         /// </summary>
         private void NazwaKontr(int E1, String S1="")
         {
@@ -288,12 +288,12 @@ namespace P88_FK
                     Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') FROM tblKlienci WHERE (IDOdbiorcy={0})",
                     E1), out dx);
             }
-            else
+            else if (S1.Length > 0)
             {
                 CommonInfo.OpenSQLDataTable(string.Format(
                             @"SELECT UID,IDOdbiorcy,Nazwa=Nazwa_Firmy, KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),
                             Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') FROM tblKlienci WHERE
-                            AND (Substring((IsNull(Nazwa_Firmy,''),1,{0})='{1}')", S1.Length, S1.Replace("'", "''")), out dx);
+                            (Substring(IsNull(Nazwa_Firmy,''),1,{0})='{1}')", S1.Length, S1.Replace("'", "''")), out dx);
             }
             if (dx.Rows.Count > 0)
             {

@@ -442,22 +442,23 @@ namespace P88_FK
                 tbKontr.Focus();
                 _defValues = fs.DefaultValues;
               
-                ((F_Main)fMain)._ParKontr = _defValues;
+                if (fMain is F_Main)
+                    ((F_Main)fMain)._ParKontr = _defValues;
             }
         }
 
         private void NazwaKontr(int E1, string S1)
         {
             System.Data.DataTable dtKontr = new System.Data.DataTable();
-            // A positive ID looks the customer up by IDOdbiorcy. Otherwise S1 is matched as the
-            // start of the company name.
+            // A positive ID looks the customer up by IDOdbiorcy. Otherwise a given S1 is matched as
+            // the start of the company name; with neither (ID 0 or -1) no customer is found.
             if (E1 > 0)
                 CommonInfo.OpenSQLDataTable(String.Format(@"SELECT UID,IDOdbiorcy,Nazwa=Nazwa_Firmy, KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),
                     Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') FROM tblKlienci WHERE (IDOdbiorcy={0})", E1), out dtKontr);
-            else
+            else if (S1.Length > 0)
                 CommonInfo.OpenSQLDataTable(String.Format(@"SELECT UID,IDOdbiorcy,Nazwa=Nazwa_Firmy, KodP=IsNull(Kod_Pocztowy,''),Miasto=IsNull(Miasto,''),Ulica=IsNull(Ulica,''),
                             Nip=IsNull(NIP_BEZ,''),Kraj=IsNull(IDKraju,'') FROM tblKlienci WHERE
-                            AND (Substring((IsNull(Nazwa_Firmy,''),1,{0})='{1}')", S1.Length, S1.Replace("'", "''")), out dtKontr);
+                            (Substring(IsNull(Nazwa_Firmy,''),1,{0})='{1}')", S1.Length, S1.Replace("'", "''")), out dtKontr);
             if (dtKontr.Rows.Count > 0)
             {
                 tbKontr.Text = Convert.ToString(dtKontr.Rows[0]["IDOdbiorcy"]);
