@@ -231,7 +231,7 @@ namespace P88_FK
                 // In add mode a new row is created and given defaults. When TypRoz is 0 or
                 // negative, the settlement type falls back to 2, the "Rozrachunki z odbiorcami"
                 // entry in the combo list.
-                if (_ROR == string.Empty)
+                if (string.IsNullOrEmpty(_ROR))
                 {
                     lRozrachunki.Text = "";
                     lRoz.Visible = true;
@@ -401,7 +401,7 @@ namespace P88_FK
         /// </summary>
         private void F_ROR_Add_Shown(object sender, EventArgs e)
         {
-            if (_ROR != string.Empty)
+            if (!string.IsNullOrEmpty(_ROR))
             {
                 try
                 {
