@@ -214,8 +214,8 @@ namespace P88_FK
                 MessageBox.Show(ex.Message);
             }
 
-            // If the load fails, bs gets no data source and drv stays null. The bindings added
-            // later in Shown then point at an empty binding source.
+            // If the load fails, bs gets no data source and drv stays null. Shown then closes
+            // the form without adding the bindings.
             if (DataReaded)
             {
                 bs.DataSource = dt;
@@ -261,7 +261,7 @@ namespace P88_FK
                     // UIDPoz, Current is null and drv stays null, so CurrUID and SaveData have no
                     // row to work with.
                     drv = (DataRowView)bs.Current;
-                    drv.BeginEdit();
+                    if (drv != null) drv.BeginEdit();
                 }
             }
         }
@@ -378,6 +378,11 @@ namespace P88_FK
             // OpenData must run before the bindings below are added. They need bs to have its data
             // source, and they read the column MaxLength values from dt.
             OpenData();
+            if (drv == null)
+            {
+                this.DialogResult = DialogResult.Cancel;
+                return;
+            }
 
 
             tbLp.DataBindings.Add(new Binding("Text", bs, "Lp", true,
