@@ -133,6 +133,10 @@ namespace P88_FK
 			{
 				MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
+			finally
+			{
+				if (conn != null) conn.Close();
+			}
 
 			// Rebinding runs even after a SqlException, leaving an empty grid rather than the old
 			// data.
@@ -186,6 +190,7 @@ namespace P88_FK
 		
 		void DeleteIt()
 		{
+			if (this.bs.Current == null) return;
 			if (MessageBox.Show("Czy na pewno chcesz usunąć tą pozycję?",
 				"Uwaga!!!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) 
 				== DialogResult.Yes)
