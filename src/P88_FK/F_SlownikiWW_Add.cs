@@ -173,6 +173,7 @@ conn.Open();
                 // Fill runs after both commands are assigned; with a non-empty _symbol it loads
                 // the single matching row, with an empty one it loads no rows and only the schema.
                 da.Fill(tslZbior);
+                conn.Close();
                 flag = true;
             }
             catch (Exception ex)
@@ -241,6 +242,10 @@ conn.Open();
 				if(components != null)
 				{
 					components.Dispose();
+				}
+				if(conn != null)
+				{
+					conn.Dispose();
 				}
 			}
 			base.Dispose( disposing );
