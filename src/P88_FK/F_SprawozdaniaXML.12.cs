@@ -691,12 +691,11 @@ namespace P88_FK
                 }
                 xID_6.PozycjaUzytkownika = xPozycjaUzytkownikaInformacjiDodatkowej;
             }
-            // This P=1 query keeps a row only when a current-year part is non-zero. A row with
-            // only prior-year amounts is not picked up for P_ID_6.
+            // The "other" total for P_ID_6 comes from the first P=1 row only.
             CommonInfo.OpenSQLDataTable(String.Format(@"SELECT kwota=IsNull(Kwota1,0)+IsNull(Kwota2,0),kwotap=IsNull(Kwota1p,0)+IsNull(Kwota2p,0),* 
             FROM fksSprFinU 
             WHERE (Typ=6) AND (P=1) AND (ID_fksSprFin={0}) 
-            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0))"
+            AND ((IsNull(Kwota1,0)<>0) OR (IsNull(Kwota2,0)<>0) OR (IsNull(Kwota1p,0)<>0) OR (IsNull(Kwota2p,0)<>0))"
  , (int)drvW["ID"]), out D);
             if (D.Rows.Count > 0)
             {
