@@ -153,9 +153,15 @@ namespace P88_FK
                         lblInfDod.Text = "Informacje dodatkowe i objaśnienia (załączone pliki):";
                         // chbBilans is hidden only in the Emitent branch, so a hidden checkbox
                         // means the statement tabs were removed earlier and have to be restored
-                        // when leaving Emitent. These checkboxes are not made visible again here.
+                        // when leaving Emitent. These checkboxes are made visible again here.
                         if (zm && !chbBilans.Visible)
                         {
+                            chbBilans.Visible = true;
+                            chbRZISKalk.Visible = true;
+                            chbRZISPor.Visible = true;
+                            chbRPBezp.Visible = true;
+                            chbRPPos.Visible = true;
+                            chbZWK.Visible = true;
                             SF.TabPages.Add(tabBilans);
                             SF.TabPages.Add(tabRZISPor);
                             SF.TabPages.Add(tabRZISKalk);
