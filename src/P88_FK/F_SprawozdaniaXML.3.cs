@@ -149,6 +149,8 @@ namespace P88_FK
                     bsListaDodInf.AddNew();
                     current = (DataRowView)bsListaDodInf.Current;
                 }
+                if (current == null)
+                    return;
                 current.BeginEdit();
                 if (this._TypSpr == TypSpraw.Skonsolidowane)
                 {
