@@ -52,6 +52,11 @@ namespace P88_FK
                 MessageBox.Show("Nie wszystkie pola zostały prawidłowo wypełnione \n PKD ???", "Jednostka", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
+            if (drvJ["PrzedmiotDzi"] == DBNull.Value || ((string)drvJ["PrzedmiotDzi"]).Length == 0)
+            {
+                MessageBox.Show("Nie wszystkie pola zostały prawidłowo wypełnione \n Przedmiot działalności ???", "Jednostka", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return false;
+            }
             // Every accounting policy text checked here is later read with a plain cast,
             // ZasadyRach, Grupowanie, MetodyWyc, Amortyzacja, WynFin and Sposob in the P_11 split,
             // and the rest elsewhere. These checks are what keep those casts from meeting DBNull.
@@ -65,8 +70,8 @@ namespace P88_FK
                 MessageBox.Show("Nie wszystkie pola zostały prawidłowo wypełnione \n Numer NIP ???", "Jednostka", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
-            // KRS is only demanded when xNIP is unchecked. P_1D below still casts drvJ["KRS"] to
-            // string regardless, so a DBNull value there would throw when xNIP is checked.
+            // KRS is only demanded when xNIP is unchecked. P_1D below is left unset when KRS is
+            // DBNull, which can happen when xNIP is checked.
             if (!xNIP.Checked && (drvJ["KRS"] == DBNull.Value || ((string)drvJ["KRS"]).Length == 0))
             {
                 MessageBox.Show("Nie wszystkie pola zostały prawidłowo wypełnione \n Numer we właściwym rejestrze sądowym albo ewidencji ???", "Jednostka", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -91,11 +96,11 @@ namespace P88_FK
             siedziba.Wojewodztwo = text;
             wprowadzenieDoSprawozdaniaFinansowegoP_1_1A.Siedziba = siedziba;
             wprowadzenieDoSprawozdaniaFinansowegoP_.P_1A = wprowadzenieDoSprawozdaniaFinansowegoP_1_1A;
-            // PrzedmiotDzi is not among the validated fields. A DBNull value here throws an
-            // InvalidCastException instead of showing a message.
+            // PrzedmiotDzi is checked together with the other entity fields above, so the cast
+            // below cannot meet DBNull.
             wprowadzenieDoSprawozdaniaFinansowegoP_.P_1B = (string)drvJ["PrzedmiotDzi"];
             wprowadzenieDoSprawozdaniaFinansowegoP_.P_1C = (string)drvJ["NIP"];
-            wprowadzenieDoSprawozdaniaFinansowegoP_.P_1D = (string)drvJ["KRS"];
+            wprowadzenieDoSprawozdaniaFinansowegoP_.P_1D = drvJ["KRS"] as string;
             wprowadzenieDoSprawozdaniaFinansowego.P_1 = wprowadzenieDoSprawozdaniaFinansowegoP_;
             System.Collections.Generic.List<XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_2> listaP_2 = new System.Collections.Generic.List<XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_2>();
             num = 0;
