@@ -291,10 +291,10 @@ namespace P88_FK
                     }
                     else
                         guidSpr = (Guid)dt.Rows[0]["UID"];
-                // The argument list is the same as in the wersja 0 call. Here the same column
-                // numbers feed a different tree of 51 lines instead of 45, so K/B numbering is
-                // specific to each layout.
-                CommonInfo.OpenSQLDataTable(String.Format(@"exec fkr_SprPodst 2,{0},'{1}','{2:yyyyMMdd}','{3}',{4},2,1,{5},0,{6}", _JK, this._RokObr, dtpDataDo.Value, this._OkrSprP, zatw, guidSpr == Guid.Empty ? "Null" : @"'" + guidSpr.ToString() + @"'", bz), out dt);
+                // The argument list matches the wersja 0 call except for the statement type, 3.
+                // Here the same column numbers feed a different tree of 51 lines instead of 45,
+                // so K/B numbering is specific to each layout.
+                CommonInfo.OpenSQLDataTable(String.Format(@"exec fkr_SprPodst 3,{0},'{1}','{2:yyyyMMdd}','{3}',{4},2,1,{5},0,{6}", _JK, this._RokObr, dtpDataDo.Value, this._OkrSprP, zatw, guidSpr == Guid.Empty ? "Null" : @"'" + guidSpr.ToString() + @"'", bz), out dt);
                 if (dt.Rows.Count > 0)
                 {
                     // As above, pair Kn/Bn goes to the n-th line in parent-first order. For
