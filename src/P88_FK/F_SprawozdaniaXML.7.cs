@@ -262,9 +262,9 @@ namespace P88_FK
                     }
 
                 }
-                // The call has the same argument layout as the cost-of-sales call. Only the chosen
-                // skladUID differs between the two.
-                lanroVio.CommonInfo.OpenSQLDataTable("exec fkr_SprPodst 2," + _JK + ",'" + (_RokObr ?? "").Replace("'", "''") + "','" + ((DateTime)dtpDataDo.Value).ToString("yyyyMMdd") + "','" + (_OkrSprP ?? "").Replace("'", "''") + "'," + iZatw + ",2,1," + (skladUID == Guid.Empty ? "Null" : "'" + skladUID.ToString() + "'") + ",0," + iBezBZ, out dt);
+                // The call has the same argument layout as the cost-of-sales call. Only the set
+                // number and the chosen skladUID differ between the two.
+                lanroVio.CommonInfo.OpenSQLDataTable("exec fkr_SprPodst 3," + _JK + ",'" + (_RokObr ?? "").Replace("'", "''") + "','" + ((DateTime)dtpDataDo.Value).ToString("yyyyMMdd") + "','" + (_OkrSprP ?? "").Replace("'", "''") + "'," + iZatw + ",2,1," + (skladUID == Guid.Empty ? "Null" : "'" + skladUID.ToString() + "'") + ",0," + iBezBZ, out dt);
                 // The by-nature result has 35 column pairs. As before, only row zero is read, and
                 // an empty result leaves RZiSPor unset.
                 if (dt.Rows.Count > 0)
