@@ -526,7 +526,7 @@ namespace P88_FK
 
                 //zapamiętujemy dane dla wariantu porównawczego
                 CommonInfo.OpenSQLDataTable(string.Format(
-                    @"exec fkr_SprPodst 2,{0},'{1}','{2:yyyyMMdd}','{3}',{4},2,1,{5},0,{6}",
+                    @"exec fkr_SprPodst 3,{0},'{1}','{2:yyyyMMdd}','{3}',{4},2,1,{5},0,{6}",
                     _JK, _RokObr, dtpDataDo.Value, _OkrSprP, TylkoZatw,
                     UID_Zest == Guid.Empty ? "Null" : "'" + UID_Zest.ToString() + "'", BezBZ), out this.dt);
 
