@@ -381,7 +381,7 @@ namespace P88_FK
                 decimal Kwota = 0;
                 try
                 { Kwota = Convert.ToDecimal(tbKwota1.Text); }
-                catch { Kwota = 0; }
+                catch { return; }
 
                 Kwota = Math.Round(Kwota, 2, MidpointRounding.AwayFromZero);
                 drv["Kwota1"] = Kwota;
@@ -404,7 +404,7 @@ namespace P88_FK
                 decimal Kwota = 0;
                 try
                 { Kwota = Convert.ToDecimal(tbKwota2.Text); }
-                catch { Kwota = 0; }
+                catch { return; }
 
                 Kwota = Math.Round(Kwota, 2, MidpointRounding.AwayFromZero);
                 drv["Kwota2"] = Kwota;
