@@ -235,6 +235,7 @@ namespace P88_FK
         // On a query error the empty table is still bound, so the grid shows no rows rather than
         // stale ones.
         MessageBox.Show(e.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+        bs.DataSource = dt;
       }
 
       dgMain.DataSource = bs;
@@ -243,7 +244,7 @@ namespace P88_FK
 
       // This restores the caller's period as the current row. If that period is not in the result,
       // the position stays on the first row.
-      if (_OkrSpr != "")
+      if (_OkrSpr != "" && dt.Columns.Contains("OkrSpr"))
       {
         int j = bs.Find("OkrSpr", _OkrSpr);
         if (j >= 0)
