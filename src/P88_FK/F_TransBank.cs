@@ -30,6 +30,7 @@ namespace P88_FK
         short _JK = Convert.ToInt16(CommonInfo.CurrentIDContext);
         Guid _UIDp = Guid.Empty;
         bool _Blokada;
+        bool _Trwa;
         DateTime _DataOdO = DateTime.MinValue;
 
         DataTable dtPaczki, dtSposob, dtBank, dtTypD;
@@ -234,6 +235,14 @@ namespace P88_FK
         #endregion Wczytanie
 
         #region Zapis
+        void SaveDataRaz(bool Zamknij)
+        {
+            if (_Trwa) return;
+            _Trwa = true;
+            try { SaveData(Zamknij); }
+            finally { _Trwa = false; }
+        }
+
         void SaveData(bool Zamknij)
         {
             if (CommonInfo.LoginHasAppsRights("T", true, false)) return;
@@ -454,7 +463,7 @@ namespace P88_FK
                         Close();
                         break;
                     case Accelerators.Save:
-                        if (btnSave.Enabled) SaveData(false);
+                        if (btnSave.Enabled) SaveDataRaz(false);
                         break;
                 }
                 e.Handled = true;
@@ -543,8 +552,8 @@ namespace P88_FK
 
             btnPlik.Click += btnPlik_Click;
             btnWczytaj.Click += (s, e) => Wczytaj();
-            btnSave.Click += (s, e) => SaveData(false);
-            btnSaveZ.Click += (s, e) => SaveData(true);
+            btnSave.Click += (s, e) => SaveDataRaz(false);
+            btnSaveZ.Click += (s, e) => SaveDataRaz(true);
             btnExit.Click += (s, e) => Close();
             cbPaczki.SelectedIndexChanged += (s, e) => NazwaPaczki();
             dgMain.CellFormatting += dgMain_CellFormatting;

@@ -11,6 +11,7 @@ namespace P88_FK
     {
         lanroVio.FormSettingStore frmSettings;
         private Boolean _Blokada = false;
+        private Boolean _Trwa = false;
         String _OkrSpr = lanroVio.CommonInfo.CurrentStringContext;
         String _RokObr = lanroVio.CommonInfo.CurrentStringContext2;
         Guid UIDp = Guid.Empty;
@@ -331,8 +332,16 @@ namespace P88_FK
         }
         private void btnSave_Click(object sender, EventArgs e)
         {
-            SaveData();
+            SaveDataRaz();
        }
+
+        private void SaveDataRaz()
+        {
+            if (_Trwa) return;
+            _Trwa = true;
+            try { SaveData(); }
+            finally { _Trwa = false; }
+        }
 
         private void btnExit_Click(object sender, EventArgs e)
         {
@@ -358,7 +367,7 @@ namespace P88_FK
                         Close();
                         break;
                     case lanroVio.Accelerators.Save:
-                        SaveData();
+                        SaveDataRaz();
                         break;
                 }
                 e.Handled = true;

@@ -27,6 +27,7 @@ namespace P88_FK
         DateTime _DataDo = DateTime.MinValue;
 
         bool _Blokada;
+        bool _Trwa;
         int i;
         string napis = string.Empty;
 
@@ -328,8 +329,16 @@ namespace P88_FK
                 }
             }
         }
-        private void btnSave_Click(object sender, EventArgs e) { SaveData(false); }
-        private void btnSaveZ_Click(object sender, EventArgs e) { SaveData(true); }
+        private void btnSave_Click(object sender, EventArgs e) { SaveDataRaz(false); }
+        private void btnSaveZ_Click(object sender, EventArgs e) { SaveDataRaz(true); }
+
+        void SaveDataRaz(bool Zamknij)
+        {
+            if (_Trwa) return;
+            _Trwa = true;
+            try { SaveData(Zamknij); }
+            finally { _Trwa = false; }
+        }
         #endregion Zapis
         #region Keys, Exit
         private void btnExit_Click(object sender, EventArgs e) { Close(); }
@@ -350,7 +359,7 @@ namespace P88_FK
                     case Accelerators.Save:
                         // The Save shortcut honours the disabled button, so a locked period cannot
                         // be posted from the keyboard.
-                        if (btnSave.Enabled) SaveData(false);
+                        if (btnSave.Enabled) SaveDataRaz(false);
                         break;
                 }
                 e.Handled = true;

@@ -27,6 +27,7 @@ namespace P88_FK
         DateTime _DataDo = DateTime.MinValue;                //  data blokady plików okresu
 
         bool _Blokada = false;                               // blokada modyfikacji w obszarze
+        bool _Trwa = false;
 
         DataTable dtDowod = new DataTable();
         DataTable dtPaczki;     //lista paczek w FK
@@ -798,7 +799,15 @@ namespace P88_FK
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            SaveData(true);
+            SaveDataRaz(true);
+        }
+
+        private void SaveDataRaz(bool Zamknij)
+        {
+            if (_Trwa) return;
+            _Trwa = true;
+            try { SaveData(Zamknij); }
+            finally { _Trwa = false; }
         }
 
 
@@ -806,7 +815,7 @@ namespace P88_FK
 
         private void btnSave1_Click(object sender, EventArgs e)
         {
-            SaveData(false);
+            SaveDataRaz(false);
         }
 
         private void btnExit_Click(object sender, EventArgs e)
@@ -838,7 +847,7 @@ namespace P88_FK
                         this.Close();
                         break;
                     case Accelerators.Save:
-                        SaveData(true);
+                        SaveDataRaz(true);
                         break;
                 }
 

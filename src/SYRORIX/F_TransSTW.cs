@@ -8,6 +8,7 @@ namespace P88_FK
 	{
         lanroVio.FormSettingStore frmSettings;
         private bool _Blokada = false;
+        private bool _Trwa = false;
 
 		private System.Windows.Forms.Label label11;
 		private norneVia.gnDateTimePicker dtpDataOp;
@@ -246,7 +247,15 @@ namespace P88_FK
 
 		private void btnSaveZ_Click(object sender, System.EventArgs e)
 		{
-			SaveData(true);
+			SaveDataRaz(true);
+		}
+
+		private void SaveDataRaz(bool Zamknij)
+		{
+			if (_Trwa) return;
+			_Trwa = true;
+			try { SaveData(Zamknij); }
+			finally { _Trwa = false; }
 		}
 
 		private void btnExit_Click(object sender, System.EventArgs e)
@@ -269,7 +278,7 @@ namespace P88_FK
 						Close();
 						break;
 					case lanroVio.Accelerators.Save :
-						if (btnSaveZ.Enabled) SaveData(false);
+						if (btnSaveZ.Enabled) SaveDataRaz(false);
 						break;
 				}
 				e.Handled=true;
