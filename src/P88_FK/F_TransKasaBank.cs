@@ -178,6 +178,12 @@ namespace P88_FK
             // stored Numer 40 with 3 reports gives documents 41, 42, 43, and the counter is saved
             // as 43.
             NumDow(nr);
+            if (Lp_Dow < 0)
+            {
+                lblUwagi.Text = "";
+                Application.DoEvents();
+                return;
+            }
             for (int i = 0; i < nr; i++)
             {
                 lblUwagi.Text = "paczka: " + NrPaczki.ToString() + "   raport: " + Convert.ToString(dt.Rows[i]["NrRej"]) + "   " + Convert.ToString(dt.Rows[i]["Dok"]);
@@ -305,6 +311,7 @@ namespace P88_FK
                     else
                     {
                         btnSave.Enabled = true;
+                        Lp_Dow = -1;
                         return;
                     }
                 }
