@@ -20,6 +20,7 @@ namespace P88_FK
         DateTime _DataDoO = DateTime.MinValue;
         DateTime _DataDo = DateTime.MinValue;
         Boolean _Blokada = false;
+        Boolean _Zapis = false;
         int _IDt=-1;
 
         int i;
@@ -76,6 +77,7 @@ namespace P88_FK
             // keyboard accelerator.
             if (CommonInfo.LoginHasAppsRights("T", true, false)) return;
             if (_Blokada) return;
+            if (_Zapis) return;
             if (cbTypD.Text.Length == 0)
             {
                 MessageBox.Show("Podaj typ dowodów ???", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -188,6 +190,10 @@ namespace P88_FK
 	        )";
             CommonInfo.ExecuteNonQuerySQL(sql);
 
+            _Zapis = true;
+            btnSave.Enabled = false;
+            try
+            {
             if (rbNowa.Checked)
             {
                 lblUwagi.Text = "Proszę czekać - wybieram dane do transmisji !!!";
@@ -735,6 +741,12 @@ namespace P88_FK
             F.ReportFriendlyName = "Transmisja danych z systemu P88-Obrót";
             F.MdiParent = MdiParent;
             F.Show();
+            }
+            finally
+            {
+                _Zapis = false;
+                btnSave.Enabled = true;
+            }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
