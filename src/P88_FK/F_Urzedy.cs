@@ -188,7 +188,7 @@ namespace P88_FK
                 this.dgMain.Sort(sortedColumn, sortOrder == System.Windows.Forms.SortOrder.Ascending ? ListSortDirection.Ascending : ListSortDirection.Descending);
             // Find runs after the filter and sort, so the position it returns refers to the
             // current view.
-            if (ID != string.Empty)
+            if (ID != string.Empty && this.bs.SupportsSearching)
             {
                 int num = this.bs.Find("TypU", (object)ID);
                 if (num >= 0)
