@@ -134,6 +134,8 @@ namespace P88_FK
             if (CommonInfo.LoginHasAppsRights("F",true,false))
                 return;
 
+			if (bs.Current == null) return;
+
 			if (MessageBox.Show("Czy na pewno chcesz usunąć tą pozycję?","Uwaga!!!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
 				// RemoveCurrent only marks the row as deleted in dt. The database row goes away
