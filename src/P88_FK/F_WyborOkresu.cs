@@ -98,11 +98,11 @@ namespace P88_FK
             // of stale rows.
             dgMain.DataSource = bs;
             bindingNavi.BindingSource = bs;
-            if (Okr != string.Empty)
+            if (Okr != string.Empty && bs.DataSource != null)
             {
-                // Find locates the row whose Symbol equals the passed period; -1 (not present, or
-                // load failed) leaves the position at the first row, the latest period given the
-                // descending order.
+                // Find locates the row whose Symbol equals the passed period; -1 (not present)
+                // leaves the position at the first row, the latest period given the descending
+                // order. After a failed load the source is unset and nothing is looked up.
                 int i = bs.Find("Symbol", Okr);
                 if (i >= 0) bs.Position = i;
             }
