@@ -61,6 +61,7 @@ namespace P88_FK
         //---------------------------------------------------------------------------
         private void SaveData()
         {
+            if (drv == null) return;
             // ValidateChildren with Enabled skips the disabled user and timestamp boxes. As a
             // result, only Nazwa has a check.
             if (this.ValidateChildren(ValidationConstraints.Enabled))

@@ -429,6 +429,7 @@ namespace P88_FK
         /// </summary>
         private void SaveData()
         {
+            if (drv == null) return;
             if (this.ValidateChildren(ValidationConstraints.Enabled))
             {
                 if (this.Validate())

@@ -57,6 +57,7 @@ namespace P88_FK
         }
         private void SaveData()
         {
+            if (drv == null) return;
             // Only enabled controls are checked, so the disabled user and time boxes never block
             // saving.
             if (ValidateChildren(ValidationConstraints.Enabled))

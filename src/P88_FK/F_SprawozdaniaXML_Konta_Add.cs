@@ -46,6 +46,7 @@ namespace P88_FK
         /// </summary>
         private void SaveData()
         {
+            if (drv == null) return;
 
             // Only enabled controls are validated, so the read-only user and time boxes never
             // block saving.

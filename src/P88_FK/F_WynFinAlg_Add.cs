@@ -750,6 +750,7 @@ namespace P88_FK
 
         private void SaveData()
         {
+            if (drv == null) return;
             // ValidateChildren runs the Validating handlers, so an empty Lp or Nazwa stops the
             // save and shows the message below.
             if (ValidateChildren(ValidationConstraints.Enabled) == true)

@@ -61,6 +61,7 @@ namespace P88_FK
 
         private void SaveData()
         {
+            if (drv == null) return;
             try
             {
                 // The checkboxes are the source of Typ and TypPK; they are not data-bound, so

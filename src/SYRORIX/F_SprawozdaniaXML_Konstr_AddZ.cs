@@ -41,6 +41,7 @@ namespace P88_FK
 
         private void SaveData()
         {
+            if (drv == null) return;
             // Only enabled controls are validated, so the disabled audit boxes are skipped. Empty
             // Zestawienie, Wiersz or Kolumna blocks the save.
             if (ValidateChildren(ValidationConstraints.Enabled))
