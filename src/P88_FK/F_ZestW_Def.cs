@@ -1632,6 +1632,9 @@ namespace P88_FK
                 if (od.ShowDialog() == DialogResult.OK)
                 {
                     ReadFromXML(od.FileName);
+                    _UIDzestW = Guid.Empty;
+                    _UIDzestK = Guid.Empty;
+                    _zmKom = true;
                 }
             }
         }
