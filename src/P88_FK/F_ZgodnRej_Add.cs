@@ -399,6 +399,8 @@ namespace P88_FK
       // OpenData must run before the bindings below, because they attach to bs, which only gets
       // its DataSource there, and MaxLength is read from the schema that Fill loads.
       OpenData();
+      if (bs.DataSource == null)
+        return;
 
       // OnPropertyChanged writes every keystroke into the row at once, not only when focus leaves
       // the box.
