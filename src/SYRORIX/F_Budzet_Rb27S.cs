@@ -266,7 +266,7 @@ namespace P88_FK
                 btnEditP.Visible = true;
                 EditPar(true);
             }
-            bsS = new BindingSource();
+            if (bsS == null) bsS = new BindingSource();
             dtS = new DataTable();
             // Creates a default header row from fksJednKalk the first time a unit is opened. Later
             // code casts drv["TypJ"], so a row must exist after this step.
@@ -931,8 +931,8 @@ namespace P88_FK
             _Start = false;
 
             // LoadPar must run before the bindings are added, because MaxLength is read from the
-            // dtS schema it fills. The bindings point to this bsS instance, so a later LoadPar
-            // that replaces bsS leaves the text boxes bound to the old source.
+            // dtS schema it fills. The bindings point to this bsS instance, which a later LoadPar
+            // keeps and points at the reloaded table.
             LoadPar();
             tbNazwa1.DataBindings.Add("Text", bsS, "Nazwa1", true, DataSourceUpdateMode.OnPropertyChanged);
             tbNazwa1.MaxLength = dtS.Columns["Nazwa1"].MaxLength;

@@ -339,7 +339,6 @@ WHERE RO.Symbol='" + SqlText(_RokObr) + "' Order by OS.DataDo DESC", out dtOkres
                 btnEditP.Visible = true;
                 EditPar(true);
             }
-            bsS = new BindingSource();
             dtS = new DataTable();
             // Guarantees exactly one fktBudzet_Par row exists for _JK. A missing row is seeded
             // from fksJednKalk with TypJ 0 and Podlega 1, so drv below is never taken from an
@@ -531,7 +530,7 @@ WHERE RO.Symbol='" + SqlText(_RokObr) + "' Order by OS.DataDo DESC", out dtOkres
             if (Zawsze || _JK!=JK || _OkrSpr!=OkrSpr || _RokObr!=RokObr)
             {
                 // LoadPar runs only when the unit really changes, because it replaces drv and the
-                // parameter bindings.
+                // header table.
                 if (_JK!=JK)
                 {
                     _JK = JK;
