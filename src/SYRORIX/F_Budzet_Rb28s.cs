@@ -279,8 +279,7 @@ WHERE RO.Symbol='" + SqlText(_RokObr) + "' Order by OS.DataDo DESC", out dtOkres
                 btnEditP.Visible = true;
                 EditPar(true);
             }
-            bsS = new BindingSource();
-            dtS = new DataTable();
+            dtS.Clear();
 
             // Makes sure a header row exists for the unit, seeding it from fksJednKalk with TypJ
             // 0, Podlega 1, Typ 2 and the other defaults. This lets the read below always find a
@@ -1028,7 +1027,7 @@ WHERE RO.Symbol='" + SqlText(_RokObr) + "' Order by OS.DataDo DESC", out dtOkres
         }
 
         /// <summary>
-        /// Order matters: Slowniki fills the combos first, then LoadPar creates dtS and bsS. Only
+        /// Order matters: Slowniki fills the combos first, then LoadPar fills dtS and bsS. Only
         /// after that can the bindings and MaxLength values, which read dtS columns, be set.
         /// </summary>
         private void F_Budzet_Rb28s_Shown(object sender, EventArgs e) {
