@@ -659,8 +659,9 @@ namespace P88_FK
       if (cbJedn.Focused)
       {
         // A new unit has its own statements, so that list is rebuilt before the reload.
+        _JK = (short)cbJedn.SelectedValue;
         Zestawienia();
-        Nalicz(false);
+        Nalicz(true);
       }
     }
 
