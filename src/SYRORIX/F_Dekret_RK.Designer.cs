@@ -305,6 +305,9 @@ namespace P88_FK
             catch (System.Data.SqlClient.SqlException ex)
             {
                 MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                lUwaga.Text = "";
+                tC.Enabled = true;
+                return;
             }
             tC.Enabled = true;
 
