@@ -170,6 +170,7 @@ namespace P88_FK
 					lOkr.Text += "          paczka: " + Convert.ToString((int)dt.Rows[0]["NrPaczki"]);
 			}
 
+			this.K490 = string.Empty;
 			lanroVio.CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM  fksJednKalk  WHERE (JK={0})", this._JK), out dt);
 			if (dt.Rows.Count == 0)
 				lJedn.Text = "";
@@ -180,8 +181,8 @@ namespace P88_FK
 					this.K490 = (string)dt.Rows[0]["konto490"];
 			}
 
-			// K490 is only set here, never reset, so a value read for an earlier unit stays when
-			// the new unit has no konto490.
+			// K490 is cleared before the unit is read, so a value read for an earlier unit does not
+			// stay when the new unit has no konto490.
 			if (K490 == string.Empty)
 			{
 				this.dgMain.Columns[3].Visible = false;
