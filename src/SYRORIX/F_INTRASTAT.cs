@@ -116,6 +116,9 @@ namespace P88_FK
                 {
                     try
                     {
+                        _JK = Convert.ToInt16(cbJedn.SelectedValue);
+                        byte.TryParse(tbMies.Text.Trim(), out _MM);
+                        short.TryParse(tbRok.Text.Trim(), out _RR);
                         if(_Typ == 1)
                         {
                             PlikCSV();
