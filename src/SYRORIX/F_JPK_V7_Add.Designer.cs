@@ -10,7 +10,7 @@ namespace P88_FK
         {
             this._jest_MR_UZ = false;
 
-            lanroVio.CommonInfo.ExecuteNonQuerySQL(String.Format("IF NOT EXISTS (SELECT COUNT(*) FROM fktVat7 WHERE JK={0} AND TypD='V7' AND Wersja=22) " +
+            lanroVio.CommonInfo.ExecuteNonQuerySQL(String.Format("IF NOT EXISTS (SELECT 1 FROM fktVat7 WHERE JK={0} AND TypD='V7' AND Wersja=22) " +
                 " INSERT INTO fktVat7 (JK, Wersja, Lp, Nazwa, Typ, GrupyRej, TypyRej, Rejestry, StawkiVAT, GrupyVAT, Suma, Dodatnia, DoP, ZP, K, V, Kod, DoP1, ZP1,ZZ, TypD, Aktualizacja, Uzytkownik)\r\n" +
                 "select {1}, {2}, Lp, Nazwa, Typ, GrupyRej, TypyRej, Rejestry, StawkiVAT, GrupyVAT, Suma, Dodatnia, DoP, ZP, K, V, Kod, DoP1, ZP1,ZZ, TypD, GETDATE(), '{3}' from fktVat7 " +
                 "where JK={4} AND TypD='V7' AND Wersja={5}", _JK, _JK, _Wersja, (lanroVio.CommonInfo.LoginName ?? "").Replace("'", "''"), _JK, _Wersja-1));
