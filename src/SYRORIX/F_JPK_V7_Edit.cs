@@ -54,8 +54,8 @@ namespace P88_FK
         private void P39_Leave(object sender, EventArgs e)
         {
             int wp1 = 0;
-            // Empty text counts as zero. Non-numeric text makes Convert.ToInt32 throw.
-            if (P_39.Text.Length > 0) { wp1 = Convert.ToInt32(P_39.Text); }
+            // Empty text counts as zero. Non-numeric text restores the previous value.
+            if (P_39.Text.Length > 0 && !int.TryParse(P_39.Text, out wp1)) { P_39.Text = p39.ToString(); return; }
             if (wp1 != p39)
             {
                 // p48 takes only the difference between the old and new p39. With p48=100, raising
@@ -70,7 +70,7 @@ namespace P88_FK
         private void P49_Leave(object sender, EventArgs e)
         {
             int wp1 = 0;
-            if (P_49.Text.Length > 0) { wp1 = Convert.ToInt32(P_49.Text); }
+            if (P_49.Text.Length > 0 && !int.TryParse(P_49.Text, out wp1)) { P_49.Text = p49.ToString(); return; }
             if (wp1 != p49)
             {
                 // The bound is recalculated here because p38 and p48 may have changed since p49
@@ -87,7 +87,8 @@ namespace P88_FK
                 }
                 else
                 {
-                    p51 = KP - wp1;
+                    p51 = KP - wp1 - p50;
+                    if (p51 < 0) { p51 = 0; }
                     P_51.Text = p51.ToString();
                 }
                 p49 = wp1;
@@ -98,7 +99,7 @@ namespace P88_FK
         private void P50_Leave(object sender, EventArgs e)
         {
             int wp1 = 0;
-            if (P_50.Text.Length > 0) { wp1 = Convert.ToInt32(P_50.Text); }
+            if (P_50.Text.Length > 0 && !int.TryParse(P_50.Text, out wp1)) { P_50.Text = p50.ToString(); return; }
             if (wp1 != p50)
             {
                 KP = p38 - p48 - p49;
@@ -115,7 +116,7 @@ namespace P88_FK
         private void P52_Leave(object sender, EventArgs e)
         {
             int wp1 = 0;
-            if (P_52.Text.Length > 0) { wp1 = Convert.ToInt32(P_52.Text); }
+            if (P_52.Text.Length > 0 && !int.TryParse(P_52.Text, out wp1)) { P_52.Text = p52.ToString(); return; }
             if (wp1 != p52)
             {
                 p52 = wp1;
@@ -126,7 +127,7 @@ namespace P88_FK
         private void P54_Leave(object sender, EventArgs e)
         {
             int wp1 = 0;
-            if (P_54.Text.Length > 0) { wp1 = Convert.ToInt32(P_54.Text); }
+            if (P_54.Text.Length > 0 && !int.TryParse(P_54.Text, out wp1)) { P_54.Text = p54.ToString(); return; }
             // Clamped before the comparison, so an entry above p53 counts as p53.
             if (wp1 > p53) { wp1 = p53; }
             if (wp1 != p54)
@@ -141,7 +142,7 @@ namespace P88_FK
             int wp1 = 0;
             if (P_60.Text.Length > 0)
             {
-                wp1 = Convert.ToInt32(P_60.Text);
+                if (!int.TryParse(P_60.Text, out wp1)) { P_60.Text = p60.ToString(); return; }
                 // Any entered amount ticks ch59, and an empty field unticks it.
                 ch59.Checked = true;
             }
