@@ -108,7 +108,7 @@ namespace P88_FK
             string S = String.Format(@"SELECT d.DataOperacji FROM fktDowodyKsSzcz ds LEFT OUTER JOIN fktDowodyKs d ON ds.UID_fktDowodyKs=d.UID
                 WHERE ds.UID='{0}'", _UIDds);
             CommonInfo.OpenSQLDataTable(S, out dtDD);
-            if (dtDD.Rows.Count > 0) dtOp = (DateTime)dtDD.Rows[0]["DataOperacji"];
+            if (dtDD.Rows.Count > 0 && dtDD.Rows[0]["DataOperacji"] != DBNull.Value) dtOp = (DateTime)dtDD.Rows[0]["DataOperacji"];
 
             // A building group takes precedence: the region and ownership type are cleared so the
             // screen matches what is sent.
