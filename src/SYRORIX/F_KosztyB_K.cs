@@ -148,7 +148,7 @@ namespace P88_FK {
                         node0.Name = Value;
                         node0.Text = Value + " " + (string)dt.Rows[i]["Nazwa"];
                         node0.Tag = (string)dt.Rows[i]["KosztB"];
-                        if ((bool)dt.Rows[i]["Aktualny"] == false) node0.Text += "  (nieaktualny)";
+                        if (dt.Rows[i]["Aktualny"].Equals(false)) node0.Text += "  (nieaktualny)";
 
                         node.Nodes.Add(node0);
                     } else {
@@ -166,7 +166,7 @@ namespace P88_FK {
                         node0.Name = Value;
                         node0.Text = Value + " " + (string)dt.Rows[i]["Nazwa"];
                         node0.Tag = (string)dt.Rows[i]["KosztB"];
-                        if ((bool)dt.Rows[i]["Aktualny"] == false) node0.Text += "  (nieaktualny)";
+                        if (dt.Rows[i]["Aktualny"].Equals(false)) node0.Text += "  (nieaktualny)";
 
                         treeView.Nodes.Add(node0);
                     }
@@ -490,7 +490,7 @@ namespace P88_FK {
             }
 
             lblRoz.Text = "";
-            if ((bool)dbsCurrent["Aktualny"] == false) lblRoz.Text = "nieaktualny";
+            if (dbsCurrent["Aktualny"].Equals(false)) lblRoz.Text = "nieaktualny";
         }
 
 
