@@ -301,8 +301,9 @@ namespace P88_FK
 
                     da.Update(dt);
                 }
-                catch
+                catch (Exception er)
                 {
+                    MessageBox.Show(er.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             LoadData(UIDp);
