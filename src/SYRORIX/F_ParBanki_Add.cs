@@ -257,7 +257,7 @@ namespace P88_FK
                             // Parametry.
                             PodstawPar();
                         }
-                        else  { drv["Parametry"] = null; }
+                        else  { drv["Parametry"] = System.DBNull.Value; }
                         // system
                         drv["Uzytkownik"] = CommonInfo.LoginName;
                         drv["Aktualizacja"] = System.DateTime.Now;
@@ -272,6 +272,8 @@ namespace P88_FK
                         Close();
                     }
                     catch (System.Data.SqlClient.SqlException ex) { CommonInfo.SQLErrorHandlerMsg(ex); }
+                    catch (FormatException ex) { MessageBox.Show(ex.Message); }
+                    catch (OverflowException ex) { MessageBox.Show(ex.Message); }
                 }
             }
             else { MessageBox.Show("Nie wszystkie pola zostały prawidłowo wypełnione", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
@@ -385,6 +387,7 @@ namespace P88_FK
         {
             // dane
             OpenData();
+            if (drv == null) { Par(); return; }
             // dane podstawowe
             tbNazwa.DataBindings.Add("Text", bs, "Nazwa", true, DataSourceUpdateMode.OnPropertyChanged);
             tbNazwa.MaxLength = dt.Columns["Nazwa"].MaxLength;
