@@ -55,6 +55,7 @@ namespace P88_FK
         /// </summary>
         void SaveData()
         {
+            if (drv == null) return;
             try
             {
                 drv["Uzytkownik"] = CommonInfo.LoginName;
@@ -95,7 +96,7 @@ namespace P88_FK
 
             dt1 = new DataTable();
             CommonInfo.OpenSQLDataTable(String.Format(
-                                @"SELECT k.Konto, k.Nazwa, NazwaJK=IsNull(j.Nazwa,''), k.RokObr, n.IDKraju
+                                @"SELECT k.Konto, k.Nazwa, k.JK, NazwaJK=IsNull(j.Nazwa,''), k.RokObr, n.IDKraju
             FROM fktPlanKont k 
             LEFT OUTER JOIN fksJednKalk j ON k.JK=j.JK
             LEFT OUTER JOIN (SELECT * FROM fktPlanKontObceNazwy WHERE IDKraju='{0}') n ON k.UID=n.UID_fktPlanKont
@@ -103,6 +104,7 @@ namespace P88_FK
             , out dt1);
             if (dt1.Rows.Count > 0)
             {
+                _JK = dt1.Rows[0]["JK"] == DBNull.Value ? (Int16)0 : Convert.ToInt16(dt1.Rows[0]["JK"]);
                 this.LJedn.Text = Convert.ToString(_JK) + " - " + (String)dt1.Rows[0]["NazwaJK"];
                 this.LRok.Text = "rok obrotowy: " + (String)dt1.Rows[0]["RokObr"];
                 // A null IDKraju from the left join means no name exists yet for this account and
