@@ -430,6 +430,7 @@ namespace P88_FK
                     ss = string.Format(
                             "EXEC fk_SprDef_algKom1 '{0}','{1}'", _UIDzest, _RokObr);
                     SqlCommand cm = new SqlCommand(ss, CommonInfo.Conn);
+                    cm.CommandTimeout = CommonInfo.SQLCommandTimeout;
                     daS = new SqlDataAdapter(cm);
                     daS.MissingSchemaAction = MissingSchemaAction.AddWithKey;
                     daS.Fill(dtS);

@@ -77,7 +77,7 @@ namespace P88_FK
             _Kontrahent = Kontrahent;
             _UIDk = UIDk;
             if (Pozycje > 0) _Pozycje = Pozycje;
-            if (TylkoZatw) _Zatw = true;
+            _Zatw = TylkoZatw;
             _IDKontrahenta = IDKontrahenta;
             _UIDprac = UIDprac;
 
@@ -90,7 +90,11 @@ namespace P88_FK
                 _Pozycje = 1;
                 xR.Checked = true;
             }
-            else xW.Checked = true;
+            else
+            {
+                _Pozycje = 0;
+                xW.Checked = true;
+            }
 
             xZatw.Checked = TylkoZatw;
             lblKontrahent.Text = _Kontrahent;
@@ -173,6 +177,7 @@ namespace P88_FK
                 // An empty worker UID is sent as '' and an IDKontrahenta of -1 is also sent as ''.
                 // The approved-only flag is sent as 1 or 0, and _Pozycje is sent as 0, 1 or 2.
                 SqlCommand cmd = new SqlCommand(String.Format(@"EXEC fk_Rozrachunki_Obroty '{0}','{1}','{2}',{3},{4}",_UIDk,(_UIDprac == Guid.Empty) ? "" : _UIDprac.ToString(),(_IDKontrahenta == -1) ? "" : _IDKontrahenta.ToString(), _Zatw ? 1 : 0, _Pozycje), CommonInfo.Conn);
+                cmd.CommandTimeout = CommonInfo.SQLCommandTimeout;
                 da = new SqlDataAdapter(cmd);
                 // AddWithKey brings in the primary key, if the result has one, along with the
                 // columns.
