@@ -414,7 +414,7 @@ namespace P88_FK {
                 }
                 //kapitala podstawowy spolek jawnych
                 //kapital wklady komandytoriuszy do spolek komandytowych
-                indpoz = 29;
+                indpoz = 28;
                 zWKIA41.PozycjaUszczegolawiajaca_1 = PozycjaUszczegolawiajaca((byte)indpoz, GuidSpr);
 
                 zWKwp = new XMLSprFin.KwotyPozycji();
@@ -425,7 +425,7 @@ namespace P88_FK {
                     zWKwp.KwotaB = (decimal)dt.Rows[0]["B29"];
                 }
                 zWKIA41.ZestZmianWKapitaleJednostkaInna_IA_4_1_A = zWKwp;
-                indpoz = 30;
+                indpoz = 29;
                 zWKIA41.PozycjaUszczegolawiajaca_2 = PozycjaUszczegolawiajaca((byte)indpoz, GuidSpr);
 
                 zWKwp = new XMLSprFin.KwotyPozycji();
@@ -436,6 +436,8 @@ namespace P88_FK {
                     zWKwp.KwotaB = (decimal)dt.Rows[0]["B30"];
                 }
                 zWKIA41.ZestZmianWKapitaleJednostkaInna_IA_4_1_B = zWKwp;
+                indpoz = 30;
+                zWKIA41.PozycjaUszczegolawiajaca_3 = PozycjaUszczegolawiajaca((byte)indpoz, GuidSpr);
                 // IA.4.1 is attached to IA.4 before the IA.4.2 amounts, columns K31 and B31, are
                 // read.
                 zWKIA4.ZestZmianWKapitaleJednostkaInna_IA_4_1 = zWKIA41;
