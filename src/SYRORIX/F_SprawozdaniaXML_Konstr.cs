@@ -1661,6 +1661,7 @@ namespace P88_FK {
         }
 
         private void ReadFromXML(string xmlFileName) {
+            if (lanroVio.CommonInfo.LoginHasAppsRights("F", true, false)) return;
             try {
                 P88KonstrSpr P88XML = new P88KonstrSpr();
             
@@ -1752,6 +1753,7 @@ namespace P88_FK {
 
         #region Z poprzedniego roku
         private void btnWczytPoprzeRok_Click(object sender, EventArgs e) {
+            if (lanroVio.CommonInfo.LoginHasAppsRights("F", true, false)) return;
             DataTable dtrr = new DataTable();
             // The source year is the latest period starting before the selected one. The date is
             // passed as yyyyMMdd, a form SQL Server reads the same way under any language setting.
