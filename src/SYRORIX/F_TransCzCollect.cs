@@ -368,6 +368,7 @@ namespace P88_FK
                         }
                         catch (SqlException et)
                         {
+                            tbTransmisja.RejectChanges();
                             MessageBox.Show(et.Message);
                         }
 
@@ -422,6 +423,13 @@ namespace P88_FK
             {
                 lblUwagi.Text = "Brak danych do transmisji - sprawdź algorytmy !!!";
                 Application.DoEvents();
+                return;
+            }
+
+            if (Convert.ToInt32(dtmp.Rows[0]["CZ"]) > 0 && cbTypCz.SelectedValue == null)
+            {
+                MessageBox.Show("Podaj typ wpłat ???", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                cbTypCz.Focus();
                 return;
             }
 
