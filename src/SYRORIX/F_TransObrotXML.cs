@@ -738,12 +738,12 @@ namespace P88_FK
                         cfa = (int)dt1.Rows[0]["ID"];
                         NrTab += "/1";
                     }
-                    // The rate and the factor are written rounded to two decimals. The year comes
-                    // from the table date.
+                    // The rate is written with four decimals and the factor rounded to two
+                    // decimals. The year comes from the table date.
                     cmd = string.Format(@"INSERT INTO tslKursyWalut (Dzien,Rok,NrTabeli,IDWaluty,Kurs,Przelicznik)
                     Values ('{0:yyyyMMdd}',{1:yyyy},'{2}','{3}',{4},{5})",
                      (DateTime)dt.Rows[i]["DataTabeli"], (DateTime)dt.Rows[i]["DataTabeli"], SqlTekst(NrTab),
-                     SqlTekst((string)dt.Rows[i]["IDWaluty"]), ((decimal)dt.Rows[i]["Kurs"]).ToString("0.00", CultureInfo.InvariantCulture),
+                     SqlTekst((string)dt.Rows[i]["IDWaluty"]), ((decimal)dt.Rows[i]["Kurs"]).ToString("0.0000", CultureInfo.InvariantCulture),
                      ((decimal)dt.Rows[i]["Przelicznik"]).ToString("0.00", CultureInfo.InvariantCulture));
                     lanroVio.CommonInfo.ExecuteNonQuerySQL(cmd);
                     // The ID is read back by currency, table number and day, using the possibly
@@ -763,8 +763,9 @@ namespace P88_FK
                         // suffixed NrTab. This lets documents that quote the original number point
                         // at the newly inserted row.
                         cmd = string.Format(@"UPDATE #tblDok SET ID_KursyWalut= {0} 
-                        WHERE (IDWaluty='{1}') AND (NrTabeli='{2}') AND (DataTabeli='{3:yyyyMMdd}')", cfa,
-                        SqlTekst((string)dt.Rows[i]["IDWaluty"]), SqlTekst((string)dt.Rows[i]["NrTabeli"]), (DateTime)dt.Rows[i]["DataTabeli"]);
+                        WHERE (IDWaluty='{1}') AND (NrTabeli='{2}') AND (DataTabeli='{3:yyyyMMdd}') AND (IsNull(Kurs,0)={4}) AND (ID_KursyWalut Is Null)", cfa,
+                        SqlTekst((string)dt.Rows[i]["IDWaluty"]), SqlTekst((string)dt.Rows[i]["NrTabeli"]), (DateTime)dt.Rows[i]["DataTabeli"],
+                        (dt.Rows[i]["Kurs"] as decimal? ?? 0m).ToString("0.0000", CultureInfo.InvariantCulture));
                         lanroVio.CommonInfo.ExecuteNonQuerySQL(cmd);
                     }
                 }

@@ -753,15 +753,16 @@ namespace P88_FK
                         xCount = (int)DTDok.Rows[0]["ID"];
                     }
                     // The documents are updated using the table number as it was imported, not the
-                    // one that may carry the "/1" suffix. This way every document in the group
-                    // receives the ID that was just resolved.
+                    // one that may carry the "/1" suffix. This way the documents of the group, those
+                    // of this rate still without a rate ID, receive the ID that was just resolved.
                     if (xCount > -1)
                     {
                         strSql = @"UPDATE #tblDok SET ID_KursyWalut= @ID 
-                        WHERE (IDWaluty=@IDWaluty) AND (NrTabeli=@NrTabeli) AND (DataTabeli=@DataTabeli)";
+                        WHERE (IDWaluty=@IDWaluty) AND (NrTabeli=@NrTabeli) AND (DataTabeli=@DataTabeli) AND (IsNull(Kurs,0)=@Kurs) AND (ID_KursyWalut Is Null)";
                         using (SqlCommand cmd = new SqlCommand(strSql, CommonInfo.Conn))
                         {
                             cmd.Parameters.AddWithValue("@ID", xCount);
+                            cmd.Parameters.AddWithValue("@Kurs", DT.Rows[i]["Kurs"] as decimal? ?? 0m);
                             cmd.Parameters.AddWithValue("@IDWaluty", (string)DT.Rows[i]["IDWaluty"]);
                             cmd.Parameters.AddWithValue("@NrTabeli", (string)DT.Rows[i]["NrTabeli"]);
                             cmd.Parameters.AddWithValue("@DataTabeli", ((DateTime)DT.Rows[i]["DataTabeli"]).Date);
