@@ -739,12 +739,12 @@ namespace P88_FK
                         NrTab += "/1";
                     }
                     // The rate is written with four decimals and the factor rounded to two
-                    // decimals. The year comes from the table date.
+                    // decimals; a zero one, kept as NULL, stays NULL. The year comes from the table date.
                     cmd = string.Format(@"INSERT INTO tslKursyWalut (Dzien,Rok,NrTabeli,IDWaluty,Kurs,Przelicznik)
                     Values ('{0:yyyyMMdd}',{1:yyyy},'{2}','{3}',{4},{5})",
                      (DateTime)dt.Rows[i]["DataTabeli"], (DateTime)dt.Rows[i]["DataTabeli"], SqlTekst(NrTab),
-                     SqlTekst((string)dt.Rows[i]["IDWaluty"]), ((decimal)dt.Rows[i]["Kurs"]).ToString("0.0000", CultureInfo.InvariantCulture),
-                     ((decimal)dt.Rows[i]["Przelicznik"]).ToString("0.00", CultureInfo.InvariantCulture));
+                     SqlTekst((string)dt.Rows[i]["IDWaluty"]), dt.Rows[i]["Kurs"] == DBNull.Value ? "Null" : ((decimal)dt.Rows[i]["Kurs"]).ToString("0.0000", CultureInfo.InvariantCulture),
+                     dt.Rows[i]["Przelicznik"] == DBNull.Value ? "Null" : ((decimal)dt.Rows[i]["Przelicznik"]).ToString("0.00", CultureInfo.InvariantCulture));
                     lanroVio.CommonInfo.ExecuteNonQuerySQL(cmd);
                     // The ID is read back by currency, table number and day, using the possibly
                     // suffixed number. If the read finds nothing, cfa keeps the ID of the existing

@@ -725,8 +725,8 @@ namespace P88_FK
                         cmd.Parameters.AddWithValue("@Rok", ((DateTime)DT.Rows[i]["DataTabeli"]).Year);
                         cmd.Parameters.AddWithValue("@NrTabeli", sSQL);
                         cmd.Parameters.AddWithValue("@IDWaluty", (string)DT.Rows[i]["IDWaluty"]);
-                        cmd.Parameters.AddWithValue("@Kurs", Math.Round((decimal)DT.Rows[i]["Kurs"], 4, MidpointRounding.AwayFromZero));
-                        cmd.Parameters.AddWithValue("@Przelicznik", Math.Round((decimal)DT.Rows[i]["Przelicznik"], 4, MidpointRounding.AwayFromZero));
+                        cmd.Parameters.AddWithValue("@Kurs", (DT.Rows[i]["Kurs"] != DBNull.Value) ? (object)Math.Round((decimal)DT.Rows[i]["Kurs"], 4, MidpointRounding.AwayFromZero) : DBNull.Value);
+                        cmd.Parameters.AddWithValue("@Przelicznik", (DT.Rows[i]["Przelicznik"] != DBNull.Value) ? (object)Math.Round((decimal)DT.Rows[i]["Przelicznik"], 4, MidpointRounding.AwayFromZero) : DBNull.Value);
                         // Insert errors are swallowed on purpose. The SELECT that follows then
                         // picks up whichever row now holds that name. When nothing is found there,
                         // xCount keeps the ID of the row found before the insert.
@@ -1065,9 +1065,9 @@ namespace P88_FK
                     }
 
                     // Exactly one candidate is taken as it is. Zero rows or several rows open the
-                    // selection dialog. If the user picks nothing (-1), the first row is used, and
-                    // that throws if the procedure returned no rows at all, for example after a
-                    // logged SQL error.
+                    // selection dialog. If the user picks nothing (-1), the first row is used when
+                    // the procedure returned any rows; otherwise xCount stays -1, for example after
+                    // a logged SQL error, and the documents keep no payer.
                     if (DTDok.Rows.Count == 1)
                     {
                         xCount = Convert.ToInt32(DTDok.Rows[0]["IDOdbiorcy"]);
@@ -1081,7 +1081,7 @@ namespace P88_FK
                             xCount = frmKontr.CurrKontr;
                             takZm = frmKontr.CurrZm;
                         }
-                        if (xCount == -1)
+                        if ((xCount == -1) && (DTDok.Rows.Count > 0))
                         {
                             xCount = (int)DTDok.Rows[0]["IDOdbiorcy"];
                         }
@@ -1090,8 +1090,11 @@ namespace P88_FK
                     // Every document of this counterparty gets the chosen register ID. Only the
                     // representative document takes the change flag from the procedure. All others
                     // are first reset to 0 and then re-checked below.
-                    strSql = String.Format(@"UPDATE #tblDok SET IDPlatnika={0}, Historia=CASE WHEN ID={1} THEN {2} ELSE 0 END WHERE IDKontr={3}", xCount, Convert.ToInt32(DT.Rows[i]["ID"]), (takZm ? 1 : 0), Convert.ToInt32(DT.Rows[i]["IDKontr"]));
-                    CommonInfo.ExecuteNonQuerySQL(strSql);
+                    if (xCount > -1)
+                    {
+                        strSql = String.Format(@"UPDATE #tblDok SET IDPlatnika={0}, Historia=CASE WHEN ID={1} THEN {2} ELSE 0 END WHERE IDKontr={3}", xCount, Convert.ToInt32(DT.Rows[i]["ID"]), (takZm ? 1 : 0), Convert.ToInt32(DT.Rows[i]["IDKontr"]));
+                        CommonInfo.ExecuteNonQuerySQL(strSql);
+                    }
 
                     // For the other documents, Historia is set to 1 when the name, street, city or
                     // NIP differs from the current register entry. NIP is compared with spaces and
