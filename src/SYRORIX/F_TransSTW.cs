@@ -140,7 +140,15 @@ namespace P88_FK
 				" DataZaplaty datetime,IDKontrahenta int,IDUrzedu int,OE nvarchar(20),\r\n" +
 				" UID uniqueidentifier,NumerDokumentu varchar(50),DataDokumentu datetime)");
 
-			lanroVio.CommonInfo.ExecuteNonQuerySQL(string.Format("EXEC st_TransFK {0},{1},{2},1,'{3}',Null",_JK, tbRod.Text,tbMod.Text,_RokObr));
+			Int16 RokT, MiesT;
+			if (!Int16.TryParse(tbRod.Text, out RokT) || !Int16.TryParse(tbMod.Text, out MiesT))
+			{
+				lblUwagi.Text=""; Application.DoEvents();
+				MessageBox.Show("Podaj poprawnie miesiąc i rok", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				tbMod.Focus();
+				return;
+			}
+			lanroVio.CommonInfo.ExecuteNonQuerySQL(string.Format("EXEC st_TransFK {0},{1},{2},1,'{3}',Null",_JK, RokT,MiesT,_RokObr));
 			lanroVio.CommonInfo.OpenSQLDataTable("SELECT * FROM #TransSTW",out dt);
 			if (dt.Rows.Count==0)
 			{
@@ -594,8 +602,8 @@ namespace P88_FK
             e.Cancel = false;
             if (tbMod.Text.Length > 0)
             {
-                Int16 Mod = Convert.ToInt16(tbMod.Text);
-                if (Mod < 1 || Mod > 12) e.Cancel = true;
+                Int16 Mod;
+                if (!Int16.TryParse(tbMod.Text, out Mod) || Mod < 1 || Mod > 12) e.Cancel = true;
             }
             if (e.Cancel)
             {
@@ -616,8 +624,8 @@ namespace P88_FK
             e.Cancel = false;
             if (tbRod.Text.Length > 0)
             {
-                Int16 Mod = Convert.ToInt16(tbRod.Text);
-                if (Mod < 2000 || Mod > 2099) e.Cancel = true;
+                Int16 Mod;
+                if (!Int16.TryParse(tbRod.Text, out Mod) || Mod < 2000 || Mod > 2099) e.Cancel = true;
             }
             if (e.Cancel)
             {
