@@ -96,8 +96,10 @@ namespace P88_FK
         // created.
         SqlCommand insertCommand = new SqlCommand(
           @"insert into fksUrzedyWykaz (TypU,Nazwa,Ulica,NrDomu,KodPocztowy,Miasto,IDKraju,IDWojewodztwa,KodU,Aktualizacja,Uzytkownik)
-                                                        Values (@TypU,@Nazwa,@Ulica,@NrDomu,@KodPocztowy,@Miasto,@IDKraju,@IDWojewodztwa,@KodU,@Aktualizacja, @Uzytkownik)", 
+                                                        Values (@TypU,@Nazwa,@Ulica,@NrDomu,@KodPocztowy,@Miasto,@IDKraju,@IDWojewodztwa,@KodU,@Aktualizacja, @Uzytkownik);
+                                                        select ID from fksUrzedyWykaz WHERE ID = SCOPE_IDENTITY()", 
           da.SelectCommand.Connection);
+        insertCommand.UpdatedRowSource = UpdateRowSource.FirstReturnedRecord;
 
         SqlCommand updateCommand = new SqlCommand(@"Update fksUrzedyWykaz  SET Nazwa=@Nazwa,Ulica=@Ulica,NrDomu=@NrDomu,KodPocztowy=@KodPocztowy,Miasto=@Miasto,
                                                         IDKraju=@IDKraju,IDWojewodztwa=@IDWojewodztwa,KodU=@KodU,
@@ -347,6 +349,11 @@ namespace P88_FK
     private void F_DokSprzedazySzcz_Add_Shown(object sender, EventArgs e)
     {
       OpenData(_TypU);
+      if (this.drv == null)
+      {
+        this.DialogResult = DialogResult.Cancel;
+        return;
+      }
 
       try
       {
