@@ -148,7 +148,7 @@ namespace P88_FK
             catch (Exception anyExc)
             {
                 // Any failure here only shows a message. drv then stays null and bs stays unbound,
-                // so the later bindings and MaxLength reads run against a null table.
+                // so the Shown handler binds no controls and SaveData saves nothing.
                 MessageBox.Show(anyExc.Message);
             }
 
@@ -177,8 +177,10 @@ namespace P88_FK
                 {
                     drv = (DataRowView)bs.Current;
                     // BeginEdit keeps the loaded values so a Close without saving leaves the table
-                    // unchanged; SaveData commits through bs.EndEdit.
-                    drv.BeginEdit();
+                    // unchanged; SaveData commits through bs.EndEdit. A rule deleted meanwhile
+                    // leaves no row, so drv stays null as after a failed load.
+                    if (drv != null)
+                        drv.BeginEdit();
                 }
             }
         }
@@ -188,7 +190,7 @@ namespace P88_FK
             // KontoZ and KontoP fields stop the save even if focus never reached them.
             if (this.ValidateChildren(ValidationConstraints.Enabled))
             {
-                if (this.Validate())
+                if (drv != null && this.Validate())
                 {
                     try
                     {
@@ -260,6 +262,8 @@ namespace P88_FK
             // Data is loaded in Shown and not in the constructor, so the bindings below are made
             // only after bs has a source.
             OpenData();
+            if (drv == null)
+                return;
             // N0 shows Lp as a whole number, and OnPropertyChanged writes each keystroke into the
             // row straight away.
             tbLp.DataBindings.Add("Text", bs, "Lp", true, DataSourceUpdateMode.OnPropertyChanged, null, "N0");
