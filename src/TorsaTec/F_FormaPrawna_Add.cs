@@ -160,7 +160,8 @@ namespace TorsaTec
             }
             catch (Exception e)
             {
-                // On failure isOpen stays false, so no row is bound and drv stays unset.
+                // On failure isOpen stays false, so no row is bound and drv stays unset; the
+                // Shown handler then closes the dialog.
                 System.Windows.Forms.MessageBox.Show(e.Message);
             }
             if (isOpen)
@@ -198,6 +199,13 @@ namespace TorsaTec
         /// </summary>
         private void F_FormaPrawna_Add_Shown(object sender, EventArgs e)
         {
+             // A failed load closes the dialog. Under Mono a Close() while the dialog is being
+             // shown is cancelled; setting DialogResult closes it.
+             if (drv == null)
+             {
+                 this.DialogResult = DialogResult.Cancel;
+                 return;
+             }
              // Null is shown as an empty string and the value is formatted with "000".
              tbKod.DataBindings.Add("Text", bs, "Kod", true, DataSourceUpdateMode.OnPropertyChanged, string.Empty, "000");
              tbKod.MaxLength = dt.Columns["Kod"].MaxLength;

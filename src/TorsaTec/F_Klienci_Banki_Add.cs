@@ -165,6 +165,8 @@ namespace TorsaTec
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
+                // Nothing is bound then, so the dialog closes instead of saving nothing.
+                DialogResult = DialogResult.Cancel;
             }
 
             if (FillSucceded)

@@ -148,6 +148,8 @@ namespace TorsaTec
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
+                // Nothing is bound then, so the dialog closes instead of saving nothing.
+                DialogResult = DialogResult.Cancel;
             }
 
             // Binding and row setup happen only after a successful fill, since the adapter and
