@@ -1057,7 +1057,7 @@ WHERE JK=@JKOryg", da.SelectCommand.Connection);
             {
                 // Only stored rows are counted. The row being added is not in the table until
                 // SaveData runs.
-                e.Cancel = Convert.ToInt32(lanroVio.CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT COUNT(JK) FROM fksJednKalk WHERE JK={0}", tbJK.TextAsInt())))>1;
+                e.Cancel = Convert.ToInt32(lanroVio.CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT COUNT(JK) FROM fksJednKalk WHERE JK={0}", tbJK.TextAsInt())))>0;
                 if (e.Cancel)
                 {
                     errorProv.SetError(tbJK, "Powtórzony symbol jednostki");
@@ -1151,9 +1151,9 @@ WHERE JK=@JKOryg", da.SelectCommand.Connection);
 				if (drv != null)
 				{
 					drv["OsobaFizyczna"] = false;
-					drv["NazwiskoF"] = null;
-					drv["ImieF"] = null;
-					drv["PeselF"] = null;
+					drv["NazwiskoF"] = DBNull.Value;
+					drv["ImieF"] = DBNull.Value;
+					drv["PeselF"] = DBNull.Value;
 					drv["DataUrodzeniaF"] = DBNull.Value;
 			        // Refreshes the bound boxes so they show the cleared values.
 			        bs.ResetBindings(false);
@@ -2246,7 +2246,7 @@ WHERE JK=@JKOryg", da.SelectCommand.Connection);
 			// 
 			// btnSave
 			// 
-			this.btnSave.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.btnSave.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.btnSave.Image = ((System.Drawing.Image)(resources.GetObject("btnSave.Image")));
 			this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.btnSave.Location = new System.Drawing.Point(7, 121);
