@@ -132,7 +132,7 @@ namespace TorsaTec
             {
                 // The row's own UID is excluded so that re-validating an existing client does not
                 // count itself as a duplicate. A null UID becomes an empty string.
-                if (Convert.ToInt32(lanroVio.CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT COUNT(IDOdbiorcy) FROM tblKlienci WHERE IDODbiorcy={0} AND UID<>'{1}'", id, ((string)this.drv["UID"] ?? string.Empty).Replace("'", "''")))) > 0)
+                if (Convert.ToInt32(lanroVio.CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT COUNT(IDOdbiorcy) FROM tblKlienci WHERE IDODbiorcy={0} AND UID<>'{1}'", id, (Convert.ToString(this.drv["UID"]) ?? string.Empty).Replace("'", "''")))) > 0)
                 {
                     e.Cancel = true;
                     this.errorProv.SetError(this.tbIDOdbiorcy, "Taki numer odbiorcy już istnieje");
@@ -769,9 +769,9 @@ namespace TorsaTec
                     if ((this.drv["NIP"] as string ?? string.Empty).Equals(string.Empty))
                     {
                         this.drv["NIP"] = platnik.Rows[0]["NIP"];
-                        // The NIP is written to the row through the binding first, so the text box
+                        // The NIP is read from the row through the binding first, so the text box
                         // shows it before NIP_BEZ is derived from its text.
-                        this.tbNIP.DataBindings[0].WriteValue();
+                        this.tbNIP.DataBindings[0].ReadValue();
                         this.drv["NIP_BEZ"] = this.tbNIP.Text.Replace("-", string.Empty).Replace(",", string.Empty).Replace(" ", string.Empty);
                     }
                     this.tbAkronim.DataBindings[0].ReadValue();
