@@ -330,6 +330,8 @@ namespace TorsaTec {
                 btnAddLK.Enabled = false;
                 btnEditLK.Enabled = false;
                 btnDelLK.Enabled = false;
+                btnNotatki_Zapisz.Enabled = false;
+                btnNotatki_Usun.Enabled = false;
             }
 
             // The payment-term basis list is built in memory rather than loaded from the database.
