@@ -83,7 +83,7 @@ namespace TorsaTec
                                                         (Nazwa, Konto, Swift, Domyslny, UID_MainTab, Aktualizacja, Uzytkownik)
                                                         VALUES
                                                         (@Nazwa, @Konto, @Swift, @Domyslny, @UID_MainTab, @Aktualizacja, @Uzytkownik);
-                                                        " + "SELECT ID, Nazwa, Konto, Domyslny, UID_MainTab, Aktualizacja, Uzytkownik FROM tslBanki WHERE ID=IDENT_CURRENT('tslBanki')", da.SelectCommand.Connection);
+                                                        " + "SELECT ID, Nazwa, Konto, Domyslny, UID_MainTab, Aktualizacja, Uzytkownik FROM tslBanki WHERE ID=SCOPE_IDENTITY()", da.SelectCommand.Connection);
                 // Only current row values are bound and the WHERE has just ID, so a row changed by
                 // someone else meanwhile is overwritten without any concurrency check.
                 SqlCommand upd = new SqlCommand(@"UPDATE tslBanki
