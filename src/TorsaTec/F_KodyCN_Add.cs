@@ -176,9 +176,9 @@ namespace TorsaTec
                 tbAktualizacja.DataBindings.Add("Text", bs, "Aktualizacja");
                 tbUzytkownik.DataBindings.Add("Text", bs, "Uzytkownik");
 
-                // Only an empty string opens the dialog in add mode. Any other value, null
-                // included, goes down the edit branch and takes the row found by the select.
-                if (_kod == string.Empty)
+                // An empty or null code opens the dialog in add mode. Any other value goes down
+                // the edit branch and takes the row found by the select.
+                if (string.IsNullOrEmpty(_kod))
                 {
                     bs.AddNew();
                     drv = (DataRowView)bs.Current;
