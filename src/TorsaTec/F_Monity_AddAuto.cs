@@ -17,6 +17,7 @@ namespace TorsaTec
         string _rokObr = string.Empty;
         DataTable dtListaMonitow = new DataTable();
         DataTable dtListaFaktur = new DataTable();
+        bool _zapisTrwa = false;
 
         public F_Monity_AddAuto(string rokObr)
         {
@@ -47,6 +48,7 @@ namespace TorsaTec
             // _JK is -1 when there is no current context; the save button is already disabled
             // then, and this also covers the keyboard shortcut.
             if (_JK == -1) return;
+            if (_zapisTrwa) return;
 
             dtListaMonitow = new DataTable();
             DataColumn pole = new DataColumn("UID", typeof(Guid));
@@ -123,6 +125,7 @@ namespace TorsaTec
             pbProgress.Maximum = dtListaFaktur.Rows.Count;
             pbProgress.Value = 0;
             pbProgress.Visible = true;
+            _zapisTrwa = true;
 
             for (int i=0; i < dtListaFaktur.Rows.Count; i++)
             {
@@ -180,6 +183,7 @@ namespace TorsaTec
                 Application.DoEvents();
             };
 
+            _zapisTrwa = false;
             // The dialog closes only after all rows are written.
             Close();
         }
