@@ -253,9 +253,9 @@ INNER JOIN fksOkresySpraw OKR ON OKR.Symbol = PA.OkrSpr WHERE OKR.DataOd BETWEEN
             }
         }
 
-        // The cost unit comes from the combo box in both modes. SelectedValue must hold a short
-        // for this cast.
-        JK = (short)cbID.SelectedValue;
+        // A new note takes the cost unit from the combo box, whose SelectedValue must hold a short
+        // for this cast. An edited note keeps the cost unit of its row.
+        JK = addNew ? (short)cbID.SelectedValue : Convert.ToInt16(datarowview["JK"]);
 
         using (var f = new F_Noty_Add(ID_DaneNaNocie, (string)cbRokObrotowy.SelectedValue, JK))
         {
@@ -304,9 +304,9 @@ INNER JOIN fksOkresySpraw OKR ON OKR.Symbol = PA.OkrSpr WHERE OKR.DataOd BETWEEN
         // The three arrays are parallel: label, field name and type code at the same index, so
         // their lengths and order must match.
         var filter = new lanroVio.F_FilterBuilderForm();
-        filter.Fields4Filter = new[] { "Nr Noty", "Nazwa", "Obiekt", "Data rozp.", "ID Odbiorcy", "Akronim odb.", "Nazwa odb." };
-        filter.FieldsNames = new[] { "NrNoty", "Nazwa", "Obiekt", "DataRozpoczecia", "IDOdbiorcy", "Odbiorca_Akronim", "Odbiorca_Nazwa" };
-        filter.Fields4FilterType = new[] { "S", "S", "S", "D", "N", "S", "S" };
+        filter.Fields4Filter = new[] { "Nr Noty", "Data wyst.", "ID Odbiorcy", "Akronim odb.", "Nazwa odb.", "Miasto", "Faktura" };
+        filter.FieldsNames = new[] { "NrKolejny", "DataWystawienia", "IDODbiorcy", "Akronim", "Nazwa_Firmy", "Miasto", "Faktura" };
+        filter.Fields4FilterType = new[] { "S", "D", "N", "S", "S", "S", "S" };
 
         filter.DefaultField = "Nr Noty";
         filter.Location = new Point(Location.X + 20, Location.Y + 20);
