@@ -304,6 +304,9 @@ namespace TorsaTec
                     // BeginEdit on an existing row pairs with EndEdit in SaveData. Closing without
                     // saving leaves the table unsaved.
                     drv.BeginEdit();
+                    drv["Uzytkownik"] = CommonInfo.LoginName;
+                    drv["Aktualizacja"] = DateTime.Now;
+                    bs.ResetCurrentItem();
                 }
 
                 // SprawdzDowod runs first and fills the invoice number and dates from the voucher.
@@ -443,7 +446,14 @@ namespace TorsaTec
                 tbNrDokum.Text = dt.Rows[0]["NrDokum"] as string ?? string.Empty;
                 // Invoice number and dates come from the first voucher detail line that has a
                 // contractor and an invoice number.
-                dtpDataWystawienia.Value = (DateTime)dt.Rows[0]["DataWystawienia"];
+                if (dt.Rows[0]["DataWystawienia"] != DBNull.Value)
+                {
+                    dtpDataWystawienia.Value = (DateTime)dt.Rows[0]["DataWystawienia"];
+                }
+                else
+                {
+                    dtpDataWystawienia.Value = null;
+                }
                 // The sale date on that detail line may be empty, and then the picker is cleared,
                 // which is allowed because AllowNull is true.
                 if (dt.Rows[0]["DataDostawy"] != DBNull.Value)
@@ -645,7 +655,7 @@ namespace TorsaTec
                     // String ordering in descending order takes the highest existing number that
                     // starts with the minimum pattern and lies within the period dataOd to dataDo.
                     // This assumes the numeric parts are zero-padded, as <N3> suggests.
-                    o = CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT TOP 1 NrKolejny FROM tblNoty NT INNER JOIN tblDokSprz DS ON DS.ID_DokSprz = NT.ID_DokSprz WHERE DS.Nr_Mag={0} AND NT.DataWystawienia BETWEEN '{1:yyyyMMdd}' AND '{2:yyyyMMdd}' AND NT.NrKolejny LIKE '{3}%' ORDER By NT.NrKolejny DESC", nrMag, dataOd, dataDo, wartMin));
+                    o = CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT TOP 1 NrKolejny FROM tblNoty NT INNER JOIN tblDokSprz DS ON DS.ID = NT.ID_DokSprz WHERE DS.Nr_Mag={0} AND NT.DataWystawienia BETWEEN '{1:yyyyMMdd}' AND '{2:yyyyMMdd}' AND NT.NrKolejny LIKE '{3}%' ORDER By NT.NrKolejny DESC", nrMag, dataOd, dataDo, wartMin));
                 }
                 else
                 {
