@@ -207,7 +207,7 @@ namespace TorsaTec
         {
             // This stays blocked until the Shown handler has filled the unit list. Otherwise the
             // SelectedValue assignment in Slowniki could start a load too early.
-            if (_Start)
+            if (_Start || cbJedn.SelectedValue == null)
             {
                 return;
             }
