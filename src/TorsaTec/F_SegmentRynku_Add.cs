@@ -143,6 +143,7 @@ namespace TorsaTec
                 da.UpdateCommand = updCmd;
 
                 da.Fill(tslSegmentRynku);
+                conn.Close();
                 dataOpened = true;
             }
             catch (Exception e)
@@ -297,6 +298,10 @@ namespace TorsaTec
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (conn != null))
+            {
+                conn.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -257,6 +257,10 @@ namespace TorsaTec
 				{
 					components.Dispose();
 				}
+				if(conn != null)
+				{
+					conn.Dispose();
+				}
 			}
 			base.Dispose( disposing );
 		}
