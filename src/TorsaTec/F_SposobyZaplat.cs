@@ -104,7 +104,7 @@ namespace TorsaTec
 
         private void DeleteIt()
         {
-            if (MessageBox.Show("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (bs.Current != null && MessageBox.Show("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // Marks the row as deleted in the table; it is only removed from the database by
                 // the save that follows.
@@ -136,7 +136,14 @@ namespace TorsaTec
             if (this.Validate())
             {
                 bs.EndEdit();
-                da.Update(dt);
+                try
+                {
+                    da.Update(dt);
+                }
+                catch (System.Data.SqlClient.SqlException sqlEx)
+                {
+                    MessageBox.Show(sqlEx.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
             }
             // Reloads even when validation fails, which discards any pending edits.
             LoadData(string.Empty);
