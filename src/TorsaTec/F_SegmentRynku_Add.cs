@@ -31,7 +31,7 @@ namespace TorsaTec
         public F_SegmentRynku_Add(string symbol)
         {
             InitializeComponent();
-            _symbol = symbol;
+            _symbol = symbol ?? string.Empty;
             // Codes are forced to upper case, so "ab" is entered and checked for duplicates as
             // "AB".
             tbSymbol.CharacterCasing = CharacterCasing.Upper;
@@ -168,8 +168,8 @@ namespace TorsaTec
                 tbSymbol.MaxLength=tslSegmentRynku.Columns["SymbolRynku"].MaxLength;
                 tbOpis.MaxLength=tslSegmentRynku.Columns["Nazwa"].MaxLength;
 
-                // An empty symbol means adding a new segment; any other value opens the row found
-                // by the select for editing. A null symbol passes the query but would throw here.
+                // An empty symbol (null is taken as empty) means adding a new segment; any other
+                // value opens the row found by the select for editing.
                 if (_symbol.Length == 0)
                 {
                     bs.AddNew();

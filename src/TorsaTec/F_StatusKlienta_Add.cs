@@ -201,7 +201,7 @@ namespace TorsaTec
 
                 // An empty symbol means add mode. Any other value means edit mode, with the row
                 // loaded by the filter above as the current item.
-                if (_symbol.Length == 0)
+                if (string.IsNullOrEmpty(_symbol))
                 {
                     this.bs.AddNew();
                     this.drv = ((System.Data.DataRowView)(this.bs.Current));
@@ -433,7 +433,7 @@ namespace TorsaTec
                 // mode. For example, typing an existing symbol "VIP" for a new entry gives a count
                 // of 1 and cancels validation.
                 if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(
-                    "SELECT COUNT(Symbol) FROM tslStatusKlienta WHERE Symbol='" + this.tbSymbol.Text.Replace("'", "''") + "'")) > 0 && this._symbol == string.Empty)
+                    "SELECT COUNT(Symbol) FROM tslStatusKlienta WHERE Symbol='" + this.tbSymbol.Text.Replace("'", "''") + "'")) > 0 && string.IsNullOrEmpty(this._symbol))
                 {
                     e.Cancel = true;
                     this.errorProv.SetError(this.tbSymbol, "Taki symbol statusu już istnieje");
