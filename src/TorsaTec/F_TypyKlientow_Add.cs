@@ -29,7 +29,7 @@ public class F_TypyKlientow_Add : System.Windows.Forms.Form
     public F_TypyKlientow_Add(string typKlienta)
         {
             InitializeComponent();
-            _typKlienta = typKlienta;
+            _typKlienta = typKlienta ?? string.Empty;
             // Codes are entered in upper case, and the duplicate check compares the uppercased
             // text.
             tbTypKlienta.CharacterCasing = CharacterCasing.Upper;
@@ -319,6 +319,10 @@ public class F_TypyKlientow_Add : System.Windows.Forms.Form
             if (components != null) 
             {
                 components.Dispose();
+            }
+            if (conn != null)
+            {
+                conn.Dispose();
             }
         }
         base.Dispose( disposing );
