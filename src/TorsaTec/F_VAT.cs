@@ -56,13 +56,16 @@ namespace TorsaTec
                 // AddWithKey loads the primary key into dt, which lets the adapter match rows when
                 // Update sends deletions.
                 da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
-                // The delete command matches on VAT alone, without IDKraju, so deleting a rate
-                // removes rows with that VAT value for every country in tslVAT.
-                SqlCommand cmdDel = new SqlCommand("DELETE FROM tslVAT WHERE VAT=@VAT", CommonInfo.Conn);
+                // The delete command matches on VAT and IDKraju, so deleting a rate removes it only
+                // for the row's own country in tslVAT.
+                SqlCommand cmdDel = new SqlCommand("DELETE FROM tslVAT WHERE VAT=@VAT AND IDKraju=@IDKraju", CommonInfo.Conn);
                 string strPar = "VAT";
                 cmdDel.Parameters.Add(new SqlParameter("@" + strPar, SqlDbType.NVarChar));
                 cmdDel.Parameters["@" + strPar].SourceVersion = DataRowVersion.Current;
                 cmdDel.Parameters["@" + strPar].SourceColumn = strPar;
+                cmdDel.Parameters.Add(new SqlParameter("@IDKraju", SqlDbType.NVarChar));
+                cmdDel.Parameters["@IDKraju"].SourceVersion = DataRowVersion.Current;
+                cmdDel.Parameters["@IDKraju"].SourceColumn = "IDKraju";
                 da.DeleteCommand = cmdDel;
 
                 da.Fill(dt);

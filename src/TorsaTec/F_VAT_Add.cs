@@ -83,10 +83,11 @@ namespace TorsaTec
             try
             {
                 SqlCommand myCmd = new SqlCommand("select VAT, IDKraju, Aktualny, WymaganeKWiU, OdwrotneObciazenie, Podpowiadac,Aktualizacja, Uzytkownik " +
-                                            "from tslVAT WHERE VAT=@VATSel", CommonInfo.Conn);
+                                            "from tslVAT WHERE VAT=@VATSel AND IDKraju=@KrajSel", CommonInfo.Conn);
                 // A null code is sent as an empty string, but OpenData still reads _VAT.Length
                 // later, so callers must pass a non-null code.
                 myCmd.Parameters.Add("@VATSel", SqlDbType.VarChar).Value = (object)_VAT ?? String.Empty;
+                myCmd.Parameters.Add("@KrajSel", SqlDbType.NVarChar).Value = (object)_IDKraju ?? String.Empty;
 
                 da = new SqlDataAdapter(myCmd);
 
@@ -99,7 +100,7 @@ namespace TorsaTec
                 // Only INSERT and UPDATE commands are set, so a row deleted from dt would make
                 // da.Update throw; this dialog never deletes.
                 SqlCommand ins = new SqlCommand("INSERT INTO tslVAT\r\n                                                        (VAT, IDKraju, Aktualny, WymaganeKWiU, OdwrotneObciazenie, Podpowiadac,Aktualizacja, Uzytkownik)\r\n                                                        VALUES\r\n                                                        (@VAT, @IDKraju, @Aktualny, @WymaganeKWiU, @OdwrotneObciazenie, @Podpowiadac,@Aktualizacja, @Uzytkownik)", da.SelectCommand.Connection);
-                SqlCommand upd = new SqlCommand("UPDATE tslVAT SET\r\n                                                        VAT=@VAT, IDKraju=@IDKraju, Aktualny=@Aktualny, WymaganeKWiU=@WymaganeKWiU, OdwrotneObciazenie=@OdwrotneObciazenie, \r\n                                                        Podpowiadac=@Podpowiadac,Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik\r\n                                                        WHERE VAT=@VATOryg", da.SelectCommand.Connection);
+                SqlCommand upd = new SqlCommand("UPDATE tslVAT SET\r\n                                                        VAT=@VAT, IDKraju=@IDKraju, Aktualny=@Aktualny, WymaganeKWiU=@WymaganeKWiU, OdwrotneObciazenie=@OdwrotneObciazenie, \r\n                                                        Podpowiadac=@Podpowiadac,Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik\r\n                                                        WHERE VAT=@VATOryg AND IDKraju=@IDKrajuOryg", da.SelectCommand.Connection);
 
                 string strName = "VAT";
                 ins.Parameters.Add(new SqlParameter("@" + strName, SqlDbType.VarChar));
@@ -141,12 +142,16 @@ namespace TorsaTec
                 ins.Parameters["@" + strName].SourceVersion = DataRowVersion.Current;
                 ins.Parameters["@" + strName].SourceColumn = strName;
 
-                // The WHERE clause matches on the original VAT value, so the rate code itself can
-                // be changed by an edit and the update still finds the stored row.
+                // The WHERE clause matches on the original VAT value and country, so the rate code
+                // itself can be changed by an edit and the update still finds the stored row.
                 strName = "VATOryg";
                 upd.Parameters.Add(new SqlParameter("@" + strName, SqlDbType.NVarChar));
                 upd.Parameters["@" + strName].SourceVersion = DataRowVersion.Original;
                 upd.Parameters["@" + strName].SourceColumn = "VAT";
+                strName = "IDKrajuOryg";
+                upd.Parameters.Add(new SqlParameter("@" + strName, SqlDbType.NVarChar));
+                upd.Parameters["@" + strName].SourceVersion = DataRowVersion.Original;
+                upd.Parameters["@" + strName].SourceColumn = "IDKraju";
 
                 strName = "VAT";
                 upd.Parameters.Add(new SqlParameter("@" + strName, SqlDbType.VarChar));
