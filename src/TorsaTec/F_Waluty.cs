@@ -145,6 +145,8 @@ namespace TorsaTec
 
         private void DeleteIt()
         {
+            if (bs.Current == null)
+                return;
             if (MessageBox.Show("Czy na pewno chcesz usunąć tą pozycję?", "Uwaga!!!",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
@@ -176,7 +178,14 @@ namespace TorsaTec
             if (Validate())
             {
                 bs.EndEdit();
-                da.Update(dt);
+                try
+                {
+                    da.Update(dt);
+                }
+                catch (SqlException SQLex)
+                {
+                    MessageBox.Show(SQLex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
 
             // Reloads even when validation fails, so unsaved changes are discarded either way.
@@ -283,8 +292,10 @@ namespace TorsaTec
                         catch (Exception Ex)
                         {
                             frm.StepMsg = "Błąd: " + Ex.Message;
-                            // Drops the uncommitted new row so it does not block the next AddNew.
+                            // Drops the new row, committed or not, so it does not block the next AddNew
+                            // or get sent again by the next Update.
                             bs.CancelEdit();
+                            dt.RejectChanges();
                             // The pause keeps the error message visible in the progress window
                             // before the next currency overwrites it.
                             System.Threading.Thread.Sleep(500);
