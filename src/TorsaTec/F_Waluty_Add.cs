@@ -200,7 +200,8 @@ namespace TorsaTec
 					drv =(System.Data.DataRowView)bs.Current;
 					// An explicit edit is opened so EndEdit in SaveData has a pending edit to
 					// commit.
-					drv.BeginEdit();
+					if (drv != null)
+						drv.BeginEdit();
 				}
 			}
 		}
