@@ -281,12 +281,12 @@ namespace TorsaTec
                 }
             }
             /// <summary>
-            /// VAT is a public field, not a property; XmlSerializer still writes it, and it keeps
-            /// its place among the members. It is plain text, so any rate format passes through
+            /// VAT is a public property like the other members, so XmlSerializer writes it in its
+            /// place among the members. It is plain text, so any rate format passes through
             /// unchanged.
             /// </summary>
             [XmlElement()]
-            public string VAT;
+            public string VAT { get; set; }
             [XmlIgnore()]
             public decimal WartoscDokZVAT { get; set; }
             /// <summary>
