@@ -161,7 +161,7 @@ namespace WIAScanLib
 				if (device != null)
 				{
 					WIA.Item item = device.Items[1];
-					SetWIAProperty(item.Properties, WIA_SCAN_COLOR_MODE, cmbColorMode.SelectedIndex);
+					SetWIAProperty(item.Properties, WIA_SCAN_COLOR_MODE, cmbColorMode.SelectedIndex == 0 ? 4 : cmbColorMode.SelectedIndex);
 					//Transfer the image from the scanner device to the imageFile variable as a PNG
 					object scanResult = dialog.ShowTransfer(item, WIA.FormatID.wiaFormatPNG, false);
 
