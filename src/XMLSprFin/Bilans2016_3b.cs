@@ -98,7 +98,7 @@ namespace XMLSprFin
             {
                 // If the text does not parse, the setter leaves the previous value in place
                 // without reporting an error. For a freshly created object that value is 0.
-                if (decimal.TryParse(value, out decimal d))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal d))
                 {
                     kwotaAField = d;
                 }
@@ -127,7 +127,7 @@ namespace XMLSprFin
             }
             set
             {
-                if (decimal.TryParse(value, out decimal d))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal d))
                 {
                     kwotaBField = d;
                 }
@@ -156,7 +156,7 @@ namespace XMLSprFin
             }
             set
             {
-                if (decimal.TryParse(value, out decimal d))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal d))
                 {
                     kwotaB1Field = d;
                 }
@@ -266,7 +266,7 @@ namespace XMLSprFin
             }
             set
             {
-                if (decimal.TryParse(value, out decimal d))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal d))
                 {
                     kwotaAField = d;
                 }
@@ -295,7 +295,7 @@ namespace XMLSprFin
             }
             set
             {
-                if (decimal.TryParse(value, out decimal d))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal d))
                 {
                     kwotaBField = d;
                 }
@@ -324,7 +324,7 @@ namespace XMLSprFin
             }
             set
             {
-                if (decimal.TryParse(value, out decimal d))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal d))
                 {
                     kwotaB1Field = d;
                 }
@@ -402,7 +402,7 @@ namespace XMLSprFin
             }
             set
             {
-                if (decimal.TryParse(value, out decimal d))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal d))
                 {
                     kwotaAField = d;
                 }
@@ -431,7 +431,7 @@ namespace XMLSprFin
             }
             set
             {
-                if (decimal.TryParse(value, out decimal d))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal d))
                 {
                     kwotaBField = d;
                 }
@@ -460,7 +460,7 @@ namespace XMLSprFin
             }
             set
             {
-                if (decimal.TryParse(value, out decimal d))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal d))
                 {
                     kwotaB1Field = d;
                 }
@@ -557,7 +557,7 @@ namespace XMLSprFin
             }
             set
             {
-                if (decimal.TryParse(value, out decimal d))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal d))
                 {
                     kwotaAField = d;
                 }
@@ -586,7 +586,7 @@ namespace XMLSprFin
             }
             set
             {
-                if (decimal.TryParse(value, out decimal d))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal d))
                 {
                     kwotaBField = d;
                 }
@@ -615,7 +615,7 @@ namespace XMLSprFin
             }
             set
             {
-                if (decimal.TryParse(value, out decimal d))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal d))
                 {
                     kwotaB1Field = d;
                 }
