@@ -42,7 +42,7 @@ namespace XMLSprFin
             {
                 decimal kwotaAValue = new decimal();
 
-                if (decimal.TryParse(value, out kwotaAValue))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaAValue))
                 {
                     this.kwotaAField = kwotaAValue;
                 }
@@ -76,7 +76,7 @@ namespace XMLSprFin
             {
                 decimal kwotaBValue = new decimal();
 
-                if (decimal.TryParse(value, out kwotaBValue))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaBValue))
                 {
                     this.kwotaBField = kwotaBValue;
                 }
@@ -110,7 +110,7 @@ namespace XMLSprFin
             {
                 decimal kwotaB1Value = new decimal();
 
-                if (decimal.TryParse(value, out kwotaB1Value))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaB1Value))
                 {
                     this.kwotaB1Field = kwotaB1Value;
                 }
@@ -204,7 +204,7 @@ namespace XMLSprFin
             {
                 decimal kwotaAValue = new decimal();
 
-                if (decimal.TryParse(value, out kwotaAValue))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaAValue))
                 {
                     this.kwotaAField = kwotaAValue;
                 }
@@ -238,7 +238,7 @@ namespace XMLSprFin
             {
                 decimal kwotaBValue = new decimal();
 
-                if (decimal.TryParse(value, out kwotaBValue))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaBValue))
                 {
                     this.kwotaBField = kwotaBValue;
                 }
@@ -272,7 +272,7 @@ namespace XMLSprFin
             {
                 decimal kwotaB1Value = new decimal();
 
-                if (decimal.TryParse(value, out kwotaB1Value))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaB1Value))
                 {
                     this.kwotaB1Field = kwotaB1Value;
                 }
@@ -441,7 +441,7 @@ namespace XMLSprFin
             {
                 decimal kwotaAValue = new decimal();
 
-                if (decimal.TryParse(value, out kwotaAValue))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaAValue))
                 {
                     this.kwotaAField = kwotaAValue;
                 }
@@ -475,7 +475,7 @@ namespace XMLSprFin
             {
                 decimal kwotaBValue = new decimal();
 
-                if (decimal.TryParse(value, out kwotaBValue))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaBValue))
                 {
                     this.kwotaBField = kwotaBValue;
                 }
@@ -509,7 +509,7 @@ namespace XMLSprFin
             {
                 decimal kwotaB1Value = new decimal();
 
-                if (decimal.TryParse(value, out kwotaB1Value))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaB1Value))
                 {
                     this.kwotaB1Field = kwotaB1Value;
                 }
@@ -587,7 +587,7 @@ namespace XMLSprFin
             {
                 decimal kwotaAValue = new decimal();
 
-                if (decimal.TryParse(value, out kwotaAValue))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaAValue))
                 {
                     this.kwotaAField = kwotaAValue;
                 }
@@ -621,7 +621,7 @@ namespace XMLSprFin
             {
                 decimal kwotaBValue = new decimal();
 
-                if (decimal.TryParse(value, out kwotaBValue))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaBValue))
                 {
                     this.kwotaBField = kwotaBValue;
                 }
@@ -655,7 +655,7 @@ namespace XMLSprFin
             {
                 decimal kwotaB1Value = new decimal();
 
-                if (decimal.TryParse(value, out kwotaB1Value))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaB1Value))
                 {
                     this.kwotaB1Field = kwotaB1Value;
                 }
@@ -736,7 +736,7 @@ namespace XMLSprFin
             {
                 decimal kwotaAValue = new decimal();
 
-                if (decimal.TryParse(value, out kwotaAValue))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaAValue))
                 {
                     this.kwotaAField = kwotaAValue;
                 }
@@ -770,7 +770,7 @@ namespace XMLSprFin
             {
                 decimal kwotaBValue = new decimal();
 
-                if (decimal.TryParse(value, out kwotaBValue))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaBValue))
                 {
                     this.kwotaBField = kwotaBValue;
                 }
@@ -804,7 +804,7 @@ namespace XMLSprFin
             {
                 decimal kwotaB1Value = new decimal();
 
-                if (decimal.TryParse(value, out kwotaB1Value))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaB1Value))
                 {
                     this.kwotaB1Field = kwotaB1Value;
                 }
@@ -882,7 +882,7 @@ namespace XMLSprFin
             {
                 decimal kwotaAValue = new decimal();
 
-                if (decimal.TryParse(value, out kwotaAValue))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaAValue))
                 {
                     this.kwotaAField = kwotaAValue;
                 }
@@ -916,7 +916,7 @@ namespace XMLSprFin
             {
                 decimal kwotaBValue = new decimal();
 
-                if (decimal.TryParse(value, out kwotaBValue))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaBValue))
                 {
                     this.kwotaBField = kwotaBValue;
                 }
@@ -950,7 +950,7 @@ namespace XMLSprFin
             {
                 decimal kwotaB1Value = new decimal();
 
-                if (decimal.TryParse(value, out kwotaB1Value))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaB1Value))
                 {
                     this.kwotaB1Field = kwotaB1Value;
                 }
@@ -1316,7 +1316,7 @@ namespace XMLSprFin
             {
                 decimal kwotaAValue = new decimal();
 
-                if (decimal.TryParse(value, out kwotaAValue))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaAValue))
                 {
                     this.kwotaAField = kwotaAValue;
                 }
@@ -1350,7 +1350,7 @@ namespace XMLSprFin
             {
                 decimal kwotaBValue = new decimal();
 
-                if (decimal.TryParse(value, out kwotaBValue))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaBValue))
                 {
                     this.kwotaBField = kwotaBValue;
                 }
@@ -1384,7 +1384,7 @@ namespace XMLSprFin
             {
                 decimal kwotaB1Value = new decimal();
 
-                if (decimal.TryParse(value, out kwotaB1Value))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaB1Value))
                 {
                     this.kwotaB1Field = kwotaB1Value;
                 }
