@@ -104,6 +104,47 @@ namespace P88_FK.Tests
             }
         }
 
+        // The comparative (by-nature) income statement, calculated afresh when the user asks to
+        // after a change of the parameters, was worked out from the cost-of-sales layout 2, so
+        // the lines of its own layout 3 came out empty.
+        [Fact]
+        public void SprawozdaniaXML_builds_the_comparative_income_statement_from_its_own_layout()
+        {
+            Zaloguj(94);
+            Guid linia = Guid.NewGuid(), konto = Guid.NewGuid(), paczka = Guid.NewGuid(), dowod = Guid.NewGuid();
+            Sql(@"DELETE FROM fkrZest_nsk WHERE UID_fkrZest_ns IN (SELECT s.UID FROM fkrZest_ns s JOIN fkrZest_n n ON n.UID=s.UID_fkrZest_n WHERE n.JK=94);
+                DELETE FROM fkrZest_ns WHERE UID_fkrZest_n IN (SELECT UID FROM fkrZest_n WHERE JK=94); DELETE FROM fkrZest_n WHERE JK=94;
+                DELETE FROM fkrZest_k WHERE UID_fkrZest IN (SELECT UID FROM fkrZest WHERE JK=94); DELETE FROM fkrZest WHERE JK=94;
+                DELETE FROM fktDowodyKsSzcz WHERE UID_fktPlanKont IN (SELECT UID FROM fktPlanKont WHERE JK=94);
+                DELETE FROM fktDowodyKs WHERE UID_fktPaczki IN (SELECT UID FROM fktPaczki WHERE JK=94);
+                DELETE FROM fktPaczki WHERE JK=94; DELETE FROM fktPlanKont WHERE JK=94; DELETE FROM fksSprFin WHERE JK=94; DELETE FROM fksJednKalk WHERE JK=94;
+                INSERT INTO fksJednKalk (JK, Nazwa, NazwaFirmy, Sprawozdania) VALUES (94, 'J94', 'Firma 94', 1);
+                INSERT INTO fkrZest (UID, JK, RokObr, Zestawienie, Lp, Nazwa) VALUES (@p0, 94, '2091', 3, 1, 'A. Przychody netto');
+                INSERT INTO fkrZest_k (UID_fkrZest, Znak, Konto, Typ) VALUES (@p0, '+', '7', 'SaldoMa');
+                INSERT INTO fktPlanKont (UID, JK, RokObr, Konto, Nazwa) VALUES (@p1, 94, '2091', '700', 'Sprzedaż');
+                INSERT INTO fktPaczki (UID, JK, OkrSpr, BO) VALUES (@p2, 94, '01/2091', 0);
+                INSERT INTO fktDowodyKs (UID, UID_fktPaczki, Typ) VALUES (@p3, @p2, 'PK');
+                INSERT INTO fktDowodyKsSzcz (UID_fktDowodyKs, UID_fktPlanKont, Strona, Kwota) VALUES (@p3, @p1, 0, 500)", linia, konto, paczka, dowod);
+            new FormSettingStore("F_SprawozdaniaXML").SetGlobalAppSettingValue("OkrSpr94", "01/2091");
+            using (F_SprawozdaniaXML f = new F_SprawozdaniaXML(94, "01/2091"))
+            {
+                f.Show();
+                Application.DoEvents();
+                Wywolaj(f, "dtpDataDo_Leave", null, EventArgs.Empty);
+                Pole<TabControl>(f, "SF").SelectedTab = Pole<TabPage>(f, "tabRZISPor");
+                Application.DoEvents();
+                // Without the closing-balance documents now: the print asks whether to calculate
+                // anew, and the answer is Yes.
+                Pole<CheckBox>(f, "chBZ").Checked = true;
+                Komunikaty.Start();
+                try { Wywolaj(f, "PrintIt"); }
+                finally { Komunikaty.Stop(); }
+                Assert.Contains(Komunikaty.Teksty, t => t.Contains("innymi"));
+                Application.OpenForms.OfType<FRPrintingForm.F_PrintFR>().Single().Dispose();
+                Assert.Equal(500m, Pole<XMLSprFin.JednostkaInna>(f, "jednostkaInna").RZiS.RZiSPor.RZiSPor_A.KwotaA);
+            }
+        }
+
         // Under Mono ResetCurrentItem left a new line's account box empty after the search, so the
         // name was read for an empty account and cleared instead of taken from the chart of accounts.
         [Fact]
