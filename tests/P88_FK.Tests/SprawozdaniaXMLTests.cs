@@ -174,6 +174,34 @@ namespace P88_FK.Tests
             Assert.Equal("010|Środki trwałe", pokazane);
         }
 
+        // A mistyped amount was turned into 0 on leaving its box, so the save passed and stored 0.
+        [Fact]
+        public void Konta_Add_a_mistyped_amount_is_refused_and_not_saved_as_zero()
+        {
+            Zaloguj(97);
+            Guid linia = Guid.NewGuid();
+            string po = null;
+            using (var d = new F_SprawozdaniaXML_Konta_Add(-1, linia, 1, "Rok bieżący", "Rok poprzedni"))
+            {
+                d.Shown += (s, e) => d.BeginInvoke((Action)(() =>
+                {
+                    Pole<Control>(d, "tbKonto").Text = "010";
+                    Pole<Control>(d, "tbKwota1").Focus();
+                    Pole<Control>(d, "tbKwota1").Text = "12x5";
+                    Pole<Control>(d, "tbKwota2").Focus();
+                    Komunikaty.Start();
+                    try { Pole<Button>(d, "btnSave").PerformClick(); }
+                    finally { Komunikaty.Stop(); }
+                    po = Pole<Control>(d, "tbKwota1").Text + "|" + d.DialogResult;
+                    d.DialogResult = DialogResult.Cancel;
+                }));
+                d.ShowDialog();
+            }
+            Assert.Equal("12x5|None", po);
+            Assert.Single(Komunikaty.Teksty);
+            Assert.Equal(0L, Convert.ToInt64(Jeden("SELECT COUNT(*) FROM fkrZest_nsk WHERE UID_fkrZest_ns=@p0", linia)));
+        }
+
         [Fact]
         public void Konstr_writes_a_line_algorithm_from_its_accounts_and_lines()
         {
