@@ -483,6 +483,21 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void ZapisyKontr_lists_the_entries_of_each_partner_picked_into_its_list()
+        {
+            using (F_PrintFR f = Raport(F_PrintFR.zest.fk_ZapisyKontr))
+            {
+                foreach (string id in new[] { "8101", "8102" })
+                {
+                    OdpowiedzWyszukiwarce(1, id);
+                    Pole<Button>(f, "btnKontrW").PerformClick();
+                }
+                Assert.Equal("8101,8102", Pole<norneVia.gnTextBoxCtrl>(f, "tbKontrW").Text);
+                Assert.Equal(new[] { "BO/1", "FV/1", "FZ/7", "WB/1", "WB/2" }, f.DaneRaportu().Rows.Cast<DataRow>().Select(r => (string)r["NrDow"]).OrderBy(x => x));
+            }
+        }
+
+        [Fact]
         public void Special_analyses_find_the_VAT_of_overdue_invoices_and_search_postings()
         {
             using (F_PrzetVAT f = new F_PrzetVAT("N"))
