@@ -59,6 +59,25 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void PotwSaldK_finds_no_partner_for_the_number_0_and_reports_no_error()
+        {
+            Komunikaty.Start();
+            try
+            {
+                using (F_PotwSaldK f = new F_PotwSaldK(81, 8101))
+                {
+                    f.Show(); Application.DoEvents();
+                    DokumentyDane.Pole<norneVia.gnTextBoxCtrl>(f, "tbKontr").Text = "0";
+                    DokumentyDane.Wywolaj(f, "tbKontr_Leave", f, EventArgs.Empty);
+                    Application.DoEvents();
+                    Assert.Equal("???", DokumentyDane.Pole<Label>(f, "lblKontr").Text);
+                    Assert.Empty(Komunikaty.Teksty);
+                }
+            }
+            finally { Komunikaty.Stop(); }
+        }
+
+        [Fact]
         public void KosztyPozab_lists_the_cost_allocations_and_prints_them_by_partner()
         {
             using (var c = new System.Data.SqlClient.SqlCommand(@"DELETE FROM fktRozksiegowanie WHERE JK = 81; DELETE FROM fksRozksiegowanie WHERE Koszt = 'K8';
