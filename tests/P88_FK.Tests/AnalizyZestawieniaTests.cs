@@ -483,6 +483,19 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Rozrachunki_turnover_set_again_for_all_entries_takes_the_settled_and_unapproved_ones()
+        {
+            // FZ/7 of 615 zł (January, approved) was paid in February (not approved).
+            using (F_Rozrachunki_Obroty f = new F_Rozrachunki_Obroty(Rok, JK, "Dostawca B", Konto("202"), 1, true, 8102, Guid.Empty))
+            {
+                Pokaz(f);
+                f.Ustaw(Rok, JK, "Dostawca B", Konto("202"), 0, false, 8102, Guid.Empty);
+                DataRow r = ((DataTable)Pole<BindingSource>(f, "bs").DataSource).Select("OkrSpr = 'RAZEM'").Single();
+                Assert.Equal("615 615", $"{(decimal)r["KwotaWn"]:0} {(decimal)r["KwotaMa"]:0}");
+            }
+        }
+
+        [Fact]
         public void ZapisyKontr_lists_the_entries_of_each_partner_picked_into_its_list()
         {
             using (F_PrintFR f = Raport(F_PrintFR.zest.fk_ZapisyKontr))
