@@ -483,6 +483,18 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void ObrotyKontr_prints_nothing_while_no_partner_is_given()
+        {
+            using (F_ObrotyKontr f = new F_ObrotyKontr("", -1))
+            {
+                Pokaz(f);
+                Assert.NotNull(Pole<BindingSource>(f, "bs").Current);
+                Wywolaj(f, "PrintIt");
+                Assert.Null(CommonInfo.FindFormOpen("F_PrintFR"));
+            }
+        }
+
+        [Fact]
         public void Rozrachunki_turnover_set_again_for_all_entries_takes_the_settled_and_unapproved_ones()
         {
             // FZ/7 of 615 zł (January, approved) was paid in February (not approved).
