@@ -266,6 +266,20 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Odsetki_rate_left_empty_is_not_saved()
+        {
+            Sql("DELETE FROM fksTabOdsStopy WHERE Symbol='T6'");
+            using (var add = Pokaz(new F_OdsetkiSzcz_Add("T6", "Odsetki umowne", Guid.Empty)))
+            {
+                Zapisz(add);
+                Assert.NotEqual(DialogResult.OK, add.DialogResult);
+            }
+            Assert.Equal(0, (int)Sql("SELECT COUNT(*) FROM fksTabOdsStopy WHERE Symbol='T6'"));
+            Assert.StartsWith("UWaga: Nie wszystkie pola", Assert.Single(komunikaty));
+            komunikaty.Clear();
+        }
+
+        [Fact]
         public void WykazRej_group_and_its_register_show_with_the_register_type_name()
         {
             Sql("DELETE FROM fksWykazRej WHERE GRej='T5'; DELETE FROM fksGrupyRej WHERE GRej='T5'");
