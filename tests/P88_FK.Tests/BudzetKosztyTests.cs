@@ -471,6 +471,32 @@ namespace P88_FK.Tests
             Assert.Equal(new[] { "1 50.00 60.00 -5.00", "2 100.00  " }, w.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(x => x is decimal m ? m.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) : x.ToString()))));
         }
 
+        [Fact]
+        public void ContrW_shows_the_statements_of_the_unit_chosen_in_its_list()
+        {
+            Controlling();
+            Sql(@"INSERT INTO fkrZest_p (UID_fkrZest) SELECT UID FROM fkrZest z WHERE JK=@JK AND Zestawienie=1012 AND RokObr='2031'
+                    AND NOT EXISTS (SELECT 1 FROM fkrZest_p p WHERE p.UID_fkrZest=z.UID);
+                  DELETE FROM fkrZest_Nazwa WHERE JK=@JK+1; DELETE FROM fksJednKalk WHERE JK=@JK+1; INSERT INTO fksJednKalk (JK, Nazwa) VALUES (@JK+1, 'Gmina T12 bis')", "@JK", JK);
+            CommonInfo.CurrentIDContext = JK + 1;
+            try
+            {
+                using (var f = Pokaz(new P88_FK.F_ContrW()))
+                {
+                    Assert.Empty(Wiersze(f, "dgMain"));
+                    var jedn = K<ComboBox>(f, "cbJedn");
+                    jedn.Focus();
+                    jedn.SelectedValue = JK;
+                    Assert.Equal(new[] { "1 Materiały w miesiącu", "2 Narastająco bez miesiąca" }, Wiersze(f, "dgMain").Select(r => r["Lp"] + " " + r["Nazwa"]));
+                }
+            }
+            finally
+            {
+                CommonInfo.CurrentIDContext = JK;
+                Sql("DELETE FROM fksJednKalk WHERE JK=@JK+1", "@JK", JK);
+            }
+        }
+
         /// <summary>A posting of the unit in a period of 2031 on an account (made when missing).</summary>
         static void Zapis(string okres, string konto, bool wn, decimal kwota)
         {
