@@ -652,6 +652,32 @@ namespace P88_FK.Tests
                   (111, {typ}, 2, 111, 'Netto', '700', 0, 0), (111, {typ}, 3, 111, 'VAT', '221', 0, 0)");
         }
 
+        /// <summary>Runs Transmisje > RENRONEX-Obrót XML on the file into the package given (none: a new one).</summary>
+        static void ImportXML(P88XMLFaktury plik, Guid? paczka, bool kontrahenci)
+        {
+            var xml = new StringWriter();
+            new System.Xml.Serialization.XmlSerializer(typeof(P88XMLFaktury)).Serialize(xml, plik);
+            // A log window with errors waits for the user: closed here once its run has ended, so the test fails instead of hanging.
+            var zamknij = new Timer { Interval = 200 };
+            zamknij.Tick += (s, e) => { foreach (var l in Application.OpenForms.OfType<F_LogWindow>().ToList()) if (Pole<Button>(l, "btnClose").Enabled) l.Close(); };
+            zamknij.Start();
+            using (F_TransObrotXML f = DokumentyDane.Otworz(new F_TransObrotXML(Guid.Empty, -1, "", "")))
+            {
+                Pole<ComboBox>(f, "cbSposob").SelectedValue = 0;
+                Pole<TextBox>(f, "tbPlik").Text = Plik(xml.ToString().Replace("utf-16", "utf-8"));
+                Pole<TextBox>(f, "tbMag").Text = "";
+                Pole<ComboBox>(f, "cbTypD").SelectedValue = "TR";
+                if (paczka == null) Pole<ComboBox>(f, "cbPaczki").SelectedItem = null;
+                else Pole<ComboBox>(f, "cbPaczki").SelectedValue = paczka.Value;
+                Pole<ComboBox>(f, "cbRej").SelectedValue = 111;
+                Pole<CheckBox>(f, "chbKontr").Checked = kontrahenci;
+                foreach (string x in new[] { "xMagOs", "xPP", "x54", "chbZamJakoFa", "chbNieSzukajID" }) Pole<CheckBox>(f, x).Checked = false;
+                TransmisjeDane.Wykonaj(f, "SaveData");
+                f.Close();
+            }
+            zamknij.Stop();
+        }
+
         [Fact]
         public void A_RENRONEX_Obrot_XML_invoice_file_becomes_a_document_with_its_VAT_register_entry()
         {
@@ -668,32 +694,38 @@ namespace P88_FK.Tests
             fa.PozycjeFaktury.Add(new P88XMLFaktury.PozycjaFaktury { WK = 1, Indeks = "T1", Nazwa = "Towar", JM = "szt", Ilosc = 1, Cena = 100m, VAT = "23", Wartosc = 100m, WartoscZVAT = 123m });
             fa.PodliczeniaVAT.Add(new P88XMLFaktury.PodliczenieVAT { StawkaVAT = "23", Netto = 100m, Vat = 23m });
             plik.faktury.Add(fa);
-            var xml = new StringWriter();
-            new System.Xml.Serialization.XmlSerializer(typeof(P88XMLFaktury)).Serialize(xml, plik);
-            // A log window with errors waits for the user: closed here once its run has ended, so the test fails instead of hanging.
-            var zamknij = new Timer { Interval = 200 };
-            zamknij.Tick += (s, e) => { foreach (var l in Application.OpenForms.OfType<F_LogWindow>().ToList()) if (Pole<Button>(l, "btnClose").Enabled) l.Close(); };
-            zamknij.Start();
-            using (F_TransObrotXML f = DokumentyDane.Otworz(new F_TransObrotXML(Guid.Empty, -1, "", "")))
-            {
-                Pole<ComboBox>(f, "cbSposob").SelectedValue = 0;
-                Pole<TextBox>(f, "tbPlik").Text = Plik(xml.ToString().Replace("utf-16", "utf-8"));
-                Pole<TextBox>(f, "tbMag").Text = "";
-                Pole<ComboBox>(f, "cbTypD").SelectedValue = "TR";
-                Pole<ComboBox>(f, "cbPaczki").SelectedItem = null;
-                Pole<ComboBox>(f, "cbRej").SelectedValue = 111;
-                Pole<CheckBox>(f, "chbKontr").Checked = true;
-                foreach (string x in new[] { "xMagOs", "xPP", "x54", "chbZamJakoFa", "chbNieSzukajID" }) Pole<CheckBox>(f, x).Checked = false;
-                TransmisjeDane.Wykonaj(f, "SaveData");
-                f.Close();
-            }
-            zamknij.Stop();
+            ImportXML(plik, null, true);
             Assert.Empty(Komunikaty.Teksty);
             Assert.Equal(new[] { "201 Wn 123.00", "700 Ma 100.00", "221 Ma 23.00" }, TransmisjeDane.Dekrety("Transmisja z XML"));
             Assert.Contains(Komunikaty.Wydruki, l => l.StartsWith("111|FVS|FVS/1/2111|") && l.Contains("|Odbiorca|123.0000|TR-"));
             Assert.Equal("11101 FVS/1/2111", TransmisjeDane.Wiersz("SELECT IDKontrahenta, Faktura FROM fktDowodyKsSzcz WHERE Kwota = 123 AND Faktura = 'FVS/1/2111'"));
             Assert.Equal("111 123.00 23 100.00 23.00", TransmisjeDane.Wiersz(@"SELECT r.NRej, r.Kwota, s.VAT, s.Kwota, s.KwotaVAT FROM fktRejestr r
                 INNER JOIN fktRejestrSzcz s ON s.UID_fktRejestr = r.UID WHERE r.JK = 111 AND r.Faktura = 'FVS/1/2111'"));
+        }
+
+        [Fact]
+        public void A_RENRONEX_Obrot_XML_file_keeps_each_documents_exchange_rate()
+        {
+            TransmisjeDane.Zaloguj();
+            RegulyFaktur(13);
+            Guid paczka = Guid.NewGuid();
+            Sql($"DELETE FROM tslKursyWalut WHERE Rok = 2111; INSERT INTO fktPaczki (UID, JK, OkrSpr, Opis) VALUES ('{paczka}', 111, '2111/03', 'Kursy walut')");
+            // Two rates quoted from one table, and a zero rate (kept as NULL) from another.
+            var plik = new P88XMLFaktury();
+            foreach (var (nr, kurs, tabela) in new[] { ("FVW/1", 4.1234m, "045/A"), ("FVW/2", 4.2345m, "045/A"), ("FVW/3", 0m, "046/A") })
+            {
+                var fa = new P88XMLFaktury.Faktura { NrMag = 111, Typ = "FVS", NrDokumentu = nr, DataWystawienia = new DateTime(2111, 3, 5), DataDostawy = new DateTime(2111, 3, 4),
+                    TerminZaplaty = new DateTime(2111, 3, 19), WartoscFaktury = 123m, Waluta = "EUR", Kurs = kurs, Przelicznik = 1m, NrTabeli = tabela, DataTabeli = new DateTime(2111, 3, 4) };
+                fa.PozycjeFaktury.Add(new P88XMLFaktury.PozycjaFaktury { WK = 1, Indeks = "T1", Nazwa = "Towar", JM = "szt", Ilosc = 1, Cena = 100m, VAT = "23", Wartosc = 100m, WartoscZVAT = 123m });
+                fa.PodliczeniaVAT.Add(new P88XMLFaktury.PodliczenieVAT { StawkaVAT = "23", Netto = 100m, Vat = 23m });
+                plik.faktury.Add(fa);
+            }
+            ImportXML(plik, paczka, false);
+            Assert.DoesNotContain(Komunikaty.Teksty, t => t.Contains("Błąd"));
+            Assert.Equal("045/A 4.1234 045/A/1 4.2345 046/A -", TransmisjeDane.Wiersz(@"SELECT string_agg(NrTabeli || ' ' || coalesce(Kurs::text, '-'), ' ' ORDER BY NrTabeli) FROM tslKursyWalut WHERE Rok = 2111"));
+            // The run's documents (#tblDok, on the program's connection) each point at the row of their own rate.
+            Assert.Equal("FVW/1 4.1234 FVW/2 4.2345 FVW/3 -", TransmisjeDane.Wiersz(@"SELECT string_agg(d.NrDokum || ' ' || coalesce(w.Kurs::text, '-'), ' ' ORDER BY d.NrDokum)
+                FROM #tblDok d INNER JOIN tslKursyWalut w ON w.ID = d.ID_KursyWalut"));
         }
 
         [Fact]
