@@ -616,6 +616,31 @@ namespace P88_FK.Tests
         }
     
         [Fact]
+        public void PEKAO_COLLECT_payments_for_the_rents_ask_for_a_payment_type_before_any_batch()
+        {
+            TransmisjeDane.Zaloguj();
+            Sql(@"DELETE FROM fktTransmisjaBankCz_Alg WHERE JK = 111; DELETE FROM cztDecyzje WHERE NrEwid = 'D111'; DELETE FROM cztRejony WHERE NrEwid = 'R111';
+                INSERT INTO cztRejony (NrEwid, Nazwa, Kaucje) VALUES ('R111', 'Rejon 111', 0);
+                INSERT INTO cztDecyzje (UID_Lokalu, NrEwid) VALUES (gen_random_uuid(), 'D111');
+                INSERT INTO fktTransmisjaBankCz_Alg (JK, Lp, SymbolKlienta, KontoFK, StronaFK, RejonCz, DecyzjaCz) VALUES (111, 1, '1002', '201', 0, 'R111', 'D111')");
+            string plik = Plik("01,12345678901234567890123456,MASKA,21110305\r\n"
+                + "02,1,22222222222222222222222222,10050,21110305,21110304,ANNA,NOWAK,,,10901014,34,1002,K2,CZYNSZ,,,,T2\r\n03,1,10050\r\n",
+                System.Text.Encoding.GetEncoding(1250));
+            using (F_TransCzCollect f = DokumentyDane.Otworz(new F_TransCzCollect(Guid.Empty, Guid.Empty, -1, "", "")))
+            {
+                Pole<TextBox>(f, "tbPlik").Text = plik;
+                Pole<ComboBox>(f, "cbTypD").SelectedValue = "TR";
+                Pole<ComboBox>(f, "cbTypCz").SelectedItem = null;
+                Pole<CheckBox>(f, "chKontaCz").Checked = false;
+                Pole<TextBox>(f, "tbNazwaPaczki").Text = "Bez typu wpłat";
+                TransmisjeDane.Wykonaj(f, "SaveData", false);
+                f.Close();
+            }
+            Assert.Contains(Komunikaty.Teksty, t => t.Contains("Podaj typ wpłat"));
+            Assert.Equal(0, Convert.ToInt32(Jeden("SELECT COUNT(*) FROM fktPaczki WHERE JK = 111 AND Opis = 'Bez typu wpłat'")));
+        }
+
+        [Fact]
         public void RENRONEX_Obrot_rules_added_with_Dodaj_are_saved_and_an_untouched_list_closes_without_a_question()
         {
             TransmisjeDane.Zaloguj();
