@@ -568,6 +568,33 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void A_numbering_conflict_answered_No_writes_no_documents()
+        {
+            TransmisjeDane.Zaloguj();
+            Kasa("402");
+            Guid paczka = Guid.NewGuid();
+            Sql($@"UPDATE fksJednKalk SET NumDow = 1 WHERE JK = 111; DELETE FROM fksNumeracjaDow WHERE JK = 111;
+                INSERT INTO fksNumeracjaDow (UID, JK, OkrSpr, Typ, Numer) VALUES (gen_random_uuid(), 111, '2111/03', 'TR', 4);
+                INSERT INTO fktPaczki (UID, JK, OkrSpr, Opis) VALUES ('{paczka}', 111, '2111/03', 'Numer w użyciu');
+                INSERT INTO fktDowodyKs (UID_fktPaczki, NrDow, Typ, DataKs) VALUES ('{paczka}', '03-TR-7', 'TR', '21110301')");
+            // The user answers No to "Błąd w numeracji ... Czy kontynuować ?".
+            Komunikaty.Stop();
+            var nie = new Timer { Interval = 100 };
+            nie.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToList()) m.DialogResult = DialogResult.No; };
+            nie.Start();
+            try
+            {
+                using (F_TransKasaBank f = DokumentyDane.Otworz(new F_TransKasaBank(Guid.Empty, -1, "", "")))
+                {
+                    Raporty(f, "Numeracja przerwana", false);
+                    f.Close();
+                }
+            }
+            finally { nie.Stop(); Sql("UPDATE fksJednKalk SET NumDow = 0 WHERE JK = 111"); }
+            Assert.Equal(0, Convert.ToInt32(Jeden("SELECT COUNT(*) FROM fktDowodyKs d INNER JOIN fktPaczki p ON d.UID_fktPaczki = p.UID WHERE p.Opis = 'Numeracja przerwana'")));
+        }
+
+        [Fact]
         public void RENRONEX_Kasa_posts_a_report_as_one_document()
         {
             TransmisjeDane.Zaloguj();
