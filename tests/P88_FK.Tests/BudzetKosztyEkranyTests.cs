@@ -169,6 +169,25 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Budzet_Rb_screens_save_the_units_header_edited_a_second_time()
+        {
+            Budzet2031();
+            foreach (Form f in new Form[] { new F_Budzet_Rb27s(string.Empty, string.Empty, -1), new F_Budzet_Rb28s(string.Empty, string.Empty, -1), new F_Budzet_Rb27zz(string.Empty, string.Empty, -1) })
+                using (Pokaz(f))
+                {
+                    K<TabControl>(f, "tC1").SelectedIndex = 1;
+                    Application.DoEvents();
+                    foreach (string nazwa in new[] { "Urząd", "Urząd Gminy " + f.Name })
+                    {
+                        Zapisz(f, "btnEditP");
+                        Wpisz(f, "tbNazwa2", nazwa);
+                        Zapisz(f, "btnSaveP");
+                    }
+                    Assert.Equal("Urząd Gminy " + f.Name, Sql("SELECT Nazwa2 FROM fktBudzet_Par WHERE JK=@JK", "@JK", JK));
+                }
+        }
+
+        [Fact]
         public void Budzet_plan_and_Rb_screens_print_their_lines_from_their_print_buttons()
         {
             Budzet2031();
