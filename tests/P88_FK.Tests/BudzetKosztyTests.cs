@@ -171,6 +171,24 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void KosztyPB_and_KosztyB_K_trees_take_a_symbol_without_its_current_flag_as_current_and_show_the_others_when_asked()
+        {
+            Sql("DELETE FROM fktRozksiegowanie WHERE Koszt LIKE 'Q%'; DELETE FROM fksRozksiegowanie WHERE Koszt LIKE 'Q%'; INSERT INTO fksRozksiegowanie (Koszt, Nazwa, Aktualny) VALUES ('Q', 'Koszty Q', NULL), ('Q1', 'Reklama', 0)");
+            Sql("DELETE FROM fksRozksiegowanieB WHERE KosztB LIKE 'W%'; INSERT INTO fksRozksiegowanieB (KosztB, Nazwa, Aktualny) VALUES ('W', 'Koszt W', NULL)");
+            using (var f = Pokaz(new F_KosztyB_K()))
+                Assert.Equal("W Koszt W", K<TreeView>(f, "tvMain").Nodes.Find("W", false).Single().Text);
+            using (var f = Pokaz(new F_KosztyPB()))
+            {
+                Assert.Equal("Q Koszty Q", K<TreeView>(f, "tvMain").Nodes.Find("Q", false).Single().Text);
+                Assert.Empty(K<TreeView>(f, "tvMain").Nodes.Find("Q1", true));
+                // "Tylko aktualne" cleared by a click.
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(K<CheckBox>(f, "chAktualne"), new object[] { EventArgs.Empty });
+                Application.DoEvents();
+                Assert.Equal("Q1 Reklama  (nieaktualny)", K<TreeView>(f, "tvMain").Nodes.Find("Q", false).Single().Nodes.Cast<TreeNode>().Single().Text);
+            }
+        }
+
+        [Fact]
         public void KosztyMO_kinds_are_saved_from_the_grid_and_a_changed_symbol_replaces_the_old_one()
         {
             Sql("DELETE FROM fksKosztyCzas WHERE Typ LIKE 'T12%'");
