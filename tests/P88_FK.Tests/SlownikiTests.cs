@@ -332,6 +332,27 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void StawkiVAT_a_rate_kept_for_two_countries_is_edited_and_deleted_for_one_only()
+        {
+            string vat = Key(4), kraj = "Q" + Key(1);
+            // An EU country of its own, taken out again: the customer card's default country follows the list.
+            Sql("INSERT INTO tslKraje (IDKraju, Nazwa, UE) VALUES (@p0, 'Kraj UE', true); INSERT INTO tslVAT (VAT, IDKraju, Aktualny) VALUES (@p1, '', true), (@p1, @p0, true)", kraj, vat);
+            try
+            {
+                using (var dlg = new F_VAT_Add(vat, kraj))
+                    Assert.Equal(DialogResult.OK, Dialog(dlg, () => Ctl<CheckBox>(dlg, "chbAktualny").Checked = false));
+                // Deleted from the list of the default rates, as DeleteIt does once the user says yes.
+                var list = Open(new F_VAT());
+                list.LoadData(vat);
+                DokumentyDane.Pole<BindingSource>(list, "bs").RemoveCurrent();
+                DokumentyDane.Wywolaj(list, "SaveData");
+                Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM tslVAT WHERE VAT=@p0", vat)));
+                Assert.Equal(false, Sql("SELECT Aktualny FROM tslVAT WHERE VAT=@p0 AND IDKraju=@p1", vat, kraj));
+            }
+            finally { Sql("DELETE FROM tslKraje WHERE IDKraju=@p0", kraj); }
+        }
+
+        [Fact]
         public void Jm_a_repeated_code_is_refused_and_a_new_one_listed()
         {
             string jm = Key(5).ToLower();
