@@ -301,6 +301,29 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void JpkVAT_TakesOnlyTheEntriesOfTheSaleDatesPicked()
+        {
+            Lipiec2022(1013);
+            GARRILIA.F_JPK_FK f = null;
+            var texts = Run(() =>
+            {
+                using (f = new GARRILIA.F_JPK_FK(1013, "2022/07"))
+                {
+                    f.Show();
+                    // The sale of 5 July falls in the dates, the purchase of 8 July does not.
+                    DokumentyDane.Pole<norneVia.gnDateTimePicker>(f, "dtpDataSprzedazyOd").Value = new DateTime(2022, 7, 1);
+                    DokumentyDane.Pole<norneVia.gnDateTimePicker>(f, "dtpDataSprzedazyDo").Value = new DateTime(2022, 7, 6);
+                    Call(f, "btnGeneruj_Click", f, EventArgs.Empty);
+                }
+            });
+            Assert.Equal(new[] { "Pokazać podsumowanie pliku JPK?" }, texts);
+
+            XNamespace ns = "http://jpk.mf.gov.pl/wzor/2017/11/13/1113/";
+            XElement root = Stored(f.CurrID, out _);
+            Assert.Equal(("FV/7/2022", 0), ((string)root.Element(ns + "SprzedazWiersz").Element(ns + "DowodSprzedazy"), root.Elements(ns + "ZakupWiersz").Count()));
+        }
+
+        [Fact]
         public void JpkV7_MadeFromTheVatRegisterByTheV7Rules()
         {
             Lipiec2022(1012);
