@@ -173,6 +173,27 @@ namespace P88_FK.Tests
             Assert.True(Validate(xml, out var errors), string.Join("\n", errors));
         }
 
+        [Fact]
+        public void JpkV7Edit_TakesTheWaivedTaxAndTheCashRegistersOffTheTaxToPay()
+        {
+            Login();
+            NewUnit(1004);
+            int id = Insert(1004, "JPK_V7M", 22, "2023M01", JpkV7M(1000, 300));
+
+            using (var f = new F_JPK_V7_Edit(1004, id))
+            {
+                f.Show();
+                Application.DoEvents();
+                // Of the 700 to pay, 100 is waived (P_50) and 250 spent on cash registers (P_49).
+                foreach (var (pole, kwota) in new[] { ("P_50", "100"), ("P_49", "250") })
+                {
+                    f.Controls.Find(pole, true)[0].Text = kwota;
+                    Call(f, pole.Replace("_", "") + "_Leave", f, EventArgs.Empty);
+                }
+                Assert.Equal("350", f.Controls.Find("P_51", true)[0].Text);
+            }
+        }
+
         /// <summary>
         /// Unit jk with what the files' headers need, the year 2022 with its July, two VAT registers
         /// (sales TS, purchases TZ) and a sale of 1000 + 230 and a purchase of 400 + 92 in July, with
