@@ -382,5 +382,28 @@ namespace P88_FK.Tests
             Assert.Equal((1, 92m), ((int)ewid.Element(ns + "ZakupCtrl").Element(ns + "LiczbaWierszyZakupow"), (decimal)ewid.Element(ns + "ZakupCtrl").Element(ns + "PodatekNaliczony")));
             Assert.True(Validate(xml, out var errors), string.Join("\n", errors));
         }
+
+        [Fact]
+        public void JpkV7_TakesOverTheRulesOfTheFormerVersionWhenTheUnitHasNone()
+        {
+            Lipiec2022(1014);
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktVat7 SET Wersja=21 WHERE JK=1014 AND TypD='V7'");
+            int id = -1;
+            Assert.Empty(Run(() =>
+            {
+                using (var f = new F_JPK_V7_Add(1014))
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Call(f, "SaveData");
+                    id = f.ID;
+                }
+            }));
+
+            XNamespace ns = V7M2;
+            XElement poz = Stored(id, out _).Element(ns + "Deklaracja").Element(ns + "PozycjeSzczegolowe");
+            Assert.Equal(("230", "92"), ((string)poz.Element(ns + "P_38"), (string)poz.Element(ns + "P_48")));
+            Assert.Equal(2, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM fktVat7 WHERE JK=1014 AND TypD='V7' AND Wersja=22")));
+        }
     }
 }
