@@ -384,6 +384,30 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void JpkV7_RegisterTaxDueTakesOffP35AsTheReturnDoes()
+        {
+            Lipiec2022(1015);
+            // The purchase's 92 also goes to P_35, tax due on a new means of transport paid apart.
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktVat7 (JK, TypD, Wersja, Lp, Nazwa, Typ, V, Suma, GrupyRej) VALUES (1015, 'V7', 22, 3, 'WNT środków transportu', 1, 35, 'P_', 'TZ')");
+            int id = -1;
+            Assert.Empty(Run(() =>
+            {
+                using (var f = new F_JPK_V7_Add(1015))
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Call(f, "SaveData");
+                    id = f.ID;
+                }
+            }));
+
+            XNamespace ns = V7M2;
+            XElement root = Stored(id, out _);
+            Assert.Equal(("138", 138m), ((string)root.Element(ns + "Deklaracja").Element(ns + "PozycjeSzczegolowe").Element(ns + "P_38"),
+                (decimal)root.Element(ns + "Ewidencja").Element(ns + "SprzedazCtrl").Element(ns + "PodatekNalezny")));
+        }
+
+        [Fact]
         public void JpkV7_TakesOverTheRulesOfTheFormerVersionWhenTheUnitHasNone()
         {
             Lipiec2022(1014);
