@@ -401,6 +401,26 @@ namespace P88_FK.Tests
             Assert.Equal((short)1, list.CurrJK);
         }
 
+        // Zapisz with an empty name closed the dialog with OK though nothing was saved, and a
+        // number already used passed the check and reached the insert.
+        [Fact]
+        public void Jednostki_a_unit_without_a_name_or_with_a_used_number_is_refused()
+        {
+            Sql("IF NOT EXISTS (SELECT * FROM tslKraje WHERE IDKraju='PL') INSERT INTO tslKraje (IDKraju, Nazwa, UE) VALUES ('PL', 'Polska', true)");
+            foreach (string[] own in new[] { new[] { "tbNazwa", "" }, new[] { "tbNazwa", "Druga jedynka", "tbJK", "1" } })
+            {
+                using var dialog = Open(new F_JK_Add(-1, -1));
+                Ctl<ComboBox>(dialog, "cbKraj").SelectedValue = "PL";
+                string[] texts = own.Concat(new[] { "tbNazwaFirmy", "Firma", "tbMiasto", "Łódź" }).ToArray();
+                for (int i = 0; i < texts.Length; i += 2)
+                    Ctl<Control>(dialog, texts[i]).Text = texts[i + 1];
+                Ctl<Button>(dialog, "btnSave").PerformClick();
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+                Assert.Contains("Nie wszystkie pola zostały prawidłowo wypełnione", Assert.Single(popups));
+                popups.Clear();
+            }
+        }
+
         [Fact]
         public void LataObrotowe_a_new_year_follows_the_last_one()
         {
