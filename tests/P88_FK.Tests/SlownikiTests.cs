@@ -791,6 +791,33 @@ namespace P88_FK.Tests
             }
         }
 
+        // Edited with all units shown, the list cast the empty unit choice; the dialog cast the
+        // empty invoice date of a voucher without an invoice line; the save kept the last user.
+        [Fact]
+        public void NotyKor_a_note_of_a_voucher_without_an_invoice_line_is_edited_with_all_units_shown()
+        {
+            Sql("IF NOT EXISTS (SELECT * FROM tblOkresySpraw WHERE Symbol='2024') INSERT INTO tblOkresySpraw (Symbol, DataOd, DataDo) VALUES ('2024', '20240101', '20241231')");
+            Sql("IF NOT EXISTS (SELECT * FROM fksOkresySpraw WHERE Symbol='2024-06') INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('2024-06', '20240601', '20240630')");
+            int klient = Convert.ToInt32(Sql("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Miasto, IDKraju, Rodzaj, Aktualny, UID) VALUES (0, 'Nota bez faktury', 'NBF', 'Gdańsk', 'PL', 'F', true, @p0); SELECT MAX(IDOdbiorcy) FROM tblKlienci", "{" + Guid.NewGuid() + "}"));
+            Guid paczka = Guid.NewGuid(), dowod = Guid.NewGuid();
+            Sql("INSERT INTO fktPaczki (UID, JK, OkrSpr) VALUES (@p0, 1, '2024-06')", paczka);
+            Sql("INSERT INTO fktDowodyKs (UID, UID_fktPaczki, NrDow, Typ, DataDow) VALUES (@p0, @p1, 'PK/6/2024', 'PK', '20240612')", dowod, paczka);
+            int id = Convert.ToInt32(Sql("INSERT INTO tblNoty (NrKolejny, DataWystawienia, IDOdbiorcy, UID_fktDowodyKS, TrescPrzed, TrescPo, Aktualizacja, Uzytkownik) VALUES ('PK/6/2024', '20240612', @p0, @p1, 'przed', 'po', '20240612', 'ktos'); SELECT ID=SCOPE_IDENTITY()", klient, dowod));
+
+            var list = Open(new F_Noty());
+            // Under Mono a bound list keeps its first item on the first -1.
+            Ctl<ComboBox>(list, "cbID").SelectedIndex = -1;
+            Ctl<ComboBox>(list, "cbID").SelectedIndex = -1;
+            list.LoadData(id);
+            When<F_Noty_Add>(nota =>
+            {
+                Ctl<Control>(nota, "tbTrescPo").Text = "po poprawce";
+                Ctl<Button>(nota, "btnSave").PerformClick();
+            });
+            Ctl<BindingNavigator>(list, "bindingNavi").Items["btnEdit"].PerformClick();
+            Assert.Equal("po poprawce admin", Sql("SELECT TrescPo + ' ' + Uzytkownik FROM tblNoty WHERE ID=@p0", id));
+        }
+
         [Fact]
         public void JpkVatSummary_sums_each_column_of_the_rows_and_prints_the_summary()
         {
