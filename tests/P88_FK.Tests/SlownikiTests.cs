@@ -562,6 +562,23 @@ namespace P88_FK.Tests
             Assert.Contains(Grid(list).Rows.Cast<DataGridViewRow>(), r => Equals(((DataRowView)r.DataBoundItem)["NrEto"], nr));
         }
 
+        // With no unit to choose the list threw on the empty choice while it opened.
+        [Fact]
+        public void Pracownicy_a_login_without_units_opens_an_empty_list()
+        {
+            CommonInfo.LoginName = "bez" + Key(6).ToLower();
+            CommonInfo.LoginType = TypesOfLogin.User;
+            try
+            {
+                Assert.Equal(0, Grid(Open(new F_Pracownicy(string.Empty, -1))).Rows.Count);
+            }
+            finally
+            {
+                CommonInfo.LoginName = "admin";
+                CommonInfo.LoginType = TypesOfLogin.Admin;
+            }
+        }
+
         [Fact]
         public void Przelewy_unsent_transfers_of_the_unit_are_listed()
         {
