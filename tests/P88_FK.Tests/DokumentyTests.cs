@@ -407,6 +407,23 @@ namespace P88_FK.Tests
             Assert.Empty(Komunikaty.Teksty);
         }
 
+        [Fact]
+        public void Balance_line_goes_to_the_account_typed_over_the_remembered_one()
+        {
+            // Saved with Alt+Z while the typed account is still in its box, so its Leave never ran.
+            DokumentyDane.Zaloguj(62);
+            Sql("UPDATE fksJednKalk SET KontoSwn='130' WHERE JK=62");
+            var (_, d) = DokumentyDane.Paczka(62, "PK-8-1");
+            using (F_Dekret_SaldoRK f = DokumentyDane.Otworz(new F_Dekret_SaldoRK(Guid.NewGuid(), d, 10m, 1, 0, 62, DokumentyDane.Rok)))
+            {
+                DokumentyDane.Pole<TextBox>(f, "tbKonto").Text = "100";
+                DokumentyDane.Pole<TextBox>(f, "tbTresc").Text = "saldo";
+                DokumentyDane.Wywolaj(f, "SaveData");
+            }
+            Assert.Equal("100 100", Jeden($@"SELECT k.Konto+' '+j.KontoSwn FROM fktDowodyKsSzcz ds INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont=k.UID
+                INNER JOIN fksJednKalk j ON j.JK=k.JK WHERE ds.UID_fktDowodyKs='{d}'"));
+        }
+
         /// <summary>F_RoznKursowe as the menu opens it, in mode 0 (receivables and payables) or 1 (the settlements of one account), posting to a new package.</summary>
         static string RoznicePrzez(byte tryb, string konto)
         {
