@@ -330,6 +330,27 @@ namespace P88_FK.Tests
             Assert.Equal("zbilansowana", Jeden("SELECT Opis FROM fktPaczki WHERE JK=76 AND DataZatw IS NOT NULL"));
         }
 
+        [Fact]
+        public void PaczkiZatw_for_one_unit_with_none_chosen_approves_nothing()
+        {
+            // As for a login whose context unit is not among the units it may open.
+            Jednostka(76, "100", "200");
+            Ksiegowanie.Zaksieguj(CommonInfo.Conn, 76, Rok, Okres, "zbilansowana", "PK", new DateTime(2071, 1, 15), false,
+                new[] { new Dekret("100", true, 10m, "a"), new Dekret("200", false, 10m, "b") });
+            using (F_PaczkiZatw f = new F_PaczkiZatw())
+            {
+                Pokaz(f);
+                Pole<CheckBox>(f, "chWszystkie").Checked = false;
+                // Under Mono a bound list keeps its first item on the first -1.
+                Pole<ComboBox>(f, "cbJedn").SelectedIndex = -1;
+                Pole<ComboBox>(f, "cbJedn").SelectedIndex = -1;
+                Pole<ComboBox>(f, "cbOkr").SelectedValue = Okres;
+                Assert.Equal(-1, Pole<ComboBox>(f, "cbJedn").SelectedIndex);
+                typeof(F_PaczkiZatw).GetMethod("SaveData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+            }
+            Assert.Equal(0, Convert.ToInt32(Jeden("SELECT COUNT(*) FROM fktPaczki WHERE JK=76 AND DataZatw IS NOT NULL")));
+        }
+
         /// <summary>Runs the screen's own method by name, then hands back the window it opened.</summary>
         static Form Otworz(Form f, string metoda, string okno, params object[] args)
         {
