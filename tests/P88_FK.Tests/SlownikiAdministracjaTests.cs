@@ -550,6 +550,17 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void DniSw_and_SlownikiWW_delete_does_nothing_on_a_list_filtered_to_no_rows()
+        {
+            foreach (var (f, filtr) in new (Form, string)[] { (new F_DniSw(), "Opis='-'"), (new F_SlownikiWW(1), "Kod='-'") })
+                using (Pokaz(f))
+                {
+                    Zrodlo(f, "dgMain").Filter = filtr;
+                    Klik(f, "btnDelete");
+                }
+        }
+
+        [Fact]
         public void SwojePaczki_login_added_is_listed_with_its_user_and_removed_again()
         {
             Sql("DELETE FROM toolSysUsersVars WHERE VAR_Group='Paczki' AND LoginUzytk='T5USER'; DELETE FROM toolSysUzytkownicy WHERE Login='T5USER'");
