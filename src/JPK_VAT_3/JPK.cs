@@ -558,12 +558,13 @@ namespace JPK_VAT_3
             }
             set
             {
-                // Unparsable text leaves the current amount unchanged. Parsing does not change
-                // K_10Specified.
+                // Unparsable text leaves the current amount unchanged. A parsed amount sets
+                // K_10Specified, so it is written again.
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_10Field = result;
+                    this.k_10FieldSpecified = true;
                 }
             }
         }
@@ -632,9 +633,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_11Field = result;
+                    this.k_11FieldSpecified = true;
                 }
             }
            
@@ -684,9 +686,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_12Field = result;
+                    this.k_12FieldSpecified = true;
                 }
             }
         }
@@ -755,9 +758,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_13Field = result;
+                    this.k_13FieldSpecified = true;
                 }
             }
         }
@@ -803,9 +807,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_14Field = result;
+                    this.k_14FieldSpecified = true;
                 }
             }
         }
@@ -851,9 +856,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_15Field = result;
+                    this.k_15FieldSpecified = true;
                 }
             }
         }
@@ -899,9 +905,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_16Field = result;
+                    this.k_16FieldSpecified = true;
                 }
             }
         }
@@ -947,9 +954,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_17Field = result;
+                    this.k_17FieldSpecified = true;
                 }
             }
         }
@@ -995,9 +1003,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_18Field = result;
+                    this.k_18FieldSpecified = true;
                 }
             }
         }
@@ -1043,9 +1052,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_19Field = result;
+                    this.k_19FieldSpecified = true;
                 }
             }
         }
@@ -1091,9 +1101,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_20Field = result;
+                    this.k_20FieldSpecified = true;
                 }
             }
         }
@@ -1139,9 +1150,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_21Field = result;
+                    this.k_21FieldSpecified = true;
                 }
             }
         }
@@ -1187,9 +1199,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_22Field = result;
+                    this.k_22FieldSpecified = true;
                 }
             }
         }
@@ -1236,9 +1249,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_23Field = result;
+                    this.k_23FieldSpecified = true;
                 }
             }
         }
@@ -1284,9 +1298,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_24Field = result;
+                    this.k_24FieldSpecified = true;
                 }
             }
         }
@@ -1333,9 +1348,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_25Field = result;
+                    this.k_25FieldSpecified = true;
                 }
             }
         }
@@ -1385,9 +1401,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_26Field = result;
+                    this.k_26FieldSpecified = true;
                 }
             }
         }
@@ -1433,9 +1450,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_27Field = result;
+                    this.k_27FieldSpecified = true;
                 }
             }
         }
@@ -1481,9 +1499,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_28Field = result;
+                    this.k_28FieldSpecified = true;
                 }
             }
         }
@@ -1529,9 +1548,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_29Field = result;
+                    this.k_29FieldSpecified = true;
                 }
             }
         }
@@ -1577,9 +1597,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_30Field = result;
+                    this.k_30FieldSpecified = true;
                 }
             }
         }
@@ -1625,9 +1646,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_31Field = result;
+                    this.k_31FieldSpecified = true;
                 }
             }
         }
@@ -1673,9 +1695,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_32Field = result;
+                    this.k_32FieldSpecified = true;
                 }
             }
         }
@@ -1721,9 +1744,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_33Field = result;
+                    this.k_33FieldSpecified = true;
                 }
             }
         }
@@ -1769,9 +1793,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_34Field = result;
+                    this.k_34FieldSpecified = true;
                 }
             }
         }
@@ -1817,9 +1842,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_35Field = result;
+                    this.k_35FieldSpecified = true;
                 }
             }
         }
@@ -1865,9 +1891,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_36Field = result;
+                    this.k_36FieldSpecified = true;
                 }
             }
         }
@@ -1913,9 +1940,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_37Field = result;
+                    this.k_37FieldSpecified = true;
                 }
             }
         }
@@ -1961,9 +1989,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_38Field = result;
+                    this.k_38FieldSpecified = true;
                 }
             }
         }
@@ -2014,9 +2043,10 @@ namespace JPK_VAT_3
             set
             {
                 decimal result = new decimal();
-                if (decimal.TryParse(value, out result))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result))
                 {
                     this.k_39Field = result;
+                    this.k_39FieldSpecified = true;
                 }
             }
         }

@@ -35,6 +35,10 @@ namespace P88_FK
         #region SaveData
         private void SaveData()
         {
+            if (drv == null)
+            {
+                return;
+            }
             try
             {
                 // Only the date part is stored on save, while a new row starts with the full time
@@ -196,8 +200,7 @@ namespace P88_FK
             }
             #endregion
 
-            // If loading failed, drv is null and a later save throws a NullReferenceException.
-            // That exception is not caught by the SqlException handler.
+            // If loading failed, drv is null and a later save returns without doing anything.
             if (OK == true)
             {
                 #region Bind Data
@@ -256,9 +259,10 @@ namespace P88_FK
                 //dla wybranego istniejącego wiersza
                 else
                 {
-                    // This assumes the SELECT returned the row. If the UID is not found,
-                    // bs.Current is null and reading drv fails.
+                    // If the UID is not found, bs.Current is null and a later save returns
+                    // without doing anything.
                     drv = (DataRowView)(bs.Current);
+                    if (drv == null) return;
 
                     // Once DataZatw is set the package counts as approved, and the 5-to-4 flag can
                     // no longer be changed here.

@@ -58,7 +58,7 @@ namespace P88_FK
             if (this.ValidateChildren(ValidationConstraints.Enabled ))
             {
 
-                if (this.Validate())
+                if (drv != null && this.Validate())
                 {
                     try
                     {
@@ -173,6 +173,7 @@ conn.Open();
                 // Fill runs after both commands are assigned; with a non-empty _symbol it loads
                 // the single matching row, with an empty one it loads no rows and only the schema.
                 da.Fill(tslZbior);
+                conn.Close();
                 flag = true;
             }
             catch (Exception ex)
@@ -180,7 +181,7 @@ conn.Open();
                 MessageBox.Show(ex.Message);
             }
             // Binding happens only when loading succeeded; after a failure drv stays null and
-            // CurrSymbol would throw.
+            // SaveData saves nothing.
             if (flag)
             {
                 bs.DataSource = tslZbior;
@@ -207,9 +208,10 @@ conn.Open();
                 else
                 {
                     // Editing an existing code: the one filled row becomes current. If no row
-                    // matched, bs.Current is null.
+                    // matched, bs.Current is null and SaveData saves nothing.
                     drv = (DataRowView)bs.Current;
-                    drv.BeginEdit();
+                    if (drv != null)
+                        drv.BeginEdit();
                   }
   
                 tbSymbol.DataBindings.Add("Text", bs, "Kod");
@@ -240,6 +242,10 @@ conn.Open();
 				if(components != null)
 				{
 					components.Dispose();
+				}
+				if(conn != null)
+				{
+					conn.Dispose();
 				}
 			}
 			base.Dispose( disposing );

@@ -46,6 +46,7 @@ namespace P88_FK
         /// </summary>
         private void SaveData()
         {
+            if (drv == null) return;
 
             // Only enabled controls are validated, so the read-only user and time boxes never
             // block saving.
@@ -381,7 +382,7 @@ namespace P88_FK
                 decimal Kwota = 0;
                 try
                 { Kwota = Convert.ToDecimal(tbKwota1.Text); }
-                catch { Kwota = 0; }
+                catch { return; }
 
                 Kwota = Math.Round(Kwota, 2, MidpointRounding.AwayFromZero);
                 drv["Kwota1"] = Kwota;
@@ -404,7 +405,7 @@ namespace P88_FK
                 decimal Kwota = 0;
                 try
                 { Kwota = Convert.ToDecimal(tbKwota2.Text); }
-                catch { Kwota = 0; }
+                catch { return; }
 
                 Kwota = Math.Round(Kwota, 2, MidpointRounding.AwayFromZero);
                 drv["Kwota2"] = Kwota;

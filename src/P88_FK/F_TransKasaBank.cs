@@ -27,6 +27,7 @@ namespace P88_FK
         DateTime _DataDo = DateTime.MinValue;
 
         bool _Blokada;
+        bool _Trwa;
         int i;
         string napis = string.Empty;
 
@@ -177,6 +178,12 @@ namespace P88_FK
             // stored Numer 40 with 3 reports gives documents 41, 42, 43, and the counter is saved
             // as 43.
             NumDow(nr);
+            if (Lp_Dow < 0)
+            {
+                lblUwagi.Text = "";
+                Application.DoEvents();
+                return;
+            }
             for (int i = 0; i < nr; i++)
             {
                 lblUwagi.Text = "paczka: " + NrPaczki.ToString() + "   raport: " + Convert.ToString(dt.Rows[i]["NrRej"]) + "   " + Convert.ToString(dt.Rows[i]["Dok"]);
@@ -304,6 +311,7 @@ namespace P88_FK
                     else
                     {
                         btnSave.Enabled = true;
+                        Lp_Dow = -1;
                         return;
                     }
                 }
@@ -328,8 +336,16 @@ namespace P88_FK
                 }
             }
         }
-        private void btnSave_Click(object sender, EventArgs e) { SaveData(false); }
-        private void btnSaveZ_Click(object sender, EventArgs e) { SaveData(true); }
+        private void btnSave_Click(object sender, EventArgs e) { SaveDataRaz(false); }
+        private void btnSaveZ_Click(object sender, EventArgs e) { SaveDataRaz(true); }
+
+        void SaveDataRaz(bool Zamknij)
+        {
+            if (_Trwa) return;
+            _Trwa = true;
+            try { SaveData(Zamknij); }
+            finally { _Trwa = false; }
+        }
         #endregion Zapis
         #region Keys, Exit
         private void btnExit_Click(object sender, EventArgs e) { Close(); }
@@ -350,7 +366,7 @@ namespace P88_FK
                     case Accelerators.Save:
                         // The Save shortcut honours the disabled button, so a locked period cannot
                         // be posted from the keyboard.
-                        if (btnSave.Enabled) SaveData(false);
+                        if (btnSave.Enabled) SaveDataRaz(false);
                         break;
                 }
                 e.Handled = true;

@@ -430,6 +430,7 @@ namespace P88_FK
                     ss = string.Format(
                             "EXEC fk_SprDef_algKom1 '{0}','{1}'", _UIDzest, _RokObr);
                     SqlCommand cm = new SqlCommand(ss, CommonInfo.Conn);
+                    cm.CommandTimeout = CommonInfo.SQLCommandTimeout;
                     daS = new SqlDataAdapter(cm);
                     daS.MissingSchemaAction = MissingSchemaAction.AddWithKey;
                     daS.Fill(dtS);
@@ -1262,7 +1263,8 @@ namespace P88_FK
             Slowniki();
             _Start = false;
             // The unit is read back from the combo, in case the requested unit is not among the
-            // units listed.
+            // units listed; with none selected nothing is loaded.
+            if (cbJedn.SelectedValue == null) return;
             _JK = (Int16)cbJedn.SelectedValue;
             LoadData(_UIDz);
             _UIDzestW = Guid.Empty;
@@ -1631,6 +1633,9 @@ namespace P88_FK
                 if (od.ShowDialog() == DialogResult.OK)
                 {
                     ReadFromXML(od.FileName);
+                    _UIDzestW = Guid.Empty;
+                    _UIDzestK = Guid.Empty;
+                    _zmKom = true;
                 }
             }
         }

@@ -27,6 +27,7 @@ namespace P88_FK
         DateTime _DataDo = DateTime.MinValue;                //  data blokady plików okresu
 
         bool _Blokada = false;                               // blokada modyfikacji w obszarze
+        bool _Trwa = false;
 
         DataTable dtDowod = new DataTable();
         DataTable dtPaczki;     //lista paczek w FK
@@ -367,6 +368,7 @@ namespace P88_FK
                         }
                         catch (SqlException et)
                         {
+                            tbTransmisja.RejectChanges();
                             MessageBox.Show(et.Message);
                         }
 
@@ -421,6 +423,13 @@ namespace P88_FK
             {
                 lblUwagi.Text = "Brak danych do transmisji - sprawdź algorytmy !!!";
                 Application.DoEvents();
+                return;
+            }
+
+            if (Convert.ToInt32(dtmp.Rows[0]["CZ"]) > 0 && cbTypCz.SelectedValue == null)
+            {
+                MessageBox.Show("Podaj typ wpłat ???", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                cbTypCz.Focus();
                 return;
             }
 
@@ -798,7 +807,15 @@ namespace P88_FK
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            SaveData(true);
+            SaveDataRaz(true);
+        }
+
+        private void SaveDataRaz(bool Zamknij)
+        {
+            if (_Trwa) return;
+            _Trwa = true;
+            try { SaveData(Zamknij); }
+            finally { _Trwa = false; }
         }
 
 
@@ -806,7 +823,7 @@ namespace P88_FK
 
         private void btnSave1_Click(object sender, EventArgs e)
         {
-            SaveData(false);
+            SaveDataRaz(false);
         }
 
         private void btnExit_Click(object sender, EventArgs e)
@@ -838,7 +855,7 @@ namespace P88_FK
                         this.Close();
                         break;
                     case Accelerators.Save:
-                        SaveData(true);
+                        SaveDataRaz(true);
                         break;
                 }
 

@@ -8,6 +8,7 @@ namespace P88_FK
 	{
         lanroVio.FormSettingStore frmSettings;
         private bool _Blokada = false;
+        private bool _Trwa = false;
 
 		private System.Windows.Forms.Label label11;
 		private norneVia.gnDateTimePicker dtpDataOp;
@@ -139,7 +140,15 @@ namespace P88_FK
 				" DataZaplaty datetime,IDKontrahenta int,IDUrzedu int,OE nvarchar(20),\r\n" +
 				" UID uniqueidentifier,NumerDokumentu varchar(50),DataDokumentu datetime)");
 
-			lanroVio.CommonInfo.ExecuteNonQuerySQL(string.Format("EXEC st_TransFK {0},{1},{2},1,'{3}',Null",_JK, tbRod.Text,tbMod.Text,_RokObr));
+			Int16 RokT, MiesT;
+			if (!Int16.TryParse(tbRod.Text, out RokT) || !Int16.TryParse(tbMod.Text, out MiesT))
+			{
+				lblUwagi.Text=""; Application.DoEvents();
+				MessageBox.Show("Podaj poprawnie miesiąc i rok", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				tbMod.Focus();
+				return;
+			}
+			lanroVio.CommonInfo.ExecuteNonQuerySQL(string.Format("EXEC st_TransFK {0},{1},{2},1,'{3}',Null",_JK, RokT,MiesT,_RokObr));
 			lanroVio.CommonInfo.OpenSQLDataTable("SELECT * FROM #TransSTW",out dt);
 			if (dt.Rows.Count==0)
 			{
@@ -246,7 +255,15 @@ namespace P88_FK
 
 		private void btnSaveZ_Click(object sender, System.EventArgs e)
 		{
-			SaveData(true);
+			SaveDataRaz(true);
+		}
+
+		private void SaveDataRaz(bool Zamknij)
+		{
+			if (_Trwa) return;
+			_Trwa = true;
+			try { SaveData(Zamknij); }
+			finally { _Trwa = false; }
 		}
 
 		private void btnExit_Click(object sender, System.EventArgs e)
@@ -269,7 +286,7 @@ namespace P88_FK
 						Close();
 						break;
 					case lanroVio.Accelerators.Save :
-						if (btnSaveZ.Enabled) SaveData(false);
+						if (btnSaveZ.Enabled) SaveDataRaz(false);
 						break;
 				}
 				e.Handled=true;
@@ -585,8 +602,8 @@ namespace P88_FK
             e.Cancel = false;
             if (tbMod.Text.Length > 0)
             {
-                Int16 Mod = Convert.ToInt16(tbMod.Text);
-                if (Mod < 1 || Mod > 12) e.Cancel = true;
+                Int16 Mod;
+                if (!Int16.TryParse(tbMod.Text, out Mod) || Mod < 1 || Mod > 12) e.Cancel = true;
             }
             if (e.Cancel)
             {
@@ -607,8 +624,8 @@ namespace P88_FK
             e.Cancel = false;
             if (tbRod.Text.Length > 0)
             {
-                Int16 Mod = Convert.ToInt16(tbRod.Text);
-                if (Mod < 2000 || Mod > 2099) e.Cancel = true;
+                Int16 Mod;
+                if (!Int16.TryParse(tbRod.Text, out Mod) || Mod < 2000 || Mod > 2099) e.Cancel = true;
             }
             if (e.Cancel)
             {

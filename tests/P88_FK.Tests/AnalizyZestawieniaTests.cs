@@ -483,6 +483,46 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void ObrotyKontr_prints_nothing_while_no_partner_is_given()
+        {
+            using (F_ObrotyKontr f = new F_ObrotyKontr("", -1))
+            {
+                Pokaz(f);
+                Assert.NotNull(Pole<BindingSource>(f, "bs").Current);
+                Wywolaj(f, "PrintIt");
+                Assert.Null(CommonInfo.FindFormOpen("F_PrintFR"));
+            }
+        }
+
+        [Fact]
+        public void Rozrachunki_turnover_set_again_for_all_entries_takes_the_settled_and_unapproved_ones()
+        {
+            // FZ/7 of 615 zł (January, approved) was paid in February (not approved).
+            using (F_Rozrachunki_Obroty f = new F_Rozrachunki_Obroty(Rok, JK, "Dostawca B", Konto("202"), 1, true, 8102, Guid.Empty))
+            {
+                Pokaz(f);
+                f.Ustaw(Rok, JK, "Dostawca B", Konto("202"), 0, false, 8102, Guid.Empty);
+                DataRow r = ((DataTable)Pole<BindingSource>(f, "bs").DataSource).Select("OkrSpr = 'RAZEM'").Single();
+                Assert.Equal("615 615", $"{(decimal)r["KwotaWn"]:0} {(decimal)r["KwotaMa"]:0}");
+            }
+        }
+
+        [Fact]
+        public void ZapisyKontr_lists_the_entries_of_each_partner_picked_into_its_list()
+        {
+            using (F_PrintFR f = Raport(F_PrintFR.zest.fk_ZapisyKontr))
+            {
+                foreach (string id in new[] { "8101", "8102" })
+                {
+                    OdpowiedzWyszukiwarce(1, id);
+                    Pole<Button>(f, "btnKontrW").PerformClick();
+                }
+                Assert.Equal("8101,8102", Pole<norneVia.gnTextBoxCtrl>(f, "tbKontrW").Text);
+                Assert.Equal(new[] { "BO/1", "FV/1", "FZ/7", "WB/1", "WB/2" }, f.DaneRaportu().Rows.Cast<DataRow>().Select(r => (string)r["NrDow"]).OrderBy(x => x));
+            }
+        }
+
+        [Fact]
         public void Special_analyses_find_the_VAT_of_overdue_invoices_and_search_postings()
         {
             using (F_PrzetVAT f = new F_PrzetVAT("N"))

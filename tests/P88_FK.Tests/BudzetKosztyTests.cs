@@ -171,6 +171,24 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void KosztyPB_and_KosztyB_K_trees_take_a_symbol_without_its_current_flag_as_current_and_show_the_others_when_asked()
+        {
+            Sql("DELETE FROM fktRozksiegowanie WHERE Koszt LIKE 'Q%'; DELETE FROM fksRozksiegowanie WHERE Koszt LIKE 'Q%'; INSERT INTO fksRozksiegowanie (Koszt, Nazwa, Aktualny) VALUES ('Q', 'Koszty Q', NULL), ('Q1', 'Reklama', 0)");
+            Sql("DELETE FROM fksRozksiegowanieB WHERE KosztB LIKE 'W%'; INSERT INTO fksRozksiegowanieB (KosztB, Nazwa, Aktualny) VALUES ('W', 'Koszt W', NULL)");
+            using (var f = Pokaz(new F_KosztyB_K()))
+                Assert.Equal("W Koszt W", K<TreeView>(f, "tvMain").Nodes.Find("W", false).Single().Text);
+            using (var f = Pokaz(new F_KosztyPB()))
+            {
+                Assert.Equal("Q Koszty Q", K<TreeView>(f, "tvMain").Nodes.Find("Q", false).Single().Text);
+                Assert.Empty(K<TreeView>(f, "tvMain").Nodes.Find("Q1", true));
+                // "Tylko aktualne" cleared by a click.
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(K<CheckBox>(f, "chAktualne"), new object[] { EventArgs.Empty });
+                Application.DoEvents();
+                Assert.Equal("Q1 Reklama  (nieaktualny)", K<TreeView>(f, "tvMain").Nodes.Find("Q", false).Single().Nodes.Cast<TreeNode>().Single().Text);
+            }
+        }
+
+        [Fact]
         public void KosztyMO_kinds_are_saved_from_the_grid_and_a_changed_symbol_replaces_the_old_one()
         {
             Sql("DELETE FROM fksKosztyCzas WHERE Typ LIKE 'T12%'");
@@ -469,6 +487,32 @@ namespace P88_FK.Tests
             var w = new DataTable();
             CommonInfo.OpenSQLDataTable("SELECT z.Lp, p.W2, p.P2, p.K2 FROM fkrZest z JOIN fkrZest_p p ON p.UID_fkrZest=z.UID WHERE z.JK=" + JK + " AND z.Zestawienie=1012 AND z.RokObr='2031' ORDER BY z.Lp", out w);
             Assert.Equal(new[] { "1 50.00 60.00 -5.00", "2 100.00  " }, w.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(x => x is decimal m ? m.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) : x.ToString()))));
+        }
+
+        [Fact]
+        public void ContrW_shows_the_statements_of_the_unit_chosen_in_its_list()
+        {
+            Controlling();
+            Sql(@"INSERT INTO fkrZest_p (UID_fkrZest) SELECT UID FROM fkrZest z WHERE JK=@JK AND Zestawienie=1012 AND RokObr='2031'
+                    AND NOT EXISTS (SELECT 1 FROM fkrZest_p p WHERE p.UID_fkrZest=z.UID);
+                  DELETE FROM fkrZest_Nazwa WHERE JK=@JK+1; DELETE FROM fksJednKalk WHERE JK=@JK+1; INSERT INTO fksJednKalk (JK, Nazwa) VALUES (@JK+1, 'Gmina T12 bis')", "@JK", JK);
+            CommonInfo.CurrentIDContext = JK + 1;
+            try
+            {
+                using (var f = Pokaz(new P88_FK.F_ContrW()))
+                {
+                    Assert.Empty(Wiersze(f, "dgMain"));
+                    var jedn = K<ComboBox>(f, "cbJedn");
+                    jedn.Focus();
+                    jedn.SelectedValue = JK;
+                    Assert.Equal(new[] { "1 Materiały w miesiącu", "2 Narastająco bez miesiąca" }, Wiersze(f, "dgMain").Select(r => r["Lp"] + " " + r["Nazwa"]));
+                }
+            }
+            finally
+            {
+                CommonInfo.CurrentIDContext = JK;
+                Sql("DELETE FROM fksJednKalk WHERE JK=@JK+1", "@JK", JK);
+            }
         }
 
         /// <summary>A posting of the unit in a period of 2031 on an account (made when missing).</summary>

@@ -332,6 +332,27 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void StawkiVAT_a_rate_kept_for_two_countries_is_edited_and_deleted_for_one_only()
+        {
+            string vat = Key(4), kraj = "Q" + Key(1);
+            // An EU country of its own, taken out again: the customer card's default country follows the list.
+            Sql("INSERT INTO tslKraje (IDKraju, Nazwa, UE) VALUES (@p0, 'Kraj UE', true); INSERT INTO tslVAT (VAT, IDKraju, Aktualny) VALUES (@p1, '', true), (@p1, @p0, true)", kraj, vat);
+            try
+            {
+                using (var dlg = new F_VAT_Add(vat, kraj))
+                    Assert.Equal(DialogResult.OK, Dialog(dlg, () => Ctl<CheckBox>(dlg, "chbAktualny").Checked = false));
+                // Deleted from the list of the default rates, as DeleteIt does once the user says yes.
+                var list = Open(new F_VAT());
+                list.LoadData(vat);
+                DokumentyDane.Pole<BindingSource>(list, "bs").RemoveCurrent();
+                DokumentyDane.Wywolaj(list, "SaveData");
+                Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM tslVAT WHERE VAT=@p0", vat)));
+                Assert.Equal(false, Sql("SELECT Aktualny FROM tslVAT WHERE VAT=@p0 AND IDKraju=@p1", vat, kraj));
+            }
+            finally { Sql("DELETE FROM tslKraje WHERE IDKraju=@p0", kraj); }
+        }
+
+        [Fact]
         public void Jm_a_repeated_code_is_refused_and_a_new_one_listed()
         {
             string jm = Key(5).ToLower();
@@ -378,6 +399,26 @@ namespace P88_FK.Tests
             var list = Open(new F_JK());
             list.LoadData(1);
             Assert.Equal((short)1, list.CurrJK);
+        }
+
+        // Zapisz with an empty name closed the dialog with OK though nothing was saved, and a
+        // number already used passed the check and reached the insert.
+        [Fact]
+        public void Jednostki_a_unit_without_a_name_or_with_a_used_number_is_refused()
+        {
+            Sql("IF NOT EXISTS (SELECT * FROM tslKraje WHERE IDKraju='PL') INSERT INTO tslKraje (IDKraju, Nazwa, UE) VALUES ('PL', 'Polska', true)");
+            foreach (string[] own in new[] { new[] { "tbNazwa", "" }, new[] { "tbNazwa", "Druga jedynka", "tbJK", "1" } })
+            {
+                using var dialog = Open(new F_JK_Add(-1, -1));
+                Ctl<ComboBox>(dialog, "cbKraj").SelectedValue = "PL";
+                string[] texts = own.Concat(new[] { "tbNazwaFirmy", "Firma", "tbMiasto", "Łódź" }).ToArray();
+                for (int i = 0; i < texts.Length; i += 2)
+                    Ctl<Control>(dialog, texts[i]).Text = texts[i + 1];
+                Ctl<Button>(dialog, "btnSave").PerformClick();
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+                Assert.Contains("Nie wszystkie pola zostały prawidłowo wypełnione", Assert.Single(popups));
+                popups.Clear();
+            }
         }
 
         [Fact]
@@ -519,6 +560,23 @@ namespace P88_FK.Tests
 
             var list = Open(new F_Pracownicy(string.Empty, 1));
             Assert.Contains(Grid(list).Rows.Cast<DataGridViewRow>(), r => Equals(((DataRowView)r.DataBoundItem)["NrEto"], nr));
+        }
+
+        // With no unit to choose the list threw on the empty choice while it opened.
+        [Fact]
+        public void Pracownicy_a_login_without_units_opens_an_empty_list()
+        {
+            CommonInfo.LoginName = "bez" + Key(6).ToLower();
+            CommonInfo.LoginType = TypesOfLogin.User;
+            try
+            {
+                Assert.Equal(0, Grid(Open(new F_Pracownicy(string.Empty, -1))).Rows.Count);
+            }
+            finally
+            {
+                CommonInfo.LoginName = "admin";
+                CommonInfo.LoginType = TypesOfLogin.Admin;
+            }
         }
 
         [Fact]
@@ -748,6 +806,33 @@ namespace P88_FK.Tests
                 Assert.Contains(wiersze, l => l.StartsWith("NOTA KORYGUJĄCA nr SP/6/2024") && l.Contains("Nota sp. z o.o.") && l.Contains("Dotyczy: FV 6/2024")
                     && l.Contains("Treść korygowana: Nabywca: Nota|Treść prawidłowa: Nabywca: Nota sp. z o.o."));
             }
+        }
+
+        // Edited with all units shown, the list cast the empty unit choice; the dialog cast the
+        // empty invoice date of a voucher without an invoice line; the save kept the last user.
+        [Fact]
+        public void NotyKor_a_note_of_a_voucher_without_an_invoice_line_is_edited_with_all_units_shown()
+        {
+            Sql("IF NOT EXISTS (SELECT * FROM tblOkresySpraw WHERE Symbol='2024') INSERT INTO tblOkresySpraw (Symbol, DataOd, DataDo) VALUES ('2024', '20240101', '20241231')");
+            Sql("IF NOT EXISTS (SELECT * FROM fksOkresySpraw WHERE Symbol='2024-06') INSERT INTO fksOkresySpraw (Symbol, DataOd, DataDo) VALUES ('2024-06', '20240601', '20240630')");
+            int klient = Convert.ToInt32(Sql("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Miasto, IDKraju, Rodzaj, Aktualny, UID) VALUES (0, 'Nota bez faktury', 'NBF', 'Gdańsk', 'PL', 'F', true, @p0); SELECT MAX(IDOdbiorcy) FROM tblKlienci", "{" + Guid.NewGuid() + "}"));
+            Guid paczka = Guid.NewGuid(), dowod = Guid.NewGuid();
+            Sql("INSERT INTO fktPaczki (UID, JK, OkrSpr) VALUES (@p0, 1, '2024-06')", paczka);
+            Sql("INSERT INTO fktDowodyKs (UID, UID_fktPaczki, NrDow, Typ, DataDow) VALUES (@p0, @p1, 'PK/6/2024', 'PK', '20240612')", dowod, paczka);
+            int id = Convert.ToInt32(Sql("INSERT INTO tblNoty (NrKolejny, DataWystawienia, IDOdbiorcy, UID_fktDowodyKS, TrescPrzed, TrescPo, Aktualizacja, Uzytkownik) VALUES ('PK/6/2024', '20240612', @p0, @p1, 'przed', 'po', '20240612', 'ktos'); SELECT ID=SCOPE_IDENTITY()", klient, dowod));
+
+            var list = Open(new F_Noty());
+            // Under Mono a bound list keeps its first item on the first -1.
+            Ctl<ComboBox>(list, "cbID").SelectedIndex = -1;
+            Ctl<ComboBox>(list, "cbID").SelectedIndex = -1;
+            list.LoadData(id);
+            When<F_Noty_Add>(nota =>
+            {
+                Ctl<Control>(nota, "tbTrescPo").Text = "po poprawce";
+                Ctl<Button>(nota, "btnSave").PerformClick();
+            });
+            Ctl<BindingNavigator>(list, "bindingNavi").Items["btnEdit"].PerformClick();
+            Assert.Equal("po poprawce admin", Sql("SELECT TrescPo + ' ' + Uzytkownik FROM tblNoty WHERE ID=@p0", id));
         }
 
         [Fact]

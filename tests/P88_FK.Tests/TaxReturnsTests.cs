@@ -173,6 +173,27 @@ namespace P88_FK.Tests
             Assert.True(Validate(xml, out var errors), string.Join("\n", errors));
         }
 
+        [Fact]
+        public void JpkV7Edit_TakesTheWaivedTaxAndTheCashRegistersOffTheTaxToPay()
+        {
+            Login();
+            NewUnit(1004);
+            int id = Insert(1004, "JPK_V7M", 22, "2023M01", JpkV7M(1000, 300));
+
+            using (var f = new F_JPK_V7_Edit(1004, id))
+            {
+                f.Show();
+                Application.DoEvents();
+                // Of the 700 to pay, 100 is waived (P_50) and 250 spent on cash registers (P_49).
+                foreach (var (pole, kwota) in new[] { ("P_50", "100"), ("P_49", "250") })
+                {
+                    f.Controls.Find(pole, true)[0].Text = kwota;
+                    Call(f, pole.Replace("_", "") + "_Leave", f, EventArgs.Empty);
+                }
+                Assert.Equal("350", f.Controls.Find("P_51", true)[0].Text);
+            }
+        }
+
         /// <summary>
         /// Unit jk with what the files' headers need, the year 2022 with its July, two VAT registers
         /// (sales TS, purchases TZ) and a sale of 1000 + 230 and a purchase of 400 + 92 in July, with
@@ -301,6 +322,29 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void JpkVAT_TakesOnlyTheEntriesOfTheSaleDatesPicked()
+        {
+            Lipiec2022(1013);
+            GARRILIA.F_JPK_FK f = null;
+            var texts = Run(() =>
+            {
+                using (f = new GARRILIA.F_JPK_FK(1013, "2022/07"))
+                {
+                    f.Show();
+                    // The sale of 5 July falls in the dates, the purchase of 8 July does not.
+                    DokumentyDane.Pole<norneVia.gnDateTimePicker>(f, "dtpDataSprzedazyOd").Value = new DateTime(2022, 7, 1);
+                    DokumentyDane.Pole<norneVia.gnDateTimePicker>(f, "dtpDataSprzedazyDo").Value = new DateTime(2022, 7, 6);
+                    Call(f, "btnGeneruj_Click", f, EventArgs.Empty);
+                }
+            });
+            Assert.Equal(new[] { "Pokazać podsumowanie pliku JPK?" }, texts);
+
+            XNamespace ns = "http://jpk.mf.gov.pl/wzor/2017/11/13/1113/";
+            XElement root = Stored(f.CurrID, out _);
+            Assert.Equal(("FV/7/2022", 0), ((string)root.Element(ns + "SprzedazWiersz").Element(ns + "DowodSprzedazy"), root.Elements(ns + "ZakupWiersz").Count()));
+        }
+
+        [Fact]
         public void JpkV7_MadeFromTheVatRegisterByTheV7Rules()
         {
             Lipiec2022(1012);
@@ -337,6 +381,53 @@ namespace P88_FK.Tests
             Assert.Equal((400m, 92m), ((decimal)ewid.Element(ns + "ZakupWiersz").Element(ns + "K_42"), (decimal)ewid.Element(ns + "ZakupWiersz").Element(ns + "K_43")));
             Assert.Equal((1, 92m), ((int)ewid.Element(ns + "ZakupCtrl").Element(ns + "LiczbaWierszyZakupow"), (decimal)ewid.Element(ns + "ZakupCtrl").Element(ns + "PodatekNaliczony")));
             Assert.True(Validate(xml, out var errors), string.Join("\n", errors));
+        }
+
+        [Fact]
+        public void JpkV7_RegisterTaxDueTakesOffP35AsTheReturnDoes()
+        {
+            Lipiec2022(1015);
+            // The purchase's 92 also goes to P_35, tax due on a new means of transport paid apart.
+            CommonInfo.ExecuteNonQuerySQL("INSERT INTO fktVat7 (JK, TypD, Wersja, Lp, Nazwa, Typ, V, Suma, GrupyRej) VALUES (1015, 'V7', 22, 3, 'WNT środków transportu', 1, 35, 'P_', 'TZ')");
+            int id = -1;
+            Assert.Empty(Run(() =>
+            {
+                using (var f = new F_JPK_V7_Add(1015))
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Call(f, "SaveData");
+                    id = f.ID;
+                }
+            }));
+
+            XNamespace ns = V7M2;
+            XElement root = Stored(id, out _);
+            Assert.Equal(("138", 138m), ((string)root.Element(ns + "Deklaracja").Element(ns + "PozycjeSzczegolowe").Element(ns + "P_38"),
+                (decimal)root.Element(ns + "Ewidencja").Element(ns + "SprzedazCtrl").Element(ns + "PodatekNalezny")));
+        }
+
+        [Fact]
+        public void JpkV7_TakesOverTheRulesOfTheFormerVersionWhenTheUnitHasNone()
+        {
+            Lipiec2022(1014);
+            CommonInfo.ExecuteNonQuerySQL("UPDATE fktVat7 SET Wersja=21 WHERE JK=1014 AND TypD='V7'");
+            int id = -1;
+            Assert.Empty(Run(() =>
+            {
+                using (var f = new F_JPK_V7_Add(1014))
+                {
+                    f.Show();
+                    Application.DoEvents();
+                    Call(f, "SaveData");
+                    id = f.ID;
+                }
+            }));
+
+            XNamespace ns = V7M2;
+            XElement poz = Stored(id, out _).Element(ns + "Deklaracja").Element(ns + "PozycjeSzczegolowe");
+            Assert.Equal(("230", "92"), ((string)poz.Element(ns + "P_38"), (string)poz.Element(ns + "P_48")));
+            Assert.Equal(2, Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL("SELECT COUNT(*) FROM fktVat7 WHERE JK=1014 AND TypD='V7' AND Wersja=22")));
         }
     }
 }

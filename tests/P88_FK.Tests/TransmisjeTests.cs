@@ -568,6 +568,33 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void A_numbering_conflict_answered_No_writes_no_documents()
+        {
+            TransmisjeDane.Zaloguj();
+            Kasa("402");
+            Guid paczka = Guid.NewGuid();
+            Sql($@"UPDATE fksJednKalk SET NumDow = 1 WHERE JK = 111; DELETE FROM fksNumeracjaDow WHERE JK = 111;
+                INSERT INTO fksNumeracjaDow (UID, JK, OkrSpr, Typ, Numer) VALUES (gen_random_uuid(), 111, '2111/03', 'TR', 4);
+                INSERT INTO fktPaczki (UID, JK, OkrSpr, Opis) VALUES ('{paczka}', 111, '2111/03', 'Numer w użyciu');
+                INSERT INTO fktDowodyKs (UID_fktPaczki, NrDow, Typ, DataKs) VALUES ('{paczka}', '03-TR-7', 'TR', '21110301')");
+            // The user answers No to "Błąd w numeracji ... Czy kontynuować ?".
+            Komunikaty.Stop();
+            var nie = new Timer { Interval = 100 };
+            nie.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToList()) m.DialogResult = DialogResult.No; };
+            nie.Start();
+            try
+            {
+                using (F_TransKasaBank f = DokumentyDane.Otworz(new F_TransKasaBank(Guid.Empty, -1, "", "")))
+                {
+                    Raporty(f, "Numeracja przerwana", false);
+                    f.Close();
+                }
+            }
+            finally { nie.Stop(); Sql("UPDATE fksJednKalk SET NumDow = 0 WHERE JK = 111"); }
+            Assert.Equal(0, Convert.ToInt32(Jeden("SELECT COUNT(*) FROM fktDowodyKs d INNER JOIN fktPaczki p ON d.UID_fktPaczki = p.UID WHERE p.Opis = 'Numeracja przerwana'")));
+        }
+
+        [Fact]
         public void RENRONEX_Kasa_posts_a_report_as_one_document()
         {
             TransmisjeDane.Zaloguj();
@@ -616,6 +643,31 @@ namespace P88_FK.Tests
         }
     
         [Fact]
+        public void PEKAO_COLLECT_payments_for_the_rents_ask_for_a_payment_type_before_any_batch()
+        {
+            TransmisjeDane.Zaloguj();
+            Sql(@"DELETE FROM fktTransmisjaBankCz_Alg WHERE JK = 111; DELETE FROM cztDecyzje WHERE NrEwid = 'D111'; DELETE FROM cztRejony WHERE NrEwid = 'R111';
+                INSERT INTO cztRejony (NrEwid, Nazwa, Kaucje) VALUES ('R111', 'Rejon 111', 0);
+                INSERT INTO cztDecyzje (UID_Lokalu, NrEwid) VALUES (gen_random_uuid(), 'D111');
+                INSERT INTO fktTransmisjaBankCz_Alg (JK, Lp, SymbolKlienta, KontoFK, StronaFK, RejonCz, DecyzjaCz) VALUES (111, 1, '1002', '201', 0, 'R111', 'D111')");
+            string plik = Plik("01,12345678901234567890123456,MASKA,21110305\r\n"
+                + "02,1,22222222222222222222222222,10050,21110305,21110304,ANNA,NOWAK,,,10901014,34,1002,K2,CZYNSZ,,,,T2\r\n03,1,10050\r\n",
+                System.Text.Encoding.GetEncoding(1250));
+            using (F_TransCzCollect f = DokumentyDane.Otworz(new F_TransCzCollect(Guid.Empty, Guid.Empty, -1, "", "")))
+            {
+                Pole<TextBox>(f, "tbPlik").Text = plik;
+                Pole<ComboBox>(f, "cbTypD").SelectedValue = "TR";
+                Pole<ComboBox>(f, "cbTypCz").SelectedItem = null;
+                Pole<CheckBox>(f, "chKontaCz").Checked = false;
+                Pole<TextBox>(f, "tbNazwaPaczki").Text = "Bez typu wpłat";
+                TransmisjeDane.Wykonaj(f, "SaveData", false);
+                f.Close();
+            }
+            Assert.Contains(Komunikaty.Teksty, t => t.Contains("Podaj typ wpłat"));
+            Assert.Equal(0, Convert.ToInt32(Jeden("SELECT COUNT(*) FROM fktPaczki WHERE JK = 111 AND Opis = 'Bez typu wpłat'")));
+        }
+
+        [Fact]
         public void RENRONEX_Obrot_rules_added_with_Dodaj_are_saved_and_an_untouched_list_closes_without_a_question()
         {
             TransmisjeDane.Zaloguj();
@@ -652,6 +704,32 @@ namespace P88_FK.Tests
                   (111, {typ}, 2, 111, 'Netto', '700', 0, 0), (111, {typ}, 3, 111, 'VAT', '221', 0, 0)");
         }
 
+        /// <summary>Runs Transmisje > RENRONEX-Obrót XML on the file into the package given (none: a new one).</summary>
+        static void ImportXML(P88XMLFaktury plik, Guid? paczka, bool kontrahenci)
+        {
+            var xml = new StringWriter();
+            new System.Xml.Serialization.XmlSerializer(typeof(P88XMLFaktury)).Serialize(xml, plik);
+            // A log window with errors waits for the user: closed here once its run has ended, so the test fails instead of hanging.
+            var zamknij = new Timer { Interval = 200 };
+            zamknij.Tick += (s, e) => { foreach (var l in Application.OpenForms.OfType<F_LogWindow>().ToList()) if (Pole<Button>(l, "btnClose").Enabled) l.Close(); };
+            zamknij.Start();
+            using (F_TransObrotXML f = DokumentyDane.Otworz(new F_TransObrotXML(Guid.Empty, -1, "", "")))
+            {
+                Pole<ComboBox>(f, "cbSposob").SelectedValue = 0;
+                Pole<TextBox>(f, "tbPlik").Text = Plik(xml.ToString().Replace("utf-16", "utf-8"));
+                Pole<TextBox>(f, "tbMag").Text = "";
+                Pole<ComboBox>(f, "cbTypD").SelectedValue = "TR";
+                if (paczka == null) Pole<ComboBox>(f, "cbPaczki").SelectedItem = null;
+                else Pole<ComboBox>(f, "cbPaczki").SelectedValue = paczka.Value;
+                Pole<ComboBox>(f, "cbRej").SelectedValue = 111;
+                Pole<CheckBox>(f, "chbKontr").Checked = kontrahenci;
+                foreach (string x in new[] { "xMagOs", "xPP", "x54", "chbZamJakoFa", "chbNieSzukajID" }) Pole<CheckBox>(f, x).Checked = false;
+                TransmisjeDane.Wykonaj(f, "SaveData");
+                f.Close();
+            }
+            zamknij.Stop();
+        }
+
         [Fact]
         public void A_RENRONEX_Obrot_XML_invoice_file_becomes_a_document_with_its_VAT_register_entry()
         {
@@ -668,32 +746,38 @@ namespace P88_FK.Tests
             fa.PozycjeFaktury.Add(new P88XMLFaktury.PozycjaFaktury { WK = 1, Indeks = "T1", Nazwa = "Towar", JM = "szt", Ilosc = 1, Cena = 100m, VAT = "23", Wartosc = 100m, WartoscZVAT = 123m });
             fa.PodliczeniaVAT.Add(new P88XMLFaktury.PodliczenieVAT { StawkaVAT = "23", Netto = 100m, Vat = 23m });
             plik.faktury.Add(fa);
-            var xml = new StringWriter();
-            new System.Xml.Serialization.XmlSerializer(typeof(P88XMLFaktury)).Serialize(xml, plik);
-            // A log window with errors waits for the user: closed here once its run has ended, so the test fails instead of hanging.
-            var zamknij = new Timer { Interval = 200 };
-            zamknij.Tick += (s, e) => { foreach (var l in Application.OpenForms.OfType<F_LogWindow>().ToList()) if (Pole<Button>(l, "btnClose").Enabled) l.Close(); };
-            zamknij.Start();
-            using (F_TransObrotXML f = DokumentyDane.Otworz(new F_TransObrotXML(Guid.Empty, -1, "", "")))
-            {
-                Pole<ComboBox>(f, "cbSposob").SelectedValue = 0;
-                Pole<TextBox>(f, "tbPlik").Text = Plik(xml.ToString().Replace("utf-16", "utf-8"));
-                Pole<TextBox>(f, "tbMag").Text = "";
-                Pole<ComboBox>(f, "cbTypD").SelectedValue = "TR";
-                Pole<ComboBox>(f, "cbPaczki").SelectedItem = null;
-                Pole<ComboBox>(f, "cbRej").SelectedValue = 111;
-                Pole<CheckBox>(f, "chbKontr").Checked = true;
-                foreach (string x in new[] { "xMagOs", "xPP", "x54", "chbZamJakoFa", "chbNieSzukajID" }) Pole<CheckBox>(f, x).Checked = false;
-                TransmisjeDane.Wykonaj(f, "SaveData");
-                f.Close();
-            }
-            zamknij.Stop();
+            ImportXML(plik, null, true);
             Assert.Empty(Komunikaty.Teksty);
             Assert.Equal(new[] { "201 Wn 123.00", "700 Ma 100.00", "221 Ma 23.00" }, TransmisjeDane.Dekrety("Transmisja z XML"));
             Assert.Contains(Komunikaty.Wydruki, l => l.StartsWith("111|FVS|FVS/1/2111|") && l.Contains("|Odbiorca|123.0000|TR-"));
             Assert.Equal("11101 FVS/1/2111", TransmisjeDane.Wiersz("SELECT IDKontrahenta, Faktura FROM fktDowodyKsSzcz WHERE Kwota = 123 AND Faktura = 'FVS/1/2111'"));
             Assert.Equal("111 123.00 23 100.00 23.00", TransmisjeDane.Wiersz(@"SELECT r.NRej, r.Kwota, s.VAT, s.Kwota, s.KwotaVAT FROM fktRejestr r
                 INNER JOIN fktRejestrSzcz s ON s.UID_fktRejestr = r.UID WHERE r.JK = 111 AND r.Faktura = 'FVS/1/2111'"));
+        }
+
+        [Fact]
+        public void A_RENRONEX_Obrot_XML_file_keeps_each_documents_exchange_rate()
+        {
+            TransmisjeDane.Zaloguj();
+            RegulyFaktur(13);
+            Guid paczka = Guid.NewGuid();
+            Sql($"DELETE FROM tslKursyWalut WHERE Rok = 2111; INSERT INTO fktPaczki (UID, JK, OkrSpr, Opis) VALUES ('{paczka}', 111, '2111/03', 'Kursy walut')");
+            // Two rates quoted from one table, and a zero rate (kept as NULL) from another.
+            var plik = new P88XMLFaktury();
+            foreach (var (nr, kurs, tabela) in new[] { ("FVW/1", 4.1234m, "045/A"), ("FVW/2", 4.2345m, "045/A"), ("FVW/3", 0m, "046/A") })
+            {
+                var fa = new P88XMLFaktury.Faktura { NrMag = 111, Typ = "FVS", NrDokumentu = nr, DataWystawienia = new DateTime(2111, 3, 5), DataDostawy = new DateTime(2111, 3, 4),
+                    TerminZaplaty = new DateTime(2111, 3, 19), WartoscFaktury = 123m, Waluta = "EUR", Kurs = kurs, Przelicznik = 1m, NrTabeli = tabela, DataTabeli = new DateTime(2111, 3, 4) };
+                fa.PozycjeFaktury.Add(new P88XMLFaktury.PozycjaFaktury { WK = 1, Indeks = "T1", Nazwa = "Towar", JM = "szt", Ilosc = 1, Cena = 100m, VAT = "23", Wartosc = 100m, WartoscZVAT = 123m });
+                fa.PodliczeniaVAT.Add(new P88XMLFaktury.PodliczenieVAT { StawkaVAT = "23", Netto = 100m, Vat = 23m });
+                plik.faktury.Add(fa);
+            }
+            ImportXML(plik, paczka, false);
+            Assert.DoesNotContain(Komunikaty.Teksty, t => t.Contains("Błąd"));
+            Assert.Equal("045/A 4.1234 045/A/1 4.2345 046/A -", TransmisjeDane.Wiersz(@"SELECT string_agg(NrTabeli || ' ' || coalesce(Kurs::text, '-'), ' ' ORDER BY NrTabeli) FROM tslKursyWalut WHERE Rok = 2111"));
+            // The run's documents (#tblDok, on the program's connection) each point at the row of their own rate.
+            Assert.Equal("FVW/1 4.1234 FVW/2 4.2345 FVW/3 -", TransmisjeDane.Wiersz(@"SELECT string_agg(d.NrDokum || ' ' || coalesce(w.Kurs::text, '-'), ' ' ORDER BY d.NrDokum)
+                FROM #tblDok d INNER JOIN tslKursyWalut w ON w.ID = d.ID_KursyWalut"));
         }
 
         [Fact]
