@@ -52,7 +52,6 @@ CREATE TABLE IF NOT EXISTS fktTransObrot_alg (
   Pole varchar(30),
   Konto varchar(30),
   Strona tinyint,
-  Rozrachunki tinyint,
   Tresc varchar(100),
   Aktualizacja timestamp,
   Uzytkownik varchar(50)
@@ -63,9 +62,9 @@ CREATE TABLE IF NOT EXISTS fktTransObrot_alg (
 CREATE OR REPLACE FUNCTION fk_TransObrot_alg_k(jk integer, nrmags integer, koddoks integer, typfakts text,
   nrmagd integer, koddokd integer, typfaktd text, typ integer, lp integer) RETURNS void LANGUAGE plpgsql AS $$
 BEGIN
-  INSERT INTO fktTransObrot_alg (JK, Typ, Lp, NrMag, KodDok, TypFakt, Pole, Konto, Strona, Rozrachunki, Tresc, Aktualizacja, Uzytkownik)
+  INSERT INTO fktTransObrot_alg (JK, Typ, Lp, NrMag, KodDok, TypFakt, Pole, Konto, Strona, Tresc, Aktualizacja, Uzytkownik)
   SELECT a.JK, a.Typ, coalesce(a.Lp, 0) + coalesce(fk_TransObrot_alg_k.lp, 0), coalesce(nrmagd, a.NrMag), coalesce(koddokd, a.KodDok),
-         coalesce(typfaktd, a.TypFakt), a.Pole, a.Konto, a.Strona, a.Rozrachunki, a.Tresc, now(), a.Uzytkownik
+         coalesce(typfaktd, a.TypFakt), a.Pole, a.Konto, a.Strona, a.Tresc, now(), a.Uzytkownik
   FROM fktTransObrot_alg a
   WHERE a.JK = fk_TransObrot_alg_k.jk AND a.Typ = fk_TransObrot_alg_k.typ
     AND (nrmags IS NULL OR a.NrMag = nrmags) AND (koddoks IS NULL OR a.KodDok = koddoks) AND (typfakts IS NULL OR a.TypFakt = typfakts);
@@ -482,7 +481,8 @@ END $$;
 -- A ledger document of the batch by the rules of kind typ (3/13 invoices, 4/14 documents) that hold
 -- for the warehouse, the invoice type or document code: each rule posts the document's amount its
 -- Pole names (invoices Netto, VAT, Brutto; documents Kwota, KwotaEwid) on its account and side,
--- with the counterparty and invoice when Rozrachunki is set. No rule with an amount, no document.
+-- with the counterparty and invoice when the account's Rozrachunki (fktPlanKont) is set. No rule
+-- with an amount, no document.
 CREATE OR REPLACE FUNCTION fk_TransObrot_dok(p_uidp text, p_jk integer, p_rokobr text, p_typdow text, p_datadow timestamp, p_dataks timestamp,
   p_nrdow text, p_dataop timestamp, p_symbol text, p_nrmag integer, p_wsk integer, p_typ integer, p_typfakt text, p_koddok integer, p_kwoty jsonb,
   p_kontr integer, p_faktura text, p_datawyst timestamp, p_datasprz timestamp, p_termin timestamp, p_sposob text) RETURNS uuid LANGUAGE plpgsql AS $$
@@ -496,7 +496,7 @@ BEGIN
   INSERT INTO fktDowodyKs (UID, UID_fktPaczki, NrDow, Typ, DataKs, DataOperacji, DataDow, Symbol, Mag, DataWystDok, Aktualizacja, Uzytkownik)
     VALUES (uidd, p_uidp::uuid, p_nrdow, p_typdow, p_dataks, coalesce(p_dataop, p_datadow), p_datadow, left(p_symbol, 30), p_nrmag, p_datawyst,
             statement_timestamp(), login);
-  FOR r IN SELECT a.Strona, a.Rozrachunki, a.Tresc, k.UID AS Konto, round((p_kwoty ->> upper(trim(a.Pole)))::numeric, 2) AS Kwota
+  FOR r IN SELECT a.Strona, k.Rozrachunki, a.Tresc, k.UID AS Konto, round((p_kwoty ->> upper(trim(a.Pole)))::numeric, 2) AS Kwota
            FROM fktTransObrot_alg a INNER JOIN fktPlanKont k ON k.JK = p_jk AND k.RokObr = p_rokobr AND k.Konto = a.Konto
            WHERE a.JK = p_jk AND a.Typ = p_typ AND (a.NrMag IS NULL OR a.NrMag = p_nrmag) AND (a.TypFakt IS NULL OR a.TypFakt = p_typfakt)
              AND (a.KodDok IS NULL OR a.KodDok = p_koddok)

@@ -28,7 +28,6 @@ namespace P88_FK
                   new TransPole("Pole", "Wartość", 'T', 100),
                   new TransPole("Konto", "Konto", 'T', 150),
                   new TransPole("Strona", "Strona", 'S', 60),
-                  new TransPole("Rozrachunki", "Rozrachunki", 'N', 80),
                   new TransPole("Tresc", "Treść dekretu", 'T', 250))
         {
             _JK = JK;

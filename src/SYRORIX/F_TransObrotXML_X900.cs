@@ -626,7 +626,7 @@ namespace P88_FK
             // warehouse and its KodDok.
             if (tbMag.Text.Length > 0)
             {
-                // Tak becomes 2 when the highest Rozrachunki among the matching rules is above 0,
+                // Tak becomes 2 when the highest Rozrachunki of the matching rules' accounts is above 0,
                 // or when it is NULL. It becomes 1 when that highest value is 0 or less. Documents
                 // with no matching rule stay at 0, because of the inner join. For example, rules
                 // with Rozrachunki values of 0 and 1 give Tak=2, while rules with only 0 give

@@ -700,15 +700,15 @@ namespace P88_FK.Tests
         static void RegulyFaktur(int typ)
         {
             Sql($@"DELETE FROM fktTransObrot_alg WHERE JK = 111;
-                INSERT INTO fktTransObrot_alg (JK, Typ, Lp, NrMag, Pole, Konto, Strona, Rozrachunki) VALUES (111, {typ}, 1, 111, 'Brutto', '201', 1, 1),
-                  (111, {typ}, 2, 111, 'Netto', '700', 0, 0), (111, {typ}, 3, 111, 'VAT', '221', 0, 0)");
+                INSERT INTO fktTransObrot_alg (JK, Typ, Lp, NrMag, Pole, Konto, Strona) VALUES (111, {typ}, 1, 111, 'Brutto', '201', 1),
+                  (111, {typ}, 2, 111, 'Netto', '700', 0), (111, {typ}, 3, 111, 'VAT', '221', 0)");
         }
 
         /// <summary>Runs Transmisje > RENRONEX-Obrót XML on the file into the package given (none: a new one).</summary>
-        static void ImportXML(P88XMLFaktury plik, Guid? paczka, bool kontrahenci)
+        static void ImportXML(object plik, Guid? paczka, bool kontrahenci)
         {
             var xml = new StringWriter();
-            new System.Xml.Serialization.XmlSerializer(typeof(P88XMLFaktury)).Serialize(xml, plik);
+            new System.Xml.Serialization.XmlSerializer(plik.GetType()).Serialize(xml, plik);
             // A log window with errors waits for the user: closed here once its run has ended, so the test fails instead of hanging.
             var zamknij = new Timer { Interval = 200 };
             zamknij.Tick += (s, e) => { foreach (var l in Application.OpenForms.OfType<F_LogWindow>().ToList()) if (Pole<Button>(l, "btnClose").Enabled) l.Close(); };
@@ -753,6 +753,21 @@ namespace P88_FK.Tests
             Assert.Equal("11101 FVS/1/2111", TransmisjeDane.Wiersz("SELECT IDKontrahenta, Faktura FROM fktDowodyKsSzcz WHERE Kwota = 123 AND Faktura = 'FVS/1/2111'"));
             Assert.Equal("111 123.00 23 100.00 23.00", TransmisjeDane.Wiersz(@"SELECT r.NRej, r.Kwota, s.VAT, s.Kwota, s.KwotaVAT FROM fktRejestr r
                 INNER JOIN fktRejestrSzcz s ON s.UID_fktRejestr = r.UID WHERE r.JK = 111 AND r.Faktura = 'FVS/1/2111'"));
+        }
+
+        [Fact]
+        public void A_RENRONEX_Obrot_XML_document_file_is_posted_by_its_rules()
+        {
+            TransmisjeDane.Zaloguj();
+            Guid paczka = Guid.NewGuid();
+            Sql($@"DELETE FROM fktTransObrot_alg WHERE JK = 111; INSERT INTO fktPaczki (UID, JK, OkrSpr, Opis) VALUES ('{paczka}', 111, '2111/03', 'Dokumenty XML');
+                INSERT INTO fktTransObrot_alg (JK, Typ, Lp, NrMag, KodDok, Pole, Konto, Strona) VALUES (111, 14, 1, 111, 5, 'Kwota', '201', 1), (111, 14, 2, 111, 5, 'Kwota', '700', 0)");
+            var plik = new P88XMLDokumenty();
+            plik.Dokumenty.Add(new P88XMLDokumenty.Dokument { NrMag = 111, KodDok = 5, NrDokumentu = "WZ/1/2111", DataWystawienia = new DateTime(2111, 3, 6), WartoscDokumentu = 150m,
+                PozycjeDokumentu = new List<P88XMLDokumenty.PozycjaDokumentu> { new P88XMLDokumenty.PozycjaDokumentu { WK = 1, Indeks = "T1", Nazwa = "Towar", JM = "szt", Ilosc = 1, CenaDok = 150m, WartoscDok = 150m } } });
+            ImportXML(plik, paczka, false);
+            Assert.Equal("WZ/1/2111 111", TransmisjeDane.Wiersz($"SELECT Symbol, Mag FROM fktDowodyKs WHERE UID_fktPaczki = '{paczka}'"));
+            Assert.Equal(new[] { "201 Wn 150.00", "700 Ma 150.00" }, TransmisjeDane.Dekrety("Dokumenty XML"));
         }
 
         [Fact]
