@@ -144,10 +144,10 @@ namespace P88_FK
                     return;
                 if (addNew)
                 {
-                    // AddNew moves Current to the new row, so current has to be fetched again
-                    // before it is filled.
-                    bsListaDodInf.AddNew();
-                    current = (DataRowView)bsListaDodInf.Current;
+                    // The new row is made current by hand: under Mono AddNew leaves the position
+                    // on the old row, which would then be filled instead.
+                    current = (DataRowView)bsListaDodInf.AddNew();
+                    bsListaDodInf.Position = bsListaDodInf.IndexOf(current);
                 }
                 if (current == null)
                     return;

@@ -145,6 +145,45 @@ namespace P88_FK.Tests
             }
         }
 
+        // Under Mono AddNew left the position on the attachment already listed, so adding a second
+        // one wrote over the first instead of adding a row.
+        [Fact]
+        public void SprawozdaniaXML_two_attachments_added_one_after_the_other_are_both_kept()
+        {
+            Zaloguj(90);
+            Sql(@"DELETE FROM fksSprFin WHERE JK=90; DELETE FROM fksJednKalk WHERE JK=90;
+                INSERT INTO fksJednKalk (JK, Nazwa, NazwaFirmy, Sprawozdania) VALUES (90, 'J90', 'Firma 90', 1)");
+            new FormSettingStore("F_SprawozdaniaXML").SetGlobalAppSettingValue("OkrSpr90", "01/2091");
+            string[] pliki = new[] { "InfA_", "InfB_" }.Select(p => Path.Combine(Path.GetTempPath(), p + Guid.NewGuid().ToString("N") + ".pdf")).ToArray();
+            foreach (string plik in pliki) File.WriteAllText(plik, "");
+            using (F_SprawozdaniaXML f = new F_SprawozdaniaXML(90, "01/2091"))
+            {
+                f.Show();
+                Application.DoEvents();
+                foreach (string plik in pliki)
+                    using (var t = new Timer { Interval = 50 })
+                    {
+                        // The dialog that Dodaj opens: the file and its description, Zapisz.
+                        t.Tick += (s, e) =>
+                        {
+                            var d = Application.OpenForms.OfType<F_SprawozdaniaXML_AddInfDod>().FirstOrDefault(x => x.Visible);
+                            if (d == null) return;
+                            t.Stop();
+                            Pole<Control>(d, "tbLokalizacjaPliku").Text = plik;
+                            Pole<Control>(d, "tbOpisPliku").Text = "Opis " + Path.GetFileName(plik);
+                            Pole<Button>(d, "btnSave").PerformClick();
+                            if (d.DialogResult != DialogResult.OK) d.DialogResult = DialogResult.Cancel;
+                        };
+                        t.Start();
+                        Wywolaj(f, "btnAddInfUzup_Click", null, EventArgs.Empty);
+                    }
+                Assert.Equal(pliki.Select(Path.GetFileName), Pole<DataTable>(f, "dtListaDodInf").Rows.Cast<DataRow>().Select(r => (string)r["FileName"]));
+            }
+            foreach (string plik in pliki) File.Delete(plik);
+            string zapisane = (string)Jeden("SELECT Objasnienia FROM fksSprFin WHERE JK=90");
+            Assert.All(pliki, p => Assert.Contains("Opis " + Path.GetFileName(p), zapisane));
+        }
+
         // Under Mono ResetCurrentItem left a new line's account box empty after the search, so the
         // name was read for an empty account and cleared instead of taken from the chart of accounts.
         [Fact]
