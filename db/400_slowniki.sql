@@ -417,14 +417,6 @@ CREATE TABLE IF NOT EXISTS tblNoty (                 -- correction notes, each t
   Uzytkownik varchar(50)
 );
 
--- IDENT_CURRENT('table'): the last identity value given to the table's ID column.
-CREATE OR REPLACE FUNCTION ident_current(t text) RETURNS numeric LANGUAGE plpgsql STABLE AS $$
-DECLARE v numeric;
-BEGIN
-  EXECUTE format('SELECT last_value FROM %s', pg_get_serial_sequence(lower(t), 'id')) INTO v;
-  RETURN v;
-END $$;
-
 -- ISNULL keeps the type of its first argument: ISNULL(MAX(JK), 0) of a smallint column is a smallint
 -- (F_JK_Add reads it as a short).
 CREATE OR REPLACE FUNCTION isnull(smallint, integer) RETURNS smallint LANGUAGE sql IMMUTABLE AS 'SELECT coalesce($1, $2::smallint)';
