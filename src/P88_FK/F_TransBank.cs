@@ -30,7 +30,7 @@ namespace P88_FK
         short _JK = Convert.ToInt16(CommonInfo.CurrentIDContext);
         Guid _UIDp = Guid.Empty;
         bool _Blokada;
-        bool _Trwa;
+        readonly TransZapis _Zapis = new TransZapis();
         DateTime _DataOdO = DateTime.MinValue;
 
         DataTable dtPaczki, dtSposob, dtBank, dtTypD;
@@ -237,10 +237,7 @@ namespace P88_FK
         #region Zapis
         void SaveDataRaz(bool Zamknij)
         {
-            if (_Trwa) return;
-            _Trwa = true;
-            try { SaveData(Zamknij); }
-            finally { _Trwa = false; }
+            _Zapis.Raz(() => SaveData(Zamknij));
         }
 
         void SaveData(bool Zamknij)

@@ -11,7 +11,7 @@ namespace P88_FK
     {
         lanroVio.FormSettingStore frmSettings;
         private Boolean _Blokada = false;
-        private Boolean _Trwa = false;
+        private readonly TransZapis _Zapis = new TransZapis();
         String _OkrSpr = lanroVio.CommonInfo.CurrentStringContext;
         String _RokObr = lanroVio.CommonInfo.CurrentStringContext2;
         Guid UIDp = Guid.Empty;
@@ -337,10 +337,7 @@ namespace P88_FK
 
         private void SaveDataRaz()
         {
-            if (_Trwa) return;
-            _Trwa = true;
-            try { SaveData(); }
-            finally { _Trwa = false; }
+            _Zapis.Raz(() => SaveData());
         }
 
         private void btnExit_Click(object sender, EventArgs e)

@@ -27,7 +27,7 @@ namespace P88_FK
         DateTime _DataDo = DateTime.MinValue;
 
         bool _Blokada;
-        bool _Trwa;
+        readonly TransZapis _Zapis = new TransZapis();
         int i;
         string napis = string.Empty;
 
@@ -341,10 +341,7 @@ namespace P88_FK
 
         void SaveDataRaz(bool Zamknij)
         {
-            if (_Trwa) return;
-            _Trwa = true;
-            try { SaveData(Zamknij); }
-            finally { _Trwa = false; }
+            _Zapis.Raz(() => SaveData(Zamknij));
         }
         #endregion Zapis
         #region Keys, Exit

@@ -27,7 +27,7 @@ namespace P88_FK
         DateTime _DataDo = DateTime.MinValue;                //  data blokady plików okresu
 
         bool _Blokada = false;                               // blokada modyfikacji w obszarze
-        bool _Trwa = false;
+        readonly TransZapis _Zapis = new TransZapis();
 
         DataTable dtDowod = new DataTable();
         DataTable dtPaczki;     //lista paczek w FK
@@ -812,10 +812,7 @@ namespace P88_FK
 
         private void SaveDataRaz(bool Zamknij)
         {
-            if (_Trwa) return;
-            _Trwa = true;
-            try { SaveData(Zamknij); }
-            finally { _Trwa = false; }
+            _Zapis.Raz(() => SaveData(Zamknij));
         }
 
 

@@ -8,7 +8,7 @@ namespace P88_FK
 	{
         lanroVio.FormSettingStore frmSettings;
         private bool _Blokada = false;
-        private bool _Trwa = false;
+        private readonly TransZapis _Zapis = new TransZapis();
 
 		private System.Windows.Forms.Label label11;
 		private norneVia.gnDateTimePicker dtpDataOp;
@@ -260,10 +260,7 @@ namespace P88_FK
 
 		private void SaveDataRaz(bool Zamknij)
 		{
-			if (_Trwa) return;
-			_Trwa = true;
-			try { SaveData(Zamknij); }
-			finally { _Trwa = false; }
+			_Zapis.Raz(() => SaveData(Zamknij));
 		}
 
 		private void btnExit_Click(object sender, System.EventArgs e)
