@@ -74,7 +74,7 @@ namespace XMLSprFin
                 // then keeps its previous value, which is zero on a fresh object, instead of
                 // throwing or being cleared. A bad KwotaA element in a loaded file therefore shows
                 // up as an old or zero amount, not as an error.
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaAField = num;
                 }
@@ -106,7 +106,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaBField = num;
                 }
@@ -140,7 +140,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaB1Field = num;
                 }
@@ -263,7 +263,7 @@ namespace XMLSprFin
                 decimal num = new decimal();
                 // As elsewhere, text that fails to parse keeps the earlier KwotaA rather than
                 // resetting it.
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaAField = num;
                 }
@@ -293,7 +293,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaBField = num;
                 }
@@ -323,7 +323,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaB1Field = num;
                 }
@@ -431,7 +431,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaAField = num;
                 }
@@ -461,7 +461,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaBField = num;
                 }
@@ -491,7 +491,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaB1Field = num;
                 }
@@ -597,7 +597,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaAField = num;
                 }
@@ -627,7 +627,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaBField = num;
                 }
@@ -657,7 +657,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaB1Field = num;
                 }
@@ -745,7 +745,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaAField = num;
                 }
@@ -775,7 +775,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaBField = num;
                 }
@@ -805,7 +805,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaB1Field = num;
                 }
@@ -927,7 +927,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaAField = num;
                 }
@@ -957,7 +957,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaBField = num;
                 }
@@ -987,7 +987,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaB1Field = num;
                 }
@@ -1089,7 +1089,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaAField = num;
                 }
@@ -1119,7 +1119,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaBField = num;
                 }
@@ -1149,7 +1149,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaB1Field = num;
                 }
@@ -1236,7 +1236,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaAField = num;
                 }
@@ -1266,7 +1266,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaBField = num;
                 }
@@ -1296,7 +1296,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaB1Field = num;
                 }
@@ -1378,7 +1378,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaAField = num;
                 }
@@ -1408,7 +1408,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaBField = num;
                 }
@@ -1438,7 +1438,7 @@ namespace XMLSprFin
             set
             {
                 decimal num = new decimal();
-                if (decimal.TryParse(value, out num))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num))
                 {
                     this.kwotaB1Field = num;
                 }
