@@ -45,7 +45,7 @@ namespace XMLSprFin {
                 decimal kwotaAValue;
                 // A null or unparsable string leaves the stored amount unchanged instead of
                 // throwing.
-                if ((decimal.TryParse(value, out kwotaAValue) == true)) {
+                if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaAValue) == true)) {
                     this.kwotaAField = kwotaAValue;
                 }
             }
@@ -69,7 +69,7 @@ namespace XMLSprFin {
             }
             set {
                 decimal kwotaBValue;
-                if ((decimal.TryParse(value, out kwotaBValue) == true)) {
+                if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaBValue) == true)) {
                     this.kwotaBField = kwotaBValue;
                 }
             }
@@ -93,7 +93,7 @@ namespace XMLSprFin {
             }
             set {
                 decimal kwotaB1Value;
-                if ((decimal.TryParse(value, out kwotaB1Value) == true)) {
+                if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaB1Value) == true)) {
                     this.kwotaB1Field = kwotaB1Value;
                 }
             }
