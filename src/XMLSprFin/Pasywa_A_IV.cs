@@ -47,7 +47,7 @@ namespace XMLSprFin {
                 decimal kwotaAValue;
                 // If parsing fails, including on null, the previous amount is kept and no
                 // exception is raised.
-                if ((decimal.TryParse(value, out kwotaAValue) == true)) {
+                if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaAValue) == true)) {
                     this.kwotaAField = kwotaAValue;
                 }
             }
@@ -71,7 +71,7 @@ namespace XMLSprFin {
             }
             set {
                 decimal kwotaBValue;
-                if ((decimal.TryParse(value, out kwotaBValue) == true)) {
+                if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaBValue) == true)) {
                     this.kwotaBField = kwotaBValue;
                 }
             }
@@ -95,7 +95,7 @@ namespace XMLSprFin {
             }
             set {
                 decimal kwotaB1Value;
-                if ((decimal.TryParse(value, out kwotaB1Value) == true)) {
+                if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaB1Value) == true)) {
                     this.kwotaB1Field = kwotaB1Value;
                 }
             }
