@@ -52,7 +52,7 @@ namespace XMLSprFin
             set {
                 decimal kwotaAValue;
                 // A null or non-numeric string is silently ignored, and the previous value stays.
-                if ((decimal.TryParse(value, out kwotaAValue) == true)) {
+                if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaAValue) == true)) {
                     this.kwotaAField = kwotaAValue;
                 }
             }
@@ -76,7 +76,7 @@ namespace XMLSprFin
             }
             set {
                 decimal kwotaBValue;
-                if ((decimal.TryParse(value, out kwotaBValue) == true)) {
+                if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaBValue) == true)) {
                     this.kwotaBField = kwotaBValue;
                 }
             }
@@ -100,7 +100,7 @@ namespace XMLSprFin
             }
             set {
                 decimal kwotaB1Value;
-                if ((decimal.TryParse(value, out kwotaB1Value) == true)) {
+                if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaB1Value) == true)) {
                     this.kwotaB1Field = kwotaB1Value;
                 }
             }
