@@ -54,7 +54,7 @@ namespace XMLSprFin
             set {
                 decimal kwotaAValue;
                 // A null or unparsable string does not throw. The earlier amount is kept.
-                if ((decimal.TryParse(value, out kwotaAValue) == true)) {
+                if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaAValue) == true)) {
                     this.kwotaAField = kwotaAValue;
                 }
             }
@@ -78,7 +78,7 @@ namespace XMLSprFin
             }
             set {
                 decimal kwotaBValue;
-                if ((decimal.TryParse(value, out kwotaBValue) == true)) {
+                if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaBValue) == true)) {
                     this.kwotaBField = kwotaBValue;
                 }
             }
@@ -102,7 +102,7 @@ namespace XMLSprFin
             }
             set {
                 decimal kwotaB1Value;
-                if ((decimal.TryParse(value, out kwotaB1Value) == true)) {
+                if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaB1Value) == true)) {
                     this.kwotaB1Field = kwotaB1Value;
                 }
             }
