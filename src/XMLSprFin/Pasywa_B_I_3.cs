@@ -46,7 +46,7 @@ namespace XMLSprFin {
             set {
                 decimal kwotaAValue;
                 // On a failed parse, including null, the stored amount is left untouched.
-                if ((decimal.TryParse(value, out kwotaAValue) == true)) {
+                if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaAValue) == true)) {
                     this.kwotaAField = kwotaAValue;
                 }
             }
@@ -70,7 +70,7 @@ namespace XMLSprFin {
             }
             set {
                 decimal kwotaBValue;
-                if ((decimal.TryParse(value, out kwotaBValue) == true)) {
+                if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaBValue) == true)) {
                     this.kwotaBField = kwotaBValue;
                 }
             }
@@ -94,7 +94,7 @@ namespace XMLSprFin {
             }
             set {
                 decimal kwotaB1Value;
-                if ((decimal.TryParse(value, out kwotaB1Value) == true)) {
+                if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwotaB1Value) == true)) {
                     this.kwotaB1Field = kwotaB1Value;
                 }
             }
