@@ -38,7 +38,7 @@ namespace XMLSprFinMala
                 // If TryParse fails (null, empty or non-numeric text), the amount is left
                 // unchanged and no exception is thrown. A bad element therefore keeps the previous
                 // value, which is zero on a freshly created object.
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out val))
                     KwotaA = val;
             }
         }
@@ -56,7 +56,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out val))
                     KwotaB = val;
             }
         }
@@ -73,7 +73,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out val))
                     KwotaB1 = val;
             }
         }
@@ -112,7 +112,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaA = val;
             }
         }
@@ -126,7 +126,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB = val;
             }
         }
@@ -139,7 +139,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB1 = val;
             }
         }
@@ -171,7 +171,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out val))
                     KwotaA = val;
             }
         }
@@ -184,7 +184,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB = val;
             }
         }
@@ -197,7 +197,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB1 = val;
             }
         }
@@ -232,7 +232,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaA = val;
             }
         }
@@ -245,7 +245,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB = val;
             }
         }
@@ -258,7 +258,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB1 = val;
             }
         }
@@ -286,7 +286,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaA = val;
             }
         }
@@ -299,7 +299,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB = val;
             }
         }
@@ -312,7 +312,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB1 = val;
             }
         }
@@ -337,7 +337,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaA = val;
             }
         }
@@ -350,7 +350,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB = val;
             }
         }
@@ -363,7 +363,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB1 = val;
             }
         }
@@ -390,7 +390,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaA = val;
             }
         }
@@ -403,7 +403,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB = val;
             }
         }
@@ -416,7 +416,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB1 = val;
             }
         }
@@ -441,7 +441,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out val))
                     KwotaA = val;
             }
         }
@@ -454,7 +454,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB = val;
             }
         }
@@ -467,7 +467,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB1 = val;
             }
         }
@@ -501,7 +501,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out val))
                     KwotaA = val;
             }
         }
@@ -514,7 +514,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB = val;
             }
         }
@@ -527,7 +527,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB1 = val;
             }
         }
@@ -557,7 +557,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaA = val;
             }
         }
@@ -570,7 +570,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB = val;
             }
         }
@@ -583,7 +583,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB1 = val;
             }
         }
@@ -607,7 +607,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaA = val;
             }
         }
@@ -620,7 +620,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB = val;
             }
         }
@@ -633,7 +633,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB1 = val;
             }
         }
@@ -662,7 +662,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaA = val;
             }
         }
@@ -675,7 +675,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB = val;
             }
         }
@@ -688,7 +688,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB1 = val;
             }
         }
@@ -719,7 +719,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaA = val;
             }
         }
@@ -732,7 +732,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB = val;
             }
         }
@@ -747,7 +747,7 @@ namespace XMLSprFinMala
             set
             {
                 decimal val;
-                if (decimal.TryParse(value, out val))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out val))
                     KwotaB1 = val;
             }
         }
