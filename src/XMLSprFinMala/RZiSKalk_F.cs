@@ -26,7 +26,7 @@ namespace XMLSprFinMala
             // "1234.50" and -12.3 becomes "-12.30". Zero is written as "0.00".
             get { return KwotaA.ToString("0.00", CultureInfo.InvariantCulture); }
             // If the text does not parse, KwotaA keeps its previous value.
-            set { decimal tmpKwotaA; if (decimal.TryParse(value, out tmpKwotaA)) { KwotaA = tmpKwotaA; } }
+            set { decimal tmpKwotaA; if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmpKwotaA)) { KwotaA = tmpKwotaA; } }
         }
 
         [XmlIgnore]
@@ -36,7 +36,7 @@ namespace XMLSprFinMala
         public string KwotaBString
         {
             get { return KwotaB.ToString("0.00", CultureInfo.InvariantCulture); }
-            set { decimal tmpKwotaB; if (decimal.TryParse(value, out tmpKwotaB)) { KwotaB = tmpKwotaB; } }
+            set { decimal tmpKwotaB; if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmpKwotaB)) { KwotaB = tmpKwotaB; } }
         }
 
         [XmlIgnore]
@@ -46,7 +46,7 @@ namespace XMLSprFinMala
         public string KwotaB1String
         {
             get { return KwotaB1.ToString("0.00", CultureInfo.InvariantCulture); }
-            set { decimal tmpKwotaB1; if (decimal.TryParse(value, out tmpKwotaB1)) { KwotaB1 = tmpKwotaB1; } }
+            set { decimal tmpKwotaB1; if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmpKwotaB1)) { KwotaB1 = tmpKwotaB1; } }
         }
         /// <summary>
         /// XmlSerializer finds this method by its name, ShouldSerialize plus the property name.
