@@ -24,7 +24,7 @@ namespace XMLSprFinMala
             // rounding.
             get { return KwotaA.ToString("0.00", CultureInfo.InvariantCulture); }
             // An unparsable value leaves KwotaA as it was.
-            set { decimal tmpKwotaA; if (decimal.TryParse(value, out tmpKwotaA)) { KwotaA = tmpKwotaA; } }
+            set { decimal tmpKwotaA; if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmpKwotaA)) { KwotaA = tmpKwotaA; } }
         }
 
         [XmlIgnore]
@@ -34,7 +34,7 @@ namespace XMLSprFinMala
         public string KwotaBString
         {
             get { return KwotaB.ToString("0.00", CultureInfo.InvariantCulture); }
-            set { decimal tmpKwotaB; if (decimal.TryParse(value, out tmpKwotaB)) { KwotaB = tmpKwotaB; } }
+            set { decimal tmpKwotaB; if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmpKwotaB)) { KwotaB = tmpKwotaB; } }
         }
 
         [XmlIgnore]
@@ -44,7 +44,7 @@ namespace XMLSprFinMala
         public string KwotaB1String
         {
             get { return KwotaB1.ToString("0.00", CultureInfo.InvariantCulture); }
-            set { decimal tmpKwotaB1; if (decimal.TryParse(value, out tmpKwotaB1)) { KwotaB1 = tmpKwotaB1; } }
+            set { decimal tmpKwotaB1; if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmpKwotaB1)) { KwotaB1 = tmpKwotaB1; } }
         }
         /// <summary>
         /// XmlSerializer calls this by name convention, so KwotaB1 is omitted only when it is
