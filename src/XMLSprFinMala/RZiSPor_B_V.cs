@@ -23,7 +23,7 @@ namespace XMLSprFinMala
             // Invariant two-decimal text, e.g. 12.345 becomes "12.35".
             get { return KwotaA.ToString("0.00", CultureInfo.InvariantCulture); }
             // Text that fails to parse is ignored and the old value stays.
-            set { decimal tmpKwotaA; if (decimal.TryParse(value, out tmpKwotaA)) { KwotaA = tmpKwotaA; } }
+            set { decimal tmpKwotaA; if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmpKwotaA)) { KwotaA = tmpKwotaA; } }
         }
 
         [XmlIgnore]
@@ -33,7 +33,7 @@ namespace XMLSprFinMala
         public string KwotaBString
         {
             get { return KwotaB.ToString("0.00", CultureInfo.InvariantCulture); }
-            set { decimal tmpKwotaB; if (decimal.TryParse(value, out tmpKwotaB)) { KwotaB = tmpKwotaB; } }
+            set { decimal tmpKwotaB; if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmpKwotaB)) { KwotaB = tmpKwotaB; } }
         }
 
         [XmlIgnore]
@@ -43,7 +43,7 @@ namespace XMLSprFinMala
         public string KwotaB1String
         {
             get { return KwotaB1.ToString("0.00", CultureInfo.InvariantCulture); }
-            set { decimal tmpKwotaB1; if (decimal.TryParse(value, out tmpKwotaB1)) { KwotaB1 = tmpKwotaB1; } }
+            set { decimal tmpKwotaB1; if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out tmpKwotaB1)) { KwotaB1 = tmpKwotaB1; } }
         }
         /// <summary>
         /// Found by name; KwotaB1 is written only when it is non-zero.
