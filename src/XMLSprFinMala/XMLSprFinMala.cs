@@ -42,7 +42,7 @@ namespace XMLSprFinMala
                 // Text that does not parse, including a null or empty element, leaves KwotaA
                 // unchanged instead of throwing. On a freshly created object it therefore stays
                 // zero.
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaA = valueAsDecimal;
                 }
@@ -68,7 +68,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB = valueAsDecimal;
                 }
@@ -90,7 +90,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB1 = valueAsDecimal;
                 }
@@ -140,7 +140,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaA = valueAsDecimal;
                 }
@@ -162,7 +162,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB = valueAsDecimal;
                 }
@@ -184,7 +184,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB1 = valueAsDecimal;
                 }
@@ -223,7 +223,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaA = valueAsDecimal;
                 }
@@ -245,7 +245,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB = valueAsDecimal;
                 }
@@ -267,7 +267,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB1 = valueAsDecimal;
                 }
@@ -306,7 +306,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaA = valueAsDecimal;
                 }
@@ -328,7 +328,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB = valueAsDecimal;
                 }
@@ -350,7 +350,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB1 = valueAsDecimal;
                 }
@@ -400,7 +400,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaA = valueAsDecimal;
                 }
@@ -422,7 +422,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB = valueAsDecimal;
                 }
@@ -444,7 +444,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB1 = valueAsDecimal;
                 }
@@ -480,7 +480,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaA = valueAsDecimal;
                 }
@@ -502,7 +502,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB = valueAsDecimal;
                 }
@@ -524,7 +524,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB1 = valueAsDecimal;
                 }
@@ -560,7 +560,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaA = valueAsDecimal;
                 }
@@ -582,7 +582,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB = valueAsDecimal;
                 }
@@ -604,7 +604,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB1 = valueAsDecimal;
                 }
@@ -640,7 +640,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaA = valueAsDecimal;
                 }
@@ -662,7 +662,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB = valueAsDecimal;
                 }
@@ -684,7 +684,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB1 = valueAsDecimal;
                 }
@@ -730,7 +730,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaA = valueAsDecimal;
                 }
@@ -752,7 +752,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB = valueAsDecimal;
                 }
@@ -774,7 +774,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB1 = valueAsDecimal;
                 }
@@ -810,7 +810,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaA = valueAsDecimal;
                 }
@@ -832,7 +832,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB = valueAsDecimal;
                 }
@@ -854,7 +854,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB1 = valueAsDecimal;
                 }
@@ -906,7 +906,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaA = valueAsDecimal;
                 }
@@ -928,7 +928,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB = valueAsDecimal;
                 }
@@ -950,7 +950,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB1 = valueAsDecimal;
                 }
@@ -997,7 +997,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaA = valueAsDecimal;
                 }
@@ -1019,7 +1019,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB = valueAsDecimal;
                 }
@@ -1041,7 +1041,7 @@ namespace XMLSprFinMala
             {
                 decimal valueAsDecimal = new decimal();
 
-                if (System.Decimal.TryParse(value, out valueAsDecimal))
+                if (System.Decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out valueAsDecimal))
                 {
                     this.KwotaB1 = valueAsDecimal;
                 }
