@@ -69,7 +69,7 @@ namespace XMLSprFinSk
                 // the decimal range leaves the field at its earlier value. On a newly created
                 // object that value is zero, so a bad amount in the file reads back as 0 with no
                 // error raised.
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaAField = tempKwota;
                 }
@@ -98,7 +98,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaBField = tempKwota;
                 }
@@ -127,7 +127,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaB1Field = tempKwota;
                 }
@@ -234,7 +234,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaAField = tempKwota;
                 }
@@ -263,7 +263,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaBField = tempKwota;
                 }
@@ -292,7 +292,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaB1Field = tempKwota;
                 }
@@ -367,7 +367,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaAField = tempKwota;
                 }
@@ -396,7 +396,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaBField = tempKwota;
                 }
@@ -425,7 +425,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaB1Field = tempKwota;
                 }
@@ -535,7 +535,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaAField = tempKwota;
                 }
@@ -564,7 +564,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaBField = tempKwota;
                 }
@@ -593,7 +593,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaB1Field = tempKwota;
                 }
@@ -702,7 +702,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaAField = tempKwota;
                 }
@@ -731,7 +731,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaBField = tempKwota;
                 }
@@ -760,7 +760,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaB1Field = tempKwota;
                 }
@@ -829,7 +829,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaAField = tempKwota;
                 }
@@ -858,7 +858,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaBField = tempKwota;
                 }
@@ -887,7 +887,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaB1Field = tempKwota;
                 }
@@ -1009,7 +1009,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaAField = tempKwota;
                 }
@@ -1038,7 +1038,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaBField = tempKwota;
                 }
@@ -1067,7 +1067,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaB1Field = tempKwota;
                 }
@@ -1167,7 +1167,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaAField = tempKwota;
                 }
@@ -1196,7 +1196,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaBField = tempKwota;
                 }
@@ -1225,7 +1225,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal tempKwota = 0;
-                if (decimal.TryParse(value, out tempKwota))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempKwota))
                 {
                     this.kwotaB1Field = tempKwota;
                 }
