@@ -73,9 +73,9 @@ namespace XMLSprFinSk
             // pads and rounds to two places, e.g. 1234.5 becomes "1234.50" and 0.125 becomes
             // "0.13".
             get {return this.kwotaAField.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);}
-            // Parsing uses the current culture, not the invariant one, and on a failed or empty
+            // Parsing uses the invariant culture, like the getter, and on a failed or empty
             // parse the field keeps its previous value instead of being zeroed.
-            set {decimal result = default(decimal); if (decimal.TryParse(value, out result)){this.kwotaAField = result;}}
+            set {decimal result = default(decimal); if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)){this.kwotaAField = result;}}
         }
         [System.Xml.Serialization.XmlIgnore]
         public decimal KwotaB
@@ -87,7 +87,7 @@ namespace XMLSprFinSk
         public string KwotaBString
         {
             get {return this.kwotaBField.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);}
-            set {decimal result = default(decimal); if (decimal.TryParse(value, out result)){this.kwotaBField = result;}}
+            set {decimal result = default(decimal); if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)){this.kwotaBField = result;}}
         }
         [System.Xml.Serialization.XmlIgnore]
         public decimal KwotaB1
@@ -99,7 +99,7 @@ namespace XMLSprFinSk
         public string KwotaB1String
         {
             get {return this.kwotaB1Field.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);}
-            set {decimal result = default(decimal); if (decimal.TryParse(value, out result)){this.kwotaB1Field = result;}}
+            set {decimal result = default(decimal); if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)){this.kwotaB1Field = result;}}
         }
         /// <summary>
         /// XmlSerializer calls ShouldSerialize plus the property name, so KwotaB1 is left out of
