@@ -38,7 +38,7 @@ namespace XMLSprFinSk
         {
             get {return this.kwotaAField.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);}
             // A value that does not parse leaves the current amount unchanged.
-            set {decimal result = default(decimal); if (decimal.TryParse(value, out result)){this.kwotaAField = result;}}
+            set {decimal result = default(decimal); if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)){this.kwotaAField = result;}}
         }
         [System.Xml.Serialization.XmlIgnore]
         public decimal KwotaB
@@ -50,7 +50,7 @@ namespace XMLSprFinSk
         public string KwotaBString
         {
             get {return this.kwotaBField.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);}
-            set {decimal result = default(decimal); if (decimal.TryParse(value, out result)){this.kwotaBField = result;}}
+            set {decimal result = default(decimal); if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)){this.kwotaBField = result;}}
         }
         [System.Xml.Serialization.XmlIgnore]
         public decimal KwotaB1
@@ -63,7 +63,7 @@ namespace XMLSprFinSk
         {
             // Formatted to two decimals with the invariant culture, e.g. -7.1 becomes "-7.10".
             get {return this.kwotaB1Field.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);}
-            set {decimal result = default(decimal); if (decimal.TryParse(value, out result)){this.kwotaB1Field = result;}}
+            set {decimal result = default(decimal); if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)){this.kwotaB1Field = result;}}
         }
         /// <summary>
         /// A zero KwotaB1 is left out of the XML, while zero KwotaA and KwotaB are still written.
