@@ -36,9 +36,9 @@ namespace XMLSprFinSk
         public string KwotaAString
         {
             get {return this.kwotaAField.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);}
-            // The value is parsed with the current culture, so a string written with "0.00" may
-            // parse differently under a comma locale.
-            set {decimal result = default(decimal); if (decimal.TryParse(value, out result)){this.kwotaAField = result;}}
+            // The value is parsed with the invariant culture, so a string written with "0.00"
+            // parses the same under any locale.
+            set {decimal result = default(decimal); if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)){this.kwotaAField = result;}}
         }
         [System.Xml.Serialization.XmlIgnore]
         public decimal KwotaB
@@ -50,7 +50,7 @@ namespace XMLSprFinSk
         public string KwotaBString
         {
             get {return this.kwotaBField.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);}
-            set {decimal result = default(decimal); if (decimal.TryParse(value, out result)){this.kwotaBField = result;}}
+            set {decimal result = default(decimal); if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)){this.kwotaBField = result;}}
         }
         [System.Xml.Serialization.XmlIgnore]
         public decimal KwotaB1
@@ -63,7 +63,7 @@ namespace XMLSprFinSk
         {
             // Written with the invariant culture and two decimals, e.g. 3 becomes "3.00".
             get {return this.kwotaB1Field.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);}
-            set {decimal result = default(decimal); if (decimal.TryParse(value, out result)){this.kwotaB1Field = result;}}
+            set {decimal result = default(decimal); if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)){this.kwotaB1Field = result;}}
         }
         /// <summary>
         /// KwotaB1 is omitted only when it equals zero; any nonzero value, even a negative one, is
