@@ -37,7 +37,7 @@ namespace XMLSprFinSk
             get {return this.kwotaAField.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);}
             // Input that does not parse, null included, leaves the field unchanged rather than
             // throwing.
-            set {decimal result = default(decimal); if (decimal.TryParse(value, out result)){this.kwotaAField = result;}}
+            set {decimal result = default(decimal); if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)){this.kwotaAField = result;}}
         }
         [System.Xml.Serialization.XmlIgnore]
         public decimal KwotaB
@@ -49,7 +49,7 @@ namespace XMLSprFinSk
         public string KwotaBString
         {
             get {return this.kwotaBField.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);}
-            set {decimal result = default(decimal); if (decimal.TryParse(value, out result)){this.kwotaBField = result;}}
+            set {decimal result = default(decimal); if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)){this.kwotaBField = result;}}
         }
         [System.Xml.Serialization.XmlIgnore]
         public decimal KwotaB1
@@ -61,7 +61,7 @@ namespace XMLSprFinSk
         public string KwotaB1String
         {
             get {return this.kwotaB1Field.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);}
-            set {decimal result = default(decimal); if (decimal.TryParse(value, out result)){this.kwotaB1Field = result;}}
+            set {decimal result = default(decimal); if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)){this.kwotaB1Field = result;}}
         }
         /// <summary>
         /// The element is omitted when KwotaB1 is zero; KwotaA and KwotaB have no such check.
