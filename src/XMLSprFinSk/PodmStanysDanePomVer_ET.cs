@@ -59,7 +59,7 @@ namespace XMLSprFinSk {
                 decimal temp = default(decimal);
                 // If the text does not parse, including null or empty text, the field keeps its
                 // previous value rather than becoming zero, and no exception is raised.
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaAField = temp;
                 }
             }
@@ -88,7 +88,7 @@ namespace XMLSprFinSk {
             set {
                 decimal temp = default(decimal);
                 // Unparsable text leaves the field unchanged, as for KwotaA.
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaBField = temp;
                 }
             }
@@ -116,7 +116,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaB1Field = temp;
                 }
             }
@@ -210,7 +210,7 @@ namespace XMLSprFinSk {
             set {
                 decimal temp = default(decimal);
                 // Text that does not parse leaves the previous amount in place.
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaAField = temp;
                 }
             }
@@ -234,7 +234,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaBField = temp;
                 }
             }
@@ -258,7 +258,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaB1Field = temp;
                 }
             }
@@ -358,7 +358,7 @@ namespace XMLSprFinSk {
             set {
                 decimal temp = default(decimal);
                 // Unparsable text leaves the amount unchanged.
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaAField = temp;
                 }
             }
@@ -382,7 +382,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaBField = temp;
                 }
             }
@@ -406,7 +406,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaB1Field = temp;
                 }
             }
@@ -474,7 +474,7 @@ namespace XMLSprFinSk {
             set {
                 decimal temp = default(decimal);
                 // No change when parsing fails.
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaAField = temp;
                 }
             }
@@ -498,7 +498,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaBField = temp;
                 }
             }
@@ -522,7 +522,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaB1Field = temp;
                 }
             }
@@ -578,7 +578,7 @@ namespace XMLSprFinSk {
             set {
                 decimal temp = default(decimal);
                 // No change when parsing fails.
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaAField = temp;
                 }
             }
@@ -602,7 +602,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaBField = temp;
                 }
             }
@@ -626,7 +626,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaB1Field = temp;
                 }
             }
@@ -682,7 +682,7 @@ namespace XMLSprFinSk {
             set {
                 decimal temp = default(decimal);
                 // No change when parsing fails.
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaAField = temp;
                 }
             }
@@ -706,7 +706,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaBField = temp;
                 }
             }
@@ -730,7 +730,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaB1Field = temp;
                 }
             }
@@ -786,7 +786,7 @@ namespace XMLSprFinSk {
             set {
                 decimal temp = default(decimal);
                 // No change when parsing fails.
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaAField = temp;
                 }
             }
@@ -810,7 +810,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaBField = temp;
                 }
             }
@@ -834,7 +834,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaB1Field = temp;
                 }
             }
@@ -898,7 +898,7 @@ namespace XMLSprFinSk {
             set {
                 decimal temp = default(decimal);
                 // No change when parsing fails.
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaAField = temp;
                 }
             }
@@ -922,7 +922,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaBField = temp;
                 }
             }
@@ -946,7 +946,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaB1Field = temp;
                 }
             }
@@ -1032,7 +1032,7 @@ namespace XMLSprFinSk {
             set {
                 decimal temp = default(decimal);
                 // No change when parsing fails.
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaAField = temp;
                 }
             }
@@ -1056,7 +1056,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaBField = temp;
                 }
             }
@@ -1080,7 +1080,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaB1Field = temp;
                 }
             }
@@ -1136,7 +1136,7 @@ namespace XMLSprFinSk {
             set {
                 decimal temp = default(decimal);
                 // No change when parsing fails.
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaAField = temp;
                 }
             }
@@ -1160,7 +1160,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaBField = temp;
                 }
             }
@@ -1184,7 +1184,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal temp = default(decimal);
-                if (decimal.TryParse(value, out temp)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out temp)) {
                     this.kwotaB1Field = temp;
                 }
             }
