@@ -33,7 +33,7 @@ namespace XMLSprFinSk
             // The "0.00" format with InvariantCulture always gives exactly two decimals and a dot,
             // e.g. 12 becomes "12.00".
             get {return this.kwotaAField.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);}
-            set {decimal result = default(decimal); if (decimal.TryParse(value, out result)){this.kwotaAField = result;}}
+            set {decimal result = default(decimal); if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)){this.kwotaAField = result;}}
         }
         [System.Xml.Serialization.XmlIgnore]
         public decimal KwotaB
@@ -45,7 +45,7 @@ namespace XMLSprFinSk
         public string KwotaBString
         {
             get {return this.kwotaBField.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);}
-            set {decimal result = default(decimal); if (decimal.TryParse(value, out result)){this.kwotaBField = result;}}
+            set {decimal result = default(decimal); if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)){this.kwotaBField = result;}}
         }
         [System.Xml.Serialization.XmlIgnore]
         public decimal KwotaB1
@@ -57,7 +57,7 @@ namespace XMLSprFinSk
         public string KwotaB1String
         {
             get {return this.kwotaB1Field.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);}
-            set {decimal result = default(decimal); if (decimal.TryParse(value, out result)){this.kwotaB1Field = result;}}
+            set {decimal result = default(decimal); if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)){this.kwotaB1Field = result;}}
         }
         /// <summary>
         /// A zero KwotaB1 is left out, so only nonzero values reach the XML.
