@@ -71,7 +71,7 @@ namespace XMLSprFinSk {
                 // A bad element in read XML therefore surfaces as 0.00 or an earlier amount, not
                 // as an exception. A value that does parse is stored unrounded; only the getter
                 // cuts it to two decimals, so 1.0049 read in is written back as "1.00".
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaAField = tempDecimal;
                 }
             }
@@ -95,7 +95,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaBField = tempDecimal;
                 }
             }
@@ -119,7 +119,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaB1Field = tempDecimal;
                 }
             }
@@ -208,7 +208,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaAField = tempDecimal;
                 }
             }
@@ -232,7 +232,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaBField = tempDecimal;
                 }
             }
@@ -256,7 +256,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaB1Field = tempDecimal;
                 }
             }
@@ -338,7 +338,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaAField = tempDecimal;
                 }
             }
@@ -362,7 +362,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaBField = tempDecimal;
                 }
             }
@@ -386,7 +386,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaB1Field = tempDecimal;
                 }
             }
@@ -470,7 +470,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaAField = tempDecimal;
                 }
             }
@@ -494,7 +494,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaBField = tempDecimal;
                 }
             }
@@ -518,7 +518,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaB1Field = tempDecimal;
                 }
             }
@@ -607,7 +607,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaAField = tempDecimal;
                 }
             }
@@ -631,7 +631,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaBField = tempDecimal;
                 }
             }
@@ -655,7 +655,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaB1Field = tempDecimal;
                 }
             }
@@ -719,7 +719,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaAField = tempDecimal;
                 }
             }
@@ -743,7 +743,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaBField = tempDecimal;
                 }
             }
@@ -767,7 +767,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaB1Field = tempDecimal;
                 }
             }
@@ -817,7 +817,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaAField = tempDecimal;
                 }
             }
@@ -841,7 +841,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaBField = tempDecimal;
                 }
             }
@@ -865,7 +865,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaB1Field = tempDecimal;
                 }
             }
@@ -916,7 +916,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaAField = tempDecimal;
                 }
             }
@@ -940,7 +940,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaBField = tempDecimal;
                 }
             }
@@ -964,7 +964,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaB1Field = tempDecimal;
                 }
             }
@@ -1015,7 +1015,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaAField = tempDecimal;
                 }
             }
@@ -1039,7 +1039,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaBField = tempDecimal;
                 }
             }
@@ -1063,7 +1063,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaB1Field = tempDecimal;
                 }
             }
@@ -1121,7 +1121,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaAField = tempDecimal;
                 }
             }
@@ -1145,7 +1145,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaBField = tempDecimal;
                 }
             }
@@ -1169,7 +1169,7 @@ namespace XMLSprFinSk {
             set {
                 decimal tempDecimal;
                 tempDecimal = new decimal();
-                if (decimal.TryParse(value, out tempDecimal)) {
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out tempDecimal)) {
                     this.kwotaB1Field = tempDecimal;
                 }
             }
