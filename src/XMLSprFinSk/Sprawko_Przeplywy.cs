@@ -50,7 +50,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaAField = number;
                 }
@@ -88,7 +88,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaBField = number;
                 }
@@ -127,7 +127,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaB1Field = number;
                 }
@@ -204,7 +204,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaAField = number;
                 }
@@ -238,7 +238,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaBField = number;
                 }
@@ -269,7 +269,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaB1Field = number;
                 }
