@@ -20,9 +20,9 @@ namespace XMLSprFinMala
       // InvariantCulture keeps the dot separator even on a Polish Windows locale, where the
       // default would write "1234,50".
       get { return KwotaA.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture); }
-      // TryParse uses the current culture, so on read a value that fails to parse leaves KwotaA
+      // TryParse uses the invariant culture, like the getter; on read a value that fails to parse leaves KwotaA
       // unchanged (zero on a fresh object) rather than throwing.
-      set { decimal result; if (decimal.TryParse(value, out result)) KwotaA = result; }
+      set { decimal result; if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)) KwotaA = result; }
     }
     [System.Xml.Serialization.XmlIgnore]
     public decimal KwotaB { get; set; }
@@ -30,7 +30,7 @@ namespace XMLSprFinMala
     public string KwotaBString
     {
       get { return KwotaB.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture); }
-      set { decimal result; if (decimal.TryParse(value, out result)) KwotaB = result; }
+      set { decimal result; if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)) KwotaB = result; }
     }
     /// <summary>
     /// KwotaB1 is optional in the layout; it is written only when it differs from zero.
@@ -41,7 +41,7 @@ namespace XMLSprFinMala
     public string KwotaB1String
     {
       get { return KwotaB1.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture); }
-      set { decimal result; if (decimal.TryParse(value, out result)) KwotaB1 = result; }
+      set { decimal result; if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)) KwotaB1 = result; }
     }
     /// <summary>
     /// XmlSerializer picks this method up by name; renaming KwotaB1String without renaming it would
@@ -67,7 +67,7 @@ namespace XMLSprFinMala
     public string KwotaAString
     {
       get { return KwotaA.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture); }
-      set { decimal result; if (decimal.TryParse(value, out result)) KwotaA = result; }
+      set { decimal result; if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)) KwotaA = result; }
     }
     [System.Xml.Serialization.XmlIgnore]
     public decimal KwotaB { get; set; }
@@ -75,7 +75,7 @@ namespace XMLSprFinMala
     public string KwotaBString
     {
       get { return KwotaB.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture); }
-      set { decimal result; if (decimal.TryParse(value, out result)) KwotaB = result; }
+      set { decimal result; if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)) KwotaB = result; }
     }
     [System.Xml.Serialization.XmlIgnore]
     public decimal KwotaB1 { get; set; }
@@ -83,7 +83,7 @@ namespace XMLSprFinMala
     public string KwotaB1String
     {
       get { return KwotaB1.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture); }
-      set { decimal result; if (decimal.TryParse(value, out result)) KwotaB1 = result; }
+      set { decimal result; if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)) KwotaB1 = result; }
     }
     public bool ShouldSerializeKwotaB1String() { return KwotaB1 != 0; }
     public DefTypSprFin.KwotyPozycji Pasywa_B_III_A { get; set; }
@@ -108,7 +108,7 @@ namespace XMLSprFinMala
     public string KwotaAString
     {
       get { return KwotaA.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture); }
-      set { decimal result; if (decimal.TryParse(value, out result)) KwotaA = result; }
+      set { decimal result; if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)) KwotaA = result; }
     }
     [System.Xml.Serialization.XmlIgnore]
     public decimal KwotaB { get; set; }
@@ -116,7 +116,7 @@ namespace XMLSprFinMala
     public string KwotaBString
     {
       get { return KwotaB.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture); }
-      set { decimal result; if (decimal.TryParse(value, out result)) KwotaB = result; }
+      set { decimal result; if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)) KwotaB = result; }
     }
     [System.Xml.Serialization.XmlIgnore]
     public decimal KwotaB1 { get; set; }
@@ -124,7 +124,7 @@ namespace XMLSprFinMala
     public string KwotaB1String
     {
       get { return KwotaB1.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture); }
-      set { decimal result; if (decimal.TryParse(value, out result)) KwotaB1 = result; }
+      set { decimal result; if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out result)) KwotaB1 = result; }
     }
     /// <summary>
     /// Omits KwotaB1 when zero, matching the other items.

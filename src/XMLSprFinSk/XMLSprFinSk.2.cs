@@ -71,7 +71,7 @@ public class Pasywa_D_III
             // previous value and no error is raised. A malformed amount in the read XML therefore
             // shows up as 0 on a new object rather than as an exception.
             decimal resultValue = 0m;
-            if ((decimal.TryParse(value, out resultValue) == true))
+            if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out resultValue) == true))
             {
                 this.kwotaAField = resultValue;
             }
@@ -105,7 +105,7 @@ public class Pasywa_D_III
         set
         {
             decimal resultValue = 0m;
-            if ((decimal.TryParse(value, out resultValue) == true))
+            if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out resultValue) == true))
             {
                 this.kwotaBField = resultValue;
             }
@@ -144,7 +144,7 @@ public class Pasywa_D_III
         set
         {
             decimal resultValue = 0m;
-            if ((decimal.TryParse(value, out resultValue) == true))
+            if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out resultValue) == true))
             {
                 this.kwotaB1Field = resultValue;
             }
@@ -338,7 +338,7 @@ public class Pasywa_D_III_1
         {
             // If parsing fails, the current value is kept.
             decimal resultValue = 0m;
-            if ((decimal.TryParse(value, out resultValue) == true))
+            if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out resultValue) == true))
             {
                 this.kwotaAField = resultValue;
             }
@@ -369,7 +369,7 @@ public class Pasywa_D_III_1
         set
         {
             decimal resultValue = 0m;
-            if ((decimal.TryParse(value, out resultValue) == true))
+            if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out resultValue) == true))
             {
                 this.kwotaBField = resultValue;
             }
@@ -400,7 +400,7 @@ public class Pasywa_D_III_1
         set
         {
             decimal resultValue = 0m;
-            if ((decimal.TryParse(value, out resultValue) == true))
+            if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out resultValue) == true))
             {
                 this.kwotaB1Field = resultValue;
             }
@@ -534,7 +534,7 @@ public class Pasywa_D_III_1_A
         {
             // Unparsable text leaves the field unchanged.
             decimal resultValue = 0m;
-            if ((decimal.TryParse(value, out resultValue) == true))
+            if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out resultValue) == true))
             {
                 this.kwotaAField = resultValue;
             }
@@ -565,7 +565,7 @@ public class Pasywa_D_III_1_A
         set
         {
             decimal resultValue = 0m;
-            if ((decimal.TryParse(value, out resultValue) == true))
+            if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out resultValue) == true))
             {
                 this.kwotaBField = resultValue;
             }
@@ -596,7 +596,7 @@ public class Pasywa_D_III_1_A
         set
         {
             decimal resultValue = 0m;
-            if ((decimal.TryParse(value, out resultValue) == true))
+            if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out resultValue) == true))
             {
                 this.kwotaB1Field = resultValue;
             }
@@ -731,7 +731,7 @@ public class Pasywa_D_III_2
         {
             // If parsing fails, the previous value stays in place.
             decimal resultValue = 0m;
-            if ((decimal.TryParse(value, out resultValue) == true))
+            if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out resultValue) == true))
             {
                 this.kwotaAField = resultValue;
             }
@@ -762,7 +762,7 @@ public class Pasywa_D_III_2
         set
         {
             decimal resultValue = 0m;
-            if ((decimal.TryParse(value, out resultValue) == true))
+            if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out resultValue) == true))
             {
                 this.kwotaBField = resultValue;
             }
@@ -793,7 +793,7 @@ public class Pasywa_D_III_2
         set
         {
             decimal resultValue = 0m;
-            if ((decimal.TryParse(value, out resultValue) == true))
+            if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out resultValue) == true))
             {
                 this.kwotaB1Field = resultValue;
             }
@@ -927,7 +927,7 @@ public class Pasywa_D_III_2_A
         {
             // Failed parses keep the existing amount.
             decimal resultValue = 0m;
-            if ((decimal.TryParse(value, out resultValue) == true))
+            if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out resultValue) == true))
             {
                 this.kwotaAField = resultValue;
             }
@@ -958,7 +958,7 @@ public class Pasywa_D_III_2_A
         set
         {
             decimal resultValue = 0m;
-            if ((decimal.TryParse(value, out resultValue) == true))
+            if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out resultValue) == true))
             {
                 this.kwotaBField = resultValue;
             }
@@ -989,7 +989,7 @@ public class Pasywa_D_III_2_A
         set
         {
             decimal resultValue = 0m;
-            if ((decimal.TryParse(value, out resultValue) == true))
+            if ((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out resultValue) == true))
             {
                 this.kwotaB1Field = resultValue;
             }

@@ -47,7 +47,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaAField = number;
                 }
@@ -81,7 +81,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaBField = number;
                 }
@@ -115,7 +115,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaB1Field = number;
                 }

@@ -76,7 +76,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaAField = number;
                 }
@@ -110,7 +110,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaBField = number;
                 }
@@ -144,7 +144,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaB1Field = number;
                 }

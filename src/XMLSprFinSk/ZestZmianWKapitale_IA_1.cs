@@ -56,7 +56,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaAField = number;
                 }
@@ -90,7 +90,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaBField = number;
                 }
@@ -124,7 +124,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaB1Field = number;
                 }

@@ -54,7 +54,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaAField = number;
                 }
@@ -88,7 +88,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaBField = number;
                 }
@@ -122,7 +122,7 @@ namespace XMLSprFinSk
             {
                 decimal number;
                 number = 0;
-                if (((decimal.TryParse(value, out number) == true)))
+                if (((decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number) == true)))
                 {
                     this.kwotaB1Field = number;
                 }

@@ -55,7 +55,7 @@ namespace XMLSprFinSk
                 decimal p = 0;
                 // Failed parsing, for example on null or non-numeric text, keeps the field as it
                 // was.
-                if (decimal.TryParse(value, out p))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out p))
                 {
                     this.kwotaAField = p;
                 }
@@ -89,7 +89,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal p = 0;
-                if (decimal.TryParse(value, out p))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out p))
                 {
                     this.kwotaBField = p;
                 }
@@ -120,7 +120,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal p = 0;
-                if (decimal.TryParse(value, out p))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out p))
                 {
                     this.kwotaB1Field = p;
                 }

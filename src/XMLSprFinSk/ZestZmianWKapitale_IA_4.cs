@@ -55,7 +55,7 @@ namespace XMLSprFinSk
             {
                 decimal p = 0;
                 // Input that fails to parse, null included, leaves the current amount unchanged.
-                if (decimal.TryParse(value, out p))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out p))
                 {
                     this.kwotaAField = p;
                 }
@@ -86,7 +86,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal p = 0;
-                if (decimal.TryParse(value, out p))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out p))
                 {
                     this.kwotaBField = p;
                 }
@@ -116,7 +116,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal p = 0;
-                if (decimal.TryParse(value, out p))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out p))
                 {
                     this.kwotaB1Field = p;
                 }

@@ -56,7 +56,7 @@ namespace XMLSprFinSk
                 decimal p = 0;
                 // If parsing fails, for example on null or on text that is not a number, the field
                 // keeps its value.
-                if (decimal.TryParse(value, out p))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out p))
                 {
                     this.kwotaAField = p;
                 }
@@ -87,7 +87,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal p = 0;
-                if (decimal.TryParse(value, out p))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out p))
                 {
                     this.kwotaBField = p;
                 }
@@ -117,7 +117,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal p = 0;
-                if (decimal.TryParse(value, out p))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out p))
                 {
                     this.kwotaB1Field = p;
                 }

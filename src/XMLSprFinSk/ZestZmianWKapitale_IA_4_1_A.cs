@@ -61,7 +61,7 @@ namespace XMLSprFinSk
                 decimal p = 0;
                 // A string that fails to parse, or null, leaves kwotaAField unchanged instead of
                 // zeroing it.
-                if (decimal.TryParse(value, out p))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out p))
                 {
                     this.kwotaAField = p;
                 }
@@ -92,7 +92,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal p = 0;
-                if (decimal.TryParse(value, out p))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out p))
                 {
                     this.kwotaBField = p;
                 }
@@ -122,7 +122,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal p = 0;
-                if (decimal.TryParse(value, out p))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out p))
                 {
                     this.kwotaB1Field = p;
                 }

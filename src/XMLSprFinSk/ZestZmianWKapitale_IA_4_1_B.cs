@@ -50,7 +50,7 @@ namespace XMLSprFinSk
             {
                 decimal p = 0;
                 // If TryParse fails, null included, the stored amount stays as it was.
-                if (decimal.TryParse(value, out p))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out p))
                 {
                     this.kwotaAField = p;
                 }
@@ -80,7 +80,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal p = 0;
-                if (decimal.TryParse(value, out p))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out p))
                 {
                     this.kwotaBField = p;
                 }
@@ -110,7 +110,7 @@ namespace XMLSprFinSk
             set
             {
                 decimal p = 0;
-                if (decimal.TryParse(value, out p))
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out p))
                 {
                     this.kwotaB1Field = p;
                 }

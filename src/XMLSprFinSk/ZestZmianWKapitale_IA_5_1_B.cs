@@ -39,7 +39,7 @@ namespace XMLSprFinSk {
             set {
                 // When the text is null or does not parse, the field keeps its previous value.
                 decimal dek = default(decimal);
-                if (decimal.TryParse(value, out dek)) this.KwotaAField = dek;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out dek)) this.KwotaAField = dek;
             }
         }
 
@@ -63,7 +63,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal dek = default(decimal);
-                if (decimal.TryParse(value, out dek)) this.KwotaBField = dek;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out dek)) this.KwotaBField = dek;
             }
         }
 
@@ -87,7 +87,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal dek = default(decimal);
-                if (decimal.TryParse(value, out dek)) this.KwotaB1Field = dek;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out dek)) this.KwotaB1Field = dek;
             }
         }
 

@@ -42,7 +42,7 @@ namespace XMLSprFinSk {
             set {
                 // Null or text that fails to parse is ignored, and the earlier amount remains.
                 decimal dek = default(decimal);
-                if (decimal.TryParse(value, out dek)) this.KwotaAField = dek;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out dek)) this.KwotaAField = dek;
             }
         }
 
@@ -66,7 +66,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal dek = default(decimal);
-                if (decimal.TryParse(value, out dek)) this.KwotaBField = dek;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out dek)) this.KwotaBField = dek;
             }
         }
 
@@ -90,7 +90,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal dek = default(decimal);
-                if (decimal.TryParse(value, out dek)) this.KwotaB1Field = dek;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out dek)) this.KwotaB1Field = dek;
             }
         }
 

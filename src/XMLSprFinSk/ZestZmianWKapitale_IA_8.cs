@@ -57,7 +57,7 @@ namespace XMLSprFinSk {
                 // A null or unparsable value is dropped silently, and the field keeps its previous
                 // amount.
                 decimal dek = default(decimal);
-                if (decimal.TryParse(value, out dek)) this.KwotaAField = dek;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out dek)) this.KwotaAField = dek;
             }
         }
 
@@ -83,7 +83,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal dek = default(decimal);
-                if (decimal.TryParse(value, out dek)) this.KwotaBField = dek;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out dek)) this.KwotaBField = dek;
             }
         }
 
@@ -108,7 +108,7 @@ namespace XMLSprFinSk {
             set {
                 // Failed parsing leaves KwotaB1 unchanged.
                 decimal dek = default(decimal);
-                if (decimal.TryParse(value, out dek)) this.KwotaB1Field = dek;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out dek)) this.KwotaB1Field = dek;
             }
         }
 

@@ -43,7 +43,7 @@ namespace XMLSprFinSk {
                 // If the value is null or fails to parse, nothing is thrown and the field keeps
                 // its old amount.
                 decimal dek = default(decimal);
-                if (decimal.TryParse(value, out dek)) this.KwotaAField = dek;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out dek)) this.KwotaAField = dek;
             }
         }
 
@@ -67,7 +67,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal dek = default(decimal);
-                if (decimal.TryParse(value, out dek)) this.KwotaBField = dek;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out dek)) this.KwotaBField = dek;
             }
         }
 
@@ -91,7 +91,7 @@ namespace XMLSprFinSk {
             }
             set {
                 decimal dek = default(decimal);
-                if (decimal.TryParse(value, out dek)) this.KwotaB1Field = dek;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out dek)) this.KwotaB1Field = dek;
             }
         }
 
