@@ -522,6 +522,7 @@ namespace XMLSprFinSk
             }
         }
 
+        [XmlElement("P_10")]
         public List<WprowadzenieDoSprawozdaniaFinansowegoP_10> P_10
         {
             get

@@ -120,6 +120,8 @@ namespace P88_FK.Tests
             Assert.Equal("2023-12-31", (string)naglowek.Element(XNamespace.Get(Dtsf) + "OkresOd"));
             // Every amount of the statement is written with two decimals and a dot.
             Assert.All(root.Descendants().Where(e => e.Name.LocalName.StartsWith("Kwota") && !e.HasElements), e => Assert.Equal("1.00", e.Value));
+            // Lists of the introduction repeat their own element, with no wrapper named after a type.
+            Assert.DoesNotContain(root.Descendants(), e => e.Name.LocalName.StartsWith("WprowadzenieDoSprawozdaniaFinansowego") && e.Parent.Name.LocalName != statement.Name);
         }
 
         [Fact]
