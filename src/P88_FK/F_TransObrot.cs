@@ -20,7 +20,6 @@ namespace P88_FK
         DateTime _DataDoO = DateTime.MinValue;
         DateTime _DataDo = DateTime.MinValue;
         Boolean _Blokada = false;
-        Boolean _Zapis = false;
         int _IDt=-1;
 
         int i;
@@ -77,7 +76,8 @@ namespace P88_FK
             // keyboard accelerator.
             if (CommonInfo.LoginHasAppsRights("T", true, false)) return;
             if (_Blokada) return;
-            if (_Zapis) return;
+            // A save under way keeps the button off until it ends.
+            if (!btnSave.Enabled) return;
             if (cbTypD.Text.Length == 0)
             {
                 MessageBox.Show("Podaj typ dowodów ???", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -190,7 +190,6 @@ namespace P88_FK
 	        )";
             CommonInfo.ExecuteNonQuerySQL(sql);
 
-            _Zapis = true;
             btnSave.Enabled = false;
             try
             {
@@ -744,7 +743,6 @@ namespace P88_FK
             }
             finally
             {
-                _Zapis = false;
                 btnSave.Enabled = true;
             }
         }
