@@ -336,7 +336,7 @@ namespace P88_FK.Tests
         {
             string vat = Key(4), kraj = "Q" + Key(1);
             // An EU country of its own, taken out again: the customer card's default country follows the list.
-            Sql("INSERT INTO tslKraje (IDKraju, Nazwa, UE) VALUES (@p0, 'Kraj UE', true); INSERT INTO tslVAT (VAT, IDKraju, Aktualny) VALUES (@p1, '', true), (@p1, @p0, true)", kraj, vat);
+            Sql("DELETE FROM tslKraje WHERE IDKraju=@p0; INSERT INTO tslKraje (IDKraju, Nazwa, UE) VALUES (@p0, 'Kraj UE', true); INSERT INTO tslVAT (VAT, IDKraju, Aktualny) VALUES (@p1, '', true), (@p1, @p0, true)", kraj, vat);
             try
             {
                 using (var dlg = new F_VAT_Add(vat, kraj))
