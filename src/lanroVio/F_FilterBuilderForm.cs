@@ -399,6 +399,7 @@ namespace lanroVio
                                         {
                                         wartosc2 = Convert.ToString ( dgMain[4, i].Value ).Replace ( ',', '.' );
                                         }
+                                    if ( wartosc2 == "" ) wartosc = "";
                                     }
                                 }
                             catch { wartosc = ""; }
@@ -463,6 +464,7 @@ namespace lanroVio
                                             wartosc2 = "0";
                                             break;
                                         }
+                                    if ( wartosc2 == "" ) wartosc = "";
                                     }
                                 } catch { wartosc = ""; }
 
@@ -580,6 +582,10 @@ namespace lanroVio
                             {
                             dgMain[1, i].Value = Operand2String ( Operands.Eqal );
                             }
+                        }
+                    else
+                        {
+                        dgMain[1, i].Value = Operand2String ( _operands[i].Value );
                         }
 
                     // Display state is chosen by comparing the operation text, so the strings in

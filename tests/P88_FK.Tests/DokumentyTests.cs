@@ -341,6 +341,20 @@ namespace P88_FK.Tests
                     DokumentyDane.Wywolaj(dok, "cmsOpcje_WydrDokP_Click", null, EventArgs.Empty);
                     using (var druk = Application.OpenForms.OfType<FRPrintingForm.F_PrintFR>().Single())
                         Assert.Contains(KartotekiJobsTests.Wydruk(druk), l => l.StartsWith("1|PK-1-1|") && l.EndsWith("|100|Konto 100|materiały|0.0000|250.5000"));
+                    // Filtruj: a balance "pomiędzy" with no upper bound is left out of the filter.
+                    using (Timer okno = new Timer { Interval = 50 })
+                    {
+                        okno.Tick += (s, e) =>
+                        {
+                            if (!(Application.OpenForms.OfType<F_FilterBuilderForm>().FirstOrDefault(x => x.Visible) is F_FilterBuilderForm f)) return;
+                            DokumentyDane.Pole<DataGridView>(f, "dgMain")[1, 4].Value = "pomiędzy";
+                            DokumentyDane.Pole<DataGridView>(f, "dgMain")[2, 4].Value = "0";
+                            DokumentyDane.Pole<Button>(f, "btnSearch").PerformClick();
+                        };
+                        okno.Start();
+                        DokumentyDane.Wywolaj(dok, "Filtruj");
+                    }
+                    Assert.Equal(1, DokumentyDane.Pole<BindingSource>(dok, "bs").Count);
                     dok.Close();
                 }
                 paczki.Close();
