@@ -331,12 +331,12 @@ namespace lanroVio
 
         private void F_PreviewTable_Load(object sender, EventArgs e)
         {
-            // Without a mapping the toggle button is hidden. The Visible test below then selects
+            // Without a mapping the toggle button is hidden. The mapping test below then selects
             // raw names.
             if (_columnsToShow == null) btnShowRealCol.Visible = false;
 
             // With a mapping the button starts unchecked, so descriptive headers are shown first.
-            SetColumns(btnShowRealCol.Visible == false);
+            SetColumns(_columnsToShow == null);
         }
 
         private void btnShowRealCol_CheckedChanged(object sender, EventArgs e)
