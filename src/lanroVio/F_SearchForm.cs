@@ -513,11 +513,14 @@ namespace lanroVio
                             searchOperand = "<>";
                             break;
                         case Operands.Like:
+                            // A date is typed whole, so it can contain or start with only itself.
+                            if (_fieldsType[i] == "D") { searchOperand = "="; break; }
                             searchOperand = "Like";
                             s1 = "%" + s1 + "%";
                             if (_fieldsType[i] != "S") s1 = "'" + s1 + "'";
                             break;
                         case Operands.StartsWith:
+                            if (_fieldsType[i] == "D") { searchOperand = "="; break; }
                             searchOperand = "Like ";
                             s1 = s1 + "%";
                             if (_fieldsType[i] != "S") s1 = "'" + s1 + "'";
@@ -569,14 +572,15 @@ namespace lanroVio
         private string AddAlternativeNames(string dispFields)
         {
             if (_alternativeName == null || _alternativeName.Length == 0 || _alternativeName.Length != _fieldsName.Length ) return dispFields;
+            dispFields = "," + dispFields + ",";
             for (int i = 0; i < _fieldsName.Length; i++)
             {
                 if (!_alternativeName[i].Equals(string.Empty))
                 {
-                    dispFields = dispFields.Replace(_fieldsName[i], _fieldsName[i] + " AS " + _alternativeName[i]);
+                    dispFields = dispFields.Replace("," + _fieldsName[i] + ",", "," + _fieldsName[i] + " AS " + _alternativeName[i] + ",");
                 }
             }
-            return dispFields;
+            return dispFields.Substring(1, dispFields.Length - 2);
         }
         #endregion
         #region form events
@@ -748,12 +752,13 @@ namespace lanroVio
             DataTable dataTable = new DataTable();
             try
             {
-                SqlConnection sqlConnection1 = new SqlConnection(this._cnnString);
+                using (SqlConnection sqlConnection1 = new SqlConnection(this._cnnString))
+                {
                 sqlConnection1.Open();
                 SqlDataAdapter dataAdapter = new SqlDataAdapter();
                
                 dataAdapter.MissingSchemaAction = MissingSchemaAction.AddWithKey;
-                string filter = BuildFilter();
+                string filter = (string)this.Invoke(new Func<string>(BuildFilter));
                 string fieldsList = BuildFieldList();
 
                 fieldsList = AddAlternativeNames(fieldsList);
@@ -766,12 +771,13 @@ namespace lanroVio
                 }
                 catch
                 {
-
+                    throw;
+                }
                 }
             }
             catch
             {
-
+                throw;
             }
             bgw.ReportProgress(100);
             return dataTable;
@@ -925,6 +931,10 @@ namespace lanroVio
                }
 
                 dgResults.Focus();
+            }
+            else if (e.Result is Exception)
+            {
+                MessageBox.Show(((Exception)e.Result).Message);
             }
         }
         #endregion
