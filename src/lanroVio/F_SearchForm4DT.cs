@@ -137,6 +137,9 @@ namespace lanroVio {
     /// </summary>
     public Operands?[] FieldOperands {
       get {
+        if(_operands == null || _operands.Length < dgMain.RowCount) {
+          _operands = new Operands?[dgMain.RowCount];
+        }
         for(int i = 0; i < dgMain.RowCount; i++) {
           _operands[i] = (Operands)Enum.ToObject(typeof(Operands), Operand.Items.IndexOf(dgMain[1, i].Value));
         }
@@ -351,14 +354,14 @@ namespace lanroVio {
               break;
             case FieldTypes.D: //Daty
               try {
-                // The date is compared as a yyyyMMdd string, e.g. 2 March 2021 becomes '20210302'.
+                // A DataView reads a date as #month/day/year#, e.g. 2 March 2021 becomes #03/02/2021#.
                 // A value that cannot be parsed clears the cell, and its condition is skipped.
-                fld = Convert.ToDateTime(dgMain[2, i].Value).ToString("yyyyMMdd");
+                fld = Convert.ToDateTime(dgMain[2, i].Value).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
               } catch {
                 fld = "";
                 dgMain[2, i].Value = "";
               }
-              queryFMT = "({0} {1} '{2}') AND ";
+              queryFMT = "({0} {1} #{2}#) AND ";
               break;
             case FieldTypes.N: //Numeryczne
               try {
@@ -426,6 +429,8 @@ namespace lanroVio {
                 op = "<>";
                 break;
               case Operands.Like: // Like
+                // A date is typed whole, so it can contain or start with only itself.
+                if(Fields4Filter[i].Type == FieldTypes.D) { op = "="; break; }
                 op = "Like";
                 fld = "%" + fld + "%";
                 // Numeric and boolean formats put no quotes around the value, so the Like pattern
@@ -435,6 +440,7 @@ namespace lanroVio {
                 }
                 break;
               case Operands.StartsWith: // Zaczyna się od
+                if(Fields4Filter[i].Type == FieldTypes.D) { op = "="; break; }
                 op = "Like ";
                 fld = fld + "%";
                 if(Fields4Filter[i].Type != FieldTypes.S) {
