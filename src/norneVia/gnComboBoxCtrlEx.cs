@@ -68,11 +68,13 @@ public class gnComboBoxCtrlEx : gnComboBoxCtrl
         // The column list and width array are rebuilt here. If neither DisplayMemberColList nor
         // DisplayMember is set, the previous arrays are left as they were.
         this.InitializeColumns();
+        this.InitializeDisplayMemberColumn();
     }
 
     protected override void OnDisplayMemberChanged(EventArgs e)
     {
         base.OnDisplayMemberChanged(e);
+        this.InitializeColumns();
         this.InitializeDisplayMemberColumn();
     }
 
