@@ -180,7 +180,7 @@ namespace norneVia
             {
                 try
                 {
-                    Int32 Val = ( (value == null || value == DBNull.Value) ? 0 : (Int32)value);
+                    Int32 Val = ( (value == null || value == DBNull.Value) ? 0 : Convert.ToInt32(value));
                     // For example, Val 50 with _maxValue 100 gives 0.5. A _maxValue of 0 gives
                     // Infinity or NaN rather than an exception, because the division is done in
                     // float.
@@ -262,9 +262,9 @@ namespace norneVia
                 }
                 catch (Exception e)
                 {
-                    // Any paint failure, such as a non-Int32 value, is shown to the user in a
-                    // message box and is not rethrown.
-                    MessageBox.Show(e.Message);
+                    // Any paint failure, such as a value that cannot be converted to Int32, is
+                    // written to the trace output and is not rethrown.
+                    System.Diagnostics.Trace.WriteLine(e);
                 }
             }
         }
