@@ -171,7 +171,11 @@ namespace norneVia
                 // written back only if parsing gives a date later than MinDate.
                 String date = base.Value.ToString(base.CustomFormat);
                 DateTime dt = base.Value;
-                DateTime.TryParseExact(date, base.CustomFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt);
+                if (DateTime.TryParseExact(date, base.CustomFormat, CultureInfo.InvariantCulture, DateTimeStyles.NoCurrentDateDefault, out dt)
+                    && dt.Date == DateTime.MinValue.Date)
+                {
+                    dt = base.Value.Date + dt.TimeOfDay;
+                }
                 if (dt > MinDate)
                 {
                     base.Value = dt;
@@ -401,7 +405,6 @@ namespace norneVia
 
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
-            base.OnKeyPress(e);
             // The first digit typed into a null picker first restores a date, then is sent again
             // as a keystroke, so that it lands in the now-visible date field instead of being
             // lost.
