@@ -260,9 +260,9 @@ namespace norneVia
             // uzyskaj informację o bieżącym języku (format wpisywanych wartości)
             NumberFormatInfo ni = CultureInfo.CurrentCulture.NumberFormat;
             // Separator and sign are taken as single characters from the current culture.
-            // Convert.ToChar throws if the culture string is not exactly one character long.
-            char CurrentNumberDecimalSeparator = Convert.ToChar(ni.NumberDecimalSeparator);
-            char CurrentNegativeSign = Convert.ToChar(ni.NegativeSign);
+            // When the culture string is longer, its last character (the visible sign or separator) is used.
+            char CurrentNumberDecimalSeparator = ni.NumberDecimalSeparator[ni.NumberDecimalSeparator.Length - 1];
+            char CurrentNegativeSign = ni.NegativeSign[ni.NegativeSign.Length - 1];
 
             char currentColon = Convert.ToChar(":");
 
