@@ -18,7 +18,7 @@ namespace norneVia
             : base()
         {
             base.Format = DateTimePickerFormat.Custom;
-            base.CustomFormat = "hh:mm";
+            base.CustomFormat = "HH:mm";
             // display up down control 
             base.ShowUpDown = true;
         }
