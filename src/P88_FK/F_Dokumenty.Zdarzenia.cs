@@ -323,9 +323,9 @@ namespace P88_FK
             {
                 frm.Fields4Filter = new List<F_SearchForm4DT.FieldsDefinition>
                 {
-                    new F_SearchForm4DT.FieldsDefinition { FieldName = "NrDow", DisplayName = "Nr dowodu", Type = F_SearchForm4DT.FieldTypes.S },
-                    new F_SearchForm4DT.FieldsDefinition { FieldName = "Typ", DisplayName = "Typ", Type = F_SearchForm4DT.FieldTypes.S },
-                    new F_SearchForm4DT.FieldsDefinition { FieldName = "DataDow", DisplayName = "Data dowodu", Type = F_SearchForm4DT.FieldTypes.D }
+                    new F_SearchForm4DT.FieldsDefinition { FieldName = "NrDow", DisplayName = "Nr dowodu", Type = F_SearchForm4DT.FieldTypes.S, ColWidth = 100 },
+                    new F_SearchForm4DT.FieldsDefinition { FieldName = "Typ", DisplayName = "Typ", Type = F_SearchForm4DT.FieldTypes.S, ColWidth = 50 },
+                    new F_SearchForm4DT.FieldsDefinition { FieldName = "DataDow", DisplayName = "Data dowodu", Type = F_SearchForm4DT.FieldTypes.D, ColWidth = 80 }
                 };
                 frm.DefaultField = "Nr dowodu";
                 if (frm.ShowDialog() == DialogResult.OK && frm.CurrentPos() >= 0)

@@ -341,19 +341,32 @@ namespace P88_FK.Tests
                     DokumentyDane.Wywolaj(dok, "cmsOpcje_WydrDokP_Click", null, EventArgs.Empty);
                     using (var druk = Application.OpenForms.OfType<FRPrintingForm.F_PrintFR>().Single())
                         Assert.Contains(KartotekiJobsTests.Wydruk(druk), l => l.StartsWith("1|PK-1-1|") && l.EndsWith("|100|Konto 100|materiały|0.0000|250.5000"));
-                    // Filtruj: a balance "pomiędzy" with no upper bound is left out of the filter.
-                    using (Timer okno = new Timer { Interval = 50 })
+                    // Szukaj: the issue date as "Podobne" finds the document; Filtruj: a balance
+                    // "pomiędzy" with no upper bound is left out of the filter.
+                    List<string> bledy = new List<string>();
+                    using (Timer okna = new Timer { Interval = 50 })
                     {
-                        okno.Tick += (s, e) =>
+                        okna.Tick += (s, e) =>
                         {
-                            if (!(Application.OpenForms.OfType<F_FilterBuilderForm>().FirstOrDefault(x => x.Visible) is F_FilterBuilderForm f)) return;
-                            DokumentyDane.Pole<DataGridView>(f, "dgMain")[1, 4].Value = "pomiędzy";
-                            DokumentyDane.Pole<DataGridView>(f, "dgMain")[2, 4].Value = "0";
-                            DokumentyDane.Pole<Button>(f, "btnSearch").PerformClick();
+                            Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal);
+                            if (f == null) return;
+                            DataGridView g = DokumentyDane.Pole<DataGridView>(f, "dgMain");
+                            try
+                            {
+                                int w = f is F_SearchForm4DT ? 2 : 4;
+                                g[1, w].Value = f is F_SearchForm4DT ? "Podobne" : "pomiędzy";
+                                g[2, w].Value = f is F_SearchForm4DT ? "2061-01-15" : "0";
+                                DokumentyDane.Pole<Button>(f, "btnSearch").PerformClick();
+                                if (f is F_SearchForm4DT && !DokumentyDane.Pole<Button>(f, "btnChoose").Enabled) bledy.Add("nie znaleziono");
+                            }
+                            catch (Exception ex) { bledy.Add(ex.Message); }
+                            if (f.Visible) f.DialogResult = DialogResult.Cancel;
                         };
-                        okno.Start();
+                        okna.Start();
+                        DokumentyDane.Wywolaj(dok, "Szukaj");
                         DokumentyDane.Wywolaj(dok, "Filtruj");
                     }
+                    Assert.Empty(bledy);
                     Assert.Equal(1, DokumentyDane.Pole<BindingSource>(dok, "bs").Count);
                     dok.Close();
                 }
