@@ -750,10 +750,8 @@ namespace lanroVio
             string query;
            
             DataTable dataTable = new DataTable();
-            try
+            using (SqlConnection sqlConnection1 = new SqlConnection(this._cnnString))
             {
-                using (SqlConnection sqlConnection1 = new SqlConnection(this._cnnString))
-                {
                 sqlConnection1.Open();
                 SqlDataAdapter dataAdapter = new SqlDataAdapter();
                
@@ -765,19 +763,7 @@ namespace lanroVio
                 query = _searchQuery.Replace("<SearchFields>", filter).Replace("<DisplayFields>", fieldsList);
 
                 dataAdapter.SelectCommand = new SqlCommand(query, sqlConnection1);
-                try
-                {
-                    dataAdapter.Fill(dataTable);
-                }
-                catch
-                {
-                    throw;
-                }
-                }
-            }
-            catch
-            {
-                throw;
+                dataAdapter.Fill(dataTable);
             }
             bgw.ReportProgress(100);
             return dataTable;
