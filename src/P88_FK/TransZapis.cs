@@ -4,8 +4,8 @@ namespace P88_FK
 {
     /// <summary>
     /// One save of a transfer at a time (F_TransCz, F_TransCzCollect, F_TransKasaBank, F_TransSTW,
-    /// F_TransBank): a run lets clicks through with DoEvents, and a second Zapisz while it runs is
-    /// ignored instead of making a second batch.
+    /// F_TransBank; and of TorsaTec's F_Monity_AddAuto's reminders): a run lets clicks through with
+    /// DoEvents, and a second Zapisz while it runs is ignored instead of making a second batch.
     /// </summary>
     sealed class TransZapis
     {

@@ -17,7 +17,7 @@ namespace TorsaTec
         string _rokObr = string.Empty;
         DataTable dtListaMonitow = new DataTable();
         DataTable dtListaFaktur = new DataTable();
-        bool _zapisTrwa = false;
+        readonly P88_FK.TransZapis _Zapis = new P88_FK.TransZapis();
 
         public F_Monity_AddAuto(string rokObr)
         {
@@ -48,7 +48,6 @@ namespace TorsaTec
             // _JK is -1 when there is no current context; the save button is already disabled
             // then, and this also covers the keyboard shortcut.
             if (_JK == -1) return;
-            if (_zapisTrwa) return;
 
             dtListaMonitow = new DataTable();
             DataColumn pole = new DataColumn("UID", typeof(Guid));
@@ -125,7 +124,6 @@ namespace TorsaTec
             pbProgress.Maximum = dtListaFaktur.Rows.Count;
             pbProgress.Value = 0;
             pbProgress.Visible = true;
-            _zapisTrwa = true;
 
             for (int i=0; i < dtListaFaktur.Rows.Count; i++)
             {
@@ -183,7 +181,6 @@ namespace TorsaTec
                 Application.DoEvents();
             };
 
-            _zapisTrwa = false;
             // The dialog closes only after all rows are written.
             Close();
         }
@@ -242,7 +239,7 @@ namespace TorsaTec
                         Close();
                         break;
                     case Accelerators.Save:
-                        SaveData();
+                        _Zapis.Raz(SaveData);
                         break;
                     case Accelerators.Search:
                         // Search opens only while the clients box has focus.
@@ -255,7 +252,7 @@ namespace TorsaTec
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            SaveData();
+            _Zapis.Raz(SaveData);
         }
 
         private void btnExit_Click(object sender, EventArgs e)
