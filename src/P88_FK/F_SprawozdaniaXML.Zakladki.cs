@@ -9,7 +9,7 @@ namespace P88_FK
     /// The toolbar and grid handlers of statements 1 to 5 (balance sheet, income statement by
     /// function and by nature, cash flows by the indirect and the direct method), which the
     /// designer wires but no piece holds. They work as those of statement 6 in
-    /// F_SprawozdaniaXML.12.cs, on the tab's own grid, binding source and lock box.
+    /// F_SprawozdaniaXML.ZakladkiPozostale.cs, on the tab's own grid, binding source and lock box.
     /// </summary>
     public partial class F_SprawozdaniaXML : Form
     {

@@ -4,8 +4,9 @@ namespace P88_FK
     /// The part of the form's designer code that no piece held: the rest of the consolidated tax
     /// tab's navigator, the top panel Spr with its labels and the two document switches, the
     /// error provider, and the unit, introduction and tax boxes (the norneVia controls up to F1p;
-    /// F_SprawozdaniaXML.17.cs takes over at F2p). The positions follow the labels beside each
-    /// box in the other designer pieces; the handlers are those the code holds for these boxes.
+    /// F_SprawozdaniaXML.Formularz.Designer.cs takes over at F2p). The positions follow the
+    /// labels beside each box in the other designer pieces; the handlers are those the code holds
+    /// for these boxes.
     /// </summary>
     public partial class F_SprawozdaniaXML
     {
