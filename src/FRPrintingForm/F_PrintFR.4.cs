@@ -40,10 +40,10 @@ namespace FRPrintingForm
             }
             else if (E1 > 0)
             {
-                var sql = String.Format("SELECT UID,Nazwisko,Imie,ImieDrugie,NrEto FROM tblPracownicy WHERE (NrEto={0})", (object)E1);
+                var sql = String.Format("SELECT UID,Nazwisko,Imie,ImieDrugie,NrEto FROM tblPracownicy WHERE (NrEto={0})", E1);
                 if (!pracWspolny)
                 {
-                    sql += String.Format(" AND JK={0}", (object)JK);
+                    sql += String.Format(" AND JK={0}", JK);
                 }
                 lanroVio.CommonInfo.OpenSQLDataTable(sql, out dt);
             }

@@ -3555,7 +3555,7 @@ namespace FRPrintingForm
 			if (panOkres.Parent == panAktualne)
 			{
 				dtOkres = new DataTable();
-				short num;
+				short rodzajOkresow;
 				switch (_iNrZest)
 				{
 					case F_PrintFR.zest.fk_RejZZ:
@@ -3568,7 +3568,7 @@ namespace FRPrintingForm
 						// group. Register reports use 2, ledger and entry reports 1, most reports
 						// 3, and budget statements and payment registers 0. Reports not listed use
 						// 0.
-						num = 2;
+						rodzajOkresow = 2;
 						break;
 					case F_PrintFR.zest.fk_KsiegaG:
 					case F_PrintFR.zest.fk_ZapisyW:
@@ -3576,7 +3576,7 @@ namespace FRPrintingForm
 					case F_PrintFR.zest.fk_NalZobUO:
 					case F_PrintFR.zest.fk_ZapisyD:
 					case F_PrintFR.zest.fk_KosztyR:
-						num = 1;
+						rodzajOkresow = 1;
 						break;
 					case F_PrintFR.zest.fk_RMKr:
 					case F_PrintFR.zest.fk_RMKs:
@@ -3585,18 +3585,18 @@ namespace FRPrintingForm
 					case F_PrintFR.zest.fk_RejKontr:
 					case F_PrintFR.zest.fk_RejDKontr:
 					case F_PrintFR.zest.fk_Dziennik:
-						num = 3;
+						rodzajOkresow = 3;
 						break;
 					case F_PrintFR.zest.fk_KosztyPozabK:
 					case F_PrintFR.zest.fk_KosztyK:
 					case F_PrintFR.zest.fk_Koszty45:
-						num = 3;
+						rodzajOkresow = 3;
 						break;
 					case F_PrintFR.zest.fk_BudzetKartaDoch:
 					case F_PrintFR.zest.fk_BudzetKartaWyd:
 					case F_PrintFR.zest.fk_BudzetWykDoch:
 					case F_PrintFR.zest.fk_BudzetWykWyd:
-						num = 3;
+						rodzajOkresow = 3;
 						break;
 					case F_PrintFR.zest.fk_Rb_27s:
 					case F_PrintFR.zest.fk_Rb_27zz:
@@ -3604,19 +3604,19 @@ namespace FRPrintingForm
 					case F_PrintFR.zest.fk_Rb_50w:
 					case F_PrintFR.zest.fk_RejWplaty:
 					case F_PrintFR.zest.fk_RejMkWplaty:
-						num = 0;
+						rodzajOkresow = 0;
 						break;
 					case F_PrintFR.zest.Wsp_ZgodnoscBilansu:
-						num = 3;
+						rodzajOkresow = 3;
 						break;
 					default:
-						num = 0;
+						rodzajOkresow = 0;
 						break;
 				}
 
 				// Loads the periods of the financial year RokObr. RokObr is quoted, and the kind
 				// is inserted as a number.
-				lanroVio.CommonInfo.OpenSQLDataTable($"EXEC fkr_OkresyRokuB '{SqlQuote(RokObr)}',{num}", out dtOkres);
+				lanroVio.CommonInfo.OpenSQLDataTable($"EXEC fkr_OkresyRokuB '{SqlQuote(RokObr)}',{rodzajOkresow}", out dtOkres);
 
 				cbOkres.DisplayMember = "Symbol";
 				cbOkres.ValueMember = "Symbol";
@@ -3641,14 +3641,14 @@ namespace FRPrintingForm
 			{
 				// The second period list, the "to" end of a range, uses kind 3, except for
 				// fk_KosztyR, which uses 1 to match its first list.
-				short num2 = 3;
+				short rodzajOkresow1 = 3;
 				if (_iNrZest == F_PrintFR.zest.fk_KosztyR)
 				{
-					num2 = 1;
+					rodzajOkresow1 = 1;
 				}
 				dtOkres1 = new DataTable();
 
-				lanroVio.CommonInfo.OpenSQLDataTable($"EXEC fkr_OkresyRokuB '{SqlQuote(RokObr)}',{num2}", out dtOkres1);
+				lanroVio.CommonInfo.OpenSQLDataTable($"EXEC fkr_OkresyRokuB '{SqlQuote(RokObr)}',{rodzajOkresow1}", out dtOkres1);
 
 				cbOkres1.DisplayMember = "Symbol";
 				cbOkres1.ValueMember = "Symbol";
