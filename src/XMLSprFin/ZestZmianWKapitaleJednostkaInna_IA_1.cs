@@ -45,13 +45,13 @@ public partial class ZestZmianWKapitaleJednostkaInna_IA_1{
 				return kwotaAField.ToString("0.00", CultureInfo.InvariantCulture);
 			}
 			set {
-				decimal num;
-				num = 0;
+				decimal kwota;
+				kwota = 0;
 				// NumberStyles.Number accepts a sign, surrounding whitespace and "," group
 				// separators, so "1,234.50" reads as 1234.50. Null or unparsable text leaves the
 				// previous value untouched, not zero.
-				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out num)) {
-					kwotaAField = num;
+				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out kwota)) {
+					kwotaAField = kwota;
 				}
 			}
 		}
@@ -68,10 +68,10 @@ public partial class ZestZmianWKapitaleJednostkaInna_IA_1{
 				return kwotaBField.ToString("0.00", CultureInfo.InvariantCulture);
 			}
 			set {
-				decimal num;
-				num = 0;
-				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out num)) {
-					kwotaBField = num;
+				decimal kwota;
+				kwota = 0;
+				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out kwota)) {
+					kwotaBField = kwota;
 				}
 			}
 		}
@@ -92,10 +92,10 @@ public partial class ZestZmianWKapitaleJednostkaInna_IA_1{
 				return kwotaB1Field.ToString("0.00", CultureInfo.InvariantCulture);
 			}
 			set {
-				decimal num;
-				num = 0;
-				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out num)) {
-					kwotaB1Field = num;
+				decimal kwota;
+				kwota = 0;
+				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out kwota)) {
+					kwotaB1Field = kwota;
 				}
 			}
 		}

@@ -44,12 +44,12 @@ public partial class ZestZmianWKapitaleJednostkaInna_IA_2{
 				return kwotaAField.ToString("0.00", CultureInfo.InvariantCulture);
 			}
 			set {
-				decimal num;
-				num = 0;
-				// If parsing fails or the value is null, kwotaAField keeps its prior value. num =
+				decimal kwota;
+				kwota = 0;
+				// If parsing fails or the value is null, kwotaAField keeps its prior value. kwota =
 				// 0 is discarded in that case, so a bad value never resets the amount.
-				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out num)) {
-					kwotaAField = num;
+				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out kwota)) {
+					kwotaAField = kwota;
 				}
 			}
 		}
@@ -66,10 +66,10 @@ public partial class ZestZmianWKapitaleJednostkaInna_IA_2{
 				return kwotaBField.ToString("0.00", CultureInfo.InvariantCulture);
 			}
 			set {
-				decimal num;
-				num = 0;
-				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out num)) {
-					kwotaBField = num;
+				decimal kwota;
+				kwota = 0;
+				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out kwota)) {
+					kwotaBField = kwota;
 				}
 			}
 		}
@@ -90,10 +90,10 @@ public partial class ZestZmianWKapitaleJednostkaInna_IA_2{
 				return kwotaB1Field.ToString("0.00", CultureInfo.InvariantCulture);
 			}
 			set {
-				decimal num;
-				num = 0;
-				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out num)) {
-					kwotaB1Field = num;
+				decimal kwota;
+				kwota = 0;
+				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out kwota)) {
+					kwotaB1Field = kwota;
 				}
 			}
 		}

@@ -44,12 +44,12 @@ public partial class ZestZmianWKapitaleJednostkaInna_IA_3{
 				return kwotaAField.ToString("0.00", CultureInfo.InvariantCulture);
 			}
 			set {
-				decimal num;
-				num = 0;
+				decimal kwota;
+				kwota = 0;
 				// A parse failure or null keeps the existing amount. Input such as "1 000,00"
 				// fails under the invariant culture, so the field does not change.
-				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out num)) {
-					kwotaAField = num;
+				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out kwota)) {
+					kwotaAField = kwota;
 				}
 			}
 		}
@@ -66,10 +66,10 @@ public partial class ZestZmianWKapitaleJednostkaInna_IA_3{
 				return kwotaBField.ToString("0.00", CultureInfo.InvariantCulture);
 			}
 			set {
-				decimal num;
-				num = 0;
-				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out num)) {
-					kwotaBField = num;
+				decimal kwota;
+				kwota = 0;
+				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out kwota)) {
+					kwotaBField = kwota;
 				}
 			}
 		}
@@ -86,10 +86,10 @@ public partial class ZestZmianWKapitaleJednostkaInna_IA_3{
 				return kwotaB1Field.ToString("0.00", CultureInfo.InvariantCulture);
 			}
 			set {
-				decimal num;
-				num = 0;
-				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out num)) {
-					kwotaB1Field = num;
+				decimal kwota;
+				kwota = 0;
+				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out kwota)) {
+					kwotaB1Field = kwota;
 				}
 			}
 		}

@@ -44,12 +44,12 @@ public partial class ZestZmianWKapitaleJednostkaInna_IA_4{
 				return kwotaAField.ToString("0.00", CultureInfo.InvariantCulture);
 			}
 			set {
-				decimal num;
-				num = 0;
+				decimal kwota;
+				kwota = 0;
 				// A failed parse or null input keeps the old value rather than storing the
-				// discarded 0 from num.
-				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out num)) {
-					kwotaAField = num;
+				// discarded 0 from kwota.
+				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out kwota)) {
+					kwotaAField = kwota;
 				}
 			}
 		}
@@ -66,10 +66,10 @@ public partial class ZestZmianWKapitaleJednostkaInna_IA_4{
 				return kwotaBField.ToString("0.00", CultureInfo.InvariantCulture);
 			}
 			set {
-				decimal num;
-				num = 0;
-				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out num)) {
-					kwotaBField = num;
+				decimal kwota;
+				kwota = 0;
+				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out kwota)) {
+					kwotaBField = kwota;
 				}
 			}
 		}
@@ -89,10 +89,10 @@ public partial class ZestZmianWKapitaleJednostkaInna_IA_4{
 				return kwotaB1Field.ToString("0.00", CultureInfo.InvariantCulture);
 			}
 			set {
-				decimal num;
-				num = 0;
-				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out num)) {
-					kwotaB1Field = num;
+				decimal kwota;
+				kwota = 0;
+				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out kwota)) {
+					kwotaB1Field = kwota;
 				}
 			}
 		}

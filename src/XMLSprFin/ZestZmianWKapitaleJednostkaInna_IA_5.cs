@@ -65,12 +65,12 @@ public partial class ZestZmianWKapitaleJednostkaInna_IA_5{
 				return kwotaAField.ToString("0.00", CultureInfo.InvariantCulture);
 			}
 			set {
-				decimal num;
-				num = 0;
+				decimal kwota;
+				kwota = 0;
 				// NumberStyles.Number allows a sign, whitespace and "," grouping. When parsing
 				// fails or the value is null, kwotaAField is left as it was.
-				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out num)) {
-					kwotaAField = num;
+				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out kwota)) {
+					kwotaAField = kwota;
 				}
 			}
 		}
@@ -87,12 +87,12 @@ public partial class ZestZmianWKapitaleJednostkaInna_IA_5{
 				return kwotaBField.ToString("0.00", CultureInfo.InvariantCulture);
 			}
 			set {
-				decimal num;
-				num = 0;
-				// As with KwotaA, invalid text never overwrites kwotaBField, and the zeroed num is
+				decimal kwota;
+				kwota = 0;
+				// As with KwotaA, invalid text never overwrites kwotaBField, and the zeroed kwota is
 				// simply dropped.
-				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out num)) {
-					kwotaBField = num;
+				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out kwota)) {
+					kwotaBField = kwota;
 				}
 			}
 		}
@@ -109,10 +109,10 @@ public partial class ZestZmianWKapitaleJednostkaInna_IA_5{
 				return kwotaB1Field.ToString("0.00", CultureInfo.InvariantCulture);
 			}
 			set {
-				decimal num;
-				num = 0;
-				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out num)) {
-					kwotaB1Field = num;
+				decimal kwota;
+				kwota = 0;
+				if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out kwota)) {
+					kwotaB1Field = kwota;
 				}
 			}
 		}

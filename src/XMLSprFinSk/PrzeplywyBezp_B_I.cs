@@ -46,14 +46,13 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
+                decimal kwota;
+                kwota = decimal.Zero;
                 // Unparseable or overflowing text is ignored and the previous value stays. No
                 // error reaches the caller.
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                if (flag)
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaAField = num;
+                    this.kwotaAField = kwota;
                 }
             }
         }
@@ -80,12 +79,11 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                if (flag)
+                decimal kwota;
+                kwota = decimal.Zero;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaBField = num;
+                    this.kwotaBField = kwota;
                 }
             }
         }
@@ -112,12 +110,11 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                if (flag)
+                decimal kwota;
+                kwota = decimal.Zero;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaB1Field = num;
+                    this.kwotaB1Field = kwota;
                 }
             }
         }

@@ -50,14 +50,13 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
+                decimal kwota;
+                kwota = decimal.Zero;
                 // Accepts "  -1,200.5 " as -1200.5 because whitespace, a sign and a group comma
                 // are allowed. Text that fails to parse leaves the old value in place.
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                if (flag)
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaAField = num;
+                    this.kwotaAField = kwota;
                 }
             }
         }
@@ -84,12 +83,11 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                if (flag)
+                decimal kwota;
+                kwota = decimal.Zero;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaBField = num;
+                    this.kwotaBField = kwota;
                 }
             }
         }
@@ -116,12 +114,11 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                if (flag)
+                decimal kwota;
+                kwota = decimal.Zero;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaB1Field = num;
+                    this.kwotaB1Field = kwota;
                 }
             }
         }

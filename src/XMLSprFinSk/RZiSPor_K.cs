@@ -44,15 +44,14 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
+                decimal kwota;
+                kwota = decimal.Zero;
                 // Invariant culture with the Number style: a dot marks decimals, commas count only
                 // as group separators, and whitespace and a sign are allowed. Text that fails to
                 // parse is ignored.
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                if (flag)
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaAField = num;
+                    this.kwotaAField = kwota;
                 }
             }
         }
@@ -79,12 +78,11 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                if (flag)
+                decimal kwota;
+                kwota = decimal.Zero;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaBField = num;
+                    this.kwotaBField = kwota;
                 }
             }
         }
@@ -111,12 +109,11 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                if (flag)
+                decimal kwota;
+                kwota = decimal.Zero;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaB1Field = num;
+                    this.kwotaB1Field = kwota;
                 }
             }
         }

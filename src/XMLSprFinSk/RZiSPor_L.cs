@@ -43,14 +43,13 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
+                decimal kwota;
+                kwota = decimal.Zero;
                 // Reads text in the same invariant form the getter writes. Null, empty or
                 // overflowing text leaves the field unchanged and throws nothing.
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                if (flag)
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaAField = num;
+                    this.kwotaAField = kwota;
                 }
             }
         }
@@ -77,12 +76,11 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                if (flag)
+                decimal kwota;
+                kwota = decimal.Zero;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaBField = num;
+                    this.kwotaBField = kwota;
                 }
             }
         }
@@ -109,12 +107,11 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                if (flag)
+                decimal kwota;
+                kwota = decimal.Zero;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaB1Field = num;
+                    this.kwotaB1Field = kwota;
                 }
             }
         }

@@ -254,17 +254,16 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
+                decimal kwota;
+                kwota = decimal.Zero;
                 // The Number style allows surrounding whitespace, a leading or trailing sign, a
                 // dot and commas as group separators, so "1,234.50" reads as 1234.50. A comma is
                 // never taken as a decimal point.
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
                 // On null, empty, non-numeric or out-of-range text the parse fails and the field
                 // keeps its previous value, which is zero on a new object. No exception is raised.
-                if (flag)
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaAField = num;
+                    this.kwotaAField = kwota;
                 }
             }
         }
@@ -291,12 +290,11 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                if (flag)
+                decimal kwota;
+                kwota = decimal.Zero;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaBField = num;
+                    this.kwotaBField = kwota;
                 }
             }
         }
@@ -323,12 +321,11 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                if (flag)
+                decimal kwota;
+                kwota = decimal.Zero;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaB1Field = num;
+                    this.kwotaB1Field = kwota;
                 }
             }
         }
@@ -412,12 +409,11 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                if (flag)
+                decimal kwota;
+                kwota = decimal.Zero;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaAField = num;
+                    this.kwotaAField = kwota;
                 }
             }
         }
@@ -444,12 +440,11 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                if (flag)
+                decimal kwota;
+                kwota = decimal.Zero;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaBField = num;
+                    this.kwotaBField = kwota;
                 }
             }
         }
@@ -476,12 +471,11 @@ namespace XMLSprFinSk
             }
             set
             {
-                decimal num;
-                num = decimal.Zero;
-                bool flag = decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out num);
-                if (flag)
+                decimal kwota;
+                kwota = decimal.Zero;
+                if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out kwota))
                 {
-                    this.kwotaB1Field = num;
+                    this.kwotaB1Field = kwota;
                 }
             }
         }
