@@ -297,7 +297,7 @@ namespace GARRILIA
 
             //Wspoldzielone
             naglowek.CelZlozenia = this.rbZlozenie.Checked ? (sbyte)0 : (sbyte)tbNrKorekty.TextAsInt();
-            naglowek.WariantFormularza = (sbyte)3;
+            naglowek.WariantFormularza = 3;
             naglowek.DataWytworzeniaJPK = DateTime.Now;
             naglowek.KodFormularza = kodfrm;
             naglowek.NazwaSystemu = "GARRILIA";

@@ -244,7 +244,7 @@ namespace JPK_KR
         {
             get
             {
-                return ((decimal)ObrotyWinien).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+                return ObrotyWinien.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
@@ -275,7 +275,7 @@ namespace JPK_KR
         {
             get
             {
-                return ((decimal)ObrotyMa).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+                return ObrotyMa.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
@@ -307,7 +307,7 @@ namespace JPK_KR
         {
             get
             {
-                return ((decimal)ObrotyWinienNarast).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+                return ObrotyWinienNarast.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
@@ -338,7 +338,7 @@ namespace JPK_KR
         {
             get
             {
-                return ((decimal)ObrotyMaNarast).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+                return ObrotyMaNarast.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
@@ -369,7 +369,7 @@ namespace JPK_KR
         {
             get
             {
-                return ((decimal)SaldoWinien).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+                return SaldoWinien.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
@@ -400,7 +400,7 @@ namespace JPK_KR
         {
             get
             {
-                return ((decimal)SaldoMa).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+                return SaldoMa.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
@@ -475,7 +475,7 @@ namespace JPK_KR
         {
             get
             {
-                return ((decimal)DziennikKwotaOperacji).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+                return DziennikKwotaOperacji.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
@@ -515,7 +515,7 @@ namespace JPK_KR
         {
             get
             {
-                return ((decimal)SumaKwotOperacji).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
+                return SumaKwotOperacji.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
             }
             set
             {
