@@ -32,10 +32,10 @@ namespace FRPrintingForm
 			string setting;
 			string sql;
 			short printMode;
-			// Running tab order counter for cases that number their panels with k++. Panels take
+			// Running tab order counter for cases that number their panels with tabIndex++. Panels take
 			// 2, 3, 4 and so on in the order they are added. fk_NalZobFakt resets it to 2 before
 			// use, so its sequence does not depend on any earlier step.
-			int k = 2;
+			int tabIndex = 2;
 			switch (_iNrZest)
 			{
 				case F_PrintFR.zest.fk_KsiegaG:
@@ -160,15 +160,15 @@ namespace FRPrintingForm
 					{
 						panPodajWartosc1.Parent = panAktualne;
 						panPodajWartosc1.Visible = true;
-						panPodajWartosc1.TabIndex = k++;
+						panPodajWartosc1.TabIndex = tabIndex++;
 						lblPodajWartosc1.Text = "Inwent. początkowa";
 						panPodajWartosc2.Parent = panAktualne;
 						panPodajWartosc2.Visible = true;
-						panPodajWartosc2.TabIndex = k++;
+						panPodajWartosc2.TabIndex = tabIndex++;
 						lblPodajWartosc2.Text = "Inwent. końcowa";
 						panPodajWartosc3.Parent = panAktualne;
 						panPodajWartosc3.Visible = true;
-						panPodajWartosc3.TabIndex = k++;
+						panPodajWartosc3.TabIndex = tabIndex++;
 						lblPodajWartosc3.Text = "Wynagr. w naturze";
 					}
 					break;
@@ -400,7 +400,7 @@ namespace FRPrintingForm
 					lblDataOd.Text = "Data operacji od:";
 					panData.Parent = panAktualne;
 					panData.Visible = true;
-					panData.TabIndex = k++;
+					panData.TabIndex = tabIndex++;
 					// These dates cannot be cleared, because this report needs a full operation
 					// date range.
 					dtpDataOd.AllowNull = false;
@@ -413,7 +413,7 @@ namespace FRPrintingForm
 					dtpDataDo.Value = ((frmMain == null) ? DateTime.Now.Date : frmMain.DataOkrDo());
 					panPokaz1.Parent = panAktualne;
 					panPokaz1.Visible = true;
-					panPokaz1.TabIndex = k++;
+					panPokaz1.TabIndex = tabIndex++;
 					lblPokaz1.Text = "Filtruj wg daty:";
 					cbPokaz1.Items.AddRange(new object[2]
 					{
@@ -434,7 +434,7 @@ namespace FRPrintingForm
 					// panPokaz2 is placed and given a tab slot, but its visibility is not changed
 					// here.
 					panPokaz2.Parent = panAktualne;
-					panPokaz2.TabIndex = k++;
+					panPokaz2.TabIndex = tabIndex++;
 					lblPokaz2.Text = "Kwota obrotu:";
 					cbPokaz2.Items.AddRange(new object[2]
 					{
@@ -2097,18 +2097,18 @@ namespace FRPrintingForm
 				case F_PrintFR.zest.fk_NalZobFakt:
 					// Restarts the tab counter at 2, so the panels of this report are numbered 2,
 					// 3, 4 and so on in the order added.
-					k = 2;
+					tabIndex = 2;
 					// The panels in this case are placed without setting Visible, so they show
 					// with whatever visibility they already have.
 					panKontrW.Parent = panAktualne;
-					panKontrW.TabIndex = k++;
+					panKontrW.TabIndex = tabIndex++;
 					if (CurrID > -1)
 					{
 						tbKontrW.Text = CurrID.ToString();
 					}
 					lblDataOd.Text = "Data od:";
 					panData.Parent = panAktualne;
-					panData.TabIndex = k++;
+					panData.TabIndex = tabIndex++;
 					dataTable = new DataTable();
 					// Unlike most cases, the dates come from the reporting period OkrSpr in
 					// fksOkresySpraw, not from the financial year. They are set as values with no
@@ -2128,9 +2128,9 @@ namespace FRPrintingForm
 					dtpDataDo.Visible = true;
 					panTak2.Parent = panAktualne;
 					lblTak2.Text = "Wybierz wg terminu zapłaty a nie wystawienia";
-					panTak2.TabIndex = k++;
+					panTak2.TabIndex = tabIndex++;
 					panPokaz3.Parent = panAktualne;
-					panPokaz3.TabIndex = k++;
+					panPokaz3.TabIndex = tabIndex++;
 					cbPokaz3.Items.AddRange(new object[2]
 					{
 						"należności",
@@ -2140,9 +2140,9 @@ namespace FRPrintingForm
 					lblPokaz3.Text = "Pokaż faktury:";
 					btnKontoOd.Text = "Maska kont";
 					panKontoOd.Parent = panAktualne;
-					panKontoOd.TabIndex = k++;
+					panKontoOd.TabIndex = tabIndex++;
 					panPokaz1.Parent = panAktualne;
-					panPokaz1.TabIndex = k++;
+					panPokaz1.TabIndex = tabIndex++;
 					cbPokaz1.Items.AddRange(new object[2]
 					{
 						"wszystkie",
@@ -2165,7 +2165,7 @@ namespace FRPrintingForm
 					cbPokaz2.SelectedIndex = 0;
 					lblPokaz2.Text = "Co drukować:";
 					panWyb1.Parent = panAktualne;
-					panWyb1.TabIndex = k++;
+					panWyb1.TabIndex = tabIndex++;
 					lanroVio.CommonInfo.OpenSQLDataTable("SELECT IDWaluty, Napis=IDWaluty+' - '+Nazwa FROM tslWaluta ORDER BY IDWaluty", out dtWyb1);
 					cbWyb1.DisplayMember = "Napis";
 					cbWyb1.ValueMember = "IDWaluty";
@@ -2174,7 +2174,7 @@ namespace FRPrintingForm
 					lblWyb1.Text = "Tylko waluta:";
 					panTak1.Parent = panAktualne;
 					lblTak1.Text = "Tylko pozycje niezapłacone:";
-					panTak1.TabIndex = k++;
+					panTak1.TabIndex = tabIndex++;
 					break;
 				case F_PrintFR.zest.fk_NalZobWpl:
 					lblDataOd.Text = "Data księgowania od:";
