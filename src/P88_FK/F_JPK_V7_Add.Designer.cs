@@ -1,7 +1,7 @@
 namespace P88_FK
 {
     // Designer half of F_JPK_V7_Add: the controls that F_JPK_V7_Add.cs declares and the code in
-    // F_JPK_V7_Add.2/.3 and SYRORIX/F_JPK_V7_Add.Designer.cs reads, with the handlers they hold.
+    // F_JPK_V7_Add.Nalicz21/.Nalicz22/.ZapisOkres reads, with the handlers they hold.
     partial class F_JPK_V7_Add
     {
         private void InitializeComponent()

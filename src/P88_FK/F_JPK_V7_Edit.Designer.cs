@@ -1,7 +1,7 @@
 namespace P88_FK
 {
     // Designer half of F_JPK_V7_Edit: the controls that F_JPK_V7_Edit.cs declares and that
-    // F_JPK_V7_Edit.2/.3 and SYRORIX/F_JPK_V7_Edit.cs read, with the handlers they hold.
+    // F_JPK_V7_Edit.Deklaracja/.Zapis/.Przeliczenie read, with the handlers they hold.
     partial class F_JPK_V7_Edit
     {
         private void InitializeComponent()
