@@ -408,9 +408,9 @@ namespace lanroVio
         private string BuildFilter()
         {
             string retVal = "";
-            string andPrefix = "";
-            System.Text.StringBuilder sbFiter= new System.Text.StringBuilder();
-            string s1 = "";
+            string conditionFormat = "";
+            System.Text.StringBuilder sbFilter= new System.Text.StringBuilder();
+            string fieldValue = "";
             string searchOperand = "";
             if (dgMain.CurrentCell.RowIndex >= 0)
             {
@@ -423,48 +423,48 @@ namespace lanroVio
                 switch (_fieldsType[i])
                 {
                     case "S":
-                        s1 = Convert.ToString(dgMain[2,i].Value).Replace("'", "''");
-                        andPrefix = "({0} {1} '{2}') AND ";
+                        fieldValue = Convert.ToString(dgMain[2,i].Value).Replace("'", "''");
+                        conditionFormat = "({0} {1} '{2}') AND ";
                         break;
                     case "D":
 
                         try
                         {
-                            s1 = Convert.ToDateTime(dgMain[2, i].Value).ToString("yyyyMMdd");
+                            fieldValue = Convert.ToDateTime(dgMain[2, i].Value).ToString("yyyyMMdd");
 
                         }
                         catch 
                         {
-                            s1 = "";
+                            fieldValue = "";
                             dgMain[2, i].Value = "";
                         }
-                        andPrefix = "({0} {1} '{2}') AND ";
+                        conditionFormat = "({0} {1} '{2}') AND ";
                         break;
                     case "N":
                         try
                         {
-                            s1 = string.Empty;
+                            fieldValue = string.Empty;
                             decimal d = Convert.ToDecimal(dgMain[2, i].Value);
 
                             if (d == (long)d)
                             {
 
-                                s1 = ((long)d).ToString();
+                                fieldValue = ((long)d).ToString();
 
                             }
                             else
                             {
-                                s1 = d.ToString(CultureInfo.InvariantCulture);
+                                fieldValue = d.ToString(CultureInfo.InvariantCulture);
                             }
 
                         }
                         catch
                         {
-                            s1 = "";
+                            fieldValue = "";
                             dgMain[2, i].Value = "";
 
                         }
-                        andPrefix = "({0} {1} {2}) AND ";
+                        conditionFormat = "({0} {1} {2}) AND ";
                         break;
                     case "B":
                         switch (Convert.ToString(dgMain[2, i].Value).ToUpper())
@@ -476,7 +476,7 @@ namespace lanroVio
                             case "1":
                             case "T":
                             case "Y":
-                                s1 = "1";
+                                fieldValue = "1";
                                 break;
                             case "NIE":
                             case "NO":
@@ -484,19 +484,19 @@ namespace lanroVio
                             case "FALSE":
                             case "0":
                             case "N":
-                                s1 = "0";
+                                fieldValue = "0";
                                 break;
                             default:
-                                s1 = "";
+                                fieldValue = "";
                                 break;
                         }
-                        andPrefix = "({0} {1} {2}) AND ";
+                        conditionFormat = "({0} {1} {2}) AND ";
                         break;
                     default:
                         break;
                 }
 
-                if (s1 != "")
+                if (fieldValue != "")
                 {
                     switch ((Operands)Enum.ToObject(typeof(Operands), Operand.Items.IndexOf(dgMain[1, i].Value)))
                     {
@@ -516,28 +516,28 @@ namespace lanroVio
                             // A date is typed whole, so it can contain or start with only itself.
                             if (_fieldsType[i] == "D") { searchOperand = "="; break; }
                             searchOperand = "Like";
-                            s1 = "%" + s1 + "%";
-                            if (_fieldsType[i] != "S") s1 = "'" + s1 + "'";
+                            fieldValue = "%" + fieldValue + "%";
+                            if (_fieldsType[i] != "S") fieldValue = "'" + fieldValue + "'";
                             break;
                         case Operands.StartsWith:
                             if (_fieldsType[i] == "D") { searchOperand = "="; break; }
                             searchOperand = "Like ";
-                            s1 = s1 + "%";
-                            if (_fieldsType[i] != "S") s1 = "'" + s1 + "'";
+                            fieldValue = fieldValue + "%";
+                            if (_fieldsType[i] != "S") fieldValue = "'" + fieldValue + "'";
                             break;
                         default:
                             searchOperand = "=";
                             break;
                     }
                    
-                    sbFiter.Append( string.Format(andPrefix, _fieldsName[i], searchOperand, s1));
+                    sbFilter.Append( string.Format(conditionFormat, _fieldsName[i], searchOperand, fieldValue));
                 }
                 }
                 
             }
-            if (sbFiter.Length > 3)
+            if (sbFilter.Length > 3)
             {
-                retVal = sbFiter.ToString().Substring(0, sbFiter.ToString().Length - 4);
+                retVal = sbFilter.ToString().Substring(0, sbFilter.ToString().Length - 4);
             }
             else if (_alwaysReturnResults)
             {
@@ -750,9 +750,9 @@ namespace lanroVio
             string query;
            
             DataTable dataTable = new DataTable();
-            using (SqlConnection sqlConnection1 = new SqlConnection(this._cnnString))
+            using (SqlConnection connection = new SqlConnection(this._cnnString))
             {
-                sqlConnection1.Open();
+                connection.Open();
                 SqlDataAdapter dataAdapter = new SqlDataAdapter();
                
                 dataAdapter.MissingSchemaAction = MissingSchemaAction.AddWithKey;
@@ -762,7 +762,7 @@ namespace lanroVio
                 fieldsList = AddAlternativeNames(fieldsList);
                 query = _searchQuery.Replace("<SearchFields>", filter).Replace("<DisplayFields>", fieldsList);
 
-                dataAdapter.SelectCommand = new SqlCommand(query, sqlConnection1);
+                dataAdapter.SelectCommand = new SqlCommand(query, connection);
                 dataAdapter.Fill(dataTable);
             }
             bgw.ReportProgress(100);
