@@ -480,9 +480,9 @@ namespace TorsaTec
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                MessageBox.Show("Błąd: " + exception1.Message);
+                MessageBox.Show("Błąd: " + ex.Message);
             }
         }
 
@@ -506,8 +506,8 @@ namespace TorsaTec
                         string NIP_BEZ = this.drv["NIP_BEZ"] as string ?? string.Empty;
                         // The second constructor argument, 0, is passed as is and must match a
                         // constructor of the loaded type.
-                        object[] paramArray1 = new object[2] { NIP_BEZ, 0 };
-                        Form frm = (Form)Activator.CreateInstance(t, paramArray1);
+                        object[] ctorArgs = new object[2] { NIP_BEZ, 0 };
+                        Form frm = (Form)Activator.CreateInstance(t, ctorArgs);
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
                             string xmlData = (string)t.GetProperty("DaneFirmyKAS").GetValue(frm, null);
@@ -526,9 +526,9 @@ namespace TorsaTec
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                MessageBox.Show("Błąd: " + exception1.Message);
+                MessageBox.Show("Błąd: " + ex.Message);
             }
         }
 
@@ -564,13 +564,13 @@ namespace TorsaTec
                             IDKraju = NIP_BEZ.Substring(0, 2);
                             NIP_BEZ = NIP_BEZ.Substring(2, NIP_BEZ.Length - 2);
                         }
-                        string[] paramArray1 = new string[2] { IDKraju, NIP_BEZ };
+                        string[] ctorArgs = new string[2] { IDKraju, NIP_BEZ };
 
-                        Form frm = (Form)Activator.CreateInstance(t, paramArray1);
+                        Form frm = (Form)Activator.CreateInstance(t, ctorArgs);
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
-                            PropertyInfo pInf = t.GetProperty("ValidationDate");
-                            this.VATValidationDate = (DateTime)pInf.GetValue(frm, null);
+                            PropertyInfo validationDateProperty = t.GetProperty("ValidationDate");
+                            this.VATValidationDate = (DateTime)validationDateProperty.GetValue(frm, null);
 
                             VATStatus = (int)t.GetProperty("VATStatus").GetValue(frm, null);
                             // A negative VATStatus means there is no result, and nothing is saved
@@ -589,7 +589,7 @@ namespace TorsaTec
                                     this.VATstan = Convert.ToByte(VATStatus);
                                     this.VATtypStatusu = 1;
                                 }
-                                this.UstawStatusVAT((byte)1, DateTime.Now.Date, Convert.ToByte(VATStatus));
+                                this.UstawStatusVAT(1, DateTime.Now.Date, Convert.ToByte(VATStatus));
                                 // PodatnikUE is true only when the status is exactly 1.
                                 drv["PodatnikUE"] = (VATStatus == 1);
                             }
@@ -598,9 +598,9 @@ namespace TorsaTec
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                MessageBox.Show("Błąd: " + exception1.Message);
+                MessageBox.Show("Błąd: " + ex.Message);
             }
         }
 
@@ -626,28 +626,28 @@ namespace TorsaTec
                     if (t != null)
                     {
                         string NIP_BEZ = this.drv["NIP_BEZ"] as string ?? string.Empty;
-                        object[] paramArray1 = new object[2] { NIP_BEZ, 0 };
-                        Form frm = (Form)Activator.CreateInstance(t, paramArray1);
+                        object[] ctorArgs = new object[2] { NIP_BEZ, 0 };
+                        Form frm = (Form)Activator.CreateInstance(t, ctorArgs);
                         if (frm.ShowDialog() == DialogResult.OK)
                         {
                             // The result is expected as "status|yyyyMMdd|refId". Any other number
                             // of parts leaves status -1 and nothing is stored.
-                            string[] pInf = ((string)t.GetProperty("VATStatus").GetValue(frm, null)).Split(new char[] { '|' });
+                            string[] statusParts = ((string)t.GetProperty("VATStatus").GetValue(frm, null)).Split(new char[] { '|' });
                             int VATStatus = -1;
-                            if (pInf.Length == 3)
+                            if (statusParts.Length == 3)
                             {
                                 // If the parse fails, VATStatus becomes 0, so a non-numeric status
                                 // counts as 0 and is stored.
-                                int.TryParse(pInf[0], out VATStatus);
+                                int.TryParse(statusParts[0], out VATStatus);
                                 try
                                 {
                                     // A bad date is ignored and today's date is kept.
-                                    this.VATValidationDate = DateTime.ParseExact(pInf[1], "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+                                    this.VATValidationDate = DateTime.ParseExact(statusParts[1], "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
                                 }
                                 catch
                                 {
                                 }
-                                this.VATRefID = pInf[2];
+                                this.VATRefID = statusParts[2];
                             }
                             if (VATStatus >= 0)
                             {
@@ -662,16 +662,16 @@ namespace TorsaTec
                                     this.VATstan = Convert.ToByte(VATStatus);
                                     this.VATtypStatusu = 0;
                                 }
-                                this.UstawStatusVAT((byte)0, DateTime.Now.Date, Convert.ToByte(VATStatus));
+                                this.UstawStatusVAT(0, DateTime.Now.Date, Convert.ToByte(VATStatus));
                             }
                             tblKlienciBS.ResetCurrentItem();
                         }
                     }
                 }
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                MessageBox.Show("Błąd: " + exception1.Message);
+                MessageBox.Show("Błąd: " + ex.Message);
             }
         }
 
@@ -679,8 +679,8 @@ namespace TorsaTec
         {
             if (bsBanki.Current != null)
             {
-                DateTime dateTime = DateTime.Now.Date;
-                string str = string.Empty;
+                DateTime checkDate = DateTime.Now.Date;
+                string refID = string.Empty;
                 try
                 {
                     Assembly lib = Assembly.Load(System.IO.File.ReadAllBytes(this.pathToGUSLib));
@@ -697,37 +697,37 @@ namespace TorsaTec
                             string NIP_BEZ = this.drv["NIP_BEZ"] as string ?? string.Empty;
                             string Konto = ((DataRowView)bsBanki.Current)["Konto"] as string ?? string.Empty;
                             int ID = (int)((DataRowView)bsBanki.Current)["ID"];
-                            object[] paramArray1 = new object[3] { NIP_BEZ, Konto, 0 };
-                            Form frm = (Form)Activator.CreateInstance(t, paramArray1);
+                            object[] ctorArgs = new object[3] { NIP_BEZ, Konto, 0 };
+                            Form frm = (Form)Activator.CreateInstance(t, ctorArgs);
                             if (frm.ShowDialog() == DialogResult.OK)
                             {
-                                string[] pInf = ((string)t.GetProperty("AccountStatus").GetValue(frm, null)).Split(new char[] { '|' });
+                                string[] statusParts = ((string)t.GetProperty("AccountStatus").GetValue(frm, null)).Split(new char[] { '|' });
                                 int bankStatus = -1;
-                                if (pInf.Length == 3)
+                                if (statusParts.Length == 3)
                                 {
-                                    int.TryParse(pInf[0], out bankStatus);
+                                    int.TryParse(statusParts[0], out bankStatus);
                                     try
                                     {
-                                        dateTime = DateTime.ParseExact(pInf[1], "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+                                        checkDate = DateTime.ParseExact(statusParts[1], "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
                                     }
                                     catch
                                     {
                                     }
-                                    str = pInf[2];
+                                    refID = statusParts[2];
                                 }
                                 // The account status is saved only for a client that already
                                 // exists. For a new client the result is thrown away.
                                 if (bankStatus >= 0 && this._ID > 0)
                                 {
-                                    this.ZapiszStatusKonta(ID, Convert.ToByte(bankStatus), dateTime, str);
+                                    this.ZapiszStatusKonta(ID, Convert.ToByte(bankStatus), checkDate, refID);
                                 }
                             }
                         }
                     }
                 }
-                catch (Exception exception1)
+                catch (Exception ex)
                 {
-                    MessageBox.Show("Błąd: " + exception1.Message);
+                    MessageBox.Show("Błąd: " + ex.Message);
                 }
             }
         }
@@ -805,12 +805,12 @@ namespace TorsaTec
         /// </summary>
         private void btnZmianaTak_Click(object sender, EventArgs e)
         {
-            this.zapiszZmianeDanych = (short)1;
+            this.zapiszZmianeDanych = 1;
         }
 
         private void btnZmianaNIE_Click(object sender, EventArgs e)
         {
-            this.zapiszZmianeDanych = (short)2;
+            this.zapiszZmianeDanych = 2;
         }
 
         private void btnDeleteHistoria_Click(object sender, EventArgs e)
