@@ -72,26 +72,26 @@ namespace TorsaTec
             this.dtTyp = new DataTable();
             // IDs are Byte to match the TinyInt columns Typ and TypP. SelectedValue then compares
             // equal to the stored values when the binding looks them up.
-            DataColumn column0 = new DataColumn("ID", typeof(System.Byte));
-            this.dtTyp.Columns.Add(column0);
-            DataColumn column1 = new DataColumn("Nazwa", typeof(System.String));
-            this.dtTyp.Columns.Add(column1);
+            DataColumn colTypID = new DataColumn("ID", typeof(System.Byte));
+            this.dtTyp.Columns.Add(colTypID);
+            DataColumn colTypNazwa = new DataColumn("Nazwa", typeof(System.String));
+            this.dtTyp.Columns.Add(colTypNazwa);
 
             // Typ values: 0 file header row, 1 transfer row, 2 file footer row.
-            DataRow dr0 = this.dtTyp.NewRow();
-            dr0[column0] = 0;
-            dr0[column1] = "wiersz początku pliku";
-            this.dtTyp.Rows.Add(dr0);
+            DataRow row = this.dtTyp.NewRow();
+            row[colTypID] = 0;
+            row[colTypNazwa] = "wiersz początku pliku";
+            this.dtTyp.Rows.Add(row);
 
-            dr0 = this.dtTyp.NewRow();
-            dr0[column0] = 1;
-            dr0[column1] = "wiersz przelewu";
-            this.dtTyp.Rows.Add(dr0);
+            row = this.dtTyp.NewRow();
+            row[colTypID] = 1;
+            row[colTypNazwa] = "wiersz przelewu";
+            this.dtTyp.Rows.Add(row);
 
-            dr0 = this.dtTyp.NewRow();
-            dr0[column0] = 2;
-            dr0[column1] = "wiersz końca pliku";
-            this.dtTyp.Rows.Add(dr0);
+            row = this.dtTyp.NewRow();
+            row[colTypID] = 2;
+            row[colTypNazwa] = "wiersz końca pliku";
+            this.dtTyp.Rows.Add(row);
 
             this.cbTyp.DisplayMember = "Nazwa";
             this.cbTyp.ValueMember = "ID";
@@ -102,27 +102,27 @@ namespace TorsaTec
             #region Słownik : Typ Przelewu
 
             this.dtTypP = new DataTable();
-            DataColumn column2 = new DataColumn("ID", typeof(System.Byte));
-            this.dtTypP.Columns.Add(column2);
-            DataColumn column3 = new DataColumn("Nazwa", typeof(System.String));
-            this.dtTypP.Columns.Add(column3);
+            DataColumn colTypPID = new DataColumn("ID", typeof(System.Byte));
+            this.dtTypP.Columns.Add(colTypPID);
+            DataColumn colTypPNazwa = new DataColumn("Nazwa", typeof(System.String));
+            this.dtTypP.Columns.Add(colTypPNazwa);
 
             // TypP 0 is shown as a blank entry. It is also the value forced for non-transfer rows
             // when the type changes.
-            dr0 = this.dtTypP.NewRow();
-            dr0[column2] = 0;
-            dr0[column3] = " ";
-            this.dtTypP.Rows.Add(dr0);
+            row = this.dtTypP.NewRow();
+            row[colTypPID] = 0;
+            row[colTypPNazwa] = " ";
+            this.dtTypP.Rows.Add(row);
 
-            dr0 = this.dtTypP.NewRow();
-            dr0[column2] = 1;
-            dr0[column3] = "podzielona płatność";
-            this.dtTypP.Rows.Add(dr0);
+            row = this.dtTypP.NewRow();
+            row[colTypPID] = 1;
+            row[colTypPNazwa] = "podzielona płatność";
+            this.dtTypP.Rows.Add(row);
 
-            dr0 = this.dtTypP.NewRow();
-            dr0[column2] = 2;
-            dr0[column3] = "przelew standard";
-            this.dtTypP.Rows.Add(dr0);
+            row = this.dtTypP.NewRow();
+            row[colTypPID] = 2;
+            row[colTypPNazwa] = "przelew standard";
+            this.dtTypP.Rows.Add(row);
 
             this.cbTypP.DisplayMember = "Nazwa";
             this.cbTypP.ValueMember = "ID";
@@ -133,22 +133,22 @@ namespace TorsaTec
             #region Słownik : Strona uzupełnienia
 
             this.dtJak = new DataTable();
-            DataColumn column4 = new DataColumn("Symbol", typeof(System.String));
-            this.dtJak.Columns.Add(column4);
-            DataColumn column5 = new DataColumn("Nazwa", typeof(System.String));
-            this.dtJak.Columns.Add(column5);
+            DataColumn colJakSymbol = new DataColumn("Symbol", typeof(System.String));
+            this.dtJak.Columns.Add(colJakSymbol);
+            DataColumn colJakNazwa = new DataColumn("Nazwa", typeof(System.String));
+            this.dtJak.Columns.Add(colJakNazwa);
 
             
             // Jak is stored as the one-letter symbol L or P, not as the displayed name.
-            dr0 = this.dtJak.NewRow();
-            dr0[column4] = "L";
-            dr0[column5] = "lewa";
-            this.dtJak.Rows.Add(dr0);
+            row = this.dtJak.NewRow();
+            row[colJakSymbol] = "L";
+            row[colJakNazwa] = "lewa";
+            this.dtJak.Rows.Add(row);
 
-            dr0 = this.dtJak.NewRow();
-            dr0[column4] = "P";
-            dr0[column5] = "prawa";
-            this.dtJak.Rows.Add(dr0);
+            row = this.dtJak.NewRow();
+            row[colJakSymbol] = "P";
+            row[colJakNazwa] = "prawa";
+            this.dtJak.Rows.Add(row);
 
             this.cbJak.DisplayMember = "Nazwa";
             this.cbJak.ValueMember = "Symbol";
