@@ -57,7 +57,7 @@ namespace TorsaTec
                         drv["Aktualizacja"] = DateTime.Now.Date;
                         bs.EndEdit();
                         // Update picks the command from the row's state. An Added row goes through
-                        // the INSERT in cmd1 and a Modified row through the UPDATE in cmd2. The
+                        // the INSERT in insertCmd and a Modified row through the UPDATE in updateCmd. The
                         // user and date were written before EndEdit so that they go out in the
                         // same statement.
                         da.Update(dt);
@@ -78,7 +78,7 @@ namespace TorsaTec
         //ladowanie danych
         private void OpenData()
         {
-            Boolean blad = false;
+            Boolean loaded = false;
             try
             {
                 System.Data.SqlClient.SqlCommand sc= new System.Data.SqlClient.SqlCommand(
@@ -90,122 +90,122 @@ namespace TorsaTec
                 // those limits would be empty.
                 da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
 
-                System.Data.SqlClient.SqlCommand cmd1 = 
+                System.Data.SqlClient.SqlCommand insertCmd = 
                                 new System.Data.SqlClient.SqlCommand(
                     @"INSERT INTO tblPracownicy
                                                         (UID,JK,NrEto,Nazwisko,Imie,ImieDrugie,SymbProd, Aktualizacja, Uzytkownik)
                                                         VALUES
                                                         (@UID,@JK, @NrEto,@Nazwisko,@Imie,@ImieDrugie,@SymbProd, @Aktualizacja, @Uzytkownik)", 
                                                         da.SelectCommand.Connection);
-                System.Data.SqlClient.SqlCommand cmd2 =
+                System.Data.SqlClient.SqlCommand updateCmd =
                                 new System.Data.SqlClient.SqlCommand(
                     @"UPDATE tblPracownicy
                                                         SET JK=@JK,NrEto=@NrEto,Nazwisko=@Nazwisko,Imie=@Imie,ImieDrugie=@ImieDrugie,
                                                         SymbProd=@SymbProd, Aktualizacja=@Aktualizacja, Uzytkownik= @Uzytkownik
                                                         WHERE UID=@UID", da.SelectCommand.Connection);
 
-                String k = "UID";
-                cmd1.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.UniqueIdentifier));
+                String column = "UID";
+                insertCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.UniqueIdentifier));
                 // Every parameter takes the row's current value. For the UPDATE this includes UID,
                 // which is never edited, so the WHERE clause targets the loaded record.
-                cmd1.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd1.Parameters["@" + k].SourceColumn = k;
+                insertCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                insertCmd.Parameters["@" + column].SourceColumn = column;
 
-                k = "JK";
-                cmd1.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.SmallInt));
-                cmd1.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd1.Parameters["@" + k].SourceColumn = k;
+                column = "JK";
+                insertCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.SmallInt));
+                insertCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                insertCmd.Parameters["@" + column].SourceColumn = column;
                 
-                k = "NrEto";
-                cmd1.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.Int));
-                cmd1.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd1.Parameters["@" + k].SourceColumn = k;
-                k = "Nazwisko";
-                cmd1.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.NVarChar));
-                cmd1.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd1.Parameters["@" + k].SourceColumn = k;
-                k = "Imie";
-                cmd1.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.NVarChar));
-                cmd1.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd1.Parameters["@" + k].SourceColumn = k;
+                column = "NrEto";
+                insertCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.Int));
+                insertCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                insertCmd.Parameters["@" + column].SourceColumn = column;
+                column = "Nazwisko";
+                insertCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.NVarChar));
+                insertCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                insertCmd.Parameters["@" + column].SourceColumn = column;
+                column = "Imie";
+                insertCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.NVarChar));
+                insertCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                insertCmd.Parameters["@" + column].SourceColumn = column;
                 
-                k = "ImieDrugie";
-                cmd1.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.NVarChar));
-                cmd1.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd1.Parameters["@" + k].SourceColumn = k;
-                k = "SymbProd";
-                cmd1.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.VarChar));
-                cmd1.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd1.Parameters["@" + k].SourceColumn = k;
+                column = "ImieDrugie";
+                insertCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.NVarChar));
+                insertCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                insertCmd.Parameters["@" + column].SourceColumn = column;
+                column = "SymbProd";
+                insertCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.VarChar));
+                insertCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                insertCmd.Parameters["@" + column].SourceColumn = column;
 
-                k = "Aktualizacja";
-                cmd1.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.DateTime));
-                cmd1.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd1.Parameters["@" + k].SourceColumn = k;
-                k = "Uzytkownik";
-                cmd1.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.NVarChar));
-                cmd1.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd1.Parameters["@" + k].SourceColumn = k;
+                column = "Aktualizacja";
+                insertCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.DateTime));
+                insertCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                insertCmd.Parameters["@" + column].SourceColumn = column;
+                column = "Uzytkownik";
+                insertCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.NVarChar));
+                insertCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                insertCmd.Parameters["@" + column].SourceColumn = column;
                 
-                k = "JK";
-                cmd2.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.SmallInt));
-                cmd2.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd2.Parameters["@" + k].SourceColumn = k;
+                column = "JK";
+                updateCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.SmallInt));
+                updateCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                updateCmd.Parameters["@" + column].SourceColumn = column;
 
-                k = "NrEto";
-                cmd2.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.Int));
-                cmd2.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd2.Parameters["@" + k].SourceColumn = k;
+                column = "NrEto";
+                updateCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.Int));
+                updateCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                updateCmd.Parameters["@" + column].SourceColumn = column;
 
-                k = "Nazwisko";
-                cmd2.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.NVarChar));
-                cmd2.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd2.Parameters["@" + k].SourceColumn = k;
+                column = "Nazwisko";
+                updateCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.NVarChar));
+                updateCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                updateCmd.Parameters["@" + column].SourceColumn = column;
 
-                k = "Imie";
-                cmd2.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.NVarChar));
-                cmd2.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd2.Parameters["@" + k].SourceColumn = k;
+                column = "Imie";
+                updateCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.NVarChar));
+                updateCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                updateCmd.Parameters["@" + column].SourceColumn = column;
 
-                k = "ImieDrugie";
-                cmd2.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.NVarChar));
-                cmd2.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd2.Parameters["@" + k].SourceColumn = k;
+                column = "ImieDrugie";
+                updateCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.NVarChar));
+                updateCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                updateCmd.Parameters["@" + column].SourceColumn = column;
 
-                k = "SymbProd";
-                cmd2.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.VarChar));
-                cmd2.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd2.Parameters["@" + k].SourceColumn = k;
+                column = "SymbProd";
+                updateCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.VarChar));
+                updateCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                updateCmd.Parameters["@" + column].SourceColumn = column;
 
-                k = "Aktualizacja";
-                cmd2.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.DateTime));
-                cmd2.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd2.Parameters["@" + k].SourceColumn = k;
-                k = "Uzytkownik";
-                cmd2.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.NVarChar));
-                cmd2.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd2.Parameters["@" + k].SourceColumn = k;
+                column = "Aktualizacja";
+                updateCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.DateTime));
+                updateCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                updateCmd.Parameters["@" + column].SourceColumn = column;
+                column = "Uzytkownik";
+                updateCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.NVarChar));
+                updateCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                updateCmd.Parameters["@" + column].SourceColumn = column;
                 
                 
-                k = "UID";
-                cmd2.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + k, System.Data.SqlDbType.UniqueIdentifier));
-                cmd2.Parameters["@" + k].SourceVersion = System.Data.DataRowVersion.Current;
-                cmd2.Parameters["@" + k].SourceColumn = k;
+                column = "UID";
+                updateCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + column, System.Data.SqlDbType.UniqueIdentifier));
+                updateCmd.Parameters["@" + column].SourceVersion = System.Data.DataRowVersion.Current;
+                updateCmd.Parameters["@" + column].SourceColumn = column;
 
-                da.InsertCommand = cmd1;
-                da.UpdateCommand = cmd2;
+                da.InsertCommand = insertCmd;
+                da.UpdateCommand = updateCmd;
 
                 // wypełnienie da obiektu dt
                 da.Fill(dt);
-                blad = true;
+                loaded = true;
             }
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
             }
-            // blad becomes true only after Fill has succeeded. Bindings and drv are set up only in
+            // loaded becomes true only after Fill has succeeded. Bindings and drv are set up only in
             // that case.
-            if (blad)
+            if (loaded)
             {
                 bs.DataSource = dt; // wskaźnik na dt
 
@@ -317,8 +317,8 @@ namespace TorsaTec
             if (tmpdt.Rows.Count > 0) LJedn.Text = $"{_JK} - {(string)tmpdt.Rows[0]["Nazwa"]}";
 
             dtJK = new DataTable();
-            DataColumn dc1 = new DataColumn("ID", typeof(Int16));
-            dtJK.Columns.Add(dc1);
+            DataColumn colID = new DataColumn("ID", typeof(Int16));
+            dtJK.Columns.Add(colID);
 
             // The list holds exactly two entries: the current unit and DBNull. Per the label
             // beside the combo, an empty value means the employee is seen by all units.

@@ -165,11 +165,11 @@ namespace TorsaTec
 				// The trailing SELECT on SCOPE_IDENTITY() returns the inserted row, so the adapter
 				// writes the new database ID back into drv and CurrID returns the real key after
 				// an add.
-				SqlCommand am= new SqlCommand(@"insert into tslKursyWalut 
+				SqlCommand insertCmd= new SqlCommand(@"insert into tslKursyWalut 
                                                         (IDWaluty, Kurs, Przelicznik, NrTabeli, Dzien, Rok, Wsk, Aktualizacja, Uzytkownik)
                                                         VALUES (@IDWaluty, @Kurs, @Przelicznik, @NrTabeli, @Dzien, @Rok, @Wsk, @Aktualizacja, @Uzytkownik)
                                                         SELECT * FROM tslKursyWalut WHERE ID = SCOPE_IDENTITY();", da.SelectCommand.Connection);
-                SqlCommand em = new SqlCommand(@"UPDATE tslKursyWalut 
+                SqlCommand updateCmd = new SqlCommand(@"UPDATE tslKursyWalut 
                                                         SET IDWaluty=@IDWaluty, Kurs=@Kurs, Przelicznik=@Przelicznik, NrTabeli=@NrTabeli, Dzien=@Dzien, 
                                                         Rok=@Rok, Wsk=@Wsk, Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik
                                                         WHERE ID=@ID", da.SelectCommand.Connection);
@@ -178,52 +178,52 @@ namespace TorsaTec
                 #region Parametry InsertCommand
                 colName = "IDWaluty";
                 prefix = "@";
-				am.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.NVarChar) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+				insertCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.NVarChar) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 colName = "Kurs";
-                am.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Money) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+                insertCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Money) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 colName = "Przelicznik";
-                am.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Money) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+                insertCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Money) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 colName = "NrTabeli";
-                am.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.VarChar) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+                insertCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.VarChar) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 colName = "Dzien";
-                am.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.DateTime) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+                insertCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.DateTime) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 colName = "Wsk";
-                am.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Bit) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+                insertCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Bit) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 colName = "Rok";
-                am.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Int) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+                insertCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Int) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 colName = "Aktualizacja";
-                am.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.DateTime) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+                insertCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.DateTime) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 colName = "Uzytkownik";
-                am.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.NVarChar) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+                insertCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.NVarChar) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 #endregion
 
                 #region Parametry UpdateCommand
                 colName = "ID";
                 // ID is read from the Original row version so the WHERE clause always matches the
                 // stored row.
-                em.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Int) { SourceVersion = DataRowVersion.Original, SourceColumn = "ID" });
+                updateCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Int) { SourceVersion = DataRowVersion.Original, SourceColumn = "ID" });
                 colName = "IDWaluty";
-                em.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.NVarChar) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+                updateCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.NVarChar) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 colName = "Kurs";
-                em.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Money) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+                updateCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Money) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 colName = "Przelicznik";
-                em.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Money) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+                updateCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Money) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 colName = "NrTabeli";
-                em.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.VarChar) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+                updateCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.VarChar) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 colName = "Dzien";
-                em.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.DateTime) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+                updateCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.DateTime) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 colName = "Wsk";
-                em.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Bit) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+                updateCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Bit) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 colName = "Rok";
-                em.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Int) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+                updateCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.Int) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 colName = "Aktualizacja";
-                em.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.DateTime) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+                updateCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.DateTime) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 colName = "Uzytkownik";
-                em.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.NVarChar) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
+                updateCmd.Parameters.Add(new SqlParameter(prefix + colName, SqlDbType.NVarChar) { SourceVersion = DataRowVersion.Current, SourceColumn = colName });
                 #endregion
 
-                da.InsertCommand = am;
-                da.UpdateCommand = em;
+                da.InsertCommand = insertCmd;
+                da.UpdateCommand = updateCmd;
                 // With _ID of -1 no row matches, so dt gets only its schema and the add path below
                 // creates the row.
                 da.Fill(dt);
@@ -302,13 +302,13 @@ namespace TorsaTec
 			// Keys not found in the table pass on to the focused control.
 			e.Handled = false;
 			AcceleratorKey key = new AcceleratorKey(e.KeyData);
-			lanroVio.Accelerators am = Accelerators.Unspecified;
+			lanroVio.Accelerators accelerator = Accelerators.Unspecified;
 
 			if(Parametry.accelHash.ContainsKey(key))
 			{
-				am = (Accelerators)Parametry.accelHash[e.KeyData];
+				accelerator = (Accelerators)Parametry.accelHash[e.KeyData];
 
-				switch(am)
+				switch(accelerator)
 				{
 					case Accelerators.Exit:
 						Close();
