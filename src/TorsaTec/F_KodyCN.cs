@@ -66,26 +66,26 @@ namespace TorsaTec
 
             try
             {
-                SqlCommand sc = new SqlCommand("select * from fksKodPCN ORDER BY Kod", lanroVio.CommonInfo.Conn);
-                da = new SqlDataAdapter(sc);
+                SqlCommand selectCmd = new SqlCommand("select * from fksKodPCN ORDER BY Kod", lanroVio.CommonInfo.Conn);
+                da = new SqlDataAdapter(selectCmd);
 
                 // AddWithKey brings the table's primary key into dt, which bs.Find relies on and
                 // which lets the adapter match the deleted row by Kod.
                 da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
 
                 // metoda Delete adaptera
-                SqlCommand sc_delete = new SqlCommand("DELETE FROM fksKodPCN WHERE Kod=@Kod", lanroVio.CommonInfo.Conn);
+                SqlCommand deleteCmd = new SqlCommand("DELETE FROM fksKodPCN WHERE Kod=@Kod", lanroVio.CommonInfo.Conn);
 
-                string s_sparam = "Kod";
+                string paramName = "Kod";
 
-                sc_delete.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + s_sparam, System.Data.SqlDbType.NVarChar));
+                deleteCmd.Parameters.Add(new System.Data.SqlClient.SqlParameter("@" + paramName, System.Data.SqlDbType.NVarChar));
                 // The delete parameter takes Kod from the row's Current version and binds it by
                 // column name, so the row removed in the grid supplies the key sent to the
                 // database.
-                sc_delete.Parameters["@" + s_sparam].SourceVersion = System.Data.DataRowVersion.Current;
-                sc_delete.Parameters["@" + s_sparam].SourceColumn = s_sparam;
+                deleteCmd.Parameters["@" + paramName].SourceVersion = System.Data.DataRowVersion.Current;
+                deleteCmd.Parameters["@" + paramName].SourceColumn = paramName;
 
-                da.DeleteCommand = sc_delete;
+                da.DeleteCommand = deleteCmd;
 
                 // Only a DeleteCommand is set, so da.Update can only push deletions; adds and
                 // edits are saved by F_KodyCN_Add, after which the list is reloaded.
@@ -109,10 +109,10 @@ namespace TorsaTec
             // exactly becomes current, and an unknown code leaves the position unchanged.
             if (Kod != string.Empty)
             {
-                int n_pos = bs.Find("Kod", Kod);
-                if (n_pos >= 0)
+                int pos = bs.Find("Kod", Kod);
+                if (pos >= 0)
                 {
-                    bs.Position = n_pos;
+                    bs.Position = pos;
                 }
             }
         }
@@ -125,7 +125,7 @@ namespace TorsaTec
         /// </summary>
         private void AddEdit(bool addNew)
         {
-            string s_nip = string.Empty;
+            string kod = string.Empty;
 
             DataRowView currentRow = (DataRowView)bs.Current;
             if (!addNew)
@@ -136,11 +136,11 @@ namespace TorsaTec
                 }
                 else
                 {
-                    s_nip = (string)currentRow["Kod"];
+                    kod = (string)currentRow["Kod"];
                 }
             }
 
-            using (F_KodyCN_Add frmEdit = new F_KodyCN_Add(s_nip))
+            using (F_KodyCN_Add frmEdit = new F_KodyCN_Add(kod))
             {
                 if (frmEdit.ShowDialog() == DialogResult.OK)
                 {

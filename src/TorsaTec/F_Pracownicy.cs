@@ -119,7 +119,7 @@ namespace TorsaTec
         {
             // The binding source is replaced below, so the current filter is saved here and
             // re-applied to the new source after the reload.
-            string FiterValue = (bs != null) ? bs.Filter : string.Empty;
+            string filterValue = (bs != null) ? bs.Filter : string.Empty;
 
             bool bPrac = false;
 
@@ -132,7 +132,7 @@ namespace TorsaTec
             {
                 try
                 {
-                    string AND = "";
+                    string dateCondition = "";
                     // The selected item must be a row of the unit table from Slowniki. ISNULL in
                     // that query makes NieZw and PracWJK never null, so the bool casts do not meet
                     // DBNull.
@@ -143,7 +143,7 @@ namespace TorsaTec
                     if (bAll)
                     {
                         // The lower date bound comes from the period whose Symbol equals _RokObr.
-                        // If no such period exists, AND stays empty and no date condition is
+                        // If no such period exists, dateCondition stays empty and no date condition is
                         // applied.
                         string SQLOkresu = string.Format("SELECT DataOd FROM tblOkresySpraw WHERE Symbol='{0}'", SqlText(_RokObr));
                         DataTable dtOkresu = new DataTable();
@@ -153,13 +153,13 @@ namespace TorsaTec
                             // This keeps rows whose DataZwolnienia is null or falls on or after
                             // the period start. A null is replaced by the start date itself, so
                             // the comparison passes.
-                            AND = string.Format(" AND (IsNull(DataZwolnienia,'{0:yyyyMMdd}')>='{0:yyyyMMdd}')", ((DateTime)dtOkresu.Rows[0]["DataOd"]));
+                            dateCondition = string.Format(" AND (IsNull(DataZwolnienia,'{0:yyyyMMdd}')>='{0:yyyyMMdd}')", ((DateTime)dtOkresu.Rows[0]["DataOd"]));
                         }
                     }
                     // When PracWJK is set, rows from every JK are loaded and the JK column is made
                     // visible. Otherwise only rows of the chosen _JK are loaded.
                     SqlCommand SelectCommand = new SqlCommand("SELECT UID,JK,NrEto,Imie,ImieDrugie,Nazwisko,DataZatrudnienia,DataZwolnienia, SymbProd\r\n" +
-                        "FROM tblPracownicy WHERE " + (bPrac ? "1=1" : "JK=" + _JK.ToString()) + " " + AND +
+                        "FROM tblPracownicy WHERE " + (bPrac ? "1=1" : "JK=" + _JK.ToString()) + " " + dateCondition +
                         "\r\nORDER BY Nazwisko, Imie, NrEto", CommonInfo.Conn);
                     da = new SqlDataAdapter(SelectCommand);
                     // AddWithKey brings the table's key schema into dt along with the rows.
@@ -184,9 +184,9 @@ namespace TorsaTec
 
             // This re-applies the saved filter to the new source. A null or empty filter leaves
             // all rows visible.
-            if((FiterValue != null) && (FiterValue != string.Empty))
+            if((filterValue != null) && (filterValue != string.Empty))
             {
-                bs.Filter = FiterValue;
+                bs.Filter = filterValue;
             }
             dgMain.DataSource = bs;
             bindingNavi.BindingSource = bs;
@@ -437,8 +437,7 @@ namespace TorsaTec
 
         private void dgMain_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key code 27 is Escape.
-            if (e.KeyValue == 27)
+            if (e.KeyCode == Keys.Escape)
             {
                 this.Close();
             }
