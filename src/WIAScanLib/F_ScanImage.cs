@@ -30,7 +30,7 @@ namespace WIAScanLib
 		public F_ScanImage()
 		{
 			InitializeComponent();
-			int indx = 1; 
+			int index = 1; 
 
       frmSetting = new FormSettingStore(Name);
 			List<ScannerInfo> items = GetDevices();
@@ -42,21 +42,21 @@ namespace WIAScanLib
 			else
 			{
 				btnScanIt.Enabled = true;
-				string sca = frmSetting.GetSettingValue(this,"Scanner","");
-				if (sca == String.Empty)
+				string savedScanner = frmSetting.GetSettingValue(this,"Scanner","");
+				if (savedScanner == String.Empty)
 					cbScanner.SelectedIndex = 0;
 				else
 				{
-					indx = cbScanner.FindString(sca);
-					if (indx >= 0)
-						cbScanner.SelectedIndex = indx;
+					index = cbScanner.FindString(savedScanner);
+					if (index >= 0)
+						cbScanner.SelectedIndex = index;
 					else
 						cbScanner.SelectedIndex = 0;
 				}
 			}
-			indx = 1;
-			int.TryParse(frmSetting.GetSettingValue(this, "ScanMode", "1"), out indx);
-			cmbColorMode.SelectedIndex = indx;
+			index = 1;
+			int.TryParse(frmSetting.GetSettingValue(this, "ScanMode", "1"), out index);
+			cmbColorMode.SelectedIndex = index;
 			flpImageList.Height = 160 + SystemInformation.HorizontalScrollBarHeight;
 			btnRemoveImg.Enabled = false;
 			btnExit.Enabled = false;
@@ -102,7 +102,6 @@ namespace WIAScanLib
 					{
 						if (prop.Name == "Name")
 						{
-							string value = prop.Value.ToString();
 							items.Add(new ScannerInfo()
 							{
 								DeviceID = info.DeviceID,
@@ -172,9 +171,9 @@ namespace WIAScanLib
             string[] files = Directory.GetFiles(System.IO.Path.GetTempPath(),"*.png");
             try
             {
-              string optionName = Guid.NewGuid().ToString();
+              string uniqueName = Guid.NewGuid().ToString();
 
-              imgName = System.IO.Path.GetTempPath() + "\\" + optionName +".png";
+              imgName = System.IO.Path.GetTempPath() + "\\" + uniqueName +".png";
               SaveImageToPNG(imgFile, imgName);
 
               FileStream fs = new FileStream(imgName, FileMode.Open, FileAccess.Read);
