@@ -100,8 +100,8 @@ public partial class F_Noty : Form
 
     public void LoadData(int ID)
     {
-        var opm = dgMain.SortedColumn;
-        var opmKier = dgMain.SortOrder;
+        var sortedColumn = dgMain.SortedColumn;
+        var sortOrder = dgMain.SortOrder;
 
         // Preserve the grid's sort and the binding filter before the source is rebuilt, so a
         // reload keeps the user's view.
@@ -114,9 +114,9 @@ public partial class F_Noty : Form
         bs = new BindingSource();
         dt = new DataTable();
 
-        var cwkStr = string.Empty;
+        var jkCondition = string.Empty;
         // With no cost unit selected, the query returns notes for all units visible in the period.
-        if (cbID.SelectedItem != null) cwkStr = "AND PA.JK=" + Convert.ToInt16(cbID.SelectedValue);
+        if (cbID.SelectedItem != null) jkCondition = "AND PA.JK=" + Convert.ToInt16(cbID.SelectedValue);
 
         // Nothing is queried until a fiscal year is chosen. The grid is then bound to an empty
         // source.
@@ -144,7 +144,7 @@ OUTER APPLY (
     WHERE DSS.UID_fktDowodyKs = DS.UID AND DSS.IDKontrahenta = NT.IDODbiorcy AND LEN(DSS.Faktura)>0
     ) DSS
 INNER JOIN fktPaczki PA ON PA.UID = DS.UID_fktPaczki
-INNER JOIN fksOkresySpraw OKR ON OKR.Symbol = PA.OkrSpr WHERE OKR.DataOd BETWEEN '{0}' AND '{1}' {2} ORDER BY NT.DataWystawienia DESC, NT.NrKolejny  DESC ", okresDataOd.ToString("yyyyMMdd"), okresDataDo.ToString("yyyyMMdd"), cwkStr);
+INNER JOIN fksOkresySpraw OKR ON OKR.Symbol = PA.OkrSpr WHERE OKR.DataOd BETWEEN '{0}' AND '{1}' {2} ORDER BY NT.DataWystawienia DESC, NT.NrKolejny  DESC ", okresDataOd.ToString("yyyyMMdd"), okresDataDo.ToString("yyyyMMdd"), jkCondition);
                 var sqlCmd = new SqlCommand(sql, lanroVio.CommonInfo.Conn);
                 da = new SqlDataAdapter(sqlCmd);
                 da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
@@ -176,8 +176,8 @@ INNER JOIN fksOkresySpraw OKR ON OKR.Symbol = PA.OkrSpr WHERE OKR.DataOd BETWEEN
         bindingNavi.BindingSource = bs;
 
         // Without a previous sort, the newest sales document date comes first.
-        if (opm != null)
-            dgMain.Sort(opm, opmKier == System.Windows.Forms.SortOrder.Ascending
+        if (sortedColumn != null)
+            dgMain.Sort(sortedColumn, sortOrder == System.Windows.Forms.SortOrder.Ascending
                 ? ListSortDirection.Ascending
                 : ListSortDirection.Descending);
         else

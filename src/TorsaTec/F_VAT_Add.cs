@@ -280,16 +280,16 @@ SELECT IDKraju, IDKraju + ' - ' + Nazwa AS Nazwa FROM tslKraje WHERE UE=1", out 
         {
             e.Handled = false;
 
-            var kc = new AcceleratorKey(e.KeyData);
-            var ac = Accelerators.Unspecified;
+            var key = new AcceleratorKey(e.KeyData);
+            var accelerator = Accelerators.Unspecified;
 
             // The key is checked with an AcceleratorKey but read back with the raw KeyData; both
             // forms must refer to the same entry in accelHash.
-            if (Parametry.accelHash.ContainsKey(kc))
+            if (Parametry.accelHash.ContainsKey(key))
             {
-                ac = (Accelerators)Parametry.accelHash[e.KeyData];
+                accelerator = (Accelerators)Parametry.accelHash[e.KeyData];
 
-                switch (ac)
+                switch (accelerator)
                 {
                     case Accelerators.Exit:
                         this.Close();

@@ -100,10 +100,10 @@ namespace TorsaTec
             {
                 // Find returns -1 for an unknown code, and the position then stays at the first
                 // row.
-                int l = bs.Find("IDWojewodztwa", ID);
-                if (l >= 0)
+                int pos = bs.Find("IDWojewodztwa", ID);
+                if (pos >= 0)
                 {
-                    bs.Position = l;
+                    bs.Position = pos;
                 }
             }
         }
