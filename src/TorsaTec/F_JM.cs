@@ -75,21 +75,21 @@ namespace TorsaTec
        
             try
             {
-                SqlCommand SQLcmd = new SqlCommand("select * from tslJednostkaMiary ORDER By JM", CommonInfo.Conn);
-                da = new SqlDataAdapter(SQLcmd);
+                SqlCommand selectCmd = new SqlCommand("select * from tslJednostkaMiary ORDER By JM", CommonInfo.Conn);
+                da = new SqlDataAdapter(selectCmd);
                 // AddWithKey loads the primary key, which bs.Find and the delete command's row
                 // matching depend on.
                 da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
                 // Only a DeleteCommand is configured, so da.Update can persist deletions only;
                 // adds and edits go through F_JM_Add and are followed by a reload.
-                SqlCommand SQLcmd2 = new SqlCommand("DELETE FROM tslJednostkaMiary  WHERE JM=@JM", CommonInfo.Conn);
+                SqlCommand deleteCmd = new SqlCommand("DELETE FROM tslJednostkaMiary  WHERE JM=@JM", CommonInfo.Conn);
               
-                SQLcmd2.Parameters.Add(new SqlParameter("@" + "JM", SqlDbType.NVarChar));
+                deleteCmd.Parameters.Add(new SqlParameter("@" + "JM", SqlDbType.NVarChar));
                 // Current version of JM is bound to @JM; for a deleted row this resolves to the
                 // original value, identifying the row to remove.
-                SQLcmd2.Parameters["@" + "JM"].SourceVersion = DataRowVersion.Current;
-                SQLcmd2.Parameters["@" + "JM"].SourceColumn = "JM";
-                da.DeleteCommand = SQLcmd2;
+                deleteCmd.Parameters["@" + "JM"].SourceVersion = DataRowVersion.Current;
+                deleteCmd.Parameters["@" + "JM"].SourceColumn = "JM";
+                da.DeleteCommand = deleteCmd;
                 da.Fill(dt);
              
                 bs.DataSource = dt;

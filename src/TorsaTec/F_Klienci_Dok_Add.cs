@@ -252,7 +252,7 @@ namespace TorsaTec
             e.Handled = false;
             AcceleratorKey myAccel = new AcceleratorKey(e.KeyData);
 
-            if (Parametry.accelHash.ContainsKey((object)myAccel))
+            if (Parametry.accelHash.ContainsKey(myAccel))
             {
                 Accelerators accelKey = (Accelerators)Parametry.accelHash[e.KeyData];
                 switch (accelKey)
