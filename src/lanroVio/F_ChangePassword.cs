@@ -28,13 +28,13 @@ namespace lanroVio
         {
             var sha1 = SHA1.Create();
             var byteData = Encoding.Unicode.GetBytes(text);
-            byte[] ih = sha1.ComputeHash(byteData);
-            string _hash = string.Empty;
+            byte[] hashBytes = sha1.ComputeHash(byteData);
+            string hash = string.Empty;
 
-            foreach (byte hex in ih)
-                _hash += string.Format("{0:x2}", hex);
+            foreach (byte hex in hashBytes)
+                hash += string.Format("{0:x2}", hex);
 
-            return _hash;
+            return hash;
         }
 
         private byte ComputeChecksum(string text)
