@@ -168,7 +168,7 @@ namespace P88_FK
           }
           else
           {
-            int num = (int) MessageBox.Show("Pozycja niezgodna ze strukturą pliku XNL", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show("Pozycja niezgodna ze strukturą pliku XNL", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
           }
         }
@@ -177,7 +177,7 @@ namespace P88_FK
       }
       else
       {
-        int num = (int) MessageBox.Show("Nie wszystkie pola zostały prawidłowo wypełnione", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MessageBox.Show("Nie wszystkie pola zostały prawidłowo wypełnione", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       }
     }
 
@@ -537,7 +537,7 @@ namespace P88_FK
 
     private void OpenData()
     {
-      bool flag = false;
+      bool loaded = false;
       try
       {
         // KK and VV are computed display text, not stored columns. A positive field number is
@@ -553,141 +553,111 @@ namespace P88_FK
         // AddWithKey loads the key and the column lengths, which the MaxLength assignments below
         // copy into the text boxes.
         this.da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
-        SqlCommand sqlCommand1 = new SqlCommand("insert into fktVat7\r\n                             (JK,TypD,Wersja,Lp,K,V,Nazwa,Typ,GrupyRej,TypyRej,Rejestry,StawkiVAT,GrupyVAT,\r\n                              Suma,Aktualizacja, Uzytkownik)\r\n                            VALUES (@JK,@TypD,@Wersja,@Lp,@K,@V,@Nazwa,@Typ,@GrupyRej,@TypyRej,@Rejestry,@StawkiVAT,@GrupyVAT,\r\n                              @Suma,@Aktualizacja, @Uzytkownik)", this.da.SelectCommand.Connection);
+        SqlCommand insertCommand = new SqlCommand("insert into fktVat7\r\n                             (JK,TypD,Wersja,Lp,K,V,Nazwa,Typ,GrupyRej,TypyRej,Rejestry,StawkiVAT,GrupyVAT,\r\n                              Suma,Aktualizacja, Uzytkownik)\r\n                            VALUES (@JK,@TypD,@Wersja,@Lp,@K,@V,@Nazwa,@Typ,@GrupyRej,@TypyRej,@Rejestry,@StawkiVAT,@GrupyVAT,\r\n                              @Suma,@Aktualizacja, @Uzytkownik)", this.da.SelectCommand.Connection);
         // The update leaves JK, TypD and Wersja untouched, so a saved rule stays in the set it was
         // created in. ID alone identifies the row.
-        SqlCommand sqlCommand2 = new SqlCommand("UPDATE fktVat7\r\n                             SET Lp=@Lp,K=@K,V=@V,Nazwa=@Nazwa,Typ=@Typ,GrupyRej=@GrupyRej,TypyRej=@TypyRej,Rejestry=@Rejestry,\r\n                              StawkiVAT=@StawkiVAT,GrupyVAT=@GrupyVAT,Suma=@Suma,\r\n                              Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik\r\n                              WHERE ID=@ID", this.da.SelectCommand.Connection);
-        string str1 = "JK";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str1, SqlDbType.SmallInt));
-        sqlCommand1.Parameters["@" + str1].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str1].SourceColumn = str1;
-        string str2 = "TypD";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str2, SqlDbType.VarChar));
-        sqlCommand1.Parameters["@" + str2].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str2].SourceColumn = str2;
-        string str3 = "Wersja";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str3, SqlDbType.TinyInt));
-        sqlCommand1.Parameters["@" + str3].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str3].SourceColumn = str3;
-        string str4 = "Lp";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str4, SqlDbType.SmallInt));
-        sqlCommand1.Parameters["@" + str4].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str4].SourceColumn = str4;
-        string str5 = "K";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str5, SqlDbType.Int));
-        sqlCommand1.Parameters["@" + str5].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str5].SourceColumn = str5;
-        string str6 = "V";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str6, SqlDbType.Int));
-        sqlCommand1.Parameters["@" + str6].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str6].SourceColumn = str6;
-        string str7 = "Nazwa";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str7, SqlDbType.NVarChar));
-        sqlCommand1.Parameters["@" + str7].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str7].SourceColumn = str7;
-        string str8 = "Typ";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str8, SqlDbType.TinyInt));
-        sqlCommand1.Parameters["@" + str8].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str8].SourceColumn = str8;
-        string str9 = "GrupyRej";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str9, SqlDbType.VarChar));
-        sqlCommand1.Parameters["@" + str9].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str9].SourceColumn = str9;
-        string str10 = "TypyRej";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str10, SqlDbType.VarChar));
-        sqlCommand1.Parameters["@" + str10].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str10].SourceColumn = str10;
-        string str11 = "Rejestry";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str11, SqlDbType.VarChar));
-        sqlCommand1.Parameters["@" + str11].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str11].SourceColumn = str11;
-        string str12 = "StawkiVAT";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str12, SqlDbType.VarChar));
-        sqlCommand1.Parameters["@" + str12].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str12].SourceColumn = str12;
-        string str13 = "GrupyVAT";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str13, SqlDbType.VarChar));
-        sqlCommand1.Parameters["@" + str13].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str13].SourceColumn = str13;
-        string str14 = "Suma";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str14, SqlDbType.VarChar));
-        sqlCommand1.Parameters["@" + str14].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str14].SourceColumn = str14;
-        string str15 = "Aktualizacja";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str15, SqlDbType.DateTime));
-        sqlCommand1.Parameters["@" + str15].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str15].SourceColumn = str15;
-        string str16 = "Uzytkownik";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str16, SqlDbType.NVarChar));
-        sqlCommand1.Parameters["@" + str16].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str16].SourceColumn = str16;
-        string str17 = "ID";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str17, SqlDbType.Int));
-        sqlCommand2.Parameters["@" + str17].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str17].SourceColumn = str17;
-        string str18 = "Lp";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str18, SqlDbType.SmallInt));
-        sqlCommand2.Parameters["@" + str18].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str18].SourceColumn = str18;
-        string str19 = "K";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str19, SqlDbType.Int));
-        sqlCommand2.Parameters["@" + str19].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str19].SourceColumn = str19;
-        string str20 = "V";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str20, SqlDbType.Int));
-        sqlCommand2.Parameters["@" + str20].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str20].SourceColumn = str20;
-        string str21 = "Nazwa";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str21, SqlDbType.NVarChar));
-        sqlCommand2.Parameters["@" + str21].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str21].SourceColumn = str21;
-        string str22 = "Typ";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str22, SqlDbType.TinyInt));
-        sqlCommand2.Parameters["@" + str22].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str22].SourceColumn = str22;
-        string str23 = "GrupyRej";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str23, SqlDbType.VarChar));
-        sqlCommand2.Parameters["@" + str23].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str23].SourceColumn = str23;
-        string str24 = "TypyRej";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str24, SqlDbType.VarChar));
-        sqlCommand2.Parameters["@" + str24].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str24].SourceColumn = str24;
-        string str25 = "Rejestry";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str25, SqlDbType.VarChar));
-        sqlCommand2.Parameters["@" + str25].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str25].SourceColumn = str25;
-        string str26 = "StawkiVAT";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str26, SqlDbType.VarChar));
-        sqlCommand2.Parameters["@" + str26].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str26].SourceColumn = str26;
-        string str27 = "GrupyVAT";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str27, SqlDbType.VarChar));
-        sqlCommand2.Parameters["@" + str27].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str27].SourceColumn = str27;
-        string str28 = "Suma";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str28, SqlDbType.VarChar));
-        sqlCommand2.Parameters["@" + str28].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str28].SourceColumn = str28;
-        string str29 = "Aktualizacja";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str29, SqlDbType.DateTime));
-        sqlCommand2.Parameters["@" + str29].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str29].SourceColumn = str29;
-        string str30 = "Uzytkownik";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str30, SqlDbType.NVarChar));
-        sqlCommand2.Parameters["@" + str30].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str30].SourceColumn = str30;
-        this.da.InsertCommand = sqlCommand1;
-        this.da.UpdateCommand = sqlCommand2;
+        SqlCommand updateCommand = new SqlCommand("UPDATE fktVat7\r\n                             SET Lp=@Lp,K=@K,V=@V,Nazwa=@Nazwa,Typ=@Typ,GrupyRej=@GrupyRej,TypyRej=@TypyRej,Rejestry=@Rejestry,\r\n                              StawkiVAT=@StawkiVAT,GrupyVAT=@GrupyVAT,Suma=@Suma,\r\n                              Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik\r\n                              WHERE ID=@ID", this.da.SelectCommand.Connection);
+        insertCommand.Parameters.Add(new SqlParameter("@JK", SqlDbType.SmallInt));
+        insertCommand.Parameters["@JK"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@JK"].SourceColumn = "JK";
+        insertCommand.Parameters.Add(new SqlParameter("@TypD", SqlDbType.VarChar));
+        insertCommand.Parameters["@TypD"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@TypD"].SourceColumn = "TypD";
+        insertCommand.Parameters.Add(new SqlParameter("@Wersja", SqlDbType.TinyInt));
+        insertCommand.Parameters["@Wersja"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@Wersja"].SourceColumn = "Wersja";
+        insertCommand.Parameters.Add(new SqlParameter("@Lp", SqlDbType.SmallInt));
+        insertCommand.Parameters["@Lp"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@Lp"].SourceColumn = "Lp";
+        insertCommand.Parameters.Add(new SqlParameter("@K", SqlDbType.Int));
+        insertCommand.Parameters["@K"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@K"].SourceColumn = "K";
+        insertCommand.Parameters.Add(new SqlParameter("@V", SqlDbType.Int));
+        insertCommand.Parameters["@V"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@V"].SourceColumn = "V";
+        insertCommand.Parameters.Add(new SqlParameter("@Nazwa", SqlDbType.NVarChar));
+        insertCommand.Parameters["@Nazwa"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@Nazwa"].SourceColumn = "Nazwa";
+        insertCommand.Parameters.Add(new SqlParameter("@Typ", SqlDbType.TinyInt));
+        insertCommand.Parameters["@Typ"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@Typ"].SourceColumn = "Typ";
+        insertCommand.Parameters.Add(new SqlParameter("@GrupyRej", SqlDbType.VarChar));
+        insertCommand.Parameters["@GrupyRej"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@GrupyRej"].SourceColumn = "GrupyRej";
+        insertCommand.Parameters.Add(new SqlParameter("@TypyRej", SqlDbType.VarChar));
+        insertCommand.Parameters["@TypyRej"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@TypyRej"].SourceColumn = "TypyRej";
+        insertCommand.Parameters.Add(new SqlParameter("@Rejestry", SqlDbType.VarChar));
+        insertCommand.Parameters["@Rejestry"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@Rejestry"].SourceColumn = "Rejestry";
+        insertCommand.Parameters.Add(new SqlParameter("@StawkiVAT", SqlDbType.VarChar));
+        insertCommand.Parameters["@StawkiVAT"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@StawkiVAT"].SourceColumn = "StawkiVAT";
+        insertCommand.Parameters.Add(new SqlParameter("@GrupyVAT", SqlDbType.VarChar));
+        insertCommand.Parameters["@GrupyVAT"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@GrupyVAT"].SourceColumn = "GrupyVAT";
+        insertCommand.Parameters.Add(new SqlParameter("@Suma", SqlDbType.VarChar));
+        insertCommand.Parameters["@Suma"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@Suma"].SourceColumn = "Suma";
+        insertCommand.Parameters.Add(new SqlParameter("@Aktualizacja", SqlDbType.DateTime));
+        insertCommand.Parameters["@Aktualizacja"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@Aktualizacja"].SourceColumn = "Aktualizacja";
+        insertCommand.Parameters.Add(new SqlParameter("@Uzytkownik", SqlDbType.NVarChar));
+        insertCommand.Parameters["@Uzytkownik"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@Uzytkownik"].SourceColumn = "Uzytkownik";
+        updateCommand.Parameters.Add(new SqlParameter("@ID", SqlDbType.Int));
+        updateCommand.Parameters["@ID"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@ID"].SourceColumn = "ID";
+        updateCommand.Parameters.Add(new SqlParameter("@Lp", SqlDbType.SmallInt));
+        updateCommand.Parameters["@Lp"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@Lp"].SourceColumn = "Lp";
+        updateCommand.Parameters.Add(new SqlParameter("@K", SqlDbType.Int));
+        updateCommand.Parameters["@K"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@K"].SourceColumn = "K";
+        updateCommand.Parameters.Add(new SqlParameter("@V", SqlDbType.Int));
+        updateCommand.Parameters["@V"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@V"].SourceColumn = "V";
+        updateCommand.Parameters.Add(new SqlParameter("@Nazwa", SqlDbType.NVarChar));
+        updateCommand.Parameters["@Nazwa"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@Nazwa"].SourceColumn = "Nazwa";
+        updateCommand.Parameters.Add(new SqlParameter("@Typ", SqlDbType.TinyInt));
+        updateCommand.Parameters["@Typ"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@Typ"].SourceColumn = "Typ";
+        updateCommand.Parameters.Add(new SqlParameter("@GrupyRej", SqlDbType.VarChar));
+        updateCommand.Parameters["@GrupyRej"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@GrupyRej"].SourceColumn = "GrupyRej";
+        updateCommand.Parameters.Add(new SqlParameter("@TypyRej", SqlDbType.VarChar));
+        updateCommand.Parameters["@TypyRej"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@TypyRej"].SourceColumn = "TypyRej";
+        updateCommand.Parameters.Add(new SqlParameter("@Rejestry", SqlDbType.VarChar));
+        updateCommand.Parameters["@Rejestry"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@Rejestry"].SourceColumn = "Rejestry";
+        updateCommand.Parameters.Add(new SqlParameter("@StawkiVAT", SqlDbType.VarChar));
+        updateCommand.Parameters["@StawkiVAT"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@StawkiVAT"].SourceColumn = "StawkiVAT";
+        updateCommand.Parameters.Add(new SqlParameter("@GrupyVAT", SqlDbType.VarChar));
+        updateCommand.Parameters["@GrupyVAT"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@GrupyVAT"].SourceColumn = "GrupyVAT";
+        updateCommand.Parameters.Add(new SqlParameter("@Suma", SqlDbType.VarChar));
+        updateCommand.Parameters["@Suma"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@Suma"].SourceColumn = "Suma";
+        updateCommand.Parameters.Add(new SqlParameter("@Aktualizacja", SqlDbType.DateTime));
+        updateCommand.Parameters["@Aktualizacja"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@Aktualizacja"].SourceColumn = "Aktualizacja";
+        updateCommand.Parameters.Add(new SqlParameter("@Uzytkownik", SqlDbType.NVarChar));
+        updateCommand.Parameters["@Uzytkownik"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@Uzytkownik"].SourceColumn = "Uzytkownik";
+        this.da.InsertCommand = insertCommand;
+        this.da.UpdateCommand = updateCommand;
         this.da.Fill((DataTable) this.dt);
-        flag = true;
+        loaded = true;
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show(ex.Message);
+        MessageBox.Show(ex.Message);
       }
       // If building the adapter or the fill threw, no bindings are added and drv stays null.
-      if (!flag)
+      if (!loaded)
         return;
       this.bs.DataSource = (object) this.dt;
       // Lp is formatted as N0 so it shows as a whole number.
