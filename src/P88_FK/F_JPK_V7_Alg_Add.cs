@@ -105,37 +105,37 @@ namespace P88_FK
             FROM fksGrupyRej ORDER BY GRej", out dtGrej);
       this.cbGrupyRej.DisplayMember = "Napis";
       this.cbGrupyRej.ValueMember = "GRej";
-      this.cbGrupyRej.DataSource = (object) this.dtGrej;
-      this.cbGrupyRej.SelectedItem = (object) null;
+      this.cbGrupyRej.DataSource = this.dtGrej;
+      this.cbGrupyRej.SelectedItem = null;
       dtTrej = new DataTable();
       CommonInfo.OpenSQLDataTable(@"SELECT Typ, CAST(Typ AS NVARCHAR) +' - ' + Nazwa AS Nazwa FROM dbo.Fn_fkTypyRej()", out dtTrej);
       this.cbTypyRej.DisplayMember = "Nazwa";
       this.cbTypyRej.ValueMember = "Typ";
-      this.cbTypyRej.DataSource = (object) this.dtTrej;
-      this.cbTypyRej.SelectedItem = (object) null;
+      this.cbTypyRej.DataSource = this.dtTrej;
+      this.cbTypyRej.SelectedItem = null;
       dtNrej = new DataTable();
       CommonInfo.OpenSQLDataTable(@"SELECT r.NRej, r.Nazwa, g.Typ, NapisR=Convert(varchar(10),r.NRej)+' - '+Isnull(r.Nazwa,'')
             FROM fksWykazRej r INNER JOIN fksGrupyRej g ON r.GRej = g.GRej
             ORDER BY r.NRej", out dtNrej);
       this.cbRejestry.DisplayMember = "NapisR";
       this.cbRejestry.ValueMember = "NRej";
-      this.cbRejestry.DataSource = (object) this.dtNrej;
-      this.cbRejestry.SelectedItem = (object) null;
+      this.cbRejestry.DataSource = this.dtNrej;
+      this.cbRejestry.SelectedItem = null;
       dtSvat = new DataTable();
       // Only current VAT rates (Aktualny=1) are offered.
       CommonInfo.OpenSQLDataTable("SELECT Napis='  '+VAT+'       ',* FROM tslVAT WHERE Aktualny=1 ORDER BY VAT", out dtSvat);
       this.cbStawkiVAT.DisplayMember = "Napis";
       this.cbStawkiVAT.ValueMember = "VAT";
-      this.cbStawkiVAT.DataSource = (object) this.dtSvat;
-      this.cbStawkiVAT.SelectedItem = (object) null;
+      this.cbStawkiVAT.DataSource = this.dtSvat;
+      this.cbStawkiVAT.SelectedItem = null;
       dtGvat = new DataTable();
       // Only VAT groups with Typ 0 are listed.
       CommonInfo.OpenSQLDataTable(@"select  * ,Napis=GVat+' - '+Isnull(Nazwa,'') from fksGrupyVat
                 where Typ = 0 order by GVat", out dtGvat);
       this.cbGrupyVAT.DisplayMember = "Napis";
       this.cbGrupyVAT.ValueMember = "GVat";
-      this.cbGrupyVAT.DataSource = (object) this.dtGvat;
-      this.cbGrupyVAT.SelectedItem = (object) null;
+      this.cbGrupyVAT.DataSource = this.dtGvat;
+      this.cbGrupyVAT.SelectedItem = null;
     }
 
     /// <summary>
@@ -155,7 +155,7 @@ namespace P88_FK
             try
             {
               this.bs.EndEdit();
-              this.da.Update((DataTable) this.dt);
+              this.da.Update(this.dt);
               // OK is set only after the database accepted the row. On SqlException the dialog
               // stays open with the edits still in place.
               this.DialogResult = DialogResult.OK;
@@ -201,7 +201,7 @@ namespace P88_FK
       DataTable dataTable = new DataTable();
       // Looks for a rule already using this Lp in the same JK, TypD and Wersja. Apostrophes in
       // TypD are doubled so the text literal stays intact.
-      CommonInfo.OpenSQLDataTable(string.Format("SELECT ID FROM fktVat7 WHERE (JK={0}) AND (TypD='{1}') AND (Wersja={2}) AND (Lp={3})", (object) this._JK, (object) (this._TypD ?? string.Empty).Replace("'", "''"), (object) this._Wersja, (object) lp), out dataTable);
+      CommonInfo.OpenSQLDataTable(string.Format("SELECT ID FROM fktVat7 WHERE (JK={0}) AND (TypD='{1}') AND (Wersja={2}) AND (Lp={3})", this._JK, (this._TypD ?? string.Empty).Replace("'", "''"), this._Wersja, lp), out dataTable);
       if (dataTable.Rows.Count > 0 && Convert.ToInt32(dataTable.Rows[0]["ID"]) != this._ID)
         return false;
       // Version 21 has a fixed layout in which each Lp allows exactly one combination of field
@@ -225,135 +225,135 @@ namespace P88_FK
           case 1:
             if (tbK.Text == "P_10" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) 10;
+              drv["K"] = 10;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "P_";
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 2:
             if (tbK.Text == "P_11" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) 11;
+              drv["K"] = 11;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "P_";
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 3:
             if (tbK.Text == "P_12" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) 12;
+              drv["K"] = 12;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "P_";
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 4:
             if (tbK.Text == "P_13" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) 13;
+              drv["K"] = 13;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "P_";
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 5:
             if (tbK.Text == "P_14" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) 14;
+              drv["K"] = 14;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "P_";
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 6:
             if (tbK.Text == "P_15" && tbV.Text == "P_16")
             {
-              drv["K"] = (object) 15;
-              drv["V"] = (object) 16;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 15;
+              drv["V"] = 16;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 7:
             if (tbK.Text == "P_17" && tbV.Text == "P_18")
             {
-              drv["K"] = (object) 17;
-              drv["V"] = (object) 18;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 17;
+              drv["V"] = 18;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 8:
             if (tbK.Text == "P_19" && tbV.Text == "P_20")
             {
-              drv["K"] = (object) 19;
-              drv["V"] = (object) 20;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 19;
+              drv["V"] = 20;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 9:
             if (tbK.Text == "P_21" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) 21;
+              drv["K"] = 21;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "P_";
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 10:
             if (tbK.Text == "P_22" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) 22;
+              drv["K"] = 22;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "P_";
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 11:
             if (tbK.Text == "P_23" && tbV.Text == "P_24")
             {
-              drv["K"] = (object) 23;
-              drv["V"] = (object) 24;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 23;
+              drv["V"] = 24;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 12:
             if (tbK.Text == "P_25" && tbV.Text == "P_26")
             {
-              drv["K"] = (object) 25;
-              drv["V"] = (object) 26;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 25;
+              drv["V"] = 26;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 13:
             if (tbK.Text == "P_27" && tbV.Text == "P_28")
             {
-              drv["K"] = (object) 27;
-              drv["V"] = (object) 28;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 27;
+              drv["V"] = 28;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 14:
             if (tbK.Text == "P_29" && tbV.Text == "P_30")
             {
-              drv["K"] = (object) 29;
-              drv["V"] = (object) 30;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 29;
+              drv["V"] = 30;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 15:
             if (tbK.Text == "P_31" && tbV.Text == "P_32")
             {
-              drv["K"] = (object) 31;
-              drv["V"] = (object) 32;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 31;
+              drv["V"] = 32;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
@@ -361,8 +361,8 @@ namespace P88_FK
             if (tbK.Text.Length == 0 && tbV.Text == "P_33")
             {
               drv["K"] = DBNull.Value;
-              drv["V"] = (object) 33;
-              drv["Suma"] = (object) "P_";
+              drv["V"] = 33;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
@@ -370,8 +370,8 @@ namespace P88_FK
             if (tbK.Text.Length == 0 && tbV.Text == "P_34")
             {
               drv["K"] = DBNull.Value;
-              drv["V"] = (object) 34;
-              drv["Suma"] = (object) "P_";
+              drv["V"] = 34;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
@@ -379,8 +379,8 @@ namespace P88_FK
             if (tbK.Text.Length == 0 && tbV.Text == "P_35")
             {
               drv["K"] = DBNull.Value;
-              drv["V"] = (object) 35;
-              drv["Suma"] = (object) "P_";
+              drv["V"] = 35;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
@@ -388,35 +388,35 @@ namespace P88_FK
             if (tbK.Text.Length == 0 && tbV.Text == "P_36")
             {
               drv["K"] = DBNull.Value;
-              drv["V"] = (object) 36;
-              drv["Suma"] = (object) "P_";
+              drv["V"] = 36;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 20:
             if (tbK.Text == "SprzedazVAT_Marza" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) -1;
+              drv["K"] = -1;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "SprzedazVAT_Marza";
+              drv["Suma"] = "SprzedazVAT_Marza";
               break;
             }
             return false;
           case 21:
             if (tbK.Text == "P_40" && tbV.Text == "P_41")
             {
-              drv["K"] = (object) 40;
-              drv["V"] = (object) 41;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 40;
+              drv["V"] = 41;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 22:
             if (tbK.Text == "P_42" && tbV.Text == "P_43")
             {
-              drv["K"] = (object) 42;
-              drv["V"] = (object) 43;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 42;
+              drv["V"] = 43;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
@@ -424,8 +424,8 @@ namespace P88_FK
             if (tbK.Text.Length == 0 && tbV.Text == "P_44")
             {
               drv["K"] = DBNull.Value;
-              drv["V"] = (object) 44;
-              drv["Suma"] = (object) "P_";
+              drv["V"] = 44;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
@@ -433,8 +433,8 @@ namespace P88_FK
             if (tbK.Text.Length == 0 && tbV.Text == "P_45")
             {
               drv["K"] = DBNull.Value;
-              drv["V"] = (object) 45;
-              drv["Suma"] = (object) "P_";
+              drv["V"] = 45;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
@@ -442,8 +442,8 @@ namespace P88_FK
             if (tbK.Text.Length == 0 && tbV.Text == "P_46")
             {
               drv["K"] = DBNull.Value;
-              drv["V"] = (object) 46;
-              drv["Suma"] = (object) "P_";
+              drv["V"] = 46;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
@@ -451,17 +451,17 @@ namespace P88_FK
             if (tbK.Text.Length == 0 && tbV.Text == "P_47")
             {
               drv["K"] = DBNull.Value;
-              drv["V"] = (object) 47;
-              drv["Suma"] = (object) "P_";
+              drv["V"] = 47;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 27:
             if (tbK.Text == "ZakupVAT_Marza" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) -1;
+              drv["K"] = -1;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "ZakupVAT_Marza";
+              drv["Suma"] = "ZakupVAT_Marza";
               break;
             }
             return false;
@@ -493,25 +493,25 @@ namespace P88_FK
         {
           // Takes the number after the prefix, e.g. "P_15" gives 15. Text that is not an Int16
           // fails.
-          drv["K"] = (object) Convert.ToInt16(tbK.Text.Substring(2, tbK.Text.Length - 2));
+          drv["K"] = Convert.ToInt16(tbK.Text.Substring(2, tbK.Text.Length - 2));
         }
         catch
         {
           return false;
         }
-        drv["Suma"] = (object) "P_";
+        drv["Suma"] = "P_";
       }
       else if (tbK.Text == "SprzedazVAT_Marza" && tbV.Text.Length == 0)
       {
-        drv["K"] = (object) -1;
-        drv["Suma"] = (object) "SprzedazVAT_Marza";
+        drv["K"] = -1;
+        drv["Suma"] = "SprzedazVAT_Marza";
       }
       else
       {
         if (!(tbK.Text == "ZakupVAT_Marza") || tbV.Text.Length != 0)
           return false;
-        drv["K"] = (object) -1;
-        drv["Suma"] = (object) "ZakupVAT_Marza";
+        drv["K"] = -1;
+        drv["Suma"] = "ZakupVAT_Marza";
       }
       if (tbV.Text.Length == 0)
       {
@@ -524,13 +524,13 @@ namespace P88_FK
           return false;
         try
         {
-          drv["V"] = (object) Convert.ToInt16(tbV.Text.Substring(2, tbV.Text.Length - 2));
+          drv["V"] = Convert.ToInt16(tbV.Text.Substring(2, tbV.Text.Length - 2));
         }
         catch
         {
           return false;
         }
-        drv["Suma"] = (object) "P_";
+        drv["Suma"] = "P_";
       }
       return true;
     }
@@ -548,7 +548,7 @@ namespace P88_FK
         SqlCommand selectCommand = new SqlCommand(string.Format(@"SELECT ID, JK,TypD,Wersja,Lp,K,V,Nazwa,Typ,GrupyRej,TypyRej,Rejestry,StawkiVAT,GrupyVAT,
                         KK=CASE WHEN IsNull(K,0)>0 THEN Rtrim(IsNull(Suma,''))+Convert(varchar(2),K) WHEN IsNull(K,0)=-1 THEN Rtrim(IsNull(Suma,'')) ELSE '' END,
                         VV=CASE WHEN IsNull(V,0)>0 THEN Rtrim(IsNull(Suma,''))+Convert(varchar(2),V) WHEN IsNull(V,0)=-2 THEN Rtrim(IsNull(Suma,'')) ELSE '' END,
-                        Suma,Aktualizacja, Uzytkownik  FROM fktVat7  WHERE ID={0}", (object) this._ID), CommonInfo.Conn);
+                        Suma,Aktualizacja, Uzytkownik  FROM fktVat7  WHERE ID={0}", this._ID), CommonInfo.Conn);
         this.da = new SqlDataAdapter(selectCommand);
         // AddWithKey loads the key and the column lengths, which the MaxLength assignments below
         // copy into the text boxes.
@@ -649,7 +649,7 @@ namespace P88_FK
         updateCommand.Parameters["@Uzytkownik"].SourceColumn = "Uzytkownik";
         this.da.InsertCommand = insertCommand;
         this.da.UpdateCommand = updateCommand;
-        this.da.Fill((DataTable) this.dt);
+        this.da.Fill(this.dt);
         loaded = true;
       }
       catch (Exception ex)
@@ -659,47 +659,47 @@ namespace P88_FK
       // If building the adapter or the fill threw, no bindings are added and drv stays null.
       if (!loaded)
         return;
-      this.bs.DataSource = (object) this.dt;
+      this.bs.DataSource = this.dt;
       // Lp is formatted as N0 so it shows as a whole number.
-      this.tbLp.DataBindings.Add("Text", (object) this.bs, "Lp", true, DataSourceUpdateMode.OnPropertyChanged, (object) null, "N0");
-      this.tbK.DataBindings.Add("Text", (object) this.bs, "KK", true, DataSourceUpdateMode.OnPropertyChanged);
-      this.tbV.DataBindings.Add("Text", (object) this.bs, "VV", true, DataSourceUpdateMode.OnPropertyChanged);
-      this.tbNazwa.DataBindings.Add("Text", (object) this.bs, "Nazwa", true, DataSourceUpdateMode.OnPropertyChanged);
+      this.tbLp.DataBindings.Add("Text", this.bs, "Lp", true, DataSourceUpdateMode.OnPropertyChanged, null, "N0");
+      this.tbK.DataBindings.Add("Text", this.bs, "KK", true, DataSourceUpdateMode.OnPropertyChanged);
+      this.tbV.DataBindings.Add("Text", this.bs, "VV", true, DataSourceUpdateMode.OnPropertyChanged);
+      this.tbNazwa.DataBindings.Add("Text", this.bs, "Nazwa", true, DataSourceUpdateMode.OnPropertyChanged);
       this.tbNazwa.MaxLength = this.dt.Columns["Nazwa"].MaxLength;
-      this.tbGrupyRej.DataBindings.Add("Text", (object) this.bs, "GrupyRej", true, DataSourceUpdateMode.OnPropertyChanged);
+      this.tbGrupyRej.DataBindings.Add("Text", this.bs, "GrupyRej", true, DataSourceUpdateMode.OnPropertyChanged);
       this.tbGrupyRej.MaxLength = this.dt.Columns["GrupyRej"].MaxLength;
-      this.tbTypyRej.DataBindings.Add("Text", (object) this.bs, "TypyRej", true, DataSourceUpdateMode.OnPropertyChanged);
+      this.tbTypyRej.DataBindings.Add("Text", this.bs, "TypyRej", true, DataSourceUpdateMode.OnPropertyChanged);
       this.tbTypyRej.MaxLength = this.dt.Columns["TypyRej"].MaxLength;
-      this.tbRejestry.DataBindings.Add("Text", (object) this.bs, "Rejestry", true, DataSourceUpdateMode.OnPropertyChanged);
+      this.tbRejestry.DataBindings.Add("Text", this.bs, "Rejestry", true, DataSourceUpdateMode.OnPropertyChanged);
       this.tbRejestry.MaxLength = this.dt.Columns["Rejestry"].MaxLength;
-      this.tbStawkiVAT.DataBindings.Add("Text", (object) this.bs, "StawkiVAT", true, DataSourceUpdateMode.OnPropertyChanged);
+      this.tbStawkiVAT.DataBindings.Add("Text", this.bs, "StawkiVAT", true, DataSourceUpdateMode.OnPropertyChanged);
       this.tbStawkiVAT.MaxLength = this.dt.Columns["StawkiVAT"].MaxLength;
-      this.tbGrupyVAT.DataBindings.Add("Text", (object) this.bs, "GrupyVAT", true, DataSourceUpdateMode.OnPropertyChanged);
+      this.tbGrupyVAT.DataBindings.Add("Text", this.bs, "GrupyVAT", true, DataSourceUpdateMode.OnPropertyChanged);
       this.tbGrupyVAT.MaxLength = this.dt.Columns["GrupyVAT"].MaxLength;
-      this.tbUzytkownik.DataBindings.Add("Text", (object) this.bs, "Uzytkownik");
-      this.tbAktualizacja.DataBindings.Add("Text", (object) this.bs, "Aktualizacja");
+      this.tbUzytkownik.DataBindings.Add("Text", this.bs, "Uzytkownik");
+      this.tbAktualizacja.DataBindings.Add("Text", this.bs, "Aktualizacja");
       // ID -1 marks a new rule. The select returned no row, so one is added carrying this dialog's
       // JK, TypD and Wersja.
       if (this._ID == -1)
       {
         this.bs.AddNew();
         this.drv = (DataRowView) this.bs.Current;
-        this.drv["JK"] = (object) this._JK;
-        this.drv["TypD"] = (object) this._TypD;
-        this.drv["Wersja"] = (object) this._Wersja;
+        this.drv["JK"] = this._JK;
+        this.drv["TypD"] = this._TypD;
+        this.drv["Wersja"] = this._Wersja;
         // Typ 1 matches x1, which the designer checks by default.
-        this.drv["Typ"] = (object) (byte) 1;
-        this.drv["Nazwa"] = (object) "";
+        this.drv["Typ"] = (byte) 1;
+        this.drv["Nazwa"] = "";
         DataTable dataTable = new DataTable();
         // The next Lp follows the highest one in the same set, e.g. a highest Lp of 12 gives 13.
         // An empty set starts at 1.
-        CommonInfo.OpenSQLDataTable(string.Format("SELECT TOP 1 Lp FROM fktVat7 WHERE (JK={0}) AND (TypD='{1}') AND (Wersja={2}) ORDER BY Lp DESC", (object) this._JK, (object) (this._TypD ?? string.Empty).Replace("'", "''"), (object) this._Wersja), out dataTable);
+        CommonInfo.OpenSQLDataTable(string.Format("SELECT TOP 1 Lp FROM fktVat7 WHERE (JK={0}) AND (TypD='{1}') AND (Wersja={2}) ORDER BY Lp DESC", this._JK, (this._TypD ?? string.Empty).Replace("'", "''"), this._Wersja), out dataTable);
         if (dataTable.Rows.Count > 0)
-          this.drv["Lp"] = (object) (Convert.ToInt16(dataTable.Rows[0]["lp"]) + 1);
+          this.drv["Lp"] = Convert.ToInt16(dataTable.Rows[0]["lp"]) + 1;
         else
-          this.drv["Lp"] = (object) 1;
-        this.drv["Uzytkownik"] = (object) CommonInfo.LoginName;
-        this.drv["Aktualizacja"] = (object) DateTime.Now;
+          this.drv["Lp"] = 1;
+        this.drv["Uzytkownik"] = CommonInfo.LoginName;
+        this.drv["Aktualizacja"] = DateTime.Now;
         // Shown in the controls by ResetBindings (under Mono ResetCurrentItem does not refresh
         // them).
         this.bs.ResetBindings(false);
@@ -735,7 +735,7 @@ namespace P88_FK
       {
         // When the query throws or its result cannot be converted, typJK stays false and all
         // selection panels remain visible.
-        this.typJK = Convert.ToBoolean(CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT TypJK FROM fksJednKalk WHERE JK='{0}'", (object) this._JK)));
+        this.typJK = Convert.ToBoolean(CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT TypJK FROM fksJednKalk WHERE JK='{0}'", this._JK)));
       }
       catch
       {
@@ -764,12 +764,12 @@ namespace P88_FK
     private void F_JPK_V7_Alg_Add_KeyDown(object sender, KeyEventArgs e)
     {
       e.Handled = false;
-      AcceleratorKey index = new AcceleratorKey(e.KeyData);
+      AcceleratorKey key = new AcceleratorKey(e.KeyData);
       Accelerators accelerators = Accelerators.Unspecified;
       // Keys missing from the shared accelerator map pass through unhandled.
-      if (!Parametry.accelHash.ContainsKey((object) index))
+      if (!Parametry.accelHash.ContainsKey(key))
         return;
-      accelerators = (Accelerators) Parametry.accelHash[(object) e.KeyData];
+      accelerators = (Accelerators) Parametry.accelHash[e.KeyData];
       switch (accelerators)
       {
         case Accelerators.Exit:
@@ -787,7 +787,7 @@ namespace P88_FK
 
     private void tbLp_Validated(object sender, EventArgs e)
     {
-      this.errorProv.SetError((Control) this.tbLp, string.Empty);
+      this.errorProv.SetError(this.tbLp, string.Empty);
     }
 
     private void tbLp_Validating(object sender, CancelEventArgs e)
@@ -797,12 +797,12 @@ namespace P88_FK
       e.Cancel = this.tbLp.TextLength == 0;
       if (!e.Cancel)
         return;
-      this.errorProv.SetError((Control) this.tbLp, "Lp musi byc podane");
+      this.errorProv.SetError(this.tbLp, "Lp musi byc podane");
     }
 
     private void tbNazwa_Validated(object sender, EventArgs e)
     {
-      this.errorProv.SetError((Control) this.tbNazwa, string.Empty);
+      this.errorProv.SetError(this.tbNazwa, string.Empty);
     }
 
     private void tbNazwa_Validating(object sender, CancelEventArgs e)
@@ -810,7 +810,7 @@ namespace P88_FK
       e.Cancel = this.tbNazwa.TextLength == 0;
       if (!e.Cancel)
         return;
-      this.errorProv.SetError((Control) this.tbNazwa, "Nazwa musi byc podana");
+      this.errorProv.SetError(this.tbNazwa, "Nazwa musi byc podana");
     }
 
     private void cbGrupyRej_SelectedIndexChanged(object sender, EventArgs e)
@@ -820,14 +820,13 @@ namespace P88_FK
         return;
       if (this.tbGrupyRej.Text.Length > 0)
       {
-        norneVia.gnTextBoxCtrl tbGrupyRej = this.tbGrupyRej;
         // Each pick appends its value after a comma, e.g. text "3" plus a pick of 7 gives "3,7".
         // Repeated values are not filtered out.
-        tbGrupyRej.Text = tbGrupyRej.Text + "," + (string) this.cbGrupyRej.SelectedValue;
+        this.tbGrupyRej.Text = this.tbGrupyRej.Text + "," + (string) this.cbGrupyRej.SelectedValue;
       }
       else
         this.tbGrupyRej.Text = (string) this.cbGrupyRej.SelectedValue;
-      this.drv["GrupyRej"] = (object) this.tbGrupyRej.Text.Trim();
+      this.drv["GrupyRej"] = this.tbGrupyRej.Text.Trim();
     }
 
     private void cbTypyRej_SelectedIndexChanged(object sender, EventArgs e)
@@ -836,12 +835,11 @@ namespace P88_FK
         return;
       if (this.tbTypyRej.Text.Length > 0)
       {
-        norneVia.gnTextBoxCtrl tbTypyRej = this.tbTypyRej;
-        tbTypyRej.Text = tbTypyRej.Text + "," + Convert.ToString(this.cbTypyRej.SelectedValue);
+        this.tbTypyRej.Text = this.tbTypyRej.Text + "," + Convert.ToString(this.cbTypyRej.SelectedValue);
       }
       else
         this.tbTypyRej.Text = Convert.ToString(this.cbTypyRej.SelectedValue);
-      this.drv["TypyRej"] = (object) this.tbTypyRej.Text.Trim();
+      this.drv["TypyRej"] = this.tbTypyRej.Text.Trim();
     }
 
     private void cbRejestry_SelectedIndexChanged(object sender, EventArgs e)
@@ -850,12 +848,11 @@ namespace P88_FK
         return;
       if (this.tbRejestry.Text.Length > 0)
       {
-        norneVia.gnTextBoxCtrl tbRejestry = this.tbRejestry;
-        tbRejestry.Text = tbRejestry.Text + "," + Convert.ToString(this.cbRejestry.SelectedValue);
+        this.tbRejestry.Text = this.tbRejestry.Text + "," + Convert.ToString(this.cbRejestry.SelectedValue);
       }
       else
         this.tbRejestry.Text = Convert.ToString(this.cbRejestry.SelectedValue);
-      this.drv["Rejestry"] = (object) this.tbRejestry.Text.Trim();
+      this.drv["Rejestry"] = this.tbRejestry.Text.Trim();
     }
 
     private void cbStawkiVAT_SelectedIndexChanged(object sender, EventArgs e)
@@ -864,12 +861,11 @@ namespace P88_FK
         return;
       if (this.tbStawkiVAT.Text.Length > 0)
       {
-        norneVia.gnTextBoxCtrl tbStawkiVat = this.tbStawkiVAT;
-        tbStawkiVat.Text = tbStawkiVat.Text + "," + (string) this.cbStawkiVAT.SelectedValue;
+        this.tbStawkiVAT.Text = this.tbStawkiVAT.Text + "," + (string) this.cbStawkiVAT.SelectedValue;
       }
       else
         this.tbStawkiVAT.Text = (string) this.cbStawkiVAT.SelectedValue;
-      this.drv["StawkiVAT"] = (object) this.tbStawkiVAT.Text.Trim();
+      this.drv["StawkiVAT"] = this.tbStawkiVAT.Text.Trim();
     }
 
     private void cbGrupyVAT_SelectedIndexChanged(object sender, EventArgs e)
@@ -878,12 +874,11 @@ namespace P88_FK
         return;
       if (this.tbGrupyVAT.Text.Length > 0)
       {
-        norneVia.gnTextBoxCtrl tbGrupyVat = this.tbGrupyVAT;
-        tbGrupyVat.Text = tbGrupyVat.Text + "," + (string) this.cbGrupyVAT.SelectedValue;
+        this.tbGrupyVAT.Text = this.tbGrupyVAT.Text + "," + (string) this.cbGrupyVAT.SelectedValue;
       }
       else
         this.tbGrupyVAT.Text = (string) this.cbGrupyVAT.SelectedValue;
-      this.drv["GrupyVAT"] = (object) this.tbGrupyVAT.Text.Trim();
+      this.drv["GrupyVAT"] = this.tbGrupyVAT.Text.Trim();
     }
 
     /// <summary>
