@@ -206,7 +206,7 @@ namespace P88_FK
         return false;
       // Version 21 has a fixed layout in which each Lp allows exactly one combination of field
       // names.
-      if ((int) _Wersja == 21)
+      if (_Wersja == 21)
       {
         // x1 ("podatku naleźnego") rules take Lp 1 to 20 and the other choice takes 21 to 27.
         // After this check every Lp reaches one case of the switch below.
@@ -710,7 +710,7 @@ namespace P88_FK
         // Opens the edit that bs.EndEdit in SaveData commits before the update.
         this.drv.BeginEdit();
         // A stored Typ of 2 selects x2. Any other value keeps the designer default, x1.
-        if ((byte) this.drv["Typ"] == (byte) 2)
+        if ((byte) this.drv["Typ"] == 2)
         {
           this.x2.Checked = true;
           this.x1.Checked = false;
