@@ -517,10 +517,10 @@ namespace P88_FK
             this.cbRok.DisplayMember = "Symbol";
             this.cbRok.ValueMember = "Symbol";
             this.cbRok.DisplayMemberColList = new string[1] { "Symbol" };
-            this.cbRok.DataSource = (object)this.dtRok;
+            this.cbRok.DataSource = this.dtRok;
             // The combos are preselected from the working year and unit, so the screen opens on
             // the current context.
-            this.cbRok.SelectedValue = (object)this._RokObr;
+            this.cbRok.SelectedValue = this._RokObr;
             this.dtJedn = new DataTable();
             string str = "SELECT ";
             // A User-type login sees only units where its access flag for this module equals 1.
@@ -533,15 +533,15 @@ namespace P88_FK
             this.cbJedn.DisplayMember = "Nazwa";
             this.cbJedn.ValueMember = "JK";
             this.cbJedn.DisplayMemberColList = new string[2] { "Nazwa", "JK" };
-            this.cbJedn.DataSource = (object)this.dtJedn;
-            this.cbJedn.SelectedValue = (object)this._JK;
+            this.cbJedn.DataSource = this.dtJedn;
+            this.cbJedn.SelectedValue = this._JK;
         }
 
         private lanroVio.FormSettingStore frmSettings;
 
         private void F_Budzet_Plan_FormClosed(object sender, FormClosedEventArgs e)
         {
-            frmSettings.SaveSettings((Form)this);
+            frmSettings.SaveSettings(this);
         }
 
         private void F_Budzet_Plan_Shown(object sender, EventArgs e)
@@ -558,9 +558,9 @@ namespace P88_FK
             e.Handled = false;
             AcceleratorKey key = new AcceleratorKey(e.KeyData);
             Accelerators accelerators = Accelerators.Unspecified;
-            if (Parametry.accelHash.ContainsKey((object)key))
+            if (Parametry.accelHash.ContainsKey(key))
             {
-                accelerators = (Accelerators)Parametry.accelHash[(object)e.KeyData];
+                accelerators = (Accelerators)Parametry.accelHash[e.KeyData];
                 switch (accelerators)
                 {
                     case Accelerators.Exit:
@@ -712,7 +712,7 @@ namespace P88_FK
                 cell = (sender as DataGridView).Rows[e.RowIndex].Cells[e.ColumnIndex];
             this.dgMain.CurrentCell = cell;
             Point pos = this.dgMain.PointToClient(Cursor.Position);
-            this.cmsPMM.Show((Control)this.dgMain, pos);
+            this.cmsPMM.Show(this.dgMain, pos);
         }
 
         private void cmsK_Click(object sender, EventArgs e)
@@ -727,20 +727,20 @@ namespace P88_FK
             try
             {
                 DataTable dataTable = new DataTable();
-                lanroVio.CommonInfo.OpenSQLDataTable(string.Format("SELECT DataOd FROM tblOkresySpraw WHERE Symbol= '{0}'", (object)SqlText(this._RokObr)), out dataTable);
+                lanroVio.CommonInfo.OpenSQLDataTable(string.Format("SELECT DataOd FROM tblOkresySpraw WHERE Symbol= '{0}'", SqlText(this._RokObr)), out dataTable);
                 if (dataTable.Rows.Count != 0)
                 {
                     // The previous year is the latest period whose DataOd is earlier than the
                     // current one's. For example, with periods starting 2023-01-01 and 2024-01-01
                     // and 2024 selected, the 2023 Symbol is chosen. The date is formatted as
                     // yyyyMMdd.
-                    string Query = string.Format("SELECT Symbol FROM tblOkresySpraw WHERE DataOd<'{0:yyyyMMdd}' ORDER BY DataOd DESC", (object)(DateTime)dataTable.Rows[0]["DataOd"]);
+                    string Query = string.Format("SELECT Symbol FROM tblOkresySpraw WHERE DataOd<'{0:yyyyMMdd}' ORDER BY DataOd DESC", (DateTime)dataTable.Rows[0]["DataOd"]);
                     dataTable = new DataTable();
                     lanroVio.CommonInfo.OpenSQLDataTable(Query, out dataTable);
                     // The copy runs only when an earlier period exists. The arguments are source
                     // year, target year, then unit.
                     if (dataTable.Rows.Count != 0)
-                        lanroVio.CommonInfo.ExecuteNonQuerySQL(string.Format("EXEC fk_Budzet_Copy '{0}','{1}',{2}", (object)SqlText((string)dataTable.Rows[0]["Symbol"]), (object)SqlText(this._RokObr), (object)this._JK));
+                        lanroVio.CommonInfo.ExecuteNonQuerySQL(string.Format("EXEC fk_Budzet_Copy '{0}','{1}',{2}", SqlText((string)dataTable.Rows[0]["Symbol"]), SqlText(this._RokObr), this._JK));
                 }
             }
             finally
@@ -770,7 +770,7 @@ namespace P88_FK
                 // KontoP and whose side equals StronaP, within this year and unit. For example,
                 // postings of 100.00 and 250.00 give 350.00. Lines with no matching postings keep
                 // their old amount.
-                lanroVio.CommonInfo.ExecuteNonQuerySQL(string.Format("UPDATE fktBudzet_Plan SET Kwota=d.kw \r\n                FROM fktBudzet_Plan p INNER JOIN \r\n                (SELECT b.UID,kw=SUM(ds.Kwota) FROM fktDowodyKsSzcz ds \r\n                INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont=k.UID \r\n                INNER JOIN fktBudzet_Plan b ON (k.RokObr=b.RokObr) AND (k.JK=b.JK) AND (k.Konto=b.KontoP) AND (ds.Strona=b.StronaP) \r\n                WHERE (k.RokObr='{0}') AND (k.JK={1}) \r\n                GROUP BY b.UID) d ON p.UID=d.UID", (object)SqlText(this._RokObr), (object)this._JK));
+                lanroVio.CommonInfo.ExecuteNonQuerySQL(string.Format("UPDATE fktBudzet_Plan SET Kwota=d.kw \r\n                FROM fktBudzet_Plan p INNER JOIN \r\n                (SELECT b.UID,kw=SUM(ds.Kwota) FROM fktDowodyKsSzcz ds \r\n                INNER JOIN fktPlanKont k ON ds.UID_fktPlanKont=k.UID \r\n                INNER JOIN fktBudzet_Plan b ON (k.RokObr=b.RokObr) AND (k.JK=b.JK) AND (k.Konto=b.KontoP) AND (ds.Strona=b.StronaP) \r\n                WHERE (k.RokObr='{0}') AND (k.JK={1}) \r\n                GROUP BY b.UID) d ON p.UID=d.UID", SqlText(this._RokObr), this._JK));
             }
             finally
             {

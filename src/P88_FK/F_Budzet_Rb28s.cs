@@ -1002,7 +1002,7 @@ WHERE RO.Symbol='" + SqlText(_RokObr) + "' Order by OS.DataDo DESC", out dtOkres
         /// the chosen report.
         /// </summary>
         private void PrintIt(string Spr) {
-            F_PrintFR Fp = (F_PrintFR)(object)CommonInfo.FindFormOpen("F_PrintFR");
+            F_PrintFR Fp = (F_PrintFR)CommonInfo.FindFormOpen("F_PrintFR");
             if (Fp != null) {
                 Fp.Close();
             }

@@ -325,10 +325,10 @@ namespace P88_FK
                             if (dtRapTyp.Rows[0]["Lp"] != DBNull.Value)
                                 drv["Lp"] = (int)dtRapTyp.Rows[0]["Lp"] + 1;
                             else
-                                drv["Lp"] = (int)1;
+                                drv["Lp"] = 1;
                         }
                         else
-                            drv["Lp"] = (int)1;
+                            drv["Lp"] = 1;
                     }
                     else
                     {
@@ -345,10 +345,10 @@ namespace P88_FK
                             if (dtRapTyp.Rows[0]["Lp"] != DBNull.Value)
                                 drv["Lp"] = (int)dtRapTyp.Rows[0]["Lp"] + 1;
                             else
-                                drv["Lp"] = (int)1;
+                                drv["Lp"] = 1;
                         }
                         else
-                            drv["Lp"] = (int)1;
+                            drv["Lp"] = 1;
                     }
 
                     drv["Aktualizacja"] = DateTime.Now;

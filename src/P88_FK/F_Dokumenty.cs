@@ -275,7 +275,7 @@ namespace P88_FK
             dgcMag.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
             dgcDataWystDok.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             // 2021.07.25
-            dgcTyp.HeaderCell.Style.Font = new Font(dgMain.Font.Name, (float)10, System.Drawing.FontStyle.Regular);
+            dgcTyp.HeaderCell.Style.Font = new Font(dgMain.Font.Name, 10f, System.Drawing.FontStyle.Regular);
             dgcNrDow.HeaderCell.Style.Font = dgcTyp.HeaderCell.Style.Font;
             dgcDataDow.HeaderCell.Style.Font = dgcTyp.HeaderCell.Style.Font;
             dgcDataO.HeaderCell.Style.Font = dgcTyp.HeaderCell.Style.Font;
@@ -323,7 +323,7 @@ namespace P88_FK
             dgcdetIlosc.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleRight;
 
             // 2021.07.25
-            dgcdetK.HeaderCell.Style.Font = new Font(dgMain.Font.Name, (float)10, System.Drawing.FontStyle.Regular);
+            dgcdetK.HeaderCell.Style.Font = new Font(dgMain.Font.Name, 10f, System.Drawing.FontStyle.Regular);
             dgcdetB.HeaderCell.Style.Font = dgcdetK.HeaderCell.Style.Font;
             dgcdetLpD.HeaderCell.Style.Font = dgcdetK.HeaderCell.Style.Font;
 			dgcdetKonto.HeaderCell.Style.Font = dgcdetK.HeaderCell.Style.Font;

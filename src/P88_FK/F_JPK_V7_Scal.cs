@@ -155,7 +155,7 @@ namespace P88_FK
                     }
                     else
                     {
-                        celz = (byte)((JPK_V7M_1.JPK_V7M)DeklaracjaV7d).Naglowek.CelZlozenia.Value;
+                        celz = ((JPK_V7M_1.JPK_V7M)DeklaracjaV7d).Naglowek.CelZlozenia.Value;
                         // The file must match the purpose of the stored declaration. A stored _Cel
                         // of 1 accepts only a file with 1, and a stored value above 1 accepts only
                         // a file above 1.
@@ -287,7 +287,7 @@ namespace P88_FK
                     }
                     else
                     {
-                        celz = (byte)((JPK_V7M_1.JPK_V7K)DeklaracjaV7Kd).Naglowek.CelZlozenia.Value;
+                        celz = ((JPK_V7M_1.JPK_V7K)DeklaracjaV7Kd).Naglowek.CelZlozenia.Value;
                         if (_Cel == 1 && celz > 1)
                         {
                             MessageBox.Show("Deklaracja z pliku jest korektą deklaracji !!!");
@@ -1281,7 +1281,7 @@ namespace P88_FK
                     {
                         // Same purpose rule as for the first schema set: 1 merges only with 1, and
                         // values above 1 only with values above 1.
-                        celz = (byte)((JPK_V7M_2.JPK_V7M)DeklaracjaV7d).Naglowek.CelZlozenia.Value;
+                        celz = ((JPK_V7M_2.JPK_V7M)DeklaracjaV7d).Naglowek.CelZlozenia.Value;
                         if (_Cel == 1 && celz > 1)
                         {
                             MessageBox.Show("Deklaracja z pliku jest korektą deklaracji !!!");
@@ -1399,7 +1399,7 @@ namespace P88_FK
                     }
                     else
                     {
-                        celz = (byte)((JPK_V7M_2.JPK_V7K)DeklaracjaV7Kd).Naglowek.CelZlozenia.Value;
+                        celz = ((JPK_V7M_2.JPK_V7K)DeklaracjaV7Kd).Naglowek.CelZlozenia.Value;
                         if (_Cel == 1 && celz > 1)
                         {
                             MessageBox.Show("Deklaracja z pliku jest korektą deklaracji !!!");
@@ -2442,7 +2442,7 @@ namespace P88_FK
                             _r = ((JPK_V7M_1.JPK_V7M)DeklaracjaV7p).Naglowek.Rok;
                             // _Cel is compared against the file's CelZlozenia during the merge,
                             // and 2 additionally requires the same parts in both.
-                            _Cel = (byte)((JPK_V7M_1.JPK_V7M)DeklaracjaV7p).Naglowek.CelZlozenia.Value;
+                            _Cel = ((JPK_V7M_1.JPK_V7M)DeklaracjaV7p).Naglowek.CelZlozenia.Value;
                             if (_Cel == 1)
                             {
                                 lblDeklaracja1.Text = "złożenie deklarcji";
@@ -2467,7 +2467,7 @@ namespace P88_FK
                         {
                             _m = ((JPK_V7M_2.JPK_V7M)DeklaracjaV7p).Naglowek.Miesiac;
                             _r = ((JPK_V7M_2.JPK_V7M)DeklaracjaV7p).Naglowek.Rok;
-                            _Cel = (byte)((JPK_V7M_2.JPK_V7M)DeklaracjaV7p).Naglowek.CelZlozenia.Value;
+                            _Cel = ((JPK_V7M_2.JPK_V7M)DeklaracjaV7p).Naglowek.CelZlozenia.Value;
                             if (_Cel == 1)
                             {
                                 lblDeklaracja1.Text = "złożenie deklarcji";
@@ -2526,7 +2526,7 @@ namespace P88_FK
                         {
                             _m = ((JPK_V7M_1.JPK_V7K)DeklaracjaV7Kp).Naglowek.Miesiac;
                             _r = ((JPK_V7M_1.JPK_V7K)DeklaracjaV7Kp).Naglowek.Rok;
-                            _Cel = (byte)((JPK_V7M_1.JPK_V7K)DeklaracjaV7Kp).Naglowek.CelZlozenia.Value;
+                            _Cel = ((JPK_V7M_1.JPK_V7K)DeklaracjaV7Kp).Naglowek.CelZlozenia.Value;
                             if (_Cel == 1)
                             {
                                 lblDeklaracja1.Text = "złożenie deklaracji";
@@ -2555,7 +2555,7 @@ namespace P88_FK
                         {
                             _m = ((JPK_V7M_2.JPK_V7K)DeklaracjaV7Kp).Naglowek.Miesiac;
                             _r = ((JPK_V7M_2.JPK_V7K)DeklaracjaV7Kp).Naglowek.Rok;
-                            _Cel = (byte)((JPK_V7M_2.JPK_V7K)DeklaracjaV7Kp).Naglowek.CelZlozenia.Value;
+                            _Cel = ((JPK_V7M_2.JPK_V7K)DeklaracjaV7Kp).Naglowek.CelZlozenia.Value;
                             if (_Cel == 1)
                             {
                                 lblDeklaracja1.Text = "złożenie deklaracji";

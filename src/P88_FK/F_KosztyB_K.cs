@@ -391,7 +391,7 @@ namespace P88_FK {
             AcceleratorKey key = new AcceleratorKey(e.KeyData);
             Accelerators cmdKey = Accelerators.Unspecified;
             if (Parametry.accelHash.ContainsKey(key)) {
-                cmdKey = (Accelerators)Parametry.accelHash[(object)e.KeyData];
+                cmdKey = (Accelerators)Parametry.accelHash[e.KeyData];
                 switch (cmdKey) {
                     case Accelerators.Exit:
                         Close();
