@@ -130,7 +130,7 @@ namespace P88_FK
 
         private void OpenData()
         {
-            bool flag = false;
+            bool loaded = false;
 
             // Deklaracja polecenia SQL
             try
@@ -225,7 +225,7 @@ namespace P88_FK
                 da.InsertCommand = SQLCom;
 
                 da.Fill(dt);
-                flag = true;
+                loaded = true;
             }
             catch (Exception exc)
             {
@@ -233,7 +233,7 @@ namespace P88_FK
             }
             // Bindings and defaults are set up only when the adapter and schema loaded. After a
             // failure the message is shown and the form stays unbound.
-            if (flag)
+            if (loaded)
             {
                 bs.DataSource = dt;
 

@@ -522,14 +522,14 @@ namespace P88_FK
             // the current context.
             this.cbRok.SelectedValue = this._RokObr;
             this.dtJedn = new DataTable();
-            string str = "SELECT ";
+            string sql = "SELECT ";
             // A User-type login sees only units where its access flag for this module equals 1.
             // Other login types see all units.
             if (CommonInfo.LoginType == TypesOfLogin.User)
-                str += string.Format(" MA.JK,MA.Nazwa FROM fksJednKalk MA\r\n                    LEFT JOIN (select SubModID, Dostep from toolSysAppsAccess SAA\r\n                    INNER JOIN toolsysLicencja LIC ON LIC.IDMod = SAA.IDMod\r\n                    INNER JOIN toolSysUzytkownicy UZ ON UZ.ID = SAA.IDLog\r\n                    WHERE UZ.Login= '{0}' AND NazwaMod = '{1}') A \r\n                    ON A.SubModID = MA.JK\r\n                    WHERE ISNULL(A.Dostep, 0)=1\r\n                    ORDER BY MA.Nazwa,Ma.JK", (object)SqlText(CommonInfo.LoginName), (object)SqlText(CommonInfo.ModuleName));
+                sql += string.Format(" MA.JK,MA.Nazwa FROM fksJednKalk MA\r\n                    LEFT JOIN (select SubModID, Dostep from toolSysAppsAccess SAA\r\n                    INNER JOIN toolsysLicencja LIC ON LIC.IDMod = SAA.IDMod\r\n                    INNER JOIN toolSysUzytkownicy UZ ON UZ.ID = SAA.IDLog\r\n                    WHERE UZ.Login= '{0}' AND NazwaMod = '{1}') A \r\n                    ON A.SubModID = MA.JK\r\n                    WHERE ISNULL(A.Dostep, 0)=1\r\n                    ORDER BY MA.Nazwa,Ma.JK", (object)SqlText(CommonInfo.LoginName), (object)SqlText(CommonInfo.ModuleName));
             else
-                str += " JK,Nazwa FROM fksJednKalk ORDER BY Nazwa,JK";
-            lanroVio.CommonInfo.OpenSQLDataTable(str, out this.dtJedn);
+                sql += " JK,Nazwa FROM fksJednKalk ORDER BY Nazwa,JK";
+            lanroVio.CommonInfo.OpenSQLDataTable(sql, out this.dtJedn);
             this.cbJedn.DisplayMember = "Nazwa";
             this.cbJedn.ValueMember = "JK";
             this.cbJedn.DisplayMemberColList = new string[2] { "Nazwa", "JK" };
@@ -661,13 +661,13 @@ namespace P88_FK
 
         private bool Szcz()
         {
-            bool flag = false;
+            bool selected = false;
             if (this.bs.Count > 0)
             {
                 DataRowView current = (DataRowView)this.bs.Current;
                 if (current["UID"] != DBNull.Value)
                 {
-                    flag = true;
+                    selected = true;
                     // Accounts are reloaded only when a different plan line is chosen, so
                     // returning to the same line keeps its account grid and position.
                     if (this._UIDszcz != (Guid)current["UID"])
@@ -680,7 +680,7 @@ namespace P88_FK
                     }
                 }
             }
-            return flag;
+            return selected;
         }
 
         private void tC1_Selecting(object sender, TabControlCancelEventArgs e)

@@ -542,11 +542,11 @@ WHERE RO.Symbol='" + SqlText(_RokObr) + "' Order by OS.DataDo DESC", out dtOkres
                 _RokObr = RokObr;
                 _OkrSpr = OkrSpr;
 
-                lanroVio.F_ProgressForm obj = new lanroVio.F_ProgressForm();
-                obj.HideProgressBar = true;
-                obj.StepMsg = "Naliczanie...";
-                obj.InfoMsg = "Sprawozdanie Rb-27zz";
-                obj.Show();
+                lanroVio.F_ProgressForm fProgressForm = new lanroVio.F_ProgressForm();
+                fProgressForm.HideProgressBar = true;
+                fProgressForm.StepMsg = "Naliczanie...";
+                fProgressForm.InfoMsg = "Sprawozdanie Rb-27zz";
+                fProgressForm.Show();
                 // Lets the progress window paint before the blocking database call.
                 Application.DoEvents();
                 try
@@ -558,7 +558,7 @@ WHERE RO.Symbol='" + SqlText(_RokObr) + "' Order by OS.DataDo DESC", out dtOkres
                 }
                 finally
                 {
-                    obj.Close();
+                    fProgressForm.Close();
                 }
 
                 // After a recalculation, the filter is dropped and no row is reselected.

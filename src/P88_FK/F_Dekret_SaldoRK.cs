@@ -296,17 +296,17 @@ namespace P88_FK
 
         private void tbKonto_Leave(object sender, EventArgs e)
         {
-            string str = tbKonto.Text.Trim();
-            if (str.Length == 0)
+            string konto = tbKonto.Text.Trim();
+            if (konto.Length == 0)
             {
                 _UIDk = Guid.Empty;
                 lblKonto.Text = "Podaj konto !!!";
                 return;
             }
             // An account that fails the lookup opens the search with the typed text as the prefix.
-            Konto(str);
+            Konto(konto);
             if (_UIDk == System.Guid.Empty)
-                WyszukajKonto(str);
+                WyszukajKonto(konto);
         }
 
         private void Konto(string konto)
