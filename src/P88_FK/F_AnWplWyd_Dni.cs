@@ -296,12 +296,11 @@ namespace P88_FK
 
         private void dgMain_KeyDown(object sender, KeyEventArgs e)
         {
-            // 13 is Enter and 27 is Escape.
-            if(e.KeyValue == 13)
+            if(e.KeyValue == (int)Keys.Return)
             {
                 Dalej();
             }
-            else if (e.KeyValue == 27)
+            else if (e.KeyValue == (int)Keys.Escape)
             {
                 Close();
             }

@@ -469,7 +469,7 @@ ORDER BY DataOd";
 
     private void dgMain_KeyDown(object sender, KeyEventArgs e)
     {
-        if (e.KeyValue == 27)
+        if (e.KeyValue == (int)Keys.Escape)
         {
             Close();
         }

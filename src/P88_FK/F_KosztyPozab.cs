@@ -798,7 +798,7 @@ namespace P88_FK
         }
         private void tbKontr_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Return)
             {
                 Kontr();
             }
@@ -860,7 +860,7 @@ namespace P88_FK
         }
         private void dgMain_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 27)
+            if (e.KeyValue == (int)Keys.Escape)
             {
                 Close();
             }
@@ -870,7 +870,7 @@ namespace P88_FK
         }
         private void cbKoszt_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Return)
             {
                 Nalicz(false);
             }
@@ -886,7 +886,7 @@ namespace P88_FK
         }
         private void cbOkres_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Return)
             {
                 Nalicz(false);
             }
