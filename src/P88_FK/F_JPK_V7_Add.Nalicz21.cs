@@ -21,8 +21,8 @@ namespace P88_FK
             _jest_MR_UZ = false;
             int i, j, k = 0, m = 0;
             bool b;
-            decimal s1 = 0;
-            decimal s2 = 0;
+            decimal podatekNalezny = 0;
+            decimal podatekNaliczony = 0;
             DataTable dt = new DataTable();
             DataTable dtJ = new DataTable();
             // One accounting unit row is expected for _JK. KodU comes from the tax-office list
@@ -196,7 +196,7 @@ namespace P88_FK
                 DataTable dtD = new DataTable();
                 // Return totals are summed from the rows in #jpkV7. All purchase rows (Typ=2) are
                 // counted, but sale rows (Typ=1) whose register entry has TypJPK 3 are left out.
-                // The register loop applies the same rule to its PodatekNalezny total s1, so both
+                // The register loop applies the same rule to its total podatekNalezny, so both
                 // totals stay consistent. An aggregate without GROUP BY returns one row even when
                 // nothing matches, and IsNull turns the empty sums into 0.
                 CommonInfo.OpenSQLDataTable(
@@ -695,9 +695,9 @@ namespace P88_FK
                                 // of PodatekNalezny, matching the exclusion in the return query.
                                 if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                 {
-                                    // s1 keeps full decimal precision. Unlike the return fields,
+                                    // podatekNalezny keeps full decimal precision. Unlike the return fields,
                                     // it is never rounded to whole units.
-                                    s1 += (decimal)dt_Jpk.Rows[i]["P_16"];
+                                    podatekNalezny += (decimal)dt_Jpk.Rows[i]["P_16"];
                                 }
                                 sprzWiersz.K_16 = (decimal)dt_Jpk.Rows[i]["P_16"];
                                 if (sprzWiersz.K_15 == null)
@@ -716,7 +716,7 @@ namespace P88_FK
                             {
                                 if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                 {
-                                    s1 += (decimal)dt_Jpk.Rows[i]["P_18"];
+                                    podatekNalezny += (decimal)dt_Jpk.Rows[i]["P_18"];
                                 }
                                 sprzWiersz.K_18 = (decimal)dt_Jpk.Rows[i]["P_18"];
                                 if (sprzWiersz.K_17 == null)
@@ -735,7 +735,7 @@ namespace P88_FK
                             {
                                 if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                 {
-                                    s1 += (decimal)dt_Jpk.Rows[i]["P_20"];
+                                    podatekNalezny += (decimal)dt_Jpk.Rows[i]["P_20"];
                                 }
                                 sprzWiersz.K_20 = (decimal)dt_Jpk.Rows[i]["P_20"];
                                 if (sprzWiersz.K_19 == null)
@@ -764,7 +764,7 @@ namespace P88_FK
                                 {
                                     if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                     {
-                                        s1 += (decimal)dt_Jpk.Rows[i]["P_24"];
+                                        podatekNalezny += (decimal)dt_Jpk.Rows[i]["P_24"];
                                     }
                                     sprzWiersz.K_24 = (decimal)dt_Jpk.Rows[i]["P_24"];
                                 }
@@ -778,7 +778,7 @@ namespace P88_FK
                             {
                                 if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                 {
-                                    s1 += (decimal)dt_Jpk.Rows[i]["P_24"];
+                                    podatekNalezny += (decimal)dt_Jpk.Rows[i]["P_24"];
                                 }
                                 sprzWiersz.K_24 = (decimal)dt_Jpk.Rows[i]["P_24"];
                                 sprzWiersz.K_23 = 0;
@@ -791,7 +791,7 @@ namespace P88_FK
                                 {
                                     if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                     {
-                                        s1 += (decimal)dt_Jpk.Rows[i]["P_26"];
+                                        podatekNalezny += (decimal)dt_Jpk.Rows[i]["P_26"];
                                     }
                                     sprzWiersz.K_26 = (decimal)dt_Jpk.Rows[i]["P_26"];
                                 }
@@ -805,7 +805,7 @@ namespace P88_FK
                             {
                                 if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                 {
-                                    s1 += (decimal)dt_Jpk.Rows[i]["P_26"];
+                                    podatekNalezny += (decimal)dt_Jpk.Rows[i]["P_26"];
                                 }
                                 sprzWiersz.K_26 = (decimal)dt_Jpk.Rows[i]["P_26"];
                                 sprzWiersz.K_25 = 0;
@@ -818,7 +818,7 @@ namespace P88_FK
                                 {
                                     if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                     {
-                                        s1 += (decimal)dt_Jpk.Rows[i]["P_28"];
+                                        podatekNalezny += (decimal)dt_Jpk.Rows[i]["P_28"];
                                     }
                                     sprzWiersz.K_28 = (decimal)dt_Jpk.Rows[i]["P_28"];
                                 }
@@ -832,7 +832,7 @@ namespace P88_FK
                             {
                                 if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                 {
-                                    s1 += (decimal)dt_Jpk.Rows[i]["P_28"];
+                                    podatekNalezny += (decimal)dt_Jpk.Rows[i]["P_28"];
                                 }
                                 sprzWiersz.K_28 = (decimal)dt_Jpk.Rows[i]["P_28"];
                                 sprzWiersz.K_27 = 0;
@@ -845,7 +845,7 @@ namespace P88_FK
                                 {
                                     if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                     {
-                                        s1 += (decimal)dt_Jpk.Rows[i]["P_30"];
+                                        podatekNalezny += (decimal)dt_Jpk.Rows[i]["P_30"];
                                     }
                                     sprzWiersz.K_30 = (decimal)dt_Jpk.Rows[i]["P_30"];
                                 }
@@ -859,7 +859,7 @@ namespace P88_FK
                             {
                                 if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                 {
-                                    s1 += (decimal)dt_Jpk.Rows[i]["P_30"];
+                                    podatekNalezny += (decimal)dt_Jpk.Rows[i]["P_30"];
                                 }
                                 sprzWiersz.K_30 = (decimal)dt_Jpk.Rows[i]["P_30"];
                                 sprzWiersz.K_29 = 0;
@@ -872,7 +872,7 @@ namespace P88_FK
                                 {
                                     if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                     {
-                                        s1 += (decimal)dt_Jpk.Rows[i]["P_32"];
+                                        podatekNalezny += (decimal)dt_Jpk.Rows[i]["P_32"];
                                     }
                                     sprzWiersz.K_32 = (decimal)dt_Jpk.Rows[i]["P_32"];
                                 }
@@ -886,19 +886,19 @@ namespace P88_FK
                             {
                                 if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                 {
-                                    s1 += (decimal)dt_Jpk.Rows[i]["P_32"];
+                                    podatekNalezny += (decimal)dt_Jpk.Rows[i]["P_32"];
                                 }
                                 sprzWiersz.K_32 = (decimal)dt_Jpk.Rows[i]["P_32"];
                                 sprzWiersz.K_31 = 0;
                                 b = true;
                             }
-                            // P_33 to P_36 are tax-only fields. P_33 and P_34 are added to s1,
+                            // P_33 to P_36 are tax-only fields. P_33 and P_34 are added to podatekNalezny,
                             // while P_35 and P_36 are subtracted, as in the return.
                             if (dt_Jpk.Rows[i]["P_33"] != DBNull.Value && ((decimal)dt_Jpk.Rows[i]["P_33"]) != 0)
                             {
                                 if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                 {
-                                    s1 += (decimal)dt_Jpk.Rows[i]["P_33"];
+                                    podatekNalezny += (decimal)dt_Jpk.Rows[i]["P_33"];
                                 }
                                 sprzWiersz.K_33 = (decimal)dt_Jpk.Rows[i]["P_33"];
                                 b = true;
@@ -907,7 +907,7 @@ namespace P88_FK
                             {
                                 if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                 {
-                                    s1 += (decimal)dt_Jpk.Rows[i]["P_34"];
+                                    podatekNalezny += (decimal)dt_Jpk.Rows[i]["P_34"];
                                 }
                                 sprzWiersz.K_34 = (decimal)dt_Jpk.Rows[i]["P_34"];
                                 b = true;
@@ -916,7 +916,7 @@ namespace P88_FK
                             {
                                 if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                 {
-                                    s1 -= (decimal)dt_Jpk.Rows[i]["P_35"];
+                                    podatekNalezny -= (decimal)dt_Jpk.Rows[i]["P_35"];
                                 }
                                 sprzWiersz.K_35 = (decimal)dt_Jpk.Rows[i]["P_35"];
                                 b = true;
@@ -925,7 +925,7 @@ namespace P88_FK
                             {
                                 if ((byte)dt_Jpk.Rows[i]["TypJPK"] != 3)
                                 {
-                                    s1 -= (decimal)dt_Jpk.Rows[i]["P_36"];
+                                    podatekNalezny -= (decimal)dt_Jpk.Rows[i]["P_36"];
                                 }
                                 sprzWiersz.K_36 = (decimal)dt_Jpk.Rows[i]["P_36"];
                                 b = true;
@@ -1118,7 +1118,7 @@ namespace P88_FK
                         else
                         {
                             // Purchase lines follow the same pairing and skipping rules as sales.
-                            // In this version every purchase tax amount goes into s2, with no
+                            // In this version every purchase tax amount goes into podatekNaliczony, with no
                             // TypJPK exclusion.
                             zakupWiersz = new TZakupWiersz();
                             b = false;
@@ -1130,7 +1130,7 @@ namespace P88_FK
                             }
                             if (dt_Jpk.Rows[i]["P_41"] != DBNull.Value && ((decimal)dt_Jpk.Rows[i]["P_41"]) != 0)
                             {
-                                s2 += (decimal)dt_Jpk.Rows[i]["P_41"];
+                                podatekNaliczony += (decimal)dt_Jpk.Rows[i]["P_41"];
                                 zakupWiersz.K_41 = (decimal)dt_Jpk.Rows[i]["P_41"];
                                 if (zakupWiersz.K_40 == null)
                                 {
@@ -1146,7 +1146,7 @@ namespace P88_FK
                             }
                             if (dt_Jpk.Rows[i]["P_43"] != DBNull.Value && ((decimal)dt_Jpk.Rows[i]["P_43"]) != 0)
                             {
-                                s2 += (decimal)dt_Jpk.Rows[i]["P_43"];
+                                podatekNaliczony += (decimal)dt_Jpk.Rows[i]["P_43"];
                                 zakupWiersz.K_43 = (decimal)dt_Jpk.Rows[i]["P_43"];
                                 if (zakupWiersz.K_42 == null)
                                 {
@@ -1156,13 +1156,13 @@ namespace P88_FK
                             }
                             if (dt_Jpk.Rows[i]["P_44"] != DBNull.Value && ((decimal)dt_Jpk.Rows[i]["P_44"]) != 0)
                             {
-                                s2 += (decimal)dt_Jpk.Rows[i]["P_44"];
+                                podatekNaliczony += (decimal)dt_Jpk.Rows[i]["P_44"];
                                 zakupWiersz.K_44 = (decimal)dt_Jpk.Rows[i]["P_44"];
                                 b = true;
                             }
                             if (dt_Jpk.Rows[i]["P_45"] != DBNull.Value && ((decimal)dt_Jpk.Rows[i]["P_45"]) != 0)
                             {
-                                s2 += (decimal)dt_Jpk.Rows[i]["P_45"];
+                                podatekNaliczony += (decimal)dt_Jpk.Rows[i]["P_45"];
                                 zakupWiersz.K_45 = (decimal)dt_Jpk.Rows[i]["P_45"];
                                 b = true;
                             }
@@ -1170,13 +1170,13 @@ namespace P88_FK
                             // the P46 sum only when it is negative.
                             if (dt_Jpk.Rows[i]["P_46"] != DBNull.Value && ((decimal)dt_Jpk.Rows[i]["P_46"]) != 0)
                             {
-                                s2 += (decimal)dt_Jpk.Rows[i]["P_46"];
+                                podatekNaliczony += (decimal)dt_Jpk.Rows[i]["P_46"];
                                 zakupWiersz.K_46 = (decimal)dt_Jpk.Rows[i]["P_46"];
                                 b = true;
                             }
                             if (dt_Jpk.Rows[i]["P_47"] != DBNull.Value && ((decimal)dt_Jpk.Rows[i]["P_47"]) != 0)
                             {
-                                s2 += (decimal)dt_Jpk.Rows[i]["P_47"];
+                                podatekNaliczony += (decimal)dt_Jpk.Rows[i]["P_47"];
                                 zakupWiersz.K_47 = (decimal)dt_Jpk.Rows[i]["P_47"];
                                 b = true;
                             }
@@ -1259,9 +1259,9 @@ namespace P88_FK
                 // The control sections are always attached, even with zero lines and zero totals.
                 // The row counts equal the emitted line numbers.
                 tZakupCtrl.LiczbaWierszyZakupow = k;
-                tZakupCtrl.PodatekNaliczony = s2;
+                tZakupCtrl.PodatekNaliczony = podatekNaliczony;
                 tSprzedazCtrl.LiczbaWierszySprzedazy = m;
-                tSprzedazCtrl.PodatekNalezny = s1;
+                tSprzedazCtrl.PodatekNalezny = podatekNalezny;
                 // The line lists are attached only when they are non-empty, so an empty register
                 // has only its control sections.
                 if (m > 0)
