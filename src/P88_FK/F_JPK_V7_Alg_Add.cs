@@ -105,37 +105,37 @@ namespace P88_FK
             FROM fksGrupyRej ORDER BY GRej", out dtGrej);
       this.cbGrupyRej.DisplayMember = "Napis";
       this.cbGrupyRej.ValueMember = "GRej";
-      this.cbGrupyRej.DataSource = (object) this.dtGrej;
-      this.cbGrupyRej.SelectedItem = (object) null;
+      this.cbGrupyRej.DataSource = this.dtGrej;
+      this.cbGrupyRej.SelectedItem = null;
       dtTrej = new DataTable();
       CommonInfo.OpenSQLDataTable(@"SELECT Typ, CAST(Typ AS NVARCHAR) +' - ' + Nazwa AS Nazwa FROM dbo.Fn_fkTypyRej()", out dtTrej);
       this.cbTypyRej.DisplayMember = "Nazwa";
       this.cbTypyRej.ValueMember = "Typ";
-      this.cbTypyRej.DataSource = (object) this.dtTrej;
-      this.cbTypyRej.SelectedItem = (object) null;
+      this.cbTypyRej.DataSource = this.dtTrej;
+      this.cbTypyRej.SelectedItem = null;
       dtNrej = new DataTable();
       CommonInfo.OpenSQLDataTable(@"SELECT r.NRej, r.Nazwa, g.Typ, NapisR=Convert(varchar(10),r.NRej)+' - '+Isnull(r.Nazwa,'')
             FROM fksWykazRej r INNER JOIN fksGrupyRej g ON r.GRej = g.GRej
             ORDER BY r.NRej", out dtNrej);
       this.cbRejestry.DisplayMember = "NapisR";
       this.cbRejestry.ValueMember = "NRej";
-      this.cbRejestry.DataSource = (object) this.dtNrej;
-      this.cbRejestry.SelectedItem = (object) null;
+      this.cbRejestry.DataSource = this.dtNrej;
+      this.cbRejestry.SelectedItem = null;
       dtSvat = new DataTable();
       // Only current VAT rates (Aktualny=1) are offered.
       CommonInfo.OpenSQLDataTable("SELECT Napis='  '+VAT+'       ',* FROM tslVAT WHERE Aktualny=1 ORDER BY VAT", out dtSvat);
       this.cbStawkiVAT.DisplayMember = "Napis";
       this.cbStawkiVAT.ValueMember = "VAT";
-      this.cbStawkiVAT.DataSource = (object) this.dtSvat;
-      this.cbStawkiVAT.SelectedItem = (object) null;
+      this.cbStawkiVAT.DataSource = this.dtSvat;
+      this.cbStawkiVAT.SelectedItem = null;
       dtGvat = new DataTable();
       // Only VAT groups with Typ 0 are listed.
       CommonInfo.OpenSQLDataTable(@"select  * ,Napis=GVat+' - '+Isnull(Nazwa,'') from fksGrupyVat
                 where Typ = 0 order by GVat", out dtGvat);
       this.cbGrupyVAT.DisplayMember = "Napis";
       this.cbGrupyVAT.ValueMember = "GVat";
-      this.cbGrupyVAT.DataSource = (object) this.dtGvat;
-      this.cbGrupyVAT.SelectedItem = (object) null;
+      this.cbGrupyVAT.DataSource = this.dtGvat;
+      this.cbGrupyVAT.SelectedItem = null;
     }
 
     /// <summary>
@@ -155,7 +155,7 @@ namespace P88_FK
             try
             {
               this.bs.EndEdit();
-              this.da.Update((DataTable) this.dt);
+              this.da.Update(this.dt);
               // OK is set only after the database accepted the row. On SqlException the dialog
               // stays open with the edits still in place.
               this.DialogResult = DialogResult.OK;
@@ -168,7 +168,7 @@ namespace P88_FK
           }
           else
           {
-            int num = (int) MessageBox.Show("Pozycja niezgodna ze strukturą pliku XNL", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show("Pozycja niezgodna ze strukturą pliku XNL", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
           }
         }
@@ -177,7 +177,7 @@ namespace P88_FK
       }
       else
       {
-        int num = (int) MessageBox.Show("Nie wszystkie pola zostały prawidłowo wypełnione", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MessageBox.Show("Nie wszystkie pola zostały prawidłowo wypełnione", "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       }
     }
 
@@ -201,12 +201,12 @@ namespace P88_FK
       DataTable dataTable = new DataTable();
       // Looks for a rule already using this Lp in the same JK, TypD and Wersja. Apostrophes in
       // TypD are doubled so the text literal stays intact.
-      CommonInfo.OpenSQLDataTable(string.Format("SELECT ID FROM fktVat7 WHERE (JK={0}) AND (TypD='{1}') AND (Wersja={2}) AND (Lp={3})", (object) this._JK, (object) (this._TypD ?? string.Empty).Replace("'", "''"), (object) this._Wersja, (object) lp), out dataTable);
+      CommonInfo.OpenSQLDataTable(string.Format("SELECT ID FROM fktVat7 WHERE (JK={0}) AND (TypD='{1}') AND (Wersja={2}) AND (Lp={3})", this._JK, (this._TypD ?? string.Empty).Replace("'", "''"), this._Wersja, lp), out dataTable);
       if (dataTable.Rows.Count > 0 && Convert.ToInt32(dataTable.Rows[0]["ID"]) != this._ID)
         return false;
       // Version 21 has a fixed layout in which each Lp allows exactly one combination of field
       // names.
-      if ((int) _Wersja == 21)
+      if (_Wersja == 21)
       {
         // x1 ("podatku naleźnego") rules take Lp 1 to 20 and the other choice takes 21 to 27.
         // After this check every Lp reaches one case of the switch below.
@@ -225,135 +225,135 @@ namespace P88_FK
           case 1:
             if (tbK.Text == "P_10" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) 10;
+              drv["K"] = 10;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "P_";
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 2:
             if (tbK.Text == "P_11" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) 11;
+              drv["K"] = 11;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "P_";
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 3:
             if (tbK.Text == "P_12" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) 12;
+              drv["K"] = 12;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "P_";
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 4:
             if (tbK.Text == "P_13" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) 13;
+              drv["K"] = 13;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "P_";
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 5:
             if (tbK.Text == "P_14" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) 14;
+              drv["K"] = 14;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "P_";
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 6:
             if (tbK.Text == "P_15" && tbV.Text == "P_16")
             {
-              drv["K"] = (object) 15;
-              drv["V"] = (object) 16;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 15;
+              drv["V"] = 16;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 7:
             if (tbK.Text == "P_17" && tbV.Text == "P_18")
             {
-              drv["K"] = (object) 17;
-              drv["V"] = (object) 18;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 17;
+              drv["V"] = 18;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 8:
             if (tbK.Text == "P_19" && tbV.Text == "P_20")
             {
-              drv["K"] = (object) 19;
-              drv["V"] = (object) 20;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 19;
+              drv["V"] = 20;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 9:
             if (tbK.Text == "P_21" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) 21;
+              drv["K"] = 21;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "P_";
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 10:
             if (tbK.Text == "P_22" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) 22;
+              drv["K"] = 22;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "P_";
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 11:
             if (tbK.Text == "P_23" && tbV.Text == "P_24")
             {
-              drv["K"] = (object) 23;
-              drv["V"] = (object) 24;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 23;
+              drv["V"] = 24;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 12:
             if (tbK.Text == "P_25" && tbV.Text == "P_26")
             {
-              drv["K"] = (object) 25;
-              drv["V"] = (object) 26;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 25;
+              drv["V"] = 26;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 13:
             if (tbK.Text == "P_27" && tbV.Text == "P_28")
             {
-              drv["K"] = (object) 27;
-              drv["V"] = (object) 28;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 27;
+              drv["V"] = 28;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 14:
             if (tbK.Text == "P_29" && tbV.Text == "P_30")
             {
-              drv["K"] = (object) 29;
-              drv["V"] = (object) 30;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 29;
+              drv["V"] = 30;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 15:
             if (tbK.Text == "P_31" && tbV.Text == "P_32")
             {
-              drv["K"] = (object) 31;
-              drv["V"] = (object) 32;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 31;
+              drv["V"] = 32;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
@@ -361,8 +361,8 @@ namespace P88_FK
             if (tbK.Text.Length == 0 && tbV.Text == "P_33")
             {
               drv["K"] = DBNull.Value;
-              drv["V"] = (object) 33;
-              drv["Suma"] = (object) "P_";
+              drv["V"] = 33;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
@@ -370,8 +370,8 @@ namespace P88_FK
             if (tbK.Text.Length == 0 && tbV.Text == "P_34")
             {
               drv["K"] = DBNull.Value;
-              drv["V"] = (object) 34;
-              drv["Suma"] = (object) "P_";
+              drv["V"] = 34;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
@@ -379,8 +379,8 @@ namespace P88_FK
             if (tbK.Text.Length == 0 && tbV.Text == "P_35")
             {
               drv["K"] = DBNull.Value;
-              drv["V"] = (object) 35;
-              drv["Suma"] = (object) "P_";
+              drv["V"] = 35;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
@@ -388,35 +388,35 @@ namespace P88_FK
             if (tbK.Text.Length == 0 && tbV.Text == "P_36")
             {
               drv["K"] = DBNull.Value;
-              drv["V"] = (object) 36;
-              drv["Suma"] = (object) "P_";
+              drv["V"] = 36;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 20:
             if (tbK.Text == "SprzedazVAT_Marza" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) -1;
+              drv["K"] = -1;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "SprzedazVAT_Marza";
+              drv["Suma"] = "SprzedazVAT_Marza";
               break;
             }
             return false;
           case 21:
             if (tbK.Text == "P_40" && tbV.Text == "P_41")
             {
-              drv["K"] = (object) 40;
-              drv["V"] = (object) 41;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 40;
+              drv["V"] = 41;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 22:
             if (tbK.Text == "P_42" && tbV.Text == "P_43")
             {
-              drv["K"] = (object) 42;
-              drv["V"] = (object) 43;
-              drv["Suma"] = (object) "P_";
+              drv["K"] = 42;
+              drv["V"] = 43;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
@@ -424,8 +424,8 @@ namespace P88_FK
             if (tbK.Text.Length == 0 && tbV.Text == "P_44")
             {
               drv["K"] = DBNull.Value;
-              drv["V"] = (object) 44;
-              drv["Suma"] = (object) "P_";
+              drv["V"] = 44;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
@@ -433,8 +433,8 @@ namespace P88_FK
             if (tbK.Text.Length == 0 && tbV.Text == "P_45")
             {
               drv["K"] = DBNull.Value;
-              drv["V"] = (object) 45;
-              drv["Suma"] = (object) "P_";
+              drv["V"] = 45;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
@@ -442,8 +442,8 @@ namespace P88_FK
             if (tbK.Text.Length == 0 && tbV.Text == "P_46")
             {
               drv["K"] = DBNull.Value;
-              drv["V"] = (object) 46;
-              drv["Suma"] = (object) "P_";
+              drv["V"] = 46;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
@@ -451,17 +451,17 @@ namespace P88_FK
             if (tbK.Text.Length == 0 && tbV.Text == "P_47")
             {
               drv["K"] = DBNull.Value;
-              drv["V"] = (object) 47;
-              drv["Suma"] = (object) "P_";
+              drv["V"] = 47;
+              drv["Suma"] = "P_";
               break;
             }
             return false;
           case 27:
             if (tbK.Text == "ZakupVAT_Marza" && tbV.Text.Length == 0)
             {
-              drv["K"] = (object) -1;
+              drv["K"] = -1;
               drv["V"] = DBNull.Value;
-              drv["Suma"] = (object) "ZakupVAT_Marza";
+              drv["Suma"] = "ZakupVAT_Marza";
               break;
             }
             return false;
@@ -493,25 +493,25 @@ namespace P88_FK
         {
           // Takes the number after the prefix, e.g. "P_15" gives 15. Text that is not an Int16
           // fails.
-          drv["K"] = (object) Convert.ToInt16(tbK.Text.Substring(2, tbK.Text.Length - 2));
+          drv["K"] = Convert.ToInt16(tbK.Text.Substring(2, tbK.Text.Length - 2));
         }
         catch
         {
           return false;
         }
-        drv["Suma"] = (object) "P_";
+        drv["Suma"] = "P_";
       }
       else if (tbK.Text == "SprzedazVAT_Marza" && tbV.Text.Length == 0)
       {
-        drv["K"] = (object) -1;
-        drv["Suma"] = (object) "SprzedazVAT_Marza";
+        drv["K"] = -1;
+        drv["Suma"] = "SprzedazVAT_Marza";
       }
       else
       {
         if (!(tbK.Text == "ZakupVAT_Marza") || tbV.Text.Length != 0)
           return false;
-        drv["K"] = (object) -1;
-        drv["Suma"] = (object) "ZakupVAT_Marza";
+        drv["K"] = -1;
+        drv["Suma"] = "ZakupVAT_Marza";
       }
       if (tbV.Text.Length == 0)
       {
@@ -524,20 +524,20 @@ namespace P88_FK
           return false;
         try
         {
-          drv["V"] = (object) Convert.ToInt16(tbV.Text.Substring(2, tbV.Text.Length - 2));
+          drv["V"] = Convert.ToInt16(tbV.Text.Substring(2, tbV.Text.Length - 2));
         }
         catch
         {
           return false;
         }
-        drv["Suma"] = (object) "P_";
+        drv["Suma"] = "P_";
       }
       return true;
     }
 
     private void OpenData()
     {
-      bool flag = false;
+      bool loaded = false;
       try
       {
         // KK and VV are computed display text, not stored columns. A positive field number is
@@ -548,188 +548,158 @@ namespace P88_FK
         SqlCommand selectCommand = new SqlCommand(string.Format(@"SELECT ID, JK,TypD,Wersja,Lp,K,V,Nazwa,Typ,GrupyRej,TypyRej,Rejestry,StawkiVAT,GrupyVAT,
                         KK=CASE WHEN IsNull(K,0)>0 THEN Rtrim(IsNull(Suma,''))+Convert(varchar(2),K) WHEN IsNull(K,0)=-1 THEN Rtrim(IsNull(Suma,'')) ELSE '' END,
                         VV=CASE WHEN IsNull(V,0)>0 THEN Rtrim(IsNull(Suma,''))+Convert(varchar(2),V) WHEN IsNull(V,0)=-2 THEN Rtrim(IsNull(Suma,'')) ELSE '' END,
-                        Suma,Aktualizacja, Uzytkownik  FROM fktVat7  WHERE ID={0}", (object) this._ID), CommonInfo.Conn);
+                        Suma,Aktualizacja, Uzytkownik  FROM fktVat7  WHERE ID={0}", this._ID), CommonInfo.Conn);
         this.da = new SqlDataAdapter(selectCommand);
         // AddWithKey loads the key and the column lengths, which the MaxLength assignments below
         // copy into the text boxes.
         this.da.MissingSchemaAction = MissingSchemaAction.AddWithKey;
-        SqlCommand sqlCommand1 = new SqlCommand("insert into fktVat7\r\n                             (JK,TypD,Wersja,Lp,K,V,Nazwa,Typ,GrupyRej,TypyRej,Rejestry,StawkiVAT,GrupyVAT,\r\n                              Suma,Aktualizacja, Uzytkownik)\r\n                            VALUES (@JK,@TypD,@Wersja,@Lp,@K,@V,@Nazwa,@Typ,@GrupyRej,@TypyRej,@Rejestry,@StawkiVAT,@GrupyVAT,\r\n                              @Suma,@Aktualizacja, @Uzytkownik)", this.da.SelectCommand.Connection);
+        SqlCommand insertCommand = new SqlCommand("insert into fktVat7\r\n                             (JK,TypD,Wersja,Lp,K,V,Nazwa,Typ,GrupyRej,TypyRej,Rejestry,StawkiVAT,GrupyVAT,\r\n                              Suma,Aktualizacja, Uzytkownik)\r\n                            VALUES (@JK,@TypD,@Wersja,@Lp,@K,@V,@Nazwa,@Typ,@GrupyRej,@TypyRej,@Rejestry,@StawkiVAT,@GrupyVAT,\r\n                              @Suma,@Aktualizacja, @Uzytkownik)", this.da.SelectCommand.Connection);
         // The update leaves JK, TypD and Wersja untouched, so a saved rule stays in the set it was
         // created in. ID alone identifies the row.
-        SqlCommand sqlCommand2 = new SqlCommand("UPDATE fktVat7\r\n                             SET Lp=@Lp,K=@K,V=@V,Nazwa=@Nazwa,Typ=@Typ,GrupyRej=@GrupyRej,TypyRej=@TypyRej,Rejestry=@Rejestry,\r\n                              StawkiVAT=@StawkiVAT,GrupyVAT=@GrupyVAT,Suma=@Suma,\r\n                              Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik\r\n                              WHERE ID=@ID", this.da.SelectCommand.Connection);
-        string str1 = "JK";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str1, SqlDbType.SmallInt));
-        sqlCommand1.Parameters["@" + str1].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str1].SourceColumn = str1;
-        string str2 = "TypD";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str2, SqlDbType.VarChar));
-        sqlCommand1.Parameters["@" + str2].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str2].SourceColumn = str2;
-        string str3 = "Wersja";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str3, SqlDbType.TinyInt));
-        sqlCommand1.Parameters["@" + str3].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str3].SourceColumn = str3;
-        string str4 = "Lp";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str4, SqlDbType.SmallInt));
-        sqlCommand1.Parameters["@" + str4].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str4].SourceColumn = str4;
-        string str5 = "K";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str5, SqlDbType.Int));
-        sqlCommand1.Parameters["@" + str5].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str5].SourceColumn = str5;
-        string str6 = "V";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str6, SqlDbType.Int));
-        sqlCommand1.Parameters["@" + str6].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str6].SourceColumn = str6;
-        string str7 = "Nazwa";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str7, SqlDbType.NVarChar));
-        sqlCommand1.Parameters["@" + str7].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str7].SourceColumn = str7;
-        string str8 = "Typ";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str8, SqlDbType.TinyInt));
-        sqlCommand1.Parameters["@" + str8].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str8].SourceColumn = str8;
-        string str9 = "GrupyRej";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str9, SqlDbType.VarChar));
-        sqlCommand1.Parameters["@" + str9].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str9].SourceColumn = str9;
-        string str10 = "TypyRej";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str10, SqlDbType.VarChar));
-        sqlCommand1.Parameters["@" + str10].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str10].SourceColumn = str10;
-        string str11 = "Rejestry";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str11, SqlDbType.VarChar));
-        sqlCommand1.Parameters["@" + str11].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str11].SourceColumn = str11;
-        string str12 = "StawkiVAT";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str12, SqlDbType.VarChar));
-        sqlCommand1.Parameters["@" + str12].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str12].SourceColumn = str12;
-        string str13 = "GrupyVAT";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str13, SqlDbType.VarChar));
-        sqlCommand1.Parameters["@" + str13].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str13].SourceColumn = str13;
-        string str14 = "Suma";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str14, SqlDbType.VarChar));
-        sqlCommand1.Parameters["@" + str14].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str14].SourceColumn = str14;
-        string str15 = "Aktualizacja";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str15, SqlDbType.DateTime));
-        sqlCommand1.Parameters["@" + str15].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str15].SourceColumn = str15;
-        string str16 = "Uzytkownik";
-        sqlCommand1.Parameters.Add(new SqlParameter("@" + str16, SqlDbType.NVarChar));
-        sqlCommand1.Parameters["@" + str16].SourceVersion = DataRowVersion.Current;
-        sqlCommand1.Parameters["@" + str16].SourceColumn = str16;
-        string str17 = "ID";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str17, SqlDbType.Int));
-        sqlCommand2.Parameters["@" + str17].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str17].SourceColumn = str17;
-        string str18 = "Lp";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str18, SqlDbType.SmallInt));
-        sqlCommand2.Parameters["@" + str18].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str18].SourceColumn = str18;
-        string str19 = "K";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str19, SqlDbType.Int));
-        sqlCommand2.Parameters["@" + str19].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str19].SourceColumn = str19;
-        string str20 = "V";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str20, SqlDbType.Int));
-        sqlCommand2.Parameters["@" + str20].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str20].SourceColumn = str20;
-        string str21 = "Nazwa";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str21, SqlDbType.NVarChar));
-        sqlCommand2.Parameters["@" + str21].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str21].SourceColumn = str21;
-        string str22 = "Typ";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str22, SqlDbType.TinyInt));
-        sqlCommand2.Parameters["@" + str22].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str22].SourceColumn = str22;
-        string str23 = "GrupyRej";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str23, SqlDbType.VarChar));
-        sqlCommand2.Parameters["@" + str23].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str23].SourceColumn = str23;
-        string str24 = "TypyRej";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str24, SqlDbType.VarChar));
-        sqlCommand2.Parameters["@" + str24].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str24].SourceColumn = str24;
-        string str25 = "Rejestry";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str25, SqlDbType.VarChar));
-        sqlCommand2.Parameters["@" + str25].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str25].SourceColumn = str25;
-        string str26 = "StawkiVAT";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str26, SqlDbType.VarChar));
-        sqlCommand2.Parameters["@" + str26].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str26].SourceColumn = str26;
-        string str27 = "GrupyVAT";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str27, SqlDbType.VarChar));
-        sqlCommand2.Parameters["@" + str27].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str27].SourceColumn = str27;
-        string str28 = "Suma";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str28, SqlDbType.VarChar));
-        sqlCommand2.Parameters["@" + str28].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str28].SourceColumn = str28;
-        string str29 = "Aktualizacja";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str29, SqlDbType.DateTime));
-        sqlCommand2.Parameters["@" + str29].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str29].SourceColumn = str29;
-        string str30 = "Uzytkownik";
-        sqlCommand2.Parameters.Add(new SqlParameter("@" + str30, SqlDbType.NVarChar));
-        sqlCommand2.Parameters["@" + str30].SourceVersion = DataRowVersion.Current;
-        sqlCommand2.Parameters["@" + str30].SourceColumn = str30;
-        this.da.InsertCommand = sqlCommand1;
-        this.da.UpdateCommand = sqlCommand2;
-        this.da.Fill((DataTable) this.dt);
-        flag = true;
+        SqlCommand updateCommand = new SqlCommand("UPDATE fktVat7\r\n                             SET Lp=@Lp,K=@K,V=@V,Nazwa=@Nazwa,Typ=@Typ,GrupyRej=@GrupyRej,TypyRej=@TypyRej,Rejestry=@Rejestry,\r\n                              StawkiVAT=@StawkiVAT,GrupyVAT=@GrupyVAT,Suma=@Suma,\r\n                              Aktualizacja=@Aktualizacja, Uzytkownik=@Uzytkownik\r\n                              WHERE ID=@ID", this.da.SelectCommand.Connection);
+        insertCommand.Parameters.Add(new SqlParameter("@JK", SqlDbType.SmallInt));
+        insertCommand.Parameters["@JK"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@JK"].SourceColumn = "JK";
+        insertCommand.Parameters.Add(new SqlParameter("@TypD", SqlDbType.VarChar));
+        insertCommand.Parameters["@TypD"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@TypD"].SourceColumn = "TypD";
+        insertCommand.Parameters.Add(new SqlParameter("@Wersja", SqlDbType.TinyInt));
+        insertCommand.Parameters["@Wersja"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@Wersja"].SourceColumn = "Wersja";
+        insertCommand.Parameters.Add(new SqlParameter("@Lp", SqlDbType.SmallInt));
+        insertCommand.Parameters["@Lp"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@Lp"].SourceColumn = "Lp";
+        insertCommand.Parameters.Add(new SqlParameter("@K", SqlDbType.Int));
+        insertCommand.Parameters["@K"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@K"].SourceColumn = "K";
+        insertCommand.Parameters.Add(new SqlParameter("@V", SqlDbType.Int));
+        insertCommand.Parameters["@V"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@V"].SourceColumn = "V";
+        insertCommand.Parameters.Add(new SqlParameter("@Nazwa", SqlDbType.NVarChar));
+        insertCommand.Parameters["@Nazwa"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@Nazwa"].SourceColumn = "Nazwa";
+        insertCommand.Parameters.Add(new SqlParameter("@Typ", SqlDbType.TinyInt));
+        insertCommand.Parameters["@Typ"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@Typ"].SourceColumn = "Typ";
+        insertCommand.Parameters.Add(new SqlParameter("@GrupyRej", SqlDbType.VarChar));
+        insertCommand.Parameters["@GrupyRej"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@GrupyRej"].SourceColumn = "GrupyRej";
+        insertCommand.Parameters.Add(new SqlParameter("@TypyRej", SqlDbType.VarChar));
+        insertCommand.Parameters["@TypyRej"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@TypyRej"].SourceColumn = "TypyRej";
+        insertCommand.Parameters.Add(new SqlParameter("@Rejestry", SqlDbType.VarChar));
+        insertCommand.Parameters["@Rejestry"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@Rejestry"].SourceColumn = "Rejestry";
+        insertCommand.Parameters.Add(new SqlParameter("@StawkiVAT", SqlDbType.VarChar));
+        insertCommand.Parameters["@StawkiVAT"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@StawkiVAT"].SourceColumn = "StawkiVAT";
+        insertCommand.Parameters.Add(new SqlParameter("@GrupyVAT", SqlDbType.VarChar));
+        insertCommand.Parameters["@GrupyVAT"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@GrupyVAT"].SourceColumn = "GrupyVAT";
+        insertCommand.Parameters.Add(new SqlParameter("@Suma", SqlDbType.VarChar));
+        insertCommand.Parameters["@Suma"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@Suma"].SourceColumn = "Suma";
+        insertCommand.Parameters.Add(new SqlParameter("@Aktualizacja", SqlDbType.DateTime));
+        insertCommand.Parameters["@Aktualizacja"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@Aktualizacja"].SourceColumn = "Aktualizacja";
+        insertCommand.Parameters.Add(new SqlParameter("@Uzytkownik", SqlDbType.NVarChar));
+        insertCommand.Parameters["@Uzytkownik"].SourceVersion = DataRowVersion.Current;
+        insertCommand.Parameters["@Uzytkownik"].SourceColumn = "Uzytkownik";
+        updateCommand.Parameters.Add(new SqlParameter("@ID", SqlDbType.Int));
+        updateCommand.Parameters["@ID"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@ID"].SourceColumn = "ID";
+        updateCommand.Parameters.Add(new SqlParameter("@Lp", SqlDbType.SmallInt));
+        updateCommand.Parameters["@Lp"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@Lp"].SourceColumn = "Lp";
+        updateCommand.Parameters.Add(new SqlParameter("@K", SqlDbType.Int));
+        updateCommand.Parameters["@K"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@K"].SourceColumn = "K";
+        updateCommand.Parameters.Add(new SqlParameter("@V", SqlDbType.Int));
+        updateCommand.Parameters["@V"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@V"].SourceColumn = "V";
+        updateCommand.Parameters.Add(new SqlParameter("@Nazwa", SqlDbType.NVarChar));
+        updateCommand.Parameters["@Nazwa"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@Nazwa"].SourceColumn = "Nazwa";
+        updateCommand.Parameters.Add(new SqlParameter("@Typ", SqlDbType.TinyInt));
+        updateCommand.Parameters["@Typ"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@Typ"].SourceColumn = "Typ";
+        updateCommand.Parameters.Add(new SqlParameter("@GrupyRej", SqlDbType.VarChar));
+        updateCommand.Parameters["@GrupyRej"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@GrupyRej"].SourceColumn = "GrupyRej";
+        updateCommand.Parameters.Add(new SqlParameter("@TypyRej", SqlDbType.VarChar));
+        updateCommand.Parameters["@TypyRej"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@TypyRej"].SourceColumn = "TypyRej";
+        updateCommand.Parameters.Add(new SqlParameter("@Rejestry", SqlDbType.VarChar));
+        updateCommand.Parameters["@Rejestry"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@Rejestry"].SourceColumn = "Rejestry";
+        updateCommand.Parameters.Add(new SqlParameter("@StawkiVAT", SqlDbType.VarChar));
+        updateCommand.Parameters["@StawkiVAT"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@StawkiVAT"].SourceColumn = "StawkiVAT";
+        updateCommand.Parameters.Add(new SqlParameter("@GrupyVAT", SqlDbType.VarChar));
+        updateCommand.Parameters["@GrupyVAT"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@GrupyVAT"].SourceColumn = "GrupyVAT";
+        updateCommand.Parameters.Add(new SqlParameter("@Suma", SqlDbType.VarChar));
+        updateCommand.Parameters["@Suma"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@Suma"].SourceColumn = "Suma";
+        updateCommand.Parameters.Add(new SqlParameter("@Aktualizacja", SqlDbType.DateTime));
+        updateCommand.Parameters["@Aktualizacja"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@Aktualizacja"].SourceColumn = "Aktualizacja";
+        updateCommand.Parameters.Add(new SqlParameter("@Uzytkownik", SqlDbType.NVarChar));
+        updateCommand.Parameters["@Uzytkownik"].SourceVersion = DataRowVersion.Current;
+        updateCommand.Parameters["@Uzytkownik"].SourceColumn = "Uzytkownik";
+        this.da.InsertCommand = insertCommand;
+        this.da.UpdateCommand = updateCommand;
+        this.da.Fill(this.dt);
+        loaded = true;
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show(ex.Message);
+        MessageBox.Show(ex.Message);
       }
       // If building the adapter or the fill threw, no bindings are added and drv stays null.
-      if (!flag)
+      if (!loaded)
         return;
-      this.bs.DataSource = (object) this.dt;
+      this.bs.DataSource = this.dt;
       // Lp is formatted as N0 so it shows as a whole number.
-      this.tbLp.DataBindings.Add("Text", (object) this.bs, "Lp", true, DataSourceUpdateMode.OnPropertyChanged, (object) null, "N0");
-      this.tbK.DataBindings.Add("Text", (object) this.bs, "KK", true, DataSourceUpdateMode.OnPropertyChanged);
-      this.tbV.DataBindings.Add("Text", (object) this.bs, "VV", true, DataSourceUpdateMode.OnPropertyChanged);
-      this.tbNazwa.DataBindings.Add("Text", (object) this.bs, "Nazwa", true, DataSourceUpdateMode.OnPropertyChanged);
+      this.tbLp.DataBindings.Add("Text", this.bs, "Lp", true, DataSourceUpdateMode.OnPropertyChanged, null, "N0");
+      this.tbK.DataBindings.Add("Text", this.bs, "KK", true, DataSourceUpdateMode.OnPropertyChanged);
+      this.tbV.DataBindings.Add("Text", this.bs, "VV", true, DataSourceUpdateMode.OnPropertyChanged);
+      this.tbNazwa.DataBindings.Add("Text", this.bs, "Nazwa", true, DataSourceUpdateMode.OnPropertyChanged);
       this.tbNazwa.MaxLength = this.dt.Columns["Nazwa"].MaxLength;
-      this.tbGrupyRej.DataBindings.Add("Text", (object) this.bs, "GrupyRej", true, DataSourceUpdateMode.OnPropertyChanged);
+      this.tbGrupyRej.DataBindings.Add("Text", this.bs, "GrupyRej", true, DataSourceUpdateMode.OnPropertyChanged);
       this.tbGrupyRej.MaxLength = this.dt.Columns["GrupyRej"].MaxLength;
-      this.tbTypyRej.DataBindings.Add("Text", (object) this.bs, "TypyRej", true, DataSourceUpdateMode.OnPropertyChanged);
+      this.tbTypyRej.DataBindings.Add("Text", this.bs, "TypyRej", true, DataSourceUpdateMode.OnPropertyChanged);
       this.tbTypyRej.MaxLength = this.dt.Columns["TypyRej"].MaxLength;
-      this.tbRejestry.DataBindings.Add("Text", (object) this.bs, "Rejestry", true, DataSourceUpdateMode.OnPropertyChanged);
+      this.tbRejestry.DataBindings.Add("Text", this.bs, "Rejestry", true, DataSourceUpdateMode.OnPropertyChanged);
       this.tbRejestry.MaxLength = this.dt.Columns["Rejestry"].MaxLength;
-      this.tbStawkiVAT.DataBindings.Add("Text", (object) this.bs, "StawkiVAT", true, DataSourceUpdateMode.OnPropertyChanged);
+      this.tbStawkiVAT.DataBindings.Add("Text", this.bs, "StawkiVAT", true, DataSourceUpdateMode.OnPropertyChanged);
       this.tbStawkiVAT.MaxLength = this.dt.Columns["StawkiVAT"].MaxLength;
-      this.tbGrupyVAT.DataBindings.Add("Text", (object) this.bs, "GrupyVAT", true, DataSourceUpdateMode.OnPropertyChanged);
+      this.tbGrupyVAT.DataBindings.Add("Text", this.bs, "GrupyVAT", true, DataSourceUpdateMode.OnPropertyChanged);
       this.tbGrupyVAT.MaxLength = this.dt.Columns["GrupyVAT"].MaxLength;
-      this.tbUzytkownik.DataBindings.Add("Text", (object) this.bs, "Uzytkownik");
-      this.tbAktualizacja.DataBindings.Add("Text", (object) this.bs, "Aktualizacja");
+      this.tbUzytkownik.DataBindings.Add("Text", this.bs, "Uzytkownik");
+      this.tbAktualizacja.DataBindings.Add("Text", this.bs, "Aktualizacja");
       // ID -1 marks a new rule. The select returned no row, so one is added carrying this dialog's
       // JK, TypD and Wersja.
       if (this._ID == -1)
       {
         this.bs.AddNew();
         this.drv = (DataRowView) this.bs.Current;
-        this.drv["JK"] = (object) this._JK;
-        this.drv["TypD"] = (object) this._TypD;
-        this.drv["Wersja"] = (object) this._Wersja;
+        this.drv["JK"] = this._JK;
+        this.drv["TypD"] = this._TypD;
+        this.drv["Wersja"] = this._Wersja;
         // Typ 1 matches x1, which the designer checks by default.
-        this.drv["Typ"] = (object) (byte) 1;
-        this.drv["Nazwa"] = (object) "";
+        this.drv["Typ"] = (byte) 1;
+        this.drv["Nazwa"] = "";
         DataTable dataTable = new DataTable();
         // The next Lp follows the highest one in the same set, e.g. a highest Lp of 12 gives 13.
         // An empty set starts at 1.
-        CommonInfo.OpenSQLDataTable(string.Format("SELECT TOP 1 Lp FROM fktVat7 WHERE (JK={0}) AND (TypD='{1}') AND (Wersja={2}) ORDER BY Lp DESC", (object) this._JK, (object) (this._TypD ?? string.Empty).Replace("'", "''"), (object) this._Wersja), out dataTable);
+        CommonInfo.OpenSQLDataTable(string.Format("SELECT TOP 1 Lp FROM fktVat7 WHERE (JK={0}) AND (TypD='{1}') AND (Wersja={2}) ORDER BY Lp DESC", this._JK, (this._TypD ?? string.Empty).Replace("'", "''"), this._Wersja), out dataTable);
         if (dataTable.Rows.Count > 0)
-          this.drv["Lp"] = (object) (Convert.ToInt16(dataTable.Rows[0]["lp"]) + 1);
+          this.drv["Lp"] = Convert.ToInt16(dataTable.Rows[0]["lp"]) + 1;
         else
-          this.drv["Lp"] = (object) 1;
-        this.drv["Uzytkownik"] = (object) CommonInfo.LoginName;
-        this.drv["Aktualizacja"] = (object) DateTime.Now;
+          this.drv["Lp"] = 1;
+        this.drv["Uzytkownik"] = CommonInfo.LoginName;
+        this.drv["Aktualizacja"] = DateTime.Now;
         // Shown in the controls by ResetBindings (under Mono ResetCurrentItem does not refresh
         // them).
         this.bs.ResetBindings(false);
@@ -740,7 +710,7 @@ namespace P88_FK
         // Opens the edit that bs.EndEdit in SaveData commits before the update.
         this.drv.BeginEdit();
         // A stored Typ of 2 selects x2. Any other value keeps the designer default, x1.
-        if ((byte) this.drv["Typ"] == (byte) 2)
+        if ((byte) this.drv["Typ"] == 2)
         {
           this.x2.Checked = true;
           this.x1.Checked = false;
@@ -765,7 +735,7 @@ namespace P88_FK
       {
         // When the query throws or its result cannot be converted, typJK stays false and all
         // selection panels remain visible.
-        this.typJK = Convert.ToBoolean(CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT TypJK FROM fksJednKalk WHERE JK='{0}'", (object) this._JK)));
+        this.typJK = Convert.ToBoolean(CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT TypJK FROM fksJednKalk WHERE JK='{0}'", this._JK)));
       }
       catch
       {
@@ -794,12 +764,12 @@ namespace P88_FK
     private void F_JPK_V7_Alg_Add_KeyDown(object sender, KeyEventArgs e)
     {
       e.Handled = false;
-      AcceleratorKey index = new AcceleratorKey(e.KeyData);
+      AcceleratorKey key = new AcceleratorKey(e.KeyData);
       Accelerators accelerators = Accelerators.Unspecified;
       // Keys missing from the shared accelerator map pass through unhandled.
-      if (!Parametry.accelHash.ContainsKey((object) index))
+      if (!Parametry.accelHash.ContainsKey(key))
         return;
-      accelerators = (Accelerators) Parametry.accelHash[(object) e.KeyData];
+      accelerators = (Accelerators) Parametry.accelHash[e.KeyData];
       switch (accelerators)
       {
         case Accelerators.Exit:
@@ -817,7 +787,7 @@ namespace P88_FK
 
     private void tbLp_Validated(object sender, EventArgs e)
     {
-      this.errorProv.SetError((Control) this.tbLp, string.Empty);
+      this.errorProv.SetError(this.tbLp, string.Empty);
     }
 
     private void tbLp_Validating(object sender, CancelEventArgs e)
@@ -827,12 +797,12 @@ namespace P88_FK
       e.Cancel = this.tbLp.TextLength == 0;
       if (!e.Cancel)
         return;
-      this.errorProv.SetError((Control) this.tbLp, "Lp musi byc podane");
+      this.errorProv.SetError(this.tbLp, "Lp musi byc podane");
     }
 
     private void tbNazwa_Validated(object sender, EventArgs e)
     {
-      this.errorProv.SetError((Control) this.tbNazwa, string.Empty);
+      this.errorProv.SetError(this.tbNazwa, string.Empty);
     }
 
     private void tbNazwa_Validating(object sender, CancelEventArgs e)
@@ -840,7 +810,7 @@ namespace P88_FK
       e.Cancel = this.tbNazwa.TextLength == 0;
       if (!e.Cancel)
         return;
-      this.errorProv.SetError((Control) this.tbNazwa, "Nazwa musi byc podana");
+      this.errorProv.SetError(this.tbNazwa, "Nazwa musi byc podana");
     }
 
     private void cbGrupyRej_SelectedIndexChanged(object sender, EventArgs e)
@@ -850,14 +820,13 @@ namespace P88_FK
         return;
       if (this.tbGrupyRej.Text.Length > 0)
       {
-        norneVia.gnTextBoxCtrl tbGrupyRej = this.tbGrupyRej;
         // Each pick appends its value after a comma, e.g. text "3" plus a pick of 7 gives "3,7".
         // Repeated values are not filtered out.
-        tbGrupyRej.Text = tbGrupyRej.Text + "," + (string) this.cbGrupyRej.SelectedValue;
+        this.tbGrupyRej.Text = this.tbGrupyRej.Text + "," + (string) this.cbGrupyRej.SelectedValue;
       }
       else
         this.tbGrupyRej.Text = (string) this.cbGrupyRej.SelectedValue;
-      this.drv["GrupyRej"] = (object) this.tbGrupyRej.Text.Trim();
+      this.drv["GrupyRej"] = this.tbGrupyRej.Text.Trim();
     }
 
     private void cbTypyRej_SelectedIndexChanged(object sender, EventArgs e)
@@ -866,12 +835,11 @@ namespace P88_FK
         return;
       if (this.tbTypyRej.Text.Length > 0)
       {
-        norneVia.gnTextBoxCtrl tbTypyRej = this.tbTypyRej;
-        tbTypyRej.Text = tbTypyRej.Text + "," + Convert.ToString(this.cbTypyRej.SelectedValue);
+        this.tbTypyRej.Text = this.tbTypyRej.Text + "," + Convert.ToString(this.cbTypyRej.SelectedValue);
       }
       else
         this.tbTypyRej.Text = Convert.ToString(this.cbTypyRej.SelectedValue);
-      this.drv["TypyRej"] = (object) this.tbTypyRej.Text.Trim();
+      this.drv["TypyRej"] = this.tbTypyRej.Text.Trim();
     }
 
     private void cbRejestry_SelectedIndexChanged(object sender, EventArgs e)
@@ -880,12 +848,11 @@ namespace P88_FK
         return;
       if (this.tbRejestry.Text.Length > 0)
       {
-        norneVia.gnTextBoxCtrl tbRejestry = this.tbRejestry;
-        tbRejestry.Text = tbRejestry.Text + "," + Convert.ToString(this.cbRejestry.SelectedValue);
+        this.tbRejestry.Text = this.tbRejestry.Text + "," + Convert.ToString(this.cbRejestry.SelectedValue);
       }
       else
         this.tbRejestry.Text = Convert.ToString(this.cbRejestry.SelectedValue);
-      this.drv["Rejestry"] = (object) this.tbRejestry.Text.Trim();
+      this.drv["Rejestry"] = this.tbRejestry.Text.Trim();
     }
 
     private void cbStawkiVAT_SelectedIndexChanged(object sender, EventArgs e)
@@ -894,12 +861,11 @@ namespace P88_FK
         return;
       if (this.tbStawkiVAT.Text.Length > 0)
       {
-        norneVia.gnTextBoxCtrl tbStawkiVat = this.tbStawkiVAT;
-        tbStawkiVat.Text = tbStawkiVat.Text + "," + (string) this.cbStawkiVAT.SelectedValue;
+        this.tbStawkiVAT.Text = this.tbStawkiVAT.Text + "," + (string) this.cbStawkiVAT.SelectedValue;
       }
       else
         this.tbStawkiVAT.Text = (string) this.cbStawkiVAT.SelectedValue;
-      this.drv["StawkiVAT"] = (object) this.tbStawkiVAT.Text.Trim();
+      this.drv["StawkiVAT"] = this.tbStawkiVAT.Text.Trim();
     }
 
     private void cbGrupyVAT_SelectedIndexChanged(object sender, EventArgs e)
@@ -908,12 +874,11 @@ namespace P88_FK
         return;
       if (this.tbGrupyVAT.Text.Length > 0)
       {
-        norneVia.gnTextBoxCtrl tbGrupyVat = this.tbGrupyVAT;
-        tbGrupyVat.Text = tbGrupyVat.Text + "," + (string) this.cbGrupyVAT.SelectedValue;
+        this.tbGrupyVAT.Text = this.tbGrupyVAT.Text + "," + (string) this.cbGrupyVAT.SelectedValue;
       }
       else
         this.tbGrupyVAT.Text = (string) this.cbGrupyVAT.SelectedValue;
-      this.drv["GrupyVAT"] = (object) this.tbGrupyVAT.Text.Trim();
+      this.drv["GrupyVAT"] = this.tbGrupyVAT.Text.Trim();
     }
 
     /// <summary>
