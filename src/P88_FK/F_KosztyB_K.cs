@@ -570,4 +570,4 @@ namespace P88_FK {
             PrintIt();
         }
     }//public class F_KosztyB_K
-} // namespace SYRORIX
+} // namespace P88_FK

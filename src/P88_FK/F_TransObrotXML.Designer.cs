@@ -15,7 +15,7 @@ namespace P88_FK
     /// Transmisje > Import w formacie RENRONEX-Obrót XML. The four pieces of this form are halves
     /// of one class: P88_FK/F_TransObrotXML.cs (Dekrety, the settings and the window's handlers),
     /// .Okno.cs (reactivation, the rules window), .Faktury.cs (invoices of a
-    /// P88XMLFaktury file) and F_TransObrotXML_X900.cs (documents of a P88XMLDokumenty
+    /// P88XMLFaktury file) and .Dokumenty.cs (documents of a P88XMLDokumenty
     /// file). This piece holds what they share: the constructor, the fields, the controls and
     /// SaveData, which reads the file and hands it to the half of its kind.
     /// </summary>
