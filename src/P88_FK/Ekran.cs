@@ -8,7 +8,7 @@ using lanroVio;
 namespace P88_FK
 {
     /// <summary>
-    /// The parts the Kartoteki and closing screens written for issue 7 share, laid out as their
+    /// The parts the Kartoteki and closing screens share, laid out as their
     /// neighbours lay them: a read-only grid, the navigator toolbar, the unit and period lists and
     /// the accelerator keys.
     /// </summary>

@@ -4,7 +4,7 @@ using lanroVio;
 
 namespace P88_FK
 {
-    // The chart of accounts and an account's turnover (issue 7's screens).
+    // The chart of accounts and an account's turnover (the Kartoteki screens).
     public partial class F_Dekret_Edit
     {
         partial void PlanKont()

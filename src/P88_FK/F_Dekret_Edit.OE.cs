@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace P88_FK
 {
-    // A new object of records (issue 5's dialog).
+    // A new object of records (the dictionary's dialog).
     public partial class F_Dekret_Edit
     {
         partial void DodajOE()

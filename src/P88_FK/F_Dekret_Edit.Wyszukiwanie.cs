@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace P88_FK
 {
-    // The search of postings (issue 8's screen).
+    // The search of postings.
     public partial class F_Dekret_Edit
     {
         partial void WyszukiwanieDekretow()

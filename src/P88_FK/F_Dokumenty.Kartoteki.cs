@@ -5,7 +5,7 @@ using lanroVio;
 
 namespace P88_FK
 {
-    // The balances and turnover of an account (issue 7's screen).
+    // The balances and turnover of an account (the Kartoteki screen).
     public partial class F_Dokumenty
     {
         partial void StanyKonta()

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace P88_FK
 {
-    // The cost records of a posting (issue 12's screens).
+    // The cost records of a posting (the cost screens).
     public partial class F_Dokumenty
     {
         partial void KosztyPozabilansowe()

@@ -4,7 +4,7 @@ using TorsaTec;
 
 namespace P88_FK
 {
-    // A correcting note to the document (issue 4's dialog).
+    // A correcting note to the document.
     public partial class F_Dokumenty
     {
         partial void Nota()

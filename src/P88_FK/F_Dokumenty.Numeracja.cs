@@ -3,7 +3,7 @@ using System.Data;
 
 namespace P88_FK
 {
-    // Reserving document numbers (issue 5's dialog).
+    // Reserving document numbers (the number counters' dialog).
     public partial class F_Dokumenty
     {
         /// <summary>The number counter of the current document's type in this unit and period.</summary>

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace P88_FK
 {
-    // The transfers into this package (issue 11's screens).
+    // The transfers into this package (the Transmisje screens).
     public partial class F_Dokumenty
     {
         /// <summary>0 bank statements, 1 RENRONEX-Obrót, 2 its XML, 3 SYRORIX FakDekrety XML.</summary>

@@ -6,7 +6,7 @@ using FRPrintingForm;
 
 namespace P88_FK
 {
-    // Printouts and the currency FIFO (issue 8's screens).
+    // Printouts and the currency FIFO.
     public partial class F_Dokumenty
     {
         /// <summary>The current document, or all the package's documents, as a printout.</summary>

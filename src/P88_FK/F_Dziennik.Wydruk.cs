@@ -4,7 +4,7 @@ using FRPrintingForm;
 
 namespace P88_FK
 {
-    // The journal printout (issue 8's report window).
+    // The journal printout (through the report window F_PrintFR).
     public partial class F_Dziennik
     {
         partial void Wydruk()

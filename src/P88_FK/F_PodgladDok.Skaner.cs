@@ -4,7 +4,7 @@ using WIAScanLib;
 
 namespace TorsaTec
 {
-    // Scanned pages (issue 5's scanner window).
+    // Scanned pages (the scanner window).
     public partial class F_PodgladDok
     {
         partial void Skanuj()

@@ -4,7 +4,7 @@ using TorsaTec;
 
 namespace P88_FK
 {
-    // A new counterparty and a new currency rate (issue 4's dialogs).
+    // A new counterparty and a new currency rate (the dictionaries' dialogs).
     public partial class F_RejestrVAT
     {
         partial void DodajKlienta()
