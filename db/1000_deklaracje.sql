@@ -1,4 +1,4 @@
--- Tax returns (issue 10): stored declarations and JPK files (tblDeklaracje) that F_SprXML lists and
+-- Tax returns: stored declarations and JPK files (tblDeklaracje) that F_SprXML lists and
 -- F_JPK_V7_Add/Edit/Scal, F_JPK_KR_Add and GARRILIA write, and the VAT-7/JPK_V7 calculation rules
 -- (fktVat7) of F_Vat7Alg_Add and F_JPK_V7_Alg_Add. Tables that other parts read and write too are
 -- made only when missing (IF NOT EXISTS), and the columns these jobs use are added when missing.

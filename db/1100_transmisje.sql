@@ -1,5 +1,5 @@
--- Transmisje (issue 11): the tables the imports keep, their rules and the record of what each
--- import has taken. Files of other parts that sort after this one create the ledger tables
+-- Transmisje: the tables the imports keep, their rules and the record of what each
+-- import has taken. Files that sort after this one create the ledger tables
 -- (fktPaczki, fktDowodyKs, fktPlanKont, ...) and the statement formats and rules
 -- (fktTransmisjaWyc_par, fktTransmisjaWyc_alg); this file creates only its own tables.
 
@@ -177,7 +177,7 @@ ALTER TABLE fktTransmisjaBankCz_wykS ADD COLUMN IF NOT EXISTS UID_konta uuid, AD
   ADD COLUMN IF NOT EXISTS UID_decyzji uuid, ADD COLUMN IF NOT EXISTS TrescCz varchar(100);
 
 -- Shared by the transfers -------------------------------------------------------------------------
--- The functions below read the ledger tables of other parts' files, which sort after this one:
+-- The functions below read the ledger tables of other files, which sort after this one:
 -- they are PL/pgSQL, whose bodies PostgreSQL checks only when they run.
 
 -- The counter of a document type in a unit's period (fksJednKalk.NumDow 1), made at 0 when missing,

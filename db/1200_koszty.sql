@@ -1,6 +1,6 @@
--- Costs (issue 12): the cost reports by kind (F_KosztyR), the off-balance-sheet cost records
+-- Costs: the cost reports by kind (F_KosztyR), the off-balance-sheet cost records
 -- (F_KosztyPB, F_KosztyP), the costs spread over time (F_KosztyMO) and the costs on buildings
--- (F_KosztyB_*, F_KosztyBud). Tables that other parts' files also make are made only when missing
+-- (F_KosztyB_*, F_KosztyBud). Tables that other files also make are made only when missing
 -- and their columns added when missing.
 
 -- Cost reports by kind of a unit (Nr > 0); the row Nr = -1 holds the unit's summing groups.

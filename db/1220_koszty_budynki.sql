@@ -1,8 +1,8 @@
--- Costs on buildings (issue 12): the cost symbols (F_KosztyB_K), groups of buildings (F_KosztyB_G),
+-- Costs on buildings: the cost symbols (F_KosztyB_K), groups of buildings (F_KosztyB_G),
 -- the ownership types whose premises count as the municipality's (F_KosztyB_LG), the costs of a
 -- posting split over buildings (F_KosztyB_Add) and the procedures that split them. The buildings,
 -- regions, premises and decisions are the rent module's (czt*, czs*), kept here in their plainest
--- form: what these screens read of them. Tables that other parts' files also make are made only
+-- form: what these screens read of them. Tables that other files also make are made only
 -- when missing and their columns added when missing.
 
 CREATE TABLE IF NOT EXISTS cztRejony (UID uuid PRIMARY KEY DEFAULT gen_random_uuid(), NrEwid varchar(10), Nazwa varchar(100));

@@ -1,8 +1,8 @@
--- Controlling (issue 12): statements numbered from 1000 of a unit (fkrZest_Nazwa) whose lines per
+-- Controlling: statements numbered from 1000 of a unit (fkrZest_Nazwa) whose lines per
 -- fiscal year (fkrZest, shared with the financial statements) carry an algorithm (F_ContrA), the
 -- plan and its correction of each line per period of the year (P1..P18, K1..K18 of fkrZest_p,
 -- F_ContrP) and the execution worked out from the algorithms (W1..W18, F_ContrW, fk_zest_Nal).
--- Tables that other parts' files also make are made only when missing and their columns added.
+-- Tables that other files also make are made only when missing and their columns added.
 
 CREATE TABLE IF NOT EXISTS fkrZest_Nazwa (UID uuid PRIMARY KEY DEFAULT gen_random_uuid(), JK smallint NOT NULL, Zestawienie integer NOT NULL,
   Nazwa varchar(100));

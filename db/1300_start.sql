@@ -1,5 +1,5 @@
--- The start (issue 13): what F_Main reads after logging in and F_Parametry sets. The unit's company
--- data and parameters are columns of fksJednKalk, which other parts' files make too: it is made
+-- The start: what F_Main reads after logging in and F_Parametry sets. The unit's company
+-- data and parameters are columns of fksJednKalk, which other files make too: it is made
 -- only when missing, and these columns added when missing.
 
 CREATE TABLE IF NOT EXISTS fksJednKalk (JK smallint PRIMARY KEY, Nazwa varchar(100));

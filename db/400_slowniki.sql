@@ -1,7 +1,7 @@
--- The dictionaries, customers, employees, transfers and reminders of issue 4 (src/TorsaTec), written
--- from the SQL of its screens. Tables that other parts read and write too (units, years and periods,
+-- The dictionaries, customers, employees, transfers and reminders of src/TorsaTec, written
+-- from the SQL of their screens. Tables that other parts read and write too (units, years and periods,
 -- countries, customers, ...) are made only when missing, and the columns these screens use are
--- added to them when missing, so the files of the parts may run in any order.
+-- added to them when missing, so the files may run in any order.
 
 CREATE TABLE IF NOT EXISTS fksJednKalk (             -- accounting units (JK)
   JK smallint PRIMARY KEY

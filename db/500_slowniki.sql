@@ -1,4 +1,4 @@
--- Dictionaries of Administracja > Słowniki (issue 5): offices, own banks and bank-statement rules,
+-- Dictionaries of Administracja > Słowniki: offices, own banks and bank-statement rules,
 -- interest tables, holidays, VAT register groups and registers, voucher types and their number
 -- counters, settlement symbols, natural units, record objects and the intra-EU trade codes.
 -- Columns as the screens read and write them; only the keys are required, as the screens leave

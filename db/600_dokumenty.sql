@@ -1,4 +1,4 @@
--- Ledger documents (issue 6): packages, documents and postings, the VAT register, intra-Community
+-- Ledger documents: packages, documents and postings, the VAT register, intra-Community
 -- transactions, posting splits, the secretariat's documents, accruals (RMK), and the procedures the
 -- document screens run: package and document numbering, the 4->5 cost posting, splitting an
 -- amount by an algorithm, exchange differences and the payments export.

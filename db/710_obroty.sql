@@ -1,4 +1,4 @@
--- Turnover and balances of accounts (issue 7): the procedures behind F_StanyKont, F_StanyKonta,
+-- Turnover and balances of accounts: the procedures behind F_StanyKont, F_StanyKonta,
 -- F_StanyOE and the closing jobs. A posting counts for the year of its account (fktPlanKont is kept
 -- per unit and year); BO packages give the opening balance, the others their period's turnover.
 -- Zatw = 1 counts only approved packages. A synthetic account sums its analytic accounts

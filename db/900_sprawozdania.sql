@@ -1,8 +1,8 @@
--- Financial statements, multi-column statements, financial result and partners (issue 9), written
+-- Financial statements, multi-column statements, financial result and partners, written
 -- from the SQL of their screens (F_SprawozdaniaXML and its dialogs, F_ZestW, F_ZestW_Def, F_WynFin,
 -- F_Wspolnicy). Tables that other parts read and write too (units, years and periods, countries,
 -- the statement layout, ...) are made only when missing, and the columns these screens use are added
--- to them when missing, so the files of the parts may run in any order.
+-- to them when missing, so the files may run in any order.
 
 CREATE TABLE IF NOT EXISTS fksJednKalk (JK smallint PRIMARY KEY);
 ALTER TABLE fksJednKalk ADD COLUMN IF NOT EXISTS Nazwa varchar(100), ADD COLUMN IF NOT EXISTS NazwaFirmy varchar(200),

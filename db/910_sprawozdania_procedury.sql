@@ -1,4 +1,4 @@
--- Procedures of the financial statements (issue 9), in PL/pgSQL as the SQL Server stand-in calls
+-- Procedures of the financial statements, in PL/pgSQL as the SQL Server stand-in calls
 -- them (EXEC p a, b -> SELECT * FROM p(a, b)): the calculation of a statement from its layout and
 -- the ledger (fkr_SprPodst), carrying a changed line into the lines that sum it (fk_Zest_p) and the
 -- levels of the layout lines (fk_Zest_poziom).

@@ -1,4 +1,4 @@
--- Procedures of the multi-column statements (F_ZestW, F_ZestW_Def; issue 9) in PL/pgSQL. A template
+-- Procedures of the multi-column statements (F_ZestW, F_ZestW_Def) in PL/pgSQL. A template
 -- (fkrSprDef_Nazwa) has per fiscal year rows and columns, and each cell a formula over the ledger:
 -- WnBO/MaBO/WnO/MaO/Wn/Ma(account mask, OE mask, period) give the Wn/Ma turnover of the opening
 -- balance, of the reporting period and from the opening balance to the period's end, Saldo...

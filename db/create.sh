@@ -3,7 +3,7 @@
 # it is there, then applies db/*.sql in name order. The files are PostgreSQL's dialect (tables,
 # functions in PL/pgSQL), so they go straight to PostgreSQL with psql, not through the TDS side.
 # Layout: NNN_name.sql, each applied in one transaction; 000 holds the T-SQL functions and operators
-# the stand-in relies on, 010 the toolSys tables; later parts add their own files (100 and up).
+# the stand-in relies on, 010 the toolSys tables; the others (100 and up) those of the screens.
 # Write names unquoted in the case the code uses (the stand-in reads these files to give result
 # columns that case back); T-SQL types as: bit boolean, tinyint tinyint, money numeric(19,4),
 # datetime timestamp, nvarchar varchar, uniqueidentifier uuid, image/varbinary bytea, IDENTITY
