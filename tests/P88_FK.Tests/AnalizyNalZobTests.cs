@@ -1,4 +1,4 @@
-// Analizy - Należności i zobowiązania and Ewidencja pozabilansowa kosztów (issue 8), which keep the
+// Analizy - Należności i zobowiązania and Ewidencja pozabilansowa kosztów, which keep the
 // main window's last partner search (F_Main._ParKontr): apart from AnalizyZestawieniaTests so that
 // the rest builds while F_Main is out.
 using System;

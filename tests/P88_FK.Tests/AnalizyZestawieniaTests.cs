@@ -1,4 +1,4 @@
-// Analizy and Zestawienia (issue 8): the rules the reports rest on (settlement of invoices, ageing
+// Analizy and Zestawienia: the rules the reports rest on (settlement of invoices, ageing
 // groups, interest, FIFO, account masks, user report parameters), then the jobs against the SQL
 // Server stand-in with the logged-in state StartApplication leaves: the report window builds each
 // report family from the ledger of unit 81 in 2001 and fills its template, and the analysis screens
@@ -152,7 +152,7 @@ namespace P88_FK.Tests
 
         /// <summary>
         /// The periods of 2001 are shared by all units: they go after each test, so that the
-        /// screens of the other parts listing every year see only their own.
+        /// screens of the other test classes listing every year see only their own.
         /// </summary>
         internal static void UsunOkresy()
         {

@@ -1,4 +1,4 @@
-// Budżet, controlling and the cost screens (issue 12) that print through F_PrintFR: the plan, the
+// Budżet, controlling and the cost screens that print through F_PrintFR: the plan, the
 // Rb reports worked out from the plan lines and the ledger, the controlling plan and execution,
 // the cost trees and the costs on buildings.
 using System;

@@ -1,4 +1,4 @@
-// Budżet, controlling and the cost screens (issue 12): each job's screens run against the SQL
+// Budżet, controlling and the cost screens: each job's screens run against the SQL
 // Server stand-in with the logged-in state that StartApplication leaves (an admin login, unit and
 // period chosen); the report figures, the controlling execution and the cost split are checked on
 // the rows the code builds.

@@ -1,4 +1,4 @@
-// Ledger documents (issue 6): the rules of postings, numbers, exchange differences and accruals, then
+// Ledger documents: the rules of postings, numbers, exchange differences and accruals, then
 // each job of the Dokumenty menu against the SQL Server stand-in with the logged-in state
 // StartApplication leaves. The jobs work in their own units (JK 61..) of the year 2061, made here.
 using System;
@@ -217,7 +217,7 @@ namespace P88_FK.Tests
             timer.Start();
         }
 
-        /// <summary>After a test, so that other parts' tests see their own message boxes.</summary>
+        /// <summary>After a test, so that the other test classes see their own message boxes.</summary>
         public static void Stop() => timer.Stop();
     }
 

@@ -1,4 +1,4 @@
-// Kartoteki and the closing jobs of the Program menu (issue 7): the rules of the month settlement,
+// Kartoteki and the closing jobs of the Program menu: the rules of the month settlement,
 // the closing of accounts and the closing of the year, then each job against the SQL Server
 // stand-in with the logged-in state StartApplication leaves. Each job works in its own unit (JK 71..)
 // of the years 2071/2072, which the tests make.

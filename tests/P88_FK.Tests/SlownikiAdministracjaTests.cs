@@ -1,7 +1,7 @@
-// Administracja > Słowniki and Administracja > Inne (issue 5): each job's screens run against the
+// Administracja > Słowniki and Administracja > Inne: each job's screens run against the
 // SQL Server stand-in with the logged-in state that StartApplication leaves (an admin login, unit
-// and period chosen). Tables that other parts own are made here in their plainest form when
-// those parts have not landed yet.
+// and period chosen). Tables that other screens own are made here in their plainest form when
+// the database lacks them.
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -52,7 +52,7 @@ namespace P88_FK.Tests
                 if ((int)Sql("SELECT COUNT(*) FROM information_schema.tables WHERE table_name = @n", "@n", name.ToLowerInvariant()) == 0)
                     Sql("CREATE TABLE " + t);
             }
-            // The journal number of a posting, which the ledger part adds.
+            // The journal number of a posting, which db/600_dokumenty.sql adds.
             if ((int)Sql("SELECT COUNT(*) FROM information_schema.columns WHERE table_name = 'fktdowodyksszcz' AND column_name = 'pozdziennika'") == 0)
                 Sql("ALTER TABLE fktDowodyKsSzcz ADD PozDziennika int");
         }

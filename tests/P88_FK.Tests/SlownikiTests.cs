@@ -1,4 +1,4 @@
-// Issue 4: the dictionaries, customers, employees, transfers and reminders of src/TorsaTec, each
+// The dictionaries, customers, employees, transfers and reminders of src/TorsaTec, each
 // job through its screens as the menu opens them, against the SQL Server stand-in, logged in the
 // way StartApplication leaves CommonInfo.
 using System;

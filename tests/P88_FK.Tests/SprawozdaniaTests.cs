@@ -1,4 +1,4 @@
-// Financial statements, multi-column statements, financial result and partners (issue 9): the
+// Financial statements, multi-column statements, financial result and partners: the
 // financial result algorithm on given figures, then the jobs against the SQL Server stand-in with the
 // logged-in state StartApplication leaves. Each job works in its own unit (JK 91..) of the year
 // 2091, which the tests make with a few postings.

@@ -1,4 +1,4 @@
-// The start (issue 13): logging in through F_Main.StartApplication, the menus a login opens, the
+// The start: logging in through F_Main.StartApplication, the menus a login opens, the
 // unit and period, and the Program and Pomoc jobs, against the SQL Server stand-in. The licence
 // stays in force: no licence row is made, so a checked user gets as far as the licence refusal;
 // the other tests begin behind it with the logged-in state that StartApplication leaves.

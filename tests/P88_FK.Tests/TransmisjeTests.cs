@@ -1,4 +1,4 @@
-// Transmisje (issue 11): the imports read their input into the rows the code builds, and report a
+// Transmisje: the imports read their input into the rows the code builds, and report a
 // malformed input as the code reports it.
 using System;
 using System.Collections.Generic;
