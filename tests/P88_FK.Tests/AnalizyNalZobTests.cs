@@ -1,6 +1,5 @@
 // Analizy - Należności i zobowiązania and Ewidencja pozabilansowa kosztów, which keep the
-// main window's last partner search (F_Main._ParKontr): apart from AnalizyZestawieniaTests so that
-// the rest builds while F_Main is out.
+// main window's last partner search (F_Main._ParKontr).
 using System;
 using System.Data;
 using System.Linq;
