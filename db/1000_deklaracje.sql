@@ -1,6 +1,6 @@
 -- Tax returns: stored declarations and JPK files (tblDeklaracje) that F_SprXML lists and
 -- F_JPK_V7_Add/Edit/Scal, F_JPK_KR_Add and GARRILIA write, and the VAT-7/JPK_V7 calculation rules
--- (fktVat7) of F_Vat7Alg_Add and F_JPK_V7_Alg_Add. Tables that other parts read and write too are
+-- (fktVat7) of F_Vat7Alg_Add and F_JPK_V7_Alg_Add. Tables that other screens read and write too are
 -- made only when missing (IF NOT EXISTS), and the columns these jobs use are added when missing.
 
 CREATE TABLE IF NOT EXISTS tblDeklaracje (

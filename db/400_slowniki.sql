@@ -1,5 +1,5 @@
 -- The dictionaries, customers, employees, transfers and reminders of src/TorsaTec, written
--- from the SQL of their screens. Tables that other parts read and write too (units, years and periods,
+-- from the SQL of their screens. Tables that other screens read and write too (units, years and periods,
 -- countries, customers, ...) are made only when missing, and the columns these screens use are
 -- added to them when missing, so the files may run in any order.
 

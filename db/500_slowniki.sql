@@ -2,7 +2,7 @@
 -- interest tables, holidays, VAT register groups and registers, voucher types and their number
 -- counters, settlement symbols, natural units, record objects and the intra-EU trade codes.
 -- Columns as the screens read and write them; only the keys are required, as the screens leave
--- unset values NULL. Other parts read these tables too, so each is made only when missing and its
+-- unset values NULL. Other screens read these tables too, so each is made only when missing and its
 -- columns are added when missing (the same for Fn_fkTypyRej).
 
 CREATE TABLE IF NOT EXISTS fksUrzedyTypy (TypU varchar(10) PRIMARY KEY);

@@ -2,7 +2,7 @@
 -- transactions, posting splits, the secretariat's documents, accruals (RMK), and the procedures the
 -- document screens run: package and document numbering, the 4->5 cost posting, splitting an
 -- amount by an algorithm, exchange differences and the payments export.
--- Tables that other parts read and write too are made only when missing (IF NOT EXISTS), and the
+-- Tables that other screens read and write too are made only when missing (IF NOT EXISTS), and the
 -- columns these jobs use are added to them when missing; functions are CREATE OR REPLACE.
 
 -- Shared registers, as far as the document screens read them ------------------------------------

@@ -1,6 +1,6 @@
 -- Kartoteki and the closing jobs of the Program menu: fiscal years and periods, units, the
 -- chart of accounts, packages with their documents and postings, posting schemes, the month
--- settlement and closing algorithms. Tables that other parts read and write too are made only
+-- settlement and closing algorithms. Tables that other screens read and write too are made only
 -- when missing (IF NOT EXISTS), and the columns these jobs use are added to them when missing.
 
 CREATE TABLE IF NOT EXISTS tblOkresySpraw (          -- fiscal years (RokObr)

@@ -1,5 +1,5 @@
 -- Analizy and Zestawienia: what the report window F_PrintFR, the analysis screens and the
--- definable statements read and keep. Tables that other parts read and write too are made only when
+-- definable statements read and keep. Tables that other screens read and write too are made only when
 -- missing (IF NOT EXISTS), and the columns these jobs use are added to them when missing.
 
 CREATE TABLE IF NOT EXISTS tblOkresySpraw (Symbol varchar(10) PRIMARY KEY);

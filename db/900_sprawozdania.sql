@@ -1,6 +1,6 @@
 -- Financial statements, multi-column statements, financial result and partners, written
 -- from the SQL of their screens (F_SprawozdaniaXML and its dialogs, F_ZestW, F_ZestW_Def, F_WynFin,
--- F_Wspolnicy). Tables that other parts read and write too (units, years and periods, countries,
+-- F_Wspolnicy). Tables that other screens read and write too (units, years and periods, countries,
 -- the statement layout, ...) are made only when missing, and the columns these screens use are added
 -- to them when missing, so the files may run in any order.
 

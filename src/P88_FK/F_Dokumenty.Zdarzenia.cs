@@ -11,8 +11,8 @@ namespace P88_FK
     /// <summary>
     /// The working part of the package window: the documents of a package (fktDowodyKs) above,
     /// the postings of the current document (fktDowodyKsSzcz) below, and the options of both.
-    /// Screens of other parts are opened through the partial methods at the end; each is joined in
-    /// its own file (F_Dokumenty.*.cs) once that part is in the build.
+    /// Other screens are opened through the partial methods at the end; each is joined in its own
+    /// file (F_Dokumenty.*.cs).
     /// </summary>
     public partial class F_Dokumenty
     {
