@@ -16,25 +16,25 @@ namespace P88_FK
         private bool ZapiszWprowadzenie5()
         {
             DataTable dataTable = new DataTable();
-            DataTable dataTable2 = new DataTable();
+            DataTable dtSprFin = new DataTable();
             string text = "";
-            short num = -1;
-            short num2 = -1;
+            short i = -1;
+            short liczbaWierszy = -1;
             // The year is spliced into every query as a quoted literal, so single quotes are
             // doubled here once and reused. A null _RokObr becomes an empty year, which simply
             // matches no rows.
             string rokObr = (_RokObr ?? "").Replace("'", "''");
             // Consolidated units are the non-excluded rows with a positive TypJK. At least one is
             // required, so this check runs before any of the entity field checks.
-            CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM fksSprFinS WHERE (Wyl=0) AND (TypJK>0) AND (JK={0}) AND (RokObr='{1}')", _JK, rokObr), out dataTable2);
-            if (dataTable2.Rows.Count == 0)
+            CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM fksSprFinS WHERE (Wyl=0) AND (TypJK>0) AND (JK={0}) AND (RokObr='{1}')", _JK, rokObr), out dtSprFin);
+            if (dtSprFin.Rows.Count == 0)
             {
                 MessageBox.Show("Brak jednostek skonsolidowanych ??? ", "Jednostki skonsolidowane", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
-            // Row counts are held in a short, as is the loop index num. A table with more than
+            // Row counts are held in a short, as is the loop index i. A table with more than
             // 32767 rows would make Convert.ToInt16 throw an OverflowException.
-            num2 = Convert.ToInt16(dataTable2.Rows.Count);
+            liczbaWierszy = Convert.ToInt16(dtSprFin.Rows.Count);
             // Each required text field must be both non-null and non-empty. The checks run in a
             // fixed order and only the first missing field is reported to the user.
             if (drvJ["NazwaFirmy"] == DBNull.Value || ((string)drvJ["NazwaFirmy"]).Length == 0)
@@ -78,7 +78,7 @@ namespace P88_FK
                 return false;
             }
             XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowego wprowadzenieDoSprawozdaniaFinansowego = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowego();
-            XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_1 wprowadzenieDoSprawozdaniaFinansowegoP_ = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_1();
+            XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_1 wprowadzenieDoSprawozdaniaFinansowegoP_1 = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_1();
             XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_1_1A wprowadzenieDoSprawozdaniaFinansowegoP_1_1A = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_1_1A();
             XMLSprFinSk.Siedziba siedziba = new XMLSprFinSk.Siedziba();
             wprowadzenieDoSprawozdaniaFinansowegoP_1_1A.NazwaFirmy = (string)drvJ["NazwaFirmy"];
@@ -95,31 +95,31 @@ namespace P88_FK
             }
             siedziba.Wojewodztwo = text;
             wprowadzenieDoSprawozdaniaFinansowegoP_1_1A.Siedziba = siedziba;
-            wprowadzenieDoSprawozdaniaFinansowegoP_.P_1A = wprowadzenieDoSprawozdaniaFinansowegoP_1_1A;
+            wprowadzenieDoSprawozdaniaFinansowegoP_1.P_1A = wprowadzenieDoSprawozdaniaFinansowegoP_1_1A;
             // PrzedmiotDzi is checked together with the other entity fields above, so the cast
             // below cannot meet DBNull.
-            wprowadzenieDoSprawozdaniaFinansowegoP_.P_1B = (string)drvJ["PrzedmiotDzi"];
-            wprowadzenieDoSprawozdaniaFinansowegoP_.P_1C = (string)drvJ["NIP"];
-            wprowadzenieDoSprawozdaniaFinansowegoP_.P_1D = drvJ["KRS"] as string;
-            wprowadzenieDoSprawozdaniaFinansowego.P_1 = wprowadzenieDoSprawozdaniaFinansowegoP_;
+            wprowadzenieDoSprawozdaniaFinansowegoP_1.P_1B = (string)drvJ["PrzedmiotDzi"];
+            wprowadzenieDoSprawozdaniaFinansowegoP_1.P_1C = (string)drvJ["NIP"];
+            wprowadzenieDoSprawozdaniaFinansowegoP_1.P_1D = drvJ["KRS"] as string;
+            wprowadzenieDoSprawozdaniaFinansowego.P_1 = wprowadzenieDoSprawozdaniaFinansowegoP_1;
             System.Collections.Generic.List<XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_2> listaP_2 = new System.Collections.Generic.List<XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_2>();
-            num = 0;
+            i = 0;
             // One P_2 entry is added per consolidated unit, reusing the rows from the first query.
             // Udzial and Powiazania must be non-null. UdzialG is optional and is left unset when
             // null.
-            while (num < num2)
+            while (i < liczbaWierszy)
             {
                 XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_2 item = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_2();
-                item.P_2A = (string)dataTable2.Rows[num]["NazwaSiedziba"];
-                item.P_2B = (string)dataTable2.Rows[num]["PrzedmiotDzi"];
-                item.P_2C = (decimal)dataTable2.Rows[num]["Udzial"];
-                if (dataTable2.Rows[num]["UdzialG"] != DBNull.Value)
+                item.P_2A = (string)dtSprFin.Rows[i]["NazwaSiedziba"];
+                item.P_2B = (string)dtSprFin.Rows[i]["PrzedmiotDzi"];
+                item.P_2C = (decimal)dtSprFin.Rows[i]["Udzial"];
+                if (dtSprFin.Rows[i]["UdzialG"] != DBNull.Value)
                 {
-                    item.P_2D = (decimal)dataTable2.Rows[num]["UdzialG"];
+                    item.P_2D = (decimal)dtSprFin.Rows[i]["UdzialG"];
                 }
-                item.P_2E = (string)dataTable2.Rows[num]["Powiazania"];
+                item.P_2E = (string)dtSprFin.Rows[i]["Powiazania"];
                 listaP_2.Add(item);
-                num++;
+                i++;
             }
             wprowadzenieDoSprawozdaniaFinansowego.P_2 = listaP_2;
             if (drvW["InfKryteria"] != DBNull.Value)
@@ -137,138 +137,138 @@ namespace P88_FK
                 listaP_3.Add(text);
                 wprowadzenieDoSprawozdaniaFinansowego.P_3 = listaP_3;
             }
-            dataTable2 = new DataTable();
+            dtSprFin = new DataTable();
             // P_4 lists the TypJK=2 rows regardless of Wyl. The list stays unset, not empty, when
             // there are none. The same pattern applies to P_5, P_6, P_7AB, P_10 and P_14.
-            CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM fksSprFinS WHERE (TypJK=2) AND (JK={0}) AND (RokObr='{1}')", _JK, rokObr), out dataTable2);
-            if (dataTable2.Rows.Count > 0)
+            CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM fksSprFinS WHERE (TypJK=2) AND (JK={0}) AND (RokObr='{1}')", _JK, rokObr), out dtSprFin);
+            if (dtSprFin.Rows.Count > 0)
             {
-                num2 = Convert.ToInt16(dataTable2.Rows.Count);
+                liczbaWierszy = Convert.ToInt16(dtSprFin.Rows.Count);
                 System.Collections.Generic.List<XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_4> listaP_4 = new System.Collections.Generic.List<XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_4>();
-                for (num = 0; num < num2; num++)
+                for (i = 0; i < liczbaWierszy; i++)
                 {
                     XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_4 item2 = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_4();
-                    item2.P_4A = (string)dataTable2.Rows[num]["NazwaSiedziba"];
-                    item2.P_4B = (string)dataTable2.Rows[num]["NazwyJKPodp"];
-                    if (dataTable2.Rows[num]["WysKap"] != DBNull.Value)
+                    item2.P_4A = (string)dtSprFin.Rows[i]["NazwaSiedziba"];
+                    item2.P_4B = (string)dtSprFin.Rows[i]["NazwyJKPodp"];
+                    if (dtSprFin.Rows[i]["WysKap"] != DBNull.Value)
                     {
-                        item2.P_4C = (string)dataTable2.Rows[num]["WysKap"];
+                        item2.P_4C = (string)dtSprFin.Rows[i]["WysKap"];
                     }
-                    if (dataTable2.Rows[num]["Udzial2"] != DBNull.Value)
+                    if (dtSprFin.Rows[i]["Udzial2"] != DBNull.Value)
                     {
-                        item2.P_4D = (decimal)dataTable2.Rows[num]["Udzial2"];
+                        item2.P_4D = (decimal)dtSprFin.Rows[i]["Udzial2"];
                     }
-                    if (dataTable2.Rows[num]["Udzial2G"] != DBNull.Value)
+                    if (dtSprFin.Rows[i]["Udzial2G"] != DBNull.Value)
                     {
-                        item2.P_4E = (decimal)dataTable2.Rows[num]["Udzial2G"];
+                        item2.P_4E = (decimal)dtSprFin.Rows[i]["Udzial2G"];
                     }
                     listaP_4.Add(item2);
                 }
                 wprowadzenieDoSprawozdaniaFinansowego.P_4 = listaP_4;
             }
-            dataTable2 = new DataTable();
+            dtSprFin = new DataTable();
             // Excluded units are TypJK=1 rows with Wyl=1. Their Udzial1 and PodstawaWYL must be
             // non-null.
-            CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM fksSprFinS WHERE (TypJK=1) AND (Wyl=1) AND (JK={0}) AND (RokObr='{1}')", _JK, rokObr), out dataTable2);
-            if (dataTable2.Rows.Count > 0)
+            CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM fksSprFinS WHERE (TypJK=1) AND (Wyl=1) AND (JK={0}) AND (RokObr='{1}')", _JK, rokObr), out dtSprFin);
+            if (dtSprFin.Rows.Count > 0)
             {
-                num2 = Convert.ToInt16(dataTable2.Rows.Count);
+                liczbaWierszy = Convert.ToInt16(dtSprFin.Rows.Count);
                 System.Collections.Generic.List<XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_5> listaP_5 = new System.Collections.Generic.List<XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_5>();
-                for (num = 0; num < num2; num++)
+                for (i = 0; i < liczbaWierszy; i++)
                 {
                     XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_5 item3 = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_5();
-                    item3.P_5A = (string)dataTable2.Rows[num]["NazwaSiedziba"];
-                    item3.P_5B = (string)dataTable2.Rows[num]["PodstawaWYL"];
-                    item3.P_5C = (decimal)dataTable2.Rows[num]["Udzial1"];
-                    if (dataTable2.Rows[num]["NazwyJKPodp1"] != DBNull.Value)
+                    item3.P_5A = (string)dtSprFin.Rows[i]["NazwaSiedziba"];
+                    item3.P_5B = (string)dtSprFin.Rows[i]["PodstawaWYL"];
+                    item3.P_5C = (decimal)dtSprFin.Rows[i]["Udzial1"];
+                    if (dtSprFin.Rows[i]["NazwyJKPodp1"] != DBNull.Value)
                     {
-                        item3.P_5D = (string)dataTable2.Rows[num]["NazwyJKPodp1"];
+                        item3.P_5D = (string)dtSprFin.Rows[i]["NazwyJKPodp1"];
                     }
                     listaP_5.Add(item3);
                 }
                 wprowadzenieDoSprawozdaniaFinansowego.P_5 = listaP_5;
             }
-            dataTable2 = new DataTable();
+            dtSprFin = new DataTable();
             // Only units that have both OkrDod and OkrDdo filled in are listed, so the DateTime
             // casts below cannot meet DBNull.
-            CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM fksSprFinS WHERE (TypJK>0) AND (OkrDod Is Not Null) AND (OkrDdo Is Not Null) AND (JK={0}) AND (RokObr='{1}')", _JK, rokObr), out dataTable2);
-            if (dataTable2.Rows.Count > 0)
+            CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM fksSprFinS WHERE (TypJK>0) AND (OkrDod Is Not Null) AND (OkrDdo Is Not Null) AND (JK={0}) AND (RokObr='{1}')", _JK, rokObr), out dtSprFin);
+            if (dtSprFin.Rows.Count > 0)
             {
-                num2 = Convert.ToInt16(dataTable2.Rows.Count);
+                liczbaWierszy = Convert.ToInt16(dtSprFin.Rows.Count);
                 System.Collections.Generic.List<XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_6> listaP_6 = new System.Collections.Generic.List<XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_6>();
-                for (num = 0; num < num2; num++)
+                for (i = 0; i < liczbaWierszy; i++)
                 {
                     XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_6 item4 = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_6();
-                    item4.P_6A = (string)dataTable2.Rows[num]["NazwaSiedziba"];
+                    item4.P_6A = (string)dtSprFin.Rows[i]["NazwaSiedziba"];
                     XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_6B wprowadzenieDoSprawozdaniaFinansowegoP_6B = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_6B();
-                    wprowadzenieDoSprawozdaniaFinansowegoP_6B.DataOd = (DateTime)dataTable2.Rows[num]["OkrDod"];
-                    wprowadzenieDoSprawozdaniaFinansowegoP_6B.DataDo = (DateTime)dataTable2.Rows[num]["OkrDdo"];
+                    wprowadzenieDoSprawozdaniaFinansowegoP_6B.DataOd = (DateTime)dtSprFin.Rows[i]["OkrDod"];
+                    wprowadzenieDoSprawozdaniaFinansowegoP_6B.DataDo = (DateTime)dtSprFin.Rows[i]["OkrDdo"];
                     item4.P_6B = wprowadzenieDoSprawozdaniaFinansowegoP_6B;
                     listaP_6.Add(item4);
                 }
                 wprowadzenieDoSprawozdaniaFinansowego.P_6 = listaP_6;
             }
-            XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_7 wprowadzenieDoSprawozdaniaFinansowegoP_2 = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_7();
+            XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_7 wprowadzenieDoSprawozdaniaFinansowegoP_7 = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_7();
             // The overall report period comes from the form's date pickers, not from the database.
-            wprowadzenieDoSprawozdaniaFinansowegoP_2.DataOd = (DateTime)dtpDataOd.Value;
-            wprowadzenieDoSprawozdaniaFinansowegoP_2.DataDo = (DateTime)dtpDataDo.Value;
-            dataTable2 = new DataTable();
+            wprowadzenieDoSprawozdaniaFinansowegoP_7.DataOd = (DateTime)dtpDataOd.Value;
+            wprowadzenieDoSprawozdaniaFinansowegoP_7.DataDo = (DateTime)dtpDataDo.Value;
+            dtSprFin = new DataTable();
             // The per-unit periods taken from OkrSod and OkrSdo are filtered the same way as P_6.
             // P_7 itself is always set, even when this list is empty.
-            CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM fksSprFinS WHERE (TypJK>0) AND (OkrSod Is Not Null) AND (OkrSdo Is Not Null) AND (JK={0}) AND (RokObr='{1}')", _JK, rokObr), out dataTable2);
-            if (dataTable2.Rows.Count > 0)
+            CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM fksSprFinS WHERE (TypJK>0) AND (OkrSod Is Not Null) AND (OkrSdo Is Not Null) AND (JK={0}) AND (RokObr='{1}')", _JK, rokObr), out dtSprFin);
+            if (dtSprFin.Rows.Count > 0)
             {
-                num2 = Convert.ToInt16(dataTable2.Rows.Count);
-                wprowadzenieDoSprawozdaniaFinansowegoP_2.P_7ABList = new System.Collections.Generic.List<XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_7AB>();
-                for (num = 0; num < num2; num++)
+                liczbaWierszy = Convert.ToInt16(dtSprFin.Rows.Count);
+                wprowadzenieDoSprawozdaniaFinansowegoP_7.P_7ABList = new System.Collections.Generic.List<XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_7AB>();
+                for (i = 0; i < liczbaWierszy; i++)
                 {
                     XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_7AB wprowadzenieDoSprawozdaniaFinansowegoP_7AB = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_7AB();
-                    wprowadzenieDoSprawozdaniaFinansowegoP_7AB.P_7A = (string)dataTable2.Rows[num]["NazwaSiedziba"];
+                    wprowadzenieDoSprawozdaniaFinansowegoP_7AB.P_7A = (string)dtSprFin.Rows[i]["NazwaSiedziba"];
                     XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_7B wprowadzenieDoSprawozdaniaFinansowegoP_7B = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_7B();
-                    wprowadzenieDoSprawozdaniaFinansowegoP_7B.DataOd = (DateTime)dataTable2.Rows[num]["OkrSod"];
-                    wprowadzenieDoSprawozdaniaFinansowegoP_7B.DataDo = (DateTime)dataTable2.Rows[num]["OkrSdo"];
+                    wprowadzenieDoSprawozdaniaFinansowegoP_7B.DataOd = (DateTime)dtSprFin.Rows[i]["OkrSod"];
+                    wprowadzenieDoSprawozdaniaFinansowegoP_7B.DataDo = (DateTime)dtSprFin.Rows[i]["OkrSdo"];
                     wprowadzenieDoSprawozdaniaFinansowegoP_7AB.P_7B = wprowadzenieDoSprawozdaniaFinansowegoP_7B;
-                    wprowadzenieDoSprawozdaniaFinansowegoP_2.P_7ABList.Add(wprowadzenieDoSprawozdaniaFinansowegoP_7AB);
+                    wprowadzenieDoSprawozdaniaFinansowegoP_7.P_7ABList.Add(wprowadzenieDoSprawozdaniaFinansowegoP_7AB);
                 }
             }
-            wprowadzenieDoSprawozdaniaFinansowego.P_7 = wprowadzenieDoSprawozdaniaFinansowegoP_2;
+            wprowadzenieDoSprawozdaniaFinansowego.P_7 = wprowadzenieDoSprawozdaniaFinansowegoP_7;
             // DaneL, KontynuacjaD and ZagrKontynuacji must be non-null bits, because they are cast
             // directly to bool.
             wprowadzenieDoSprawozdaniaFinansowego.P_8 = (((bool)drvW["DaneL"]) ? true : false);
-            XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_9 wprowadzenieDoSprawozdaniaFinansowegoP_3 = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_9();
-            wprowadzenieDoSprawozdaniaFinansowegoP_3.P_9A = (((bool)drvW["KontynuacjaD"]) ? true : false);
+            XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_9 wprowadzenieDoSprawozdaniaFinansowegoP_9 = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_9();
+            wprowadzenieDoSprawozdaniaFinansowegoP_9.P_9A = (((bool)drvW["KontynuacjaD"]) ? true : false);
             // The threat description P_9C is only set when a threat is flagged and the text is
             // non-empty. Otherwise it stays unset.
             if ((bool)drvW["ZagrKontynuacji"])
             {
-                wprowadzenieDoSprawozdaniaFinansowegoP_3.P_9B = true;
+                wprowadzenieDoSprawozdaniaFinansowegoP_9.P_9B = true;
                 if (drvW["OpisZagr"] != DBNull.Value && ((string)drvW["OpisZagr"]).Length > 0)
                 {
-                    wprowadzenieDoSprawozdaniaFinansowegoP_3.P_9C = (string)drvW["OpisZagr"];
+                    wprowadzenieDoSprawozdaniaFinansowegoP_9.P_9C = (string)drvW["OpisZagr"];
                 }
             }
             else
             {
-                wprowadzenieDoSprawozdaniaFinansowegoP_3.P_9B = false;
+                wprowadzenieDoSprawozdaniaFinansowegoP_9.P_9B = false;
             }
-            wprowadzenieDoSprawozdaniaFinansowego.P_9 = wprowadzenieDoSprawozdaniaFinansowegoP_3;
-            dataTable2 = new DataTable();
+            wprowadzenieDoSprawozdaniaFinansowego.P_9 = wprowadzenieDoSprawozdaniaFinansowegoP_9;
+            dtSprFin = new DataTable();
             // A NULL in PolSp counts as 0, so only rows with an explicit 1 are included. P_10B is
             // always true for these rows, and a missing OpisMetPol is written as an empty string.
-            CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM fksSprFinS WHERE (IsNull(PolSp,0)=1) AND (JK={0}) AND (RokObr='{1}')", _JK, rokObr), out dataTable2);
-            if (dataTable2.Rows.Count > 0)
+            CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM fksSprFinS WHERE (IsNull(PolSp,0)=1) AND (JK={0}) AND (RokObr='{1}')", _JK, rokObr), out dtSprFin);
+            if (dtSprFin.Rows.Count > 0)
             {
-                num2 = Convert.ToInt16(dataTable2.Rows.Count);
+                liczbaWierszy = Convert.ToInt16(dtSprFin.Rows.Count);
                 wprowadzenieDoSprawozdaniaFinansowego.P_10 = new System.Collections.Generic.List<XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_10>();
-                for (num = 0; num < num2; num++)
+                for (i = 0; i < liczbaWierszy; i++)
                 {
                     XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_10 wprowadzenieDoSprawozdaniaFinansowegoP_10 = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_10();
-                    wprowadzenieDoSprawozdaniaFinansowegoP_10.P_10A = (string)dataTable2.Rows[num]["NazwaSiedziba"];
+                    wprowadzenieDoSprawozdaniaFinansowegoP_10.P_10A = (string)dtSprFin.Rows[i]["NazwaSiedziba"];
                     wprowadzenieDoSprawozdaniaFinansowegoP_10.P_10B = true;
                     text = "";
-                    if (dataTable2.Rows[num]["OpisMetPol"] != DBNull.Value)
+                    if (dtSprFin.Rows[i]["OpisMetPol"] != DBNull.Value)
                     {
-                        text = (string)dataTable2.Rows[num]["OpisMetPol"];
+                        text = (string)dtSprFin.Rows[i]["OpisMetPol"];
                     }
                     wprowadzenieDoSprawozdaniaFinansowegoP_10.P_10C = text;
                     wprowadzenieDoSprawozdaniaFinansowego.P_10.Add(wprowadzenieDoSprawozdaniaFinansowegoP_10);
@@ -276,7 +276,7 @@ namespace P88_FK
             }
             // The policy texts are sent in the same 3500-character pieces as P_3. P_11A to P_11F
             // are required, and only P_11G (Pozostale) is optional.
-            XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_11 wprowadzenieDoSprawozdaniaFinansowegoP_3_List = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_11();
+            XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_11 wprowadzenieDoSprawozdaniaFinansowegoP_11 = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_11();
             System.Collections.Generic.List<string> listaP_11A = new System.Collections.Generic.List<string>();
             text = (string)drvW["ZasadyRach"];
             while (text.Length > 3500)
@@ -285,7 +285,7 @@ namespace P88_FK
                 text = text.Substring(3500, text.Length - 3500);
             }
             listaP_11A.Add(text);
-            wprowadzenieDoSprawozdaniaFinansowegoP_3_List.P_11A = listaP_11A;
+            wprowadzenieDoSprawozdaniaFinansowegoP_11.P_11A = listaP_11A;
             System.Collections.Generic.List<string> listaP_11B = new System.Collections.Generic.List<string>();
             text = (string)drvW["Grupowanie"];
             while (text.Length > 3500)
@@ -294,7 +294,7 @@ namespace P88_FK
                 text = text.Substring(3500, text.Length - 3500);
             }
             listaP_11B.Add(text);
-            wprowadzenieDoSprawozdaniaFinansowegoP_3_List.P_11B = listaP_11B;
+            wprowadzenieDoSprawozdaniaFinansowegoP_11.P_11B = listaP_11B;
             System.Collections.Generic.List<string> listaP_11C = new System.Collections.Generic.List<string>();
             text = (string)drvW["MetodyWyc"];
             while (text.Length > 3500)
@@ -303,7 +303,7 @@ namespace P88_FK
                 text = text.Substring(3500, text.Length - 3500);
             }
             listaP_11C.Add(text);
-            wprowadzenieDoSprawozdaniaFinansowegoP_3_List.P_11C = listaP_11C;
+            wprowadzenieDoSprawozdaniaFinansowegoP_11.P_11C = listaP_11C;
             System.Collections.Generic.List<string> listaP_11D = new System.Collections.Generic.List<string>();
             text = (string)drvW["Amortyzacja"];
             while (text.Length > 3500)
@@ -312,7 +312,7 @@ namespace P88_FK
                 text = text.Substring(3500, text.Length - 3500);
             }
             listaP_11D.Add(text);
-            wprowadzenieDoSprawozdaniaFinansowegoP_3_List.P_11D = listaP_11D;
+            wprowadzenieDoSprawozdaniaFinansowegoP_11.P_11D = listaP_11D;
             System.Collections.Generic.List<string> listaP_11E = new System.Collections.Generic.List<string>();
             text = (string)drvW["WynFin"];
             while (text.Length > 3500)
@@ -321,7 +321,7 @@ namespace P88_FK
                 text = text.Substring(3500, text.Length - 3500);
             }
             listaP_11E.Add(text);
-            wprowadzenieDoSprawozdaniaFinansowegoP_3_List.P_11E = listaP_11E;
+            wprowadzenieDoSprawozdaniaFinansowegoP_11.P_11E = listaP_11E;
             System.Collections.Generic.List<string> listaP_11F = new System.Collections.Generic.List<string>();
             text = (string)drvW["Sposob"];
             while (text.Length > 3500)
@@ -330,7 +330,7 @@ namespace P88_FK
                 text = text.Substring(3500, text.Length - 3500);
             }
             listaP_11F.Add(text);
-            wprowadzenieDoSprawozdaniaFinansowegoP_3_List.P_11F = listaP_11F;
+            wprowadzenieDoSprawozdaniaFinansowegoP_11.P_11F = listaP_11F;
             if (drvW["Pozostale"] != DBNull.Value)
             {
                 System.Collections.Generic.List<string> listaP_11G = new System.Collections.Generic.List<string>();
@@ -341,9 +341,9 @@ namespace P88_FK
                     text = text.Substring(3500, text.Length - 3500);
                 }
                 listaP_11G.Add(text);
-                wprowadzenieDoSprawozdaniaFinansowegoP_3_List.P_11G = listaP_11G;
+                wprowadzenieDoSprawozdaniaFinansowegoP_11.P_11G = listaP_11G;
             }
-            wprowadzenieDoSprawozdaniaFinansowego.P_11 = wprowadzenieDoSprawozdaniaFinansowegoP_3_List;
+            wprowadzenieDoSprawozdaniaFinansowego.P_11 = wprowadzenieDoSprawozdaniaFinansowegoP_11;
             text = "";
             // The validation above already guarantees that ZmianyPolityki and KryteriaWyl are
             // non-empty, so P_12 and P_13 always receive the stored text.
@@ -364,19 +364,19 @@ namespace P88_FK
                 }
                 wprowadzenieDoSprawozdaniaFinansowego.P_13 = text;
             }
-            dataTable2 = new DataTable();
+            dtSprFin = new DataTable();
             // The additional notes come from fksSprFinO. NazwaPozycji and Opis must both be
             // non-null for every row.
-            CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM fksSprFinO WHERE  (JK={0}) AND (RokObr='{1}')", _JK, rokObr), out dataTable2);
-            if (dataTable2.Rows.Count > 0)
+            CommonInfo.OpenSQLDataTable(string.Format("SELECT * FROM fksSprFinO WHERE  (JK={0}) AND (RokObr='{1}')", _JK, rokObr), out dtSprFin);
+            if (dtSprFin.Rows.Count > 0)
             {
-                num2 = Convert.ToInt16(dataTable2.Rows.Count);
+                liczbaWierszy = Convert.ToInt16(dtSprFin.Rows.Count);
                 wprowadzenieDoSprawozdaniaFinansowego.P_14 = new System.Collections.Generic.List<XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_14>();
-                for (num = 0; num < num2; num++)
+                for (i = 0; i < liczbaWierszy; i++)
                 {
                     XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_14 wprowadzenieDoSprawozdaniaFinansowegoP_14 = new XMLSprFinSk.WprowadzenieDoSprawozdaniaFinansowegoP_14();
-                    wprowadzenieDoSprawozdaniaFinansowegoP_14.NazwaPozycji = (string)dataTable2.Rows[num]["NazwaPozycji"];
-                    wprowadzenieDoSprawozdaniaFinansowegoP_14.Opis = (string)dataTable2.Rows[num]["Opis"];
+                    wprowadzenieDoSprawozdaniaFinansowegoP_14.NazwaPozycji = (string)dtSprFin.Rows[i]["NazwaPozycji"];
+                    wprowadzenieDoSprawozdaniaFinansowegoP_14.Opis = (string)dtSprFin.Rows[i]["Opis"];
                     wprowadzenieDoSprawozdaniaFinansowego.P_14.Add(wprowadzenieDoSprawozdaniaFinansowegoP_14);
                 }
             }
