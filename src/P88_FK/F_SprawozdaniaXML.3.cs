@@ -125,20 +125,20 @@ namespace P88_FK
         /// </summary>
         private void AddEditInfUzup(bool addNew)
         {
-            string str1 = string.Empty;
-            string str2 = string.Empty;
-            int num = -1;
+            string filePath = string.Empty;
+            string fileDescr = string.Empty;
+            int jkID = -1;
             DataRowView current = (DataRowView)bsListaDodInf.Current;
             if (!addNew && current != null)
             {
                 // The JK column is used only for consolidated reports. -1 is passed to the dialog
                 // when no entity is set.
                 if (this._TypSpr == TypSpraw.Skonsolidowane)
-                    num = current["JK"] != DBNull.Value ? (int)current["JK"] : -1;
-                str1 = Path.Combine((string)current["FilePath"], (string)current["FileName"]);
-                str2 = (string)current["FileDescr"];
+                    jkID = current["JK"] != DBNull.Value ? (int)current["JK"] : -1;
+                filePath = Path.Combine((string)current["FilePath"], (string)current["FileName"]);
+                fileDescr = (string)current["FileDescr"];
             }
-            using (F_SprawozdaniaXML_AddInfDod infoDodatkowe = new F_SprawozdaniaXML_AddInfDod(this._JK, this._RokObr, num, str1, str2, this._TypSpr))
+            using (F_SprawozdaniaXML_AddInfDod infoDodatkowe = new F_SprawozdaniaXML_AddInfDod(this._JK, this._RokObr, jkID, filePath, fileDescr, this._TypSpr))
             {
                 if (infoDodatkowe.ShowDialog() != DialogResult.OK)
                     return;
@@ -191,18 +191,16 @@ namespace P88_FK
                 // or an empty name.
                 if (this._TypSpr == TypSpraw.Skonsolidowane)
                 {
-                    DodInfUzup dodInfUzup1 = dodInfUzup;
-                    int? nullable;
+                    int? jk;
                     if (this.dtListaDodInf.Rows[index]["JK"] != DBNull.Value)
                     {
-                        nullable = new int?((int)this.dtListaDodInf.Rows[index]["JK"]);
+                        jk = new int?((int)this.dtListaDodInf.Rows[index]["JK"]);
                     }
                     else
                     {
-                        int? nullable1 = new int?();
-                        nullable = nullable1;
+                        jk = new int?();
                     }
-                    dodInfUzup1.JK = nullable;
+                    dodInfUzup.JK = jk;
                     dodInfUzup.NazwaJK = this.dtListaDodInf.Rows[index]["Nazwa"] as string ?? string.Empty;
                 }
                 dodInfUzup.FileName = this.dtListaDodInf.Rows[index]["FileName"] as string ?? string.Empty;
@@ -296,14 +294,14 @@ namespace P88_FK
             siedziba.Gmina = (string)this.drvJ["Gmina_S"];
             siedziba.Miejscowosc = (string)this.drvJ["Miasto_S"];
             siedziba.Powiat = (string)this.drvJ["Powiat_S"];
-            string empty1 = string.Empty;
-            string empty2 = string.Empty;
+            string opisMetPol = string.Empty;
+            string wojewodztwo = string.Empty;
             // The province name is looked up from its ID. If no row is found, Wojewodztwo is set
             // to an empty string rather than failing.
             CommonInfo.OpenSQLDataTable(string.Format("select Nazwa from fksWojewodztwa WHERE  IDWojewodztwa='{0}' ", ((string)this.drvJ["IDWojewodztwa_S"]).Replace("'", "''")), out data);
             if (data.Rows.Count > 0)
-                empty2 = (string)data.Rows[0]["Nazwa"];
-            siedziba.Wojewodztwo = empty2;
+                wojewodztwo = (string)data.Rows[0]["Nazwa"];
+            siedziba.Wojewodztwo = wojewodztwo;
             sprawozdaniaFinansowegoP11A.Siedziba = siedziba;
             sprawozdaniaFinansowegoP1.P_1A = sprawozdaniaFinansowegoP11A;
             JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_1P_1B sprawozdaniaFinansowegoP11B = new JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_1P_1B();
@@ -323,18 +321,17 @@ namespace P88_FK
                 adres.Ulica = (string)this.drvJ["Ulica"];
             // The result is reset so the registered-office province cannot carry over into the
             // address when this second lookup finds nothing.
-            empty2 = string.Empty;
+            wojewodztwo = string.Empty;
             CommonInfo.OpenSQLDataTable(string.Format("select Nazwa from fksWojewodztwa WHERE  IDWojewodztwa='{0}' ", ((string)this.drvJ["IDWojewodztwa"]).Replace("'", "''")), out data);
             if (data.Rows.Count > 0)
-                empty2 = (string)data.Rows[0]["Nazwa"];
-            adres.Wojewodztwo = empty2;
+                wojewodztwo = (string)data.Rows[0]["Nazwa"];
+            adres.Wojewodztwo = wojewodztwo;
             sprawozdaniaFinansowegoP11B.Adres = adres;
             sprawozdaniaFinansowegoP1.P_1B = sprawozdaniaFinansowegoP11B;
             // PKD holds codes separated by commas, and each one becomes its own P_1C entry. Spaces
             // around the codes are kept as they are, and an empty segment such as in "a,,b"
             // becomes an empty entry.
-            string[] strArray = ((string)this.drvJ["PKD"]).Split(',');
-            sprawozdaniaFinansowegoP1.P_1C = strArray;
+            sprawozdaniaFinansowegoP1.P_1C = ((string)this.drvJ["PKD"]).Split(',');
             sprawozdaniaFinansowegoP1.P_1D = (string)this.drvJ["NIP"];
             if (this.drvJ["KRS"] != DBNull.Value && ((string)this.drvJ["KRS"]).Length > 0)
                 sprawozdaniaFinansowegoP1.P_1E = (string)this.drvJ["KRS"];
@@ -384,42 +381,42 @@ namespace P88_FK
                 // P_6B falls back to an empty string when OpisMetPol is DBNull, so P_6 always
                 // carries both parts once PolSp is set.
                 if (this.drvW["OpisMetPol"] != DBNull.Value)
-                    empty1 = (string)this.drvW["OpisMetPol"];
-                sprawozdaniaFinansowegoP6.P_6B = empty1;
+                    opisMetPol = (string)this.drvW["OpisMetPol"];
+                sprawozdaniaFinansowegoP6.P_6B = opisMetPol;
                 this.jednostkaInnaWprowadzenieDoSprawozdaniaFinansowego.P_6 = sprawozdaniaFinansowegoP6;
             }
             JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_7 sprawozdaniaFinansowegoP7 = new JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_7();
-            List<string> stringList1 = new List<string>();
-            string str1 = (string)this.drvW["MetodyWyc"];
+            List<string> listaP_7A = new List<string>();
+            string metodyWyc = (string)this.drvW["MetodyWyc"];
             // Long text is cut into pieces of at most 3500 characters, each becoming its own list
             // entry. For example, 8000 characters give 3500, 3500 and 1000. A text of exactly 3500
             // characters stays one piece, and an empty text still yields one empty entry.
-            for (; str1.Length > 3500; str1 = str1.Substring(3500, str1.Length - 3500))
-                stringList1.Add(str1.Substring(0, 3500));
-            stringList1.Add(str1);
-            sprawozdaniaFinansowegoP7.P_7A = stringList1;
-            List<string> stringList2 = new List<string>();
-            string str2 = (string)this.drvW["WynFin"];
-            for (; str2.Length > 3500; str2 = str2.Substring(3500, str2.Length - 3500))
-                stringList2.Add(str2.Substring(0, 3500));
-            stringList2.Add(str2);
-            sprawozdaniaFinansowegoP7.P_7B = stringList2;
-            List<string> stringList3 = new List<string>();
-            string str3 = (string)this.drvW["Sposob"];
-            for (; str3.Length > 3500; str3 = str3.Substring(3500, str3.Length - 3500))
-                stringList3.Add(str3.Substring(0, 3500));
-            stringList3.Add(str3);
-            sprawozdaniaFinansowegoP7.P_7C = stringList3;
+            for (; metodyWyc.Length > 3500; metodyWyc = metodyWyc.Substring(3500, metodyWyc.Length - 3500))
+                listaP_7A.Add(metodyWyc.Substring(0, 3500));
+            listaP_7A.Add(metodyWyc);
+            sprawozdaniaFinansowegoP7.P_7A = listaP_7A;
+            List<string> listaP_7B = new List<string>();
+            string wynFin = (string)this.drvW["WynFin"];
+            for (; wynFin.Length > 3500; wynFin = wynFin.Substring(3500, wynFin.Length - 3500))
+                listaP_7B.Add(wynFin.Substring(0, 3500));
+            listaP_7B.Add(wynFin);
+            sprawozdaniaFinansowegoP7.P_7B = listaP_7B;
+            List<string> listaP_7C = new List<string>();
+            string sposob = (string)this.drvW["Sposob"];
+            for (; sposob.Length > 3500; sposob = sposob.Substring(3500, sposob.Length - 3500))
+                listaP_7C.Add(sposob.Substring(0, 3500));
+            listaP_7C.Add(sposob);
+            sprawozdaniaFinansowegoP7.P_7C = listaP_7C;
             // P_7D is optional and is added only for non-empty text. MetodyWyc, WynFin and Sposob
             // were required above.
             if ((this.drvW["ZasadyRach"] as string ?? string.Empty) != string.Empty)
             {
-                List<string> stringList4 = new List<string>();
-                string str4 = (string)this.drvW["ZasadyRach"];
-                for (; str4.Length > 3500; str4 = str4.Substring(3500, str4.Length - 3500))
-                    stringList4.Add(str4.Substring(0, 3500));
-                stringList4.Add(str4);
-                sprawozdaniaFinansowegoP7.P_7D = stringList4;
+                List<string> listaP_7D = new List<string>();
+                string zasadyRach = (string)this.drvW["ZasadyRach"];
+                for (; zasadyRach.Length > 3500; zasadyRach = zasadyRach.Substring(3500, zasadyRach.Length - 3500))
+                    listaP_7D.Add(zasadyRach.Substring(0, 3500));
+                listaP_7D.Add(zasadyRach);
+                sprawozdaniaFinansowegoP7.P_7D = listaP_7D;
             }
             this.jednostkaInnaWprowadzenieDoSprawozdaniaFinansowego.P_7 = sprawozdaniaFinansowegoP7;
             DataTable dtOpocn = new DataTable();
@@ -430,14 +427,14 @@ namespace P88_FK
             {
                 // The row count is narrowed to short to match the short loop index. Past 32767
                 // rows the conversion throws OverflowException.
-                short num8 = Convert.ToInt16(dtOpocn.Rows.Count);
-                short index1 = 0;
+                short liczbaWierszy = Convert.ToInt16(dtOpocn.Rows.Count);
+                short i = 0;
                 List<JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_8> p8 = new List<JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_8>();
-                for (; index1 < num8; ++index1)
+                for (; i < liczbaWierszy; ++i)
                 {
                     JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_8 sprawozdaniaFinansowegoP8 = new JednostkaInnaWprowadzenieDoSprawozdaniaFinansowegoP_8();
-                    sprawozdaniaFinansowegoP8.NazwaPozycji = (string)dtOpocn.Rows[(int)index1]["NazwaPozycji"];
-                    sprawozdaniaFinansowegoP8.Opis = (string)dtOpocn.Rows[(int)index1]["Opis"];
+                    sprawozdaniaFinansowegoP8.NazwaPozycji = (string)dtOpocn.Rows[i]["NazwaPozycji"];
+                    sprawozdaniaFinansowegoP8.Opis = (string)dtOpocn.Rows[i]["Opis"];
                     p8.Add(sprawozdaniaFinansowegoP8);
                 }
                 this.jednostkaInnaWprowadzenieDoSprawozdaniaFinansowego.P_8 = p8;
