@@ -82,18 +82,18 @@ namespace P88_FK
         {
             if (CommonInfo.LoginHasAppsRights("T", true, false))
                 return;
-            string str = string.Empty;
+            string typU = string.Empty;
             DataRowView current = (DataRowView)bs.Current;
             if (!addNew)
             {
                 if (current == null)
                     return;
-                str = (string)current["TypU"];
+                typU = (string)current["TypU"];
             }
             Form formOpen = CommonInfo.FindFormOpen("F_UrzedySzcz");
             if (formOpen == null)
             {
-                new F_UrzedySzcz(str, false)
+                new F_UrzedySzcz(typU, false)
                 {
                     MdiParent = this.MdiParent
                 }.Show();
@@ -101,7 +101,7 @@ namespace P88_FK
             else
             {
                 formOpen.BringToFront();
-                int num = (int)MessageBox.Show("Już miałeś otwarte okno urzędów", "Info");
+                MessageBox.Show("Już miałeś otwarte okno urzędów", "Info");
             }
         }
 
@@ -147,9 +147,9 @@ namespace P88_FK
         {
             DataGridViewColumn sortedColumn = this.dgMain.SortedColumn;
             System.Windows.Forms.SortOrder sortOrder = this.dgMain.SortOrder;
-            string str = string.Empty;
+            string filter = string.Empty;
             if (withFilter)
-                str = bs != null ? this.bs.Filter : string.Empty;
+                filter = bs != null ? this.bs.Filter : string.Empty;
             this.bs = new BindingSource();
             this.dt = new DataTable();
             F_ProgressForm fProgressForm = new F_ProgressForm();
@@ -158,7 +158,6 @@ namespace P88_FK
             fProgressForm.Show();
             try
             {
-                string empty = string.Empty;
                 SqlCommand selectCommand = new SqlCommand("select * from fksUrzedyTypy order by TypU", CommonInfo.Conn);
                 this.da = new SqlDataAdapter(selectCommand);
                 // AddWithKey loads the primary key, so row matching by TypU works after the fill.
@@ -171,17 +170,17 @@ namespace P88_FK
                 sqlCommand.Parameters["@TypU"].SourceColumn = "TypU";
                 this.da.DeleteCommand = sqlCommand;
                 this.da.Fill(this.dt);
-                this.bs.DataSource = (object)this.dt;
+                this.bs.DataSource = this.dt;
             }
             catch (SqlException ex)
             {
-                int num = (int)MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             fProgressForm.Close();
             // The filter is reapplied after the fill so it acts on the new rows.
-            if (str != string.Empty)
-                this.bs.Filter = str;
-            this.dgMain.DataSource = (object)this.bs;
+            if (filter != string.Empty)
+                this.bs.Filter = filter;
+            this.dgMain.DataSource = this.bs;
             this.bindingNavi.BindingSource = this.bs;
             // The sort is reapplied after the grid is bound, because sorting needs a data source.
             if (sortedColumn != null)
@@ -190,15 +189,15 @@ namespace P88_FK
             // current view.
             if (ID != string.Empty && this.bs.SupportsSearching)
             {
-                int num = this.bs.Find("TypU", (object)ID);
-                if (num >= 0)
-                    this.bs.Position = num;
+                int position = this.bs.Find("TypU", ID);
+                if (position >= 0)
+                    this.bs.Position = position;
             }
-            this.btnFilter.Checked = !string.IsNullOrEmpty(str);
+            this.btnFilter.Checked = !string.IsNullOrEmpty(filter);
             // The handler is attached only after the position is set, so LoadData calls it once by
             // hand to fill the detail grid.
             this.bs.CurrentChanged += new EventHandler(this.bs_CurrentChanged);
-            this.bs_CurrentChanged((object)null, EventArgs.Empty);
+            this.bs_CurrentChanged(null, EventArgs.Empty);
         }
 
         /// <summary>
@@ -225,14 +224,14 @@ namespace P88_FK
                     sqlCommand.Parameters["@ID"].SourceColumn = "ID";
                     this.daDetail.DeleteCommand = sqlCommand;
                     this.daDetail.Fill(this.dtDetail);
-                    this.bsDetail.DataSource = (object)this.dtDetail;
+                    this.bsDetail.DataSource = this.dtDetail;
                 }
                 catch (SqlException ex)
                 {
-                    int num = (int)MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
-            this.dgDetail.DataSource = (object)this.bsDetail;
+            this.dgDetail.DataSource = this.bsDetail;
         }
 
         /// <summary>
@@ -260,7 +259,7 @@ namespace P88_FK
             filterBuilderForm.DefaultField = "Nazwa";
             filterBuilderForm.Location = new System.Drawing.Point(this.Location.X + 20, this.Location.Y + 20);
             F_FilterBuilderForm fbForm = filterBuilderForm;
-            int num = (int)fbForm.ShowDialog();
+            fbForm.ShowDialog();
             this.bs.Filter = fbForm.GetFiter();
             this.btnFilter.Checked = this.bs.Filter != string.Empty;
         }
@@ -299,7 +298,7 @@ namespace P88_FK
                 this.btnDelete.Enabled = false;
                 this.btnEdit.Enabled = false;
             }
-            this.frmSettings.ApplySettings((Form)this);
+            this.frmSettings.ApplySettings(this);
             this.LoadData(string.Empty, false);
             if (this.dgMain.Rows.Count <= 0)
                 return;
@@ -309,7 +308,7 @@ namespace P88_FK
         /// <summary>
         /// Window settings are saved when the form closes and applied again in Shown.
         /// </summary>
-        private void F_Urzedy_FormClosed(object sender, FormClosedEventArgs e) => this.frmSettings.SaveSettings((Form)this);
+        private void F_Urzedy_FormClosed(object sender, FormClosedEventArgs e) => this.frmSettings.SaveSettings(this);
 
         /// <summary>
         /// KeyPreview is set, so the form sees keys before the grids. Keys mapped in
@@ -320,9 +319,9 @@ namespace P88_FK
             e.Handled = false;
             AcceleratorKey key = new AcceleratorKey(e.KeyData);
             Accelerators accelerators = Accelerators.Unspecified;
-            if (Parametry.accelHash.ContainsKey((object)key))
+            if (Parametry.accelHash.ContainsKey(key))
             {
-                switch (accelerators = (Accelerators)Parametry.accelHash[(object)e.KeyData])
+                switch (accelerators = (Accelerators)Parametry.accelHash[e.KeyData])
                 {
                     case Accelerators.Exit:
                         this.Close();
