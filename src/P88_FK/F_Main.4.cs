@@ -517,11 +517,11 @@ namespace P88_FK
 
             short jedn = Convert.ToInt16(CommonInfo.CurrentIDContext);
             string currentStringContext2 = CommonInfo.CurrentStringContext2;
-            string text = "";
+            string poprzRokObr = "";
             DataTable dataTable = new DataTable();
             // Copies report definitions from the period just before the current one into the
             // current period. When the current symbol is not in tblOkresySpraw, or no earlier
-            // period exists, text stays empty and nothing is copied.
+            // period exists, poprzRokObr stays empty and nothing is copied.
             CommonInfo.OpenSQLDataTable(string.Format("SELECT DataOd FROM tblOkresySpraw WHERE Symbol= '{0}'", SqlText(currentStringContext2)), out dataTable);
             if (dataTable.Rows.Count > 0)
             {
@@ -532,11 +532,11 @@ namespace P88_FK
                 CommonInfo.OpenSQLDataTable(cmdText, out dataTable);
                 if (dataTable.Rows.Count > 0)
                 {
-                    text = (string)dataTable.Rows[0]["Symbol"];
+                    poprzRokObr = (string)dataTable.Rows[0]["Symbol"];
                 }
             }
 
-            if (text.Length > 0)
+            if (poprzRokObr.Length > 0)
             {
                 // The progress form is non-modal and the copy runs on the UI thread.
                 // Application.DoEvents lets it paint before and between the blocking SQL calls.
@@ -553,7 +553,7 @@ namespace P88_FK
                     // period if any of its rows or any of its columns carries that RokObr, which
                     // is why both tables are outer-joined. Running the command twice therefore
                     // copies nothing new the second time.
-                    CommonInfo.OpenSQLDataTable(string.Format("SELECT s.NrSpr FROM\r\n                    (SELECT a1.NrSpr FROM fkrSprDef_Nazwa a1\r\n                    LEFT OUTER JOIN fkrSprDef_Wiersz w1 ON a1.UID=w1.UID_SprDef\r\n                    LEFT OUTER JOIN fkrSprDef_Kolumna k1 ON a1.UID=k1.UID_SprDef\r\n                    WHERE (a1.JK={0})  AND ((w1.RokObr= '{1}') OR (k1.RokObr= '{1}'))\r\n                    GROUP BY a1.NrSpr) s\r\n                    LEFT OUTER JOIN\r\n                    (SELECT a1.NrSpr FROM fkrSprDef_Nazwa a1\r\n                    LEFT OUTER JOIN fkrSprDef_Wiersz w1 ON a1.UID=w1.UID_SprDef\r\n                    LEFT OUTER JOIN fkrSprDef_Kolumna k1 ON a1.UID=k1.UID_SprDef\r\n                    WHERE (a1.JK={0})  AND ((w1.RokObr= '{2}') OR (k1.RokObr= '{2}'))\r\n                    GROUP BY a1.NrSpr) n\r\n                    ON s.NrSpr=n.NrSpr\r\n                    WHERE n.NrSpr Is Null \r\n                    ORDER BY s.NrSpr", jedn, SqlText(text), SqlText(currentStringContext2)), out dataTable);
+                    CommonInfo.OpenSQLDataTable(string.Format("SELECT s.NrSpr FROM\r\n                    (SELECT a1.NrSpr FROM fkrSprDef_Nazwa a1\r\n                    LEFT OUTER JOIN fkrSprDef_Wiersz w1 ON a1.UID=w1.UID_SprDef\r\n                    LEFT OUTER JOIN fkrSprDef_Kolumna k1 ON a1.UID=k1.UID_SprDef\r\n                    WHERE (a1.JK={0})  AND ((w1.RokObr= '{1}') OR (k1.RokObr= '{1}'))\r\n                    GROUP BY a1.NrSpr) s\r\n                    LEFT OUTER JOIN\r\n                    (SELECT a1.NrSpr FROM fkrSprDef_Nazwa a1\r\n                    LEFT OUTER JOIN fkrSprDef_Wiersz w1 ON a1.UID=w1.UID_SprDef\r\n                    LEFT OUTER JOIN fkrSprDef_Kolumna k1 ON a1.UID=k1.UID_SprDef\r\n                    WHERE (a1.JK={0})  AND ((w1.RokObr= '{2}') OR (k1.RokObr= '{2}'))\r\n                    GROUP BY a1.NrSpr) n\r\n                    ON s.NrSpr=n.NrSpr\r\n                    WHERE n.NrSpr Is Null \r\n                    ORDER BY s.NrSpr", jedn, SqlText(poprzRokObr), SqlText(currentStringContext2)), out dataTable);
                     if (dataTable.Rows.Count > 0)
                     {
                         for (int i = 0; i < dataTable.Rows.Count; i++)
@@ -564,7 +564,7 @@ namespace P88_FK
                             Application.DoEvents();
                             // The unit number is passed both as source and target, so the copy
                             // stays within the current unit and only the period changes.
-                            CommonInfo.ExecuteNonQuerySQL(string.Format("fk_SprDef_kopia {0},{1},'{2}',{1},'{3}',{0}", (int)dataTable.Rows[i]["NrSpr"], jedn, SqlText(text), SqlText(currentStringContext2)));
+                            CommonInfo.ExecuteNonQuerySQL(string.Format("fk_SprDef_kopia {0},{1},'{2}',{1},'{3}',{0}", (int)dataTable.Rows[i]["NrSpr"], jedn, SqlText(poprzRokObr), SqlText(currentStringContext2)));
                         }
                     }
                 }
@@ -631,10 +631,10 @@ namespace P88_FK
             {
                 try
                 {
-                    string text = Path.Combine(pathToMainApp, "P88-PlugInMgr.dll");
-                    if (!File.Exists(text))
+                    string dllPath = Path.Combine(pathToMainApp, "P88-PlugInMgr.dll");
+                    if (!File.Exists(dllPath))
                     {
-                        MsgBox.Show("Brak biblioteki " + Path.GetFileName(text), "Uwaga");
+                        MsgBox.Show("Brak biblioteki " + Path.GetFileName(dllPath), "Uwaga");
                         return;
                     }
 
@@ -642,15 +642,13 @@ namespace P88_FK
                     // so the DLL file on disk is not locked while the process runs. The type must
                     // expose a constructor taking four strings in this order: application path,
                     // module name, login name, connection string.
-                    Type type = System.Reflection.Assembly.Load(File.ReadAllBytes(text)).GetType("P88_PlugInMgr.F_PlugIns");
+                    Type type = System.Reflection.Assembly.Load(File.ReadAllBytes(dllPath)).GetType("P88_PlugInMgr.F_PlugIns");
                     // When the assembly has no such type, nothing is shown and no message is
                     // given.
                     if (type != null)
                     {
-                        string[] array = new string[4] { pathToMainApp, CommonInfo.ModuleName, CommonInfo.LoginName, CommonInfo.ConnectionString };
-                        Type type2 = type;
-                        object[] args = array;
-                        ((Form)Activator.CreateInstance(type2, args)).ShowDialog();
+                        object[] args = new string[4] { pathToMainApp, CommonInfo.ModuleName, CommonInfo.LoginName, CommonInfo.ConnectionString };
+                        ((Form)Activator.CreateInstance(type, args)).ShowDialog();
                     }
                 }
                 catch (Exception ex)
@@ -726,15 +724,15 @@ namespace P88_FK
 
         private void SprPlanKont()
         {
-            // A null context leaves num at -1. That value, or an empty _RokObr, means no unit or
+            // A null context leaves jk at -1. That value, or an empty _RokObr, means no unit or
             // period is chosen yet, so there is nothing to check.
-            short num = -1;
+            short jk = -1;
             if (CommonInfo.CurrentIDContext != null)
             {
-                num = (short)CommonInfo.CurrentIDContext;
+                jk = (short)CommonInfo.CurrentIDContext;
             }
 
-            if (num == -1 || !(_RokObr != string.Empty))
+            if (jk == -1 || !(_RokObr != string.Empty))
             {
                 return;
             }
@@ -743,7 +741,7 @@ namespace P88_FK
             // Because of short-circuit evaluation, the question is asked only when the current
             // period has no accounts for this unit. Any non-zero count returns without prompting,
             // and answering No also returns.
-            if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT count(*) FROM fktPlanKont WHERE (JK={0}) AND (RokObr='{1}') ", num, SqlText(_RokObr)))) != 0 || MsgBox.Show("Brak planu kont " + Environment.NewLine + "Czy skopiować z poprzedniego roku ?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
+            if (Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(string.Format("SELECT count(*) FROM fktPlanKont WHERE (JK={0}) AND (RokObr='{1}') ", jk, SqlText(_RokObr)))) != 0 || MsgBox.Show("Brak planu kont " + Environment.NewLine + "Czy skopiować z poprzedniego roku ?", "Uwaga", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
             {
                 return;
             }
@@ -758,7 +756,7 @@ namespace P88_FK
                 {
                     // The same unit number is passed as source and target, and the four empty
                     // strings are passed as empty literals. Only the period symbols differ.
-                    CommonInfo.ExecuteNonQuerySQL(string.Format("EXEC fk_PlanKont_Copy '{0}','{1}','{2}','{3}',{4},{5},'{6}','{7}'", SqlText((string)dataTable.Rows[0]["Symbol"]), SqlText(_RokObr), "", "", num, num, "", ""));
+                    CommonInfo.ExecuteNonQuerySQL(string.Format("EXEC fk_PlanKont_Copy '{0}','{1}','{2}','{3}',{4},{5},'{6}','{7}'", SqlText((string)dataTable.Rows[0]["Symbol"]), SqlText(_RokObr), "", "", jk, jk, "", ""));
                 }
             }
             catch (SqlException ex)
