@@ -340,48 +340,48 @@ namespace P88_FK
         /// </summary>
         private bool InnyOkres()
         {
-            bool Txx1 = chZatw.Checked;
-            bool Txx2 = chBZ.Checked;
-            DateTime Txx3 = (DateTime) dtpDataDo.Value;
-            String Txx4 = "";
+            bool ekranTylkoZatw = chZatw.Checked;
+            bool ekranBezBZ = chBZ.Checked;
+            DateTime ekranDataDo = (DateTime) dtpDataDo.Value;
+            String ekranOkrSpr = "";
             if (cbOkr.Text.Length > 0)
             {
-                Txx4 = cbOkr.Text;
+                ekranOkrSpr = cbOkr.Text;
             }
 
-            bool dtxx1 = false;
-            bool dtxx2 = false;
+            bool zapisTylkoZatw = false;
+            bool zapisBezBZ = false;
             // The default stored date is one day after the screen date. A DataK of DBNull
             // therefore always counts as a difference. For example, a screen date of 31 Dec and a
             // null DataK gives 1 Jan, so the result is true.
-            DateTime dtxx3 = Txx3.AddDays(1);
-            String dtxx4 = "";
+            DateTime zapisDataK = ekranDataDo.AddDays(1);
+            String zapisOkrSprB = "";
             if (dt.Rows[0]["DataK"] != System.DBNull.Value)
             {
-                dtxx3 = (DateTime) dt.Rows[0]["DataK"];
+                zapisDataK = (DateTime) dt.Rows[0]["DataK"];
             }
 
             // The flag columns are unboxed as byte, so they must come back as tinyint. Only the
             // value 1 counts as set. DBNull and 0 both count as unset.
             if (dt.Rows[0]["TylkoZatw"] != System.DBNull.Value && (byte) dt.Rows[0]["TylkoZatw"] == 1)
             {
-                dtxx1 = true;
+                zapisTylkoZatw = true;
             }
 
             if (dt.Rows[0]["BezBZ"] != System.DBNull.Value && (byte) dt.Rows[0]["BezBZ"] == 1)
             {
-                dtxx2 = true;
+                zapisBezBZ = true;
             }
 
             // A DBNull OkrSprB compares as an empty string, so it matches an empty cbOkr.
             if (dt.Rows[0]["OkrSprB"] != System.DBNull.Value)
             {
-                dtxx4 = (String) dt.Rows[0]["OkrSprB"];
+                zapisOkrSprB = (String) dt.Rows[0]["OkrSprB"];
             }
 
             // DateTime equality includes the time of day, so equal dates with different times also
             // count as a difference.
-            if (Txx1 != dtxx1 || Txx2 != dtxx2 || Txx3 != dtxx3 || Txx4 != dtxx4)
+            if (ekranTylkoZatw != zapisTylkoZatw || ekranBezBZ != zapisBezBZ || ekranDataDo != zapisDataK || ekranOkrSpr != zapisOkrSprB)
             {
                 return true;
             }
