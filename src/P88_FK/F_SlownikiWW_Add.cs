@@ -89,7 +89,7 @@ namespace P88_FK
 
         private void OpenData()
         {
-            bool flag = false;
+            bool wczytano = false;
             try
             {
                 conn = new SqlConnection(CommonInfo.ConnectionString); 
@@ -174,7 +174,7 @@ conn.Open();
                 // the single matching row, with an empty one it loads no rows and only the schema.
                 da.Fill(tslZbior);
                 conn.Close();
-                flag = true;
+                wczytano = true;
             }
             catch (Exception ex)
             {
@@ -182,7 +182,7 @@ conn.Open();
             }
             // Binding happens only when loading succeeded; after a failure drv stays null and
             // SaveData saves nothing.
-            if (flag)
+            if (wczytano)
             {
                 bs.DataSource = tslZbior;
                 // An empty _symbol means a new entry: a blank row is added and defaulted so the

@@ -456,7 +456,7 @@ namespace P88_FK
                     strKonto = (string)form.KeyValue;
                     if (strKonto != string.Empty)
                     {
-                        drv["Konto"] = (object)strKonto;
+                        drv["Konto"] = strKonto;
                         bs.ResetBindings(false);
                         // The account text is refreshed into the box before Konto() reads it
                         // (under Mono ResetCurrentItem does not refresh it).

@@ -939,7 +939,7 @@ namespace P88_FK
 
             if ((tbPlik.Visible) && (tbPlik.Text.Length >0))
             {
-                frmSettings.SetSettingValue("Plik", (string)tbPlik.Text);
+                frmSettings.SetSettingValue("Plik", tbPlik.Text);
             }
 
             if (rbLP.Checked)
@@ -982,7 +982,7 @@ namespace P88_FK
             sPath = "";
             if (tbPlik.Text.Length > 0)
             {
-                sPath = System.IO.Path.GetDirectoryName((string)tbPlik.Text);
+                sPath = System.IO.Path.GetDirectoryName(tbPlik.Text);
             }
 
             // With no directory taken from the current path, the dialog opens in the program
