@@ -371,7 +371,7 @@ namespace P88_FK
 
         private void tbKontr_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyValue == (int)Keys.Return)
             {
                 Kontr();
             }
@@ -414,7 +414,7 @@ namespace P88_FK
 
         private void dgMain_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 27)
+            if (e.KeyValue == (int)Keys.Escape)
             {
                 this.Close();
             }

@@ -442,7 +442,7 @@ namespace P88_FK
     {
       // Enter confirms the account. Any other key clears the name and attributes, because they no
       // longer match the text being typed.
-      if (e.KeyValue == 13)
+      if (e.KeyValue == (int)Keys.Return)
       {
         Konto();
       }
@@ -812,13 +812,13 @@ namespace P88_FK
 
     private void dgMain_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
     {
-      if (e.KeyValue == 13)
+      if (e.KeyValue == (int)Keys.Return)
       {
         Zapisy();
       }
       else
       {
-        if (e.KeyValue == 27)
+        if (e.KeyValue == (int)Keys.Escape)
         {
           Close();
         }

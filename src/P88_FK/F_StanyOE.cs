@@ -489,7 +489,7 @@ namespace P88_FK
 
         private void tbKonto_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13) Nalicz();
+            if (e.KeyValue == (int)Keys.Return) Nalicz();
         }
 
         private void Dzr_Click(object sender, EventArgs e)
