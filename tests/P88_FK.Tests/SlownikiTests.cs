@@ -551,6 +551,19 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void ZamienPole_a_text_field_takes_its_own_length_and_a_blank_date_allowed_empty_stays_empty()
+        {
+            var dialog = Open(new TorsaTec.Dialogs.F_ZamienPole(new List<TorsaTec.Dialogs.F_ZamienPole.OpisPola> {
+                new TorsaTec.Dialogs.F_ZamienPole.OpisPola { NazwaPrzyjazna = "Opis", NazwaWBazie = "Opis", Typ = "S", Rozmiar = 50 },
+                new TorsaTec.Dialogs.F_ZamienPole.OpisPola { NazwaPrzyjazna = "Data", NazwaWBazie = "Data", Typ = "D", PoleMozeBycPuste = true } }));
+            Assert.Equal(50, Ctl<ComboBox>(dialog, "tbWartosc").MaxLength);
+            Ctl<ComboBox>(dialog, "cbPole").Focus();
+            Ctl<ComboBox>(dialog, "cbPole").SelectedIndex = 1;
+            Ctl<Button>(dialog, "btnSave").PerformClick();
+            Assert.Equal(string.Empty, dialog.SelectedField.NowaWartosc);
+        }
+
+        [Fact]
         public void Pracownicy_an_employee_of_the_unit_is_saved_and_listed()
         {
             int nr = new Random().Next(10000, 99999);

@@ -51,8 +51,8 @@ namespace TorsaTec.Dialogs
                         // from reaching here.
                         DateTime.TryParse(tbWartosc.Text, out dtData);
                         // Stored as day-month-year, e.g. 1 December 2000 becomes "01-12-2000",
-                        // whatever the input format.
-                        _opisPola.NowaWartosc = dtData.ToString("dd-MM-yyyy");
+                        // whatever the input format; a blank value (allowed-empty field) stays empty.
+                        _opisPola.NowaWartosc = tbWartosc.Text.Trim() == string.Empty ? string.Empty : dtData.ToString("dd-MM-yyyy");
                         break;
                     case "T":
                         // An invalid time leaves NowaWartosc unchanged, yet the dialog still
@@ -93,7 +93,6 @@ namespace TorsaTec.Dialogs
             if (((OpisPola)cbPole.SelectedItem).Typ == "S")
             {
                 // Text fields cap input at Rozmiar; a null Rozmiar makes Convert.ToInt32 return 0.
-                // This limit is overwritten a few lines below by the fixed 20.
                 tbWartosc.MaxLength = Convert.ToInt32(((OpisPola)cbPole.SelectedItem).Rozmiar);
             }
             else if (((OpisPola)cbPole.SelectedItem).Typ == "B" &&
@@ -113,9 +112,8 @@ namespace TorsaTec.Dialogs
                     TabelaWartosci = tablicaWartosciTak_Nie
                 };
             }
-            // Applies to every field type, so it replaces the Rozmiar limit just set for text
-            // fields.
-            tbWartosc.MaxLength = 20;
+            // Every other field type takes the fixed 20; text fields keep their Rozmiar limit.
+            if (((OpisPola)cbPole.SelectedItem).Typ != "S") { tbWartosc.MaxLength = 20; }
             if (((OpisPola)cbPole.SelectedItem).ListaWartosci != null)
             {
                 tbWartosc.DropDownStyle = ComboBoxStyle.DropDown;
