@@ -166,12 +166,12 @@ namespace TorsaTec
         }
 
         /// <summary>
-        /// Handled is set to whatever IsDigit returns, so which keys get suppressed depends
-        /// entirely on that helper.
+        /// Only digits and control keys (such as Backspace) get through; any other key is
+        /// suppressed.
         /// </summary>
         private void tbIloscDniDoZaplaty_KeyPress(object sender, KeyPressEventArgs e)
         {
-            e.Handled = lanroVio.CommonInfo.IsDigit(e.KeyChar);
+            e.Handled = !(lanroVio.CommonInfo.IsDigit(e.KeyChar) || char.IsControl(e.KeyChar));
         }
 
         /// <summary>

@@ -551,6 +551,19 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Kontrahenci_the_days_to_payment_box_takes_digits_and_refuses_letters()
+        {
+            using var card = new F_Klienci_Add(-1);
+            var filtr = typeof(F_Klienci_Add).GetMethod("tbIloscDniDoZaplaty_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Assert.Equal(new[] { false, true, false }, new[] { '7', 'x', '\b' }.Select(c =>
+            {
+                var e = new KeyPressEventArgs(c);
+                filtr.Invoke(card, new object[] { null, e });
+                return e.Handled;
+            }));
+        }
+
+        [Fact]
         public void ZamienPole_a_text_field_takes_its_own_length_and_a_blank_date_allowed_empty_stays_empty()
         {
             var dialog = Open(new TorsaTec.Dialogs.F_ZamienPole(new List<TorsaTec.Dialogs.F_ZamienPole.OpisPola> {
