@@ -240,9 +240,7 @@ namespace TorsaTec
                 {
                     if (Kontrahent == null) return string.Empty;
 
-                    // The value is written as a byte, so only 0 to 255 survive a write and read.
-                    // The setter parses a byte as well.
-                    return ((byte)Kontrahent.Value).ToString("0", CultureInfo.InvariantCulture);
+                    return Kontrahent.Value.ToString("0", CultureInfo.InvariantCulture);
                 }
                 set
                 {
@@ -252,7 +250,7 @@ namespace TorsaTec
                         return;
                     }
 
-                    Kontrahent = byte.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
+                    Kontrahent = int.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
 
@@ -271,8 +269,7 @@ namespace TorsaTec
                 {
                     if (NrETO == null) return string.Empty;
 
-                    // Like Kontrahent, only values 0 to 255 survive a write and read.
-                    return ((byte)NrETO.Value).ToString("0", CultureInfo.InvariantCulture);
+                    return NrETO.Value.ToString("0", CultureInfo.InvariantCulture);
                 }
                 set
                 {
@@ -282,13 +279,13 @@ namespace TorsaTec
                         return;
                     }
 
-                    NrETO = byte.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
+                    NrETO = int.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
 
             public bool ShouldSerializeNrETOAsString()
             {
-                return Kontrahent != null;
+                return NrETO != null;
             }
 
             public string Waluta { get; set; }

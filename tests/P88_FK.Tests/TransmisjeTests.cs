@@ -149,6 +149,16 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Contractor_and_employee_numbers_past_255_or_without_each_other_survive_a_postings_file()
+        {
+            var plik = new P88XMLDekrety { OkresOd = new DateTime(2024, 3, 1), OkresDo = new DateTime(2024, 3, 31) };
+            plik.Dekrety.Add(new P88XMLDekrety.P88XMLDekret { Lp = 1, Konto = "402", Strona = 1, Kwota = 10m, Kontrahent = 300, NrETO = 1000 });
+            plik.Dekrety.Add(new P88XMLDekrety.P88XMLDekret { Lp = 2, Konto = "231", Strona = 0, Kwota = 10m, NrETO = 12 });
+            DataTable dt = F_TransDekretyPodst.CzytajDekrety(new StringReader(Xml(plik)));
+            Assert.Equal(new object[] { 300, 1000, DBNull.Value, 12 }, new[] { dt.Rows[0]["IDKontrahenta"], dt.Rows[0]["NrETO"], dt.Rows[1]["IDKontrahenta"], dt.Rows[1]["NrETO"] });
+        }
+
+        [Fact]
         public void Invoices_with_postings_become_a_document_each_and_a_bad_side_is_refused()
         {
             var plik = new P88XMLFakDekrety();
