@@ -253,8 +253,8 @@ namespace norneVia
 
         protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
         {
-            // The base call runs first, so KeyPress subscribers see the key before filtering. The
-            // filter below still sets Handled and can override what they chose.
+            // The base call runs first, so KeyPress subscribers see the key before filtering. A key
+            // they rejected stays rejected; the filter below can still reject one they let through.
             base.OnKeyPress(e);
 
             // uzyskaj informację o bieżącym języku (format wpisywanych wartości)
@@ -266,7 +266,8 @@ namespace norneVia
 
             char currentColon = Convert.ToChar(":");
 
-            e.Handled = false;
+            if (e.Handled)
+                return;
 
             // jeżeli dozwolone są tylko cyfry...
             if (_allowInputCharacters != CharactersAllowed.AllChars)

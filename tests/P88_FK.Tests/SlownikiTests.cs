@@ -533,6 +533,17 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void Kontrahenci_a_key_that_a_KeyPress_handler_of_a_card_box_refuses_stays_refused()
+        {
+            // The days-to-payment box of the card filters its keys in such a handler.
+            var box = new norneVia.gnTextBoxCtrl();
+            box.KeyPress += (s, e) => e.Handled = e.KeyChar == 'x';
+            var key = new KeyPressEventArgs('x');
+            DokumentyDane.Wywolaj(box, "OnKeyPress", key);
+            Assert.True(key.Handled);
+        }
+
+        [Fact]
         public void Kontrahenci_a_document_added_on_the_card_is_listed_under_its_customer()
         {
             int id = Convert.ToInt32(Sql("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Miasto, IDKraju, Rodzaj, Aktualny, LiczTermOd, UID) VALUES (0, 'Dokumenty', 'DOK', 'Kraków', 'PL', 'F', true, 0, @p0); SELECT MAX(IDOdbiorcy) FROM tblKlienci", "{" + Guid.NewGuid() + "}"));
