@@ -533,17 +533,6 @@ namespace P88_FK.Tests
         }
 
         [Fact]
-        public void Kontrahenci_a_key_that_a_KeyPress_handler_of_a_card_box_refuses_stays_refused()
-        {
-            // The days-to-payment box of the card filters its keys in such a handler.
-            var box = new norneVia.gnTextBoxCtrl();
-            box.KeyPress += (s, e) => e.Handled = e.KeyChar == 'x';
-            var key = new KeyPressEventArgs('x');
-            DokumentyDane.Wywolaj(box, "OnKeyPress", key);
-            Assert.True(key.Handled);
-        }
-
-        [Fact]
         public void Kontrahenci_a_document_added_on_the_card_is_listed_under_its_customer()
         {
             int id = Convert.ToInt32(Sql("INSERT INTO tblKlienci (IDOdbiorcy, Nazwa_Firmy, Akronim, Miasto, IDKraju, Rodzaj, Aktualny, LiczTermOd, UID) VALUES (0, 'Dokumenty', 'DOK', 'Kraków', 'PL', 'F', true, 0, @p0); SELECT MAX(IDOdbiorcy) FROM tblKlienci", "{" + Guid.NewGuid() + "}"));
@@ -564,12 +553,13 @@ namespace P88_FK.Tests
         [Fact]
         public void Kontrahenci_the_days_to_payment_box_takes_digits_and_refuses_letters()
         {
+            // The box's own KeyPress handler filters the keys; the box keeps what it refused.
             using var card = new F_Klienci_Add(-1);
-            var filtr = typeof(F_Klienci_Add).GetMethod("tbIloscDniDoZaplaty_KeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            var box = Ctl<Control>(card, "tbIloscDniDoZaplaty");
             Assert.Equal(new[] { false, true, false }, new[] { '7', 'x', '\b' }.Select(c =>
             {
                 var e = new KeyPressEventArgs(c);
-                filtr.Invoke(card, new object[] { null, e });
+                DokumentyDane.Wywolaj(box, "OnKeyPress", e);
                 return e.Handled;
             }));
         }
