@@ -514,8 +514,8 @@ namespace P88_FK
         }
 
         /// <summary>
-        /// Leave fires before Validating, so text that does not parse is stored as 0 and shown as 0
-        /// here, and the later Validating check then sees that 0. Empty text stores DBNull instead
+        /// Leave fires before Validating. Text that does not parse is left in the box, not set on
+        /// the row, so the later Validating check marks it. Empty text stores DBNull instead
         /// of a number.
         /// </summary>
         private void tbKwota1_Leave(object sender, EventArgs e)
@@ -533,7 +533,7 @@ namespace P88_FK
                 }
                 catch
                 {
-                    val = 0;
+                    return;
                 }
                 // Rounds half away from zero to two places to match the N2 display. For example,
                 // 12.345 becomes 12.35 and -12.345 becomes -12.35.
@@ -562,7 +562,7 @@ namespace P88_FK
                 }
                 catch
                 {
-                    val = 0;
+                    return;
                 }
                 val = Math.Round(val, 2, MidpointRounding.AwayFromZero);
                 drv["Kwota1p"] = val;
@@ -586,7 +586,7 @@ namespace P88_FK
                 }
                 catch
                 {
-                    val = 0;
+                    return;
                 }
                 val = Math.Round(val, 2, MidpointRounding.AwayFromZero);
                 drv["Kwota2"] = val;
@@ -610,7 +610,7 @@ namespace P88_FK
                 }
                 catch
                 {
-                    val = 0;
+                    return;
                 }
                 val = Math.Round(val, 2, MidpointRounding.AwayFromZero);
                 drv["Kwota2p"] = val;
