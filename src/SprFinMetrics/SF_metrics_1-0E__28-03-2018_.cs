@@ -174,10 +174,9 @@ namespace SprFinMetrics
     {
    
         /// <summary>
-        /// The element name differs from the property name. Each list item becomes one repeated
-        /// element with that name and no wrapping list element.
+        /// Each list item becomes one repeated MetrykaPliku element with no wrapping list element.
         /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute("MetrukaPliku")]
+        [System.Xml.Serialization.XmlElementAttribute("MetrykaPliku")]
         public List<MetrykaPlikuXMLType> MetrykaPliku { get; set; }
     }
 }

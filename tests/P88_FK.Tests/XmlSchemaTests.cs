@@ -151,5 +151,14 @@ namespace P88_FK.Tests
             Assert.Equal(new[] { "NumerIdentyfikacyjnyNIP", "NazwaPodmiotu", "DataSporzadzenia", "DataWyslania", "DataOd", "DataDo", "Adres", "ListaPlikow" }, Children(root));
             Assert.Equal("2023-12-31", (string)root.Element(meta + "DataOd"));
         }
+
+        [Fact]
+        public void StatementMetrics_WritesEachFileOfTheListAsMetrykaPliku()
+        {
+            XNamespace meta = "http://meta.gtw.espr.apps.akmf.pl/2018/07/31/0001";
+            XElement root = Write(Fill(typeof(SprFinMetrics.Metryka)), "", meta.NamespaceName);
+
+            Assert.Equal(new[] { "MetrykaPliku" }, Children(root.Element(meta + "ListaPlikow")));
+        }
     }
 }
