@@ -180,10 +180,13 @@ namespace TorsaTec
                 else
                 {
                     // Edit mode expects the select to have found exactly the one row named _nazwa.
-                    // If it found nothing, Current is null, drv stays null, and CurrNazwa and
-                    // SaveData will fail.
+                    // If it found nothing (the row was removed meanwhile), the dialog closes as
+                    // cancelled.
                     drv = (DataRowView)bs.Current;
-                    drv.BeginEdit();
+                    if (drv == null)
+                        this.DialogResult = DialogResult.Cancel;
+                    else
+                        drv.BeginEdit();
                 }
             }
         }
@@ -243,10 +246,9 @@ namespace TorsaTec
             // literal.
             int i = Convert.ToInt32(CommonInfo.ReturnSingleValueFromSQL(String.Format(@"SELECT COUNT(Nazwa) FROM tslSposobyZaplat WHERE Nazwa='{0}'",tbNazwa.Text.Replace("'", "''"))));
 
-            // Duplicates are rejected only when adding (_nazwa is empty). When editing, the row's
-            // own unchanged name would count as 1, so this check is skipped entirely, and a rename
-            // onto another existing name is not caught here.
-            if (i > 0 && _nazwa == string.Empty)
+            // A name in use is rejected unless it is the name the dialog opened with (empty when
+            // adding): when editing, the row's own unchanged name counts as 1.
+            if (i > 0 && tbNazwa.Text != _nazwa)
             {
                 e.Cancel = true;
                 errorProv.SetError(tbNazwa, "Taki sposób płatności już istnieje");

@@ -298,6 +298,19 @@ namespace P88_FK.Tests
             Assert.Equal(nazwa, Current(Grid(list), "Nazwa"));
         }
 
+        // A rename onto another way of payment passed the check and the save's key violation
+        // escaped the dialog; a name gone from the table failed the dialog's Load.
+        [Fact]
+        public void SposobyZaplat_a_rename_onto_another_name_is_refused_and_a_removed_one_is_not_opened()
+        {
+            string a = "gotówka " + Key(6), b = "czek " + Key(6);
+            Sql("INSERT INTO tslSposobyZaplat (Nazwa, TekstNaFa, Zapl) VALUES (@p0, @p0, false), (@p1, @p1, false)", a, b);
+            Refused(new F_SposobyZaplat_Add(a), "tbNazwa", b);
+            Saved(new F_SposobyZaplat_Add(a), "tbNazwa", a + " 2");
+            using (var dialog = new F_SposobyZaplat_Add(a))
+                Assert.Equal(DialogResult.Cancel, dialog.ShowDialog());
+        }
+
         [Fact]
         public void Waluty_Definicje_a_currency_typed_in_the_dialog_is_listed()
         {
