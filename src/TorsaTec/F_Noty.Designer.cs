@@ -558,7 +558,7 @@ partial class F_Noty
         // dgcNrDokSprz
         // 
         this.dgcNrDokSprz.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-        this.dgcNrDokSprz.DataPropertyName = "NrDokum";
+        this.dgcNrDokSprz.DataPropertyName = "Faktura";
         this.dgcNrDokSprz.HeaderText = "Nr dok. sprz.";
         this.dgcNrDokSprz.MinimumWidth = 120;
         this.dgcNrDokSprz.Name = "dgcNrDokSprz";

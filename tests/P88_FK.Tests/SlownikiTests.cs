@@ -833,7 +833,7 @@ namespace P88_FK.Tests
             int id = Convert.ToInt32(Sql("SELECT ID FROM tblNoty WHERE IDOdbiorcy=@p0", klient));
             Assert.Equal("SP/6/2024", Sql("SELECT NrKolejny FROM tblNoty WHERE ID=@p0", id));
             Assert.Equal(id, Current(Grid(list), "ID"));
-            Assert.Equal("FV 6/2024", Current(Grid(list), "Faktura"));
+            Assert.Equal("FV 6/2024", Grid(list).CurrentRow.Cells["dgcNrDokSprz"].Value);
             Assert.Equal("Nabywca: Nota sp. z o.o.", Ctl<Control>(list, "tbPoZmianie").Text);
 
             tools["btnPrint"].PerformClick();
