@@ -56,13 +56,21 @@ namespace P88_FK
         private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
             MessageBox.Show("Wystąpił nieobsłużony błąd:\n" + e.Exception.Message + "\nZostał zapisany do dziennika zdarzeń");
-            if (!EventLog.SourceExists(CommonInfo.ModuleName))
+            string source = CommonInfo.ModuleName;
+            try
             {
-                // Creating a source needs administrative rights; if that throws here, the
-                // exception escapes this handler.
-                EventLog.CreateEventSource(CommonInfo.ModuleName, "Application");
+                if (!EventLog.SourceExists(source))
+                {
+                    EventLog.CreateEventSource(source, "Application");
+                }
             }
-            EventLog.WriteEntry(CommonInfo.ModuleName, e.Exception.ToString(), EventLogEntryType.Error);
+            catch (System.Security.SecurityException)
+            {
+                // Looking up or creating a source needs administrative rights; without them the
+                // entry goes under the Application source that Windows registers itself.
+                source = "Application";
+            }
+            EventLog.WriteEntry(source, e.Exception.ToString(), EventLogEntryType.Error);
         }
     }
 }
