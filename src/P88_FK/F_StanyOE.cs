@@ -158,7 +158,7 @@ namespace P88_FK
         private void FilterIt()
         {
             lanroVio.F_FilterBuilderForm frmFilter = new lanroVio.F_FilterBuilderForm();
-            // FieldsNames are the captions shown to the user, and Fields4Filter are the names the
+            // Fields4Filter are the captions shown to the user, and FieldsNames are the names the
             // filter string uses. "S" marks a text field and "N" a numeric one.
             frmFilter.Fields4Filter = new String[] { "OE", "Nazwa", "Wybr" };
             frmFilter.FieldsNames = new String[] { "OE", "Nazwa", "Z" };
