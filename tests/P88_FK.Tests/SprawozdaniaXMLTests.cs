@@ -219,12 +219,33 @@ namespace P88_FK.Tests
         {
             Zaloguj(97);
             Guid linia = Guid.NewGuid();
+            var d = new F_SprawozdaniaXML_Konta_Add(-1, linia, 1, "Rok bieżący", "Rok poprzedni");
+            Assert.Equal("12x5|None", ZapiszBlednaKwote(d, () => Pole<Control>(d, "tbKonto").Text = "010"));
+            Assert.Single(Komunikaty.Teksty);
+            Assert.Equal(0L, Convert.ToInt64(Jeden("SELECT COUNT(*) FROM fkrZest_nsk WHERE UID_fkrZest_ns=@p0", linia)));
+        }
+
+        // The same on a line of the income-tax note: the mistyped amount became 0 and was stored.
+        [Fact]
+        public void Doch1_Add_a_mistyped_amount_is_refused_and_not_saved_as_zero()
+        {
+            Zaloguj(97);
+            Sql("DELETE FROM fksSprFinU WHERE ID_fksSprFin=97");
+            Assert.Equal("12x5|None", ZapiszBlednaKwote(new F_SprawozdaniaXML_Doch1_Add(97, -1, F_SprawozdaniaXML_Doch1.TypNoty.PodDochB, -1, "Podatek"), () => { }));
+            Assert.Single(Komunikaty.Teksty);
+            Assert.Equal(0L, Convert.ToInt64(Jeden("SELECT COUNT(*) FROM fksSprFinU WHERE ID_fksSprFin=97")));
+        }
+
+        // Fills the dialog (wypelnij), types "12x5" into tbKwota1, leaves it and presses Zapisz;
+        // gives the box's text and the dialog's result after the save.
+        static string ZapiszBlednaKwote(Form d, Action wypelnij)
+        {
             string po = null;
-            using (var d = new F_SprawozdaniaXML_Konta_Add(-1, linia, 1, "Rok bieżący", "Rok poprzedni"))
+            using (d)
             {
                 d.Shown += (s, e) => d.BeginInvoke((Action)(() =>
                 {
-                    Pole<Control>(d, "tbKonto").Text = "010";
+                    wypelnij();
                     Pole<Control>(d, "tbKwota1").Focus();
                     Pole<Control>(d, "tbKwota1").Text = "12x5";
                     Pole<Control>(d, "tbKwota2").Focus();
@@ -236,35 +257,7 @@ namespace P88_FK.Tests
                 }));
                 d.ShowDialog();
             }
-            Assert.Equal("12x5|None", po);
-            Assert.Single(Komunikaty.Teksty);
-            Assert.Equal(0L, Convert.ToInt64(Jeden("SELECT COUNT(*) FROM fkrZest_nsk WHERE UID_fkrZest_ns=@p0", linia)));
-        }
-
-        // The same on a line of the income-tax note: the mistyped amount became 0 and was stored.
-        [Fact]
-        public void Doch1_Add_a_mistyped_amount_is_refused_and_not_saved_as_zero()
-        {
-            Zaloguj(97);
-            Sql("DELETE FROM fksSprFinU WHERE ID_fksSprFin=97");
-            string po = null;
-            using (var d = new F_SprawozdaniaXML_Doch1_Add(97, -1, F_SprawozdaniaXML_Doch1.TypNoty.PodDochB, -1, "Podatek"))
-            {
-                d.Shown += (s, e) => d.BeginInvoke((Action)(() =>
-                {
-                    Pole<Control>(d, "tbKwota1").Text = "12x5";
-                    Pole<Control>(d, "tbKwota2").Focus();
-                    Komunikaty.Start();
-                    try { Pole<Button>(d, "btnSave").PerformClick(); }
-                    finally { Komunikaty.Stop(); }
-                    po = Pole<Control>(d, "tbKwota1").Text + "|" + d.DialogResult;
-                    d.DialogResult = DialogResult.Cancel;
-                }));
-                d.ShowDialog();
-            }
-            Assert.Equal("12x5|None", po);
-            Assert.Single(Komunikaty.Teksty);
-            Assert.Equal(0L, Convert.ToInt64(Jeden("SELECT COUNT(*) FROM fksSprFinU WHERE ID_fksSprFin=97")));
+            return po;
         }
 
         [Fact]
