@@ -464,7 +464,7 @@ namespace P88_FK
         {
             byte Co = 0;
             if (bs.Count != 0)
-                if ((dgcRozw.Index == e.ColumnIndex) && (dgMain[e.ColumnIndex, e.RowIndex].Value != DBNull.Value))
+                if ((dgcRozw.Index == e.ColumnIndex) && (e.RowIndex >= 0) && (dgMain[e.ColumnIndex, e.RowIndex].Value != DBNull.Value))
                 {
                     // The Rozw cell holds "+" for a collapsed node and "-" for an expanded one.
                     // Any other value, including empty, does nothing.
