@@ -174,10 +174,10 @@ namespace lanroVio
             {
             get
                 {
+                // A missing or shorter array is replaced by one with an item for each grid row.
+                if ( _operands == null || _operands.Length < dgMain.RowCount ) _operands = new Operands?[dgMain.RowCount];
                 for ( int i = 0; i < dgMain.RowCount; i++ )
                     {
-                    // Writes into the existing array, which must already exist and hold at least
-                    // as many items as the grid has rows.
                     _operands[i] = (Operands)Enum.ToObject (typeof (Operands), ( (DataGridViewComboBoxCell)dgMain[1, i] ).Items.IndexOf (dgMain[1, i].Value));
                     }
                 return _operands;

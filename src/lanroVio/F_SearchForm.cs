@@ -299,6 +299,7 @@ namespace lanroVio
             }
             get
             {
+                if (_operands == null || _operands.Length < dgMain.RowCount) _operands = new Operands?[dgMain.RowCount];
                 for (int i = 0; i < dgMain.RowCount; i++)
                 {
                     _operands[i] = (Operands?)Enum.ToObject(typeof(Operands), Operand.Items.IndexOf(dgMain[1, i].Value));
