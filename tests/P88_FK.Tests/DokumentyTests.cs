@@ -356,6 +356,7 @@ namespace P88_FK.Tests
                                 int w = f is F_SearchForm4DT ? 2 : 4;
                                 g[1, w].Value = f is F_SearchForm4DT ? "Podobne" : "pomiędzy";
                                 g[2, w].Value = f is F_SearchForm4DT ? "2061-01-15" : "0";
+                                if (f is F_FilterBuilderForm fb && fb.FieldOperands[w] != F_FilterBuilderForm.Operands.Between) bledy.Add("operand");
                                 DokumentyDane.Pole<Button>(f, "btnSearch").PerformClick();
                                 if (f is F_SearchForm4DT && !DokumentyDane.Pole<Button>(f, "btnChoose").Enabled) bledy.Add("nie znaleziono");
                             }

@@ -815,6 +815,7 @@ namespace P88_FK.Tests
                 Ctl<Control>(nota, "tbIDOdbiorcy").Text = klient.ToString();
                 When<F_SearchForm>(szukaj =>
                 {
+                    Assert.Equal(F_SearchForm.Operands.Like, szukaj.FieldOperands[0]);
                     Ctl<Button>(szukaj, "btnSearch").PerformClick();
                     // The rows come to the grid once the search's worker has finished.
                     for (int i = 0; i < 100 && !Ctl<Button>(szukaj, "btnChoose").Enabled; i++)
