@@ -591,6 +591,32 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void ZamienPole_an_invalid_time_or_date_in_an_optional_field_is_refused_and_a_blank_time_stays_empty()
+        {
+            var dialog = Open(new TorsaTec.Dialogs.F_ZamienPole(new List<TorsaTec.Dialogs.F_ZamienPole.OpisPola> {
+                new TorsaTec.Dialogs.F_ZamienPole.OpisPola { NazwaPrzyjazna = "Czas", NazwaWBazie = "Czas", Typ = "T", PoleMozeBycPuste = true },
+                new TorsaTec.Dialogs.F_ZamienPole.OpisPola { NazwaPrzyjazna = "Data", NazwaWBazie = "Data", Typ = "D", PoleMozeBycPuste = true } }));
+            var wartosc = Ctl<ComboBox>(dialog, "tbWartosc");
+            wartosc.Text = "1,5";
+            Ctl<Button>(dialog, "btnSave").PerformClick();
+            Assert.True(dialog.Visible);
+            wartosc.Text = string.Empty;
+            Ctl<ComboBox>(dialog, "cbPole").Focus();
+            Ctl<ComboBox>(dialog, "cbPole").SelectedIndex = 1;
+            wartosc.Text = "31-02-2024";
+            Ctl<Button>(dialog, "btnSave").PerformClick();
+            Assert.True(dialog.Visible);
+            Assert.Equal(2, popups.Count);
+            popups.Clear();
+            wartosc.Text = string.Empty;
+            Ctl<ComboBox>(dialog, "cbPole").Focus();
+            Ctl<ComboBox>(dialog, "cbPole").SelectedIndex = 0;
+            Ctl<Button>(dialog, "btnSave").PerformClick();
+            Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            Assert.Equal(string.Empty, dialog.SelectedField.NowaWartosc);
+        }
+
+        [Fact]
         public void Pracownicy_an_employee_of_the_unit_is_saved_and_listed()
         {
             int nr = new Random().Next(10000, 99999);

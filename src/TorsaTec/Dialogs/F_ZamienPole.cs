@@ -55,14 +55,15 @@ namespace TorsaTec.Dialogs
                         _opisPola.NowaWartosc = tbWartosc.Text.Trim() == string.Empty ? string.Empty : dtData.ToString("dd-MM-yyyy");
                         break;
                     case "T":
-                        // An invalid time leaves NowaWartosc unchanged, yet the dialog still
-                        // closes with OK.
+                        // Validation keeps an invalid time from reaching here; a blank value
+                        // (allowed-empty field) fails the format check and is stored empty.
                         if (ValidateTimeFormat(tbWartosc.Text))
                         {
                             // A bare number such as "60" is taken as hours and stored as "60:00".
                             if (!tbWartosc.Text.Contains(':')) { tbWartosc.Text += ":00"; }
                             _opisPola.NowaWartosc = tbWartosc.Text;
                         }
+                        else { _opisPola.NowaWartosc = string.Empty; }
                         break;
                     case "B":
                         // Yes/no is returned as the list position: with the built-in list, "Tak"
@@ -190,8 +191,8 @@ namespace TorsaTec.Dialogs
 
         /// <summary>
         /// Accepts "H:M" with 1–4 hour digits and 1–2 minute digits, e.g. "60:30"; digits are not
-        /// checked in this form. Without a colon, up to 4 characters that fit a short are accepted,
-        /// including an empty string.
+        /// checked in this form. Without a colon, up to 4 characters that fit a short are accepted;
+        /// an empty string is not.
         /// </summary>
         private bool ValidateTimeFormat(string time)
         {
@@ -236,8 +237,9 @@ namespace TorsaTec.Dialogs
 
         private void tbWartosc_Validating(object sender, CancelEventArgs e)
         {
-            // Fields allowed to be empty skip all checks, including type checks.
-            if (cbPole.SelectedItem != null && !((OpisPola)cbPole.SelectedItem).PoleMozeBycPuste)
+            // Fields allowed to be empty skip all checks only when left blank; a value typed into
+            // one is checked as in any other field.
+            if (cbPole.SelectedItem != null && !(((OpisPola)cbPole.SelectedItem).PoleMozeBycPuste && tbWartosc.Text.Trim() == string.Empty))
             {
                 if (((OpisPola)cbPole.SelectedItem).ListaWartosci != null)
                 {
