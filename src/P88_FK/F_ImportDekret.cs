@@ -368,11 +368,12 @@ FROM fksTransTxt WHERE(TT = 'D') AND (Lp = 0) ORDER By Napis", out dtTemplates);
                                 if (dgMain.Columns[col].Tag != null && ((PolImpDekStruct)dgMain.Columns[col].Tag).typDanych == "D")
                                 {
                                     string dateText = s.Trim();
-                                    s = string.Empty;
+                                    s = dateText;
                                     // Parsing is only tried when the trimmed text has exactly the
                                     // length of the pattern. A text of another length, or one that
-                                    // fails to parse, leaves the cell empty instead of raising an
-                                    // error, so a bad date reaches ValidateRows as a blank value.
+                                    // fails to parse, stays in the cell as read, so ValidateRows
+                                    // reads it or marks it as an error instead of a bad date being
+                                    // lost as a blank value.
                                     if (dateText.Length == format.Length)
                                     {
                                         try

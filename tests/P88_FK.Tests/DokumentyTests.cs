@@ -409,6 +409,42 @@ namespace P88_FK.Tests
         }
 
         [Fact]
+        public void A_CSV_date_that_is_no_date_is_marked_not_lost()
+        {
+            DokumentyDane.Zaloguj(62);
+            Sql(@"DELETE FROM fksTransTxt WHERE TT='D' AND Nr=162;
+                INSERT INTO fksTransTxt (TT, Nr, Lp, Typ, Sep, Format) VALUES ('D', 162, 0, 'Test 162', ';', 'RRRR-MM-DD');
+                INSERT INTO fksTransTxt (TT, Nr, Lp, Typ) VALUES ('D', 162, 1, 'Konto'), ('D', 162, 2, 'Strona'), ('D', 162, 3, 'Kwota'), ('D', 162, 4, 'Data wystawienia')");
+            string plik = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dekrety162.csv");
+            System.IO.File.WriteAllText(plik, "401;Wn;12;2061-01-15\r\n100;Ma;12;2061-13-45\r\n");
+            // The file dialog is answered as the user does: the file's name typed, then Open.
+            Timer okno = new Timer { Interval = 100 };
+            okno.Tick += (s, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Text == "Wskaż plik do importu wg wybranego szablonu");
+                if (d == null) return;
+                okno.Dispose();
+                List<Control> k = new List<Control> { d };
+                for (int i = 0; i < k.Count; i++) k.AddRange(k[i].Controls.Cast<Control>());
+                k.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+                k.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            };
+            using (F_ImportDekret f = DokumentyDane.Otworz(new F_ImportDekret()))
+            {
+                DokumentyDane.Pole<ComboBox>(f, "cbSzablonImportu").SelectedValue = Convert.ToInt32(Jeden("SELECT ID FROM fksTransTxt WHERE TT='D' AND Nr=162 AND Lp=0"));
+                DokumentyDane.Wywolaj(f, "OpenTemplateDetail");
+                okno.Start();
+                DokumentyDane.Wywolaj(f, "ImportFromCSV");
+                DataGridViewCell data = DokumentyDane.Pole<DataGridView>(f, "dgMain")[3, 1];
+                Assert.Equal("2061-13-45", data.Value);
+                DokumentyDane.Wywolaj(f, "SaveIt");
+                Assert.NotEmpty(data.ErrorText);
+                Assert.NotEqual(DialogResult.OK, f.DialogResult);
+            }
+            Assert.Contains(Komunikaty.Teksty, t => t.Contains("Wystąpiły błędy walidacji"));
+        }
+
+        [Fact]
         public void Every_document_screen_opens_with_its_resources()
         {
             DokumentyDane.Zaloguj(62);
