@@ -418,17 +418,20 @@ namespace P88_FK.Tests
                 INSERT INTO fksTransTxt (TT, Nr, Lp, Typ) VALUES ('D', 162, 1, 'Konto'), ('D', 162, 2, 'Strona'), ('D', 162, 3, 'Kwota'), ('D', 162, 4, 'Data wystawienia')");
             string plik = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dekrety162.csv");
             System.IO.File.WriteAllText(plik, "401;Wn;12;2061-01-15\r\n100;Ma;12;2061-13-45\r\n");
-            // The file dialog is answered as the user does: the file's name typed, then Open.
+            // The file dialog is answered as the user does: the folder typed, Open, then the file's name
+            // and Open (Mono's dialog may start in its Desktop, where a whole path is not opened).
             Timer okno = new Timer { Interval = 100 };
+            bool wFolderze = false;
             okno.Tick += (s, e) =>
             {
                 Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Text == "Wskaż plik do importu wg wybranego szablonu");
                 if (d == null) return;
-                okno.Dispose();
+                if (wFolderze) okno.Dispose();
                 List<Control> k = new List<Control> { d };
                 for (int i = 0; i < k.Count; i++) k.AddRange(k[i].Controls.Cast<Control>());
-                k.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+                k.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = wFolderze ? System.IO.Path.GetFileName(plik) : System.IO.Path.GetDirectoryName(plik);
                 k.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                wFolderze = true;
             };
             using (F_ImportDekret f = DokumentyDane.Otworz(new F_ImportDekret()))
             {
